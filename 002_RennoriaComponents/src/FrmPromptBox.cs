@@ -1,0 +1,35 @@
+namespace Rennoria.Components
+{
+    using System.ComponentModel;
+    using System.Windows.Forms;
+
+    public partial class frmPromptBox : FComponentBase
+    {
+        private IContainer components;
+        private Label lblPrompt;
+        /// <summary>
+        /// One shared prompt form is kept for the static helpers.
+        /// </summary>
+        private static frmPromptBox _instance;
+
+        public frmPromptBox()
+            : base()
+        {
+            InitializeComponent();
+        }
+
+
+        #region Static Main
+
+        /// <summary>
+        /// With no argument, the default waiting text is shown.
+        /// </summary>
+        public static void ShowPromptBox()
+        {
+            ShowPromptBox("正在执行，请稍后...");
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,135 @@
+namespace Rennoria.Components
+{
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Controls;
+    using DevExpress.XtraGrid;
+    using DevExpress.XtraGrid.Columns;
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Grid;
+    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+    using Rennoria.Interfaces;
+    using Rennoria.Lib.SystemLib;
+    using System;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+
+    [Designer(typeof(RennoriaColumnViewDesigner))]
+    public partial class RennoriaGridView : GridView
+    {
+        /// <summary>
+        /// Key object for the EarlyBeforeLeaveRow event; it is compared by reference, so it must
+        /// stay one single instance.
+        /// </summary>
+        private static object earlyBeforeLeaveRow = new object();
+        private bool _AddNewRowOnEnterDown;
+        private bool _ShowEmptyRow;
+        /// <summary>
+        /// Errors are shown as a hint unless this is changed; the hint uses ErrorHintMsg.
+        /// </summary>
+        private ColumnErrorShowMode _ColumnErrorShowMode = ColumnErrorShowMode.ShowHint;
+        private string _ErrorHintMsg = "Error";
+        /// <summary>
+        /// Public, mutable log shared by whoever holds the view.
+        /// </summary>
+        public KMMHashtable MsgLog = new KMMHashtable();
+
+        public RennoriaGridView()
+            : base()
+        {
+        }
+
+        [Category("Appearance")]
+        public string ErrorHintMsg
+        {
+            get
+            {
+                return this._ErrorHintMsg;
+            }
+            set
+            {
+                this._ErrorHintMsg = value;
+            }
+        }
+
+        [Category("Behavior")]
+        public ColumnErrorShowMode ErrorShowMode
+        {
+            get
+            {
+                return this._ColumnErrorShowMode;
+            }
+            set
+            {
+                this._ColumnErrorShowMode = value;
+            }
+        }
+
+        /// <summary>
+        /// Get-only with no setter, so it stays null unless it is set from inside the class.
+        /// </summary>
+        public GridColumn FirstEnabledColumn
+        {
+            get;
+        }
+
+        public GridColumn LastEnabledColumn
+        {
+            get;
+        }
+
+        public bool AddNewRowOnEnterDown
+        {
+            get
+            {
+                return this._AddNewRowOnEnterDown;
+            }
+            set
+            {
+                this._AddNewRowOnEnterDown = value;
+            }
+        }
+
+        public bool ShowEmptyRow
+        {
+            get
+            {
+                return this._ShowEmptyRow;
+            }
+            set
+            {
+                this._ShowEmptyRow = value;
+            }
+        }
+
+        #region AnthenEvent
+        /// <summary>
+        /// 设置移除当前行时的验证
+        /// </summary>
+        public event EventHandler EarlyBeforeLeaveRow;
+        #endregion
+
+
+        /// <summary>
+        /// Setting NoAction stops the grid's own error message box and leaves invalid-row handling
+        /// to this control's subscribers.
+        /// </summary>
+        protected override void RaiseInvalidRowException(InvalidRowExceptionEventArgs ex)
+        {
+            ex.ExceptionMode = ExceptionMode.NoAction;
+            base.RaiseInvalidRowException(ex);
+        }
+
+        private void View_DoubleClick(object sender, EventArgs e)
+        {
+            // Passes the double click on through the view's own event, with new, empty args.
+            base.RaiseDoubleClick(new EventArgs());
+        }
+
+        public enum ColumnErrorShowMode
+        {
+            Show,
+            Hidden,
+            ShowHint
+        }
+    }
+}

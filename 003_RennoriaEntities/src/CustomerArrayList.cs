@@ -1,0 +1,34 @@
+namespace Rennoria.Entities
+{
+	using System;
+	using NBear.Common;
+	using NBear.Common.Expressions;
+	using System.Xml.Serialization;
+	using Rennoria.Exceptions;
+	using Rennoria.Common;
+	using Rennoria.Interfaces;
+	using NBear.Common.Descriptor.InterceptionDescriptorBuilders;
+	using NBear.Common.Descriptor.PropertyDescriptorBuilders;
+	using NBear.Common.Descriptor.DescriptorBuilders;
+	using NBear.Common.Descriptor;
+	using Rennoria.ViewDataEntities;
+	using Rennoria.Entities;
+
+	/// <summary>
+	///  Rennoria.Entities.Entity type for Tier [BaseEntityList]
+	/// </summary>
+	[Serializable()]
+		public class CustomerArrayList : BaseEntityArrayList<ICustomer, Customer>
+		{
+#region Constructors
+			/// <summary>
+			/// Collection type for Address.Customers, holding Customer entities exposed as
+			/// ICustomer. The parameterless constructor lets the mapping layer create it when the
+			/// lazy query runs.
+			/// </summary>
+			public CustomerArrayList()
+				: base()
+			{ }
+#endregion
+	}
+}

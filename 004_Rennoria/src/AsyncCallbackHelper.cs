@@ -1,0 +1,11 @@
+using System;
+
+internal sealed class AsyncCallbackHelper
+{
+    /// <summary>
+    /// Empty; the callback completes nothing.
+    /// </summary>
+    private static void OnAsyncCompleted(IAsyncResult result)
+    {
+    }
+}

@@ -1,0 +1,317 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Reflection;
+
+using DevExpress.XtraNavBar;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+
+using Rennoria.Interfaces;
+using Rennoria.Common;
+using Rennoria.Components;
+using Rennoria.Lib.SystemLib;
+
+internal sealed partial class MainForm2 : XtraForm, INotifiable
+{
+    private MethodInfo cachedMethod;
+    private bool isExiting;
+    private SplashForm2 splashForm;
+    internal MessageForm moduleLoader;
+
+    static NotificationForm notificationForm;
+    static MainForm2 instance;
+    static HtmlViewForm htmlViewForm;
+    static HomeDashboardForm homeDashboardForm;
+
+    FormWindowState PrePanelState;
+
+    private static bool isInitialized = false;
+
+    private string currentPageKey;
+
+    /// <summary>
+    /// Only a private constructor is shown here; the static fields below survive a reload of the
+    /// main window and are reused when not disposed.
+    /// </summary>
+    private MainForm2()
+    {
+        splashForm = new SplashForm2();
+        PrePanelState = FormWindowState.Maximized;
+        InitializeComponent();
+
+        this.CRMSetting.ItemClick += new ItemClickEventHandler(CRMSetting_ItemClick);
+
+        Bootstrapper.InitForm(this);
+        btnClose.Text = "关\n闭";
+
+        // Init control panels
+        SetGoodLocation<NotificationForm>(ref notificationForm, true);
+        SetGoodLocation<HtmlViewForm>(ref htmlViewForm, true);
+
+        if (homeDashboardForm == null || homeDashboardForm.IsDisposed)
+        {
+            homeDashboardForm = new HomeDashboardForm();
+        }
+
+        InitControls();
+
+        if (GlobalVar.AppInfo.IsEnterprise)
+        {
+            this.Text = "利商CRM - 利商客户关系管理系统";
+        }
+        else
+        {
+            this.Text += "个人资源管理软件 - 全面提升个人资源价值！";
+        }
+    }
+
+    /// <summary>
+    /// A null or disposed form is recreated through its non-public constructor, and the new
+    /// instance is written back through the ref parameter into the static field.
+    /// </summary>
+    static void SetGoodLocation<T>(ref T f, bool minimized) where T : Form
+    {
+        if (f == null || (f != null && f.IsDisposed))
+        {
+            f = (T)Activator.CreateInstance(typeof(T), true);
+        }
+
+        // The far-off location keeps the form out of view even if something makes it visible
+        // before it is docked.
+        f.Location = new Point(10000, 10000);
+        f.ShowInTaskbar = false;
+        if (minimized)
+        {
+            WindowNativeMethods.MinimizeForDockedWindow(f);
+        }
+        f.Visible = false;
+    }
+
+    void PreDockingForm<T>(string name, int tag, KMMHashtable htb, ShowType type) where T : Form
+    {
+        PreDockingForm<T>(null, name, tag, htb, type);
+    }
+
+    /// <summary>
+    /// When a form or menu with the same type and parameters is already open, nothing is created
+    /// and nothing is shown.
+    /// </summary>
+    void PreDockingForm<T>(T t, string name, int tag, KMMHashtable htb, ShowType type) where T : Form
+    {
+        // validate form or menu duplicated code
+        if (ValidateDupForm(typeof(T).FullName, htb))
+        {
+            return;
+        }
+
+        Action showAction = delegate
+        {
+            // The form is created only when the caller passed none, so a prebuilt instance keeps
+            // its own state.
+            if (t == null)
+            {
+                t = (T)Activator.CreateInstance(typeof(T), true);
+            }
+
+            if (!string.IsNullOrEmpty(name))
+            {
+                t.Text = name;
+            }
+
+            if (t is IBarContainer)
+            {
+                IBarContainer container = t as IBarContainer;
+                // Each status change from the module's bar container switches the six shared
+                // toolbar buttons, from create to find, in a fixed order of flags.
+                container.Attach(delegate(object editor, StatusEventArgs args)
+                {
+                    btnCreate.Enabled = args.GetFlagA();
+                    btnUpdate.Enabled = args.GetFlagB();
+                    btnDelete.Enabled = args.GetFlagC();
+                    btnExport.Enabled = args.GetFlagD();
+                    btnRefresh.Enabled = args.GetFlagE();
+                    btnFind.Enabled = args.GetFlagF();
+                });
+            }
+
+            // We need to notify the opened forms about the changes happened
+            if (t is INotifier)
+            {
+                INotifier notifier = (INotifier)(object)t;
+                // Every change raised by this form is passed to each other MDI child that receives
+                // changes and responds to that entity type; the sender itself is skipped so it
+                // does not apply its own change twice.
+                notifier.EntityChanged += delegate(INotifier sender, EntityChangedEventArgs args)
+                {
+                    foreach (Form mdiChild in this.MdiChildren)
+                    {
+                        if (mdiChild is IReceiver && (object)sender != mdiChild && ((IReceiver)(object)mdiChild).RespondTo(args.EntityTypeName))
+                        {
+                            ((IReceiver)(object)mdiChild).ApplyChanges(args);
+                        }
+                    }
+                };
+            }
+
+            // We need to set a generic subscriber to every already opened form 
+            if (t is IReceiver)
+            {
+                IReceiver receiver = (IReceiver)(object)t;
+                // A single subscriber is built lazily and shared by every open notifier, so the
+                // new receiver is hooked to each one exactly once.
+                EntityChanged specSubscriber = null;
+                Form child = null;
+
+                foreach (Form mdiChild in this.MdiChildren)
+                {
+                    child = mdiChild;
+                    if (child is INotifier)
+                    {
+                        if (specSubscriber == null)
+                        {
+                            specSubscriber = delegate(INotifier notif, EntityChangedEventArgs args)
+                            {
+                                // The captured child is the last MDI child visited by the loop,
+                                // not the notifier that raised the event; changes with no entity
+                                // are ignored.
+                                if ((object)notif != child && args.ChangedEntity != null)
+                                {
+                                    receiver.ApplyChanges(args);
+                                }
+                            };
+                        }
+                        (child as INotifier).EntityChanged += specSubscriber;
+                    }
+                }
+            }
+
+            // Apply params
+            PrepareDockingForm(t, htb);
+
+            // APPLY finaly type info as the form tag
+            t.Tag = tag;
+
+            // MDI children are maximized before they are parented so they open filling the tab
+            // area; a dialog blocks until closed; the DontShow type falls through to a plain Show.
+            if (type == ShowType.MdiShow)
+            {
+                t.WindowState = FormWindowState.Maximized;
+                t.MdiParent = this;
+                t.Show();
+            }
+            else if (type == ShowType.ShowDialog)
+            {
+                t.ShowDialog();
+            }
+            else
+            {
+                t.Show();
+            }
+        };
+        showAction.Invoke();
+    }
+
+    internal void OpenModule(string name, int tag, KMMHashtable htb)
+    {
+        OpenModuleCore(null, name, tag, htb);
+    }
+
+    internal string GetCurrentPageKey()
+    {
+        return currentPageKey;
+    }
+
+    internal void SetCurrentPageKey(string key)
+    {
+        currentPageKey = key;
+    }
+
+    /// <summary>
+    /// Every set of update information is accepted as is.
+    /// </summary>
+    bool ValidateUpdateInfo(UpdateInfo[] info)
+    {
+        return true;
+    }
+
+    void barbtnReload_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        PrepareReload();
+        ReloadDesktop(this, null);
+    }
+
+    void barbtnExit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        // The flag is set before Application.Exit so closing handlers can tell a real exit from
+        // closing to the tray.
+        isExiting = true;
+        Application.Exit();
+    }
+
+    void OnStartCallbackA(object sender, EventArgs e)
+    {
+        AsyncCallbackHelper.StartCallbackA();
+    }
+
+    void OnStartCallbackB(object sender, EventArgs e)
+    {
+        AsyncCallbackHelper.StartCallbackB();
+    }
+
+    void OnStartCallbackC(object sender, EventArgs e)
+    {
+        AsyncCallbackHelper.StartCallbackC();
+    }
+
+    void barbtnCustomerManage_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        OpenCustomerManage();
+    }
+
+    void OnRemoveAdsClick(object sender, EventArgs e)
+    {
+        MessageDlg.ShowMsg("只有商业授权用户可以完全去除各个位置的广告，详情请查看\r\n星桥网站( http://www.xingqiao.example/VIP.aspx )或联系星桥客服");
+    }
+
+    void barbtnAbout_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new AboutForm().ShowDialog(this);
+    }
+
+    void barbtnProductionManage_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        OpenProductionManage();
+    }
+
+    /// <summary>
+    /// Runs the run item's own click handler as if the user had clicked it.
+    /// </summary>
+    internal void TriggerRunItem()
+    {
+        barbtnRun.PerformClick();
+    }
+
+    void navBarItem1_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenProductionManage();
+    }
+
+    void navBarItem17_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenCustomerManage();
+    }
+
+    void OnRestoreActionClick(object sender, MouseEventArgs e)
+    {
+        RestoreDockedWindow();
+    }
+
+    private enum ShowType
+    {
+        MdiShow = 0,
+        ShowDialog = 1,
+        Show = 2,
+        DontShow = 3
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+
+using Rennoria.App.BaseForm;
+using Rennoria.Common;
+using Rennoria.Entities;
+using Rennoria.Interfaces;
+
+/// <summary>
+/// 在备忘录界面中所用到的类成员，方法
+/// </summary>
+internal sealed partial class NoteEditForm : frmBaseMMgar
+{
+    #region 在备忘录界面中所用到的类成员
+
+    private System.ComponentModel.IContainer components;
+    private LabelControl labelControl1;
+    private TextEdit textEdit1;
+    private GroupControl groupControl1;
+    private GroupControl groupControl2;
+    private LabelControl labelControl2;
+    private LabelControl labelControl3;
+    private ImageComboBoxEdit imageComboBoxEdit1;
+    private ImageList imageList1;
+    private LabelControl labelControl4;
+    private LookUpEdit lookUpEdit1;
+    private LabelControl labelControl5;
+    private Rennoria.Components.RichEditControl richEditControl1;
+
+    /// <summary>
+    /// The service is taken from the default factory when the form is created, before the
+    /// constructor body runs.
+    /// </summary>
+    INoteService<INote> noteService = ServiceFactory.Default.GetNoteService();
+
+    #endregion
+
+    #region 备忘录界面中的构造方法
+    /// <summary>
+    /// Initializes a new instance of the NoteEditForm class.
+    /// </summary>
+    internal NoteEditForm()
+    {
+        // Custom layout runs before the buttons are moved so the fixed positions are not
+        // overwritten.
+        InitialAutolayout();
+
+        // The More and Close buttons are placed 115 pixels apart, at x 390 and 505, on the button
+        // panel.
+        MoreButton.Location = new Point(390, 5);
+        CloseButton.Location = new Point(505, 5);
+    }
+    #endregion
+
+    #region 属性读写方法
+    /// <summary>
+    /// 获取备忘录所属分类
+    /// </summary>
+    /// <returns>备忘录所属分类</returns>
+    internal List<NoteCategory> GetCategories()
+    {
+        // Returns the live list rather than a copy, so changes made by the caller are seen by the
+        // form.
+        return m_BelongCategories;
+    }
+
+    /// <summary>
+    /// 设置备忘录所属分类
+    /// </summary>
+    /// <param name="value">备忘录所属分类</param>
+    internal void SetCategories(List<NoteCategory> value)
+    {
+        m_BelongCategories = value;
+    }
+    #endregion
+
+    #region 备忘录界面中控件的响应事件
+
+    void TextBox_Validated(object sender, EventArgs e)
+    {
+        // While a new note is being added, nothing is validated after leaving the field.
+        if (((IEditor)this).IsAdding)
+        {
+            return;
+        }
+    }
+
+    void NotesManageForm_Leave(object sender, EventArgs e)
+    {           
+    }
+
+    void FrmEditor_FormClosing(object sender, FormClosingEventArgs e)
+    {            
+    }
+
+    # endregion
+
+    /// <summary>
+    /// This is a direct cast, so any category that is not a NoteCategory throws
+    /// InvalidCastException.
+    /// </summary>
+    private static NoteCategory ToNoteCategory(INoteCategory category)
+    {
+        return (NoteCategory)category;
+    }
+}

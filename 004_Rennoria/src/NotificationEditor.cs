@@ -1,0 +1,89 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using Rennoria.Components;
+
+/// <summary>
+/// 提醒
+/// </summary>
+internal sealed partial class NotificationEditor : EntityEditForm2
+{
+    private System.ComponentModel.IContainer components;
+    private PanelControl panelControl1;
+    private LabelControl labelControl1;
+    private TextEdit textEdit1;
+    private TextEdit textEdit2;
+    private LabelControl labelControl2;
+    private TextEdit textEdit3;
+    private TextEdit textEdit4;
+    private LabelControl labelControl3;
+    private LabelControl labelControl4;
+    private TextEdit textEdit5;
+    private LabelControl labelControl5;
+    private ComboBoxEdit comboBoxEdit1;
+    private LabelControl labelControl6;
+    private MemoEdit memoEdit1;
+    private LabelControl labelControl7;
+    private XtraTabPage xtraTabPage1;
+    private PanelControl panelControl2;
+    private System.Windows.Forms.CheckBox checkBox1;
+    private LabelControl labelControl8;
+    private LabelControl labelControl9;
+    private TextEdit textEdit6;
+    private TextEdit textEdit7;
+    private LabelControl labelControl10;
+    private TextEdit textEdit8;
+    private LabelControl labelControl11;
+    private TextEdit textEdit9;
+    private LabelControl labelControl12;
+    private LabelControl labelControl13;
+    private TextEdit textEdit10;
+    private TextEdit textEdit11;
+    private LabelControl labelControl14;
+    private TextEdit textEdit12;
+    private LabelControl labelControl15;
+    private LabelControl labelControl16;
+    private DateEdit dateEdit1;
+    private ComboBoxEdit comboType;
+    private LunarCalendar lunarCalendar1;
+    private SpinEdit spinEdit1;
+    private TimeEdit timeEdit1;
+    private LabelControl labelControl17;
+    private System.Windows.Forms.Label label1;
+    private System.Windows.Forms.Label label2;
+    private System.Windows.Forms.LinkLabel linkLabel1;
+    private System.Windows.Forms.CheckBox checkBox2;
+    private System.Windows.Forms.Panel panel1;
+    private LookUpEdit lookUpEdit1;
+    /// <summary>
+    /// These flags and snapshots track initialization, the original and current values, and whether
+    /// the user changed anything.
+    /// </summary>
+    private bool m_Initialized;
+    private object m_Original;
+    private object m_Current;
+    private bool m_Modified;
+
+    /// <summary>
+    /// The lunar calendar's DateChanged is wired after InitializeComponent because the control
+    /// exists only once the designer code has run.
+    /// </summary>
+    internal NotificationEditor()
+    {
+        InitializeComponent();
+        // The handler receives a nullable date, so it must accept null when the lunar date is
+        // cleared.
+        lunarCalendar1.DateChanged += new Action<object, DateTime?>(LunarCalendar_DateChanged);
+        // Registers the memo with the shared key and change handlers under the number 4, whose
+        // meaning is defined by EventHandlers.Register.
+        EventHandlers.Register(memoEdit1, 4);
+    }
+
+    /// <summary>
+    /// Switching tabs does nothing here.
+    /// </summary>
+    void TabControl_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
+    {
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Rennoria.App.BaseForm;
+using Rennoria.Interfaces;
+
+internal sealed partial class NotificationForm : FBase
+{
+    private PictureBox pictureBox1;
+    private WebBrowser webBrowser1;
+    private XtraScrollableControl scrollableControl;
+    private GroupControl groupControl1;
+    private LabelControl labelControl1;
+    private LabelControl labelControl2;
+    protected PanelControl buttonPanel;
+    protected SimpleButton primaryButton;
+    protected SimpleButton secondaryButton;
+    protected ComboBoxEdit choiceComboBox;
+    protected SpinEdit amountSpinEdit;
+    protected PanelControl footerPanel;
+    protected LabelControl captionLabel;
+    protected LabelControl hintLabel;
+    private INotification[] notifications;
+    /// <summary>
+    /// Marks that notifications have been fetched at least once.
+    /// </summary>
+    private bool notificationsLoaded;
+    /// <summary>
+    /// Static, so one source address is shared by every notification form.
+    /// </summary>
+    private static Uri sourceUri;
+
+    /// <summary>
+    /// Imports PlaySound from winmm.dll; flags are the PlaySound SND_* values.
+    /// </summary>
+    [DllImport("winmm.dll", EntryPoint = "PlaySound")]
+    internal static extern bool PlaySound(string sound, IntPtr module, int flags);
+
+    internal NotificationForm()
+    {
+        InitializeComponent();
+        scrollableControl.AutoScroll = true;
+    }
+
+    private void btnClose_Click(object sender, EventArgs e)
+    {
+        Close();
+    }
+
+    internal static Uri GetSourceUri()
+    {
+        return sourceUri;
+    }
+
+    internal static void SetSourceUri(Uri uri)
+    {
+        sourceUri = uri;
+    }
+
+    private void NotificationForm_Paint(object sender, PaintEventArgs e)
+    {
+    }
+
+    /// <summary>
+    /// Reloads the notification list.
+    /// </summary>
+    private void RefreshNotifications()
+    {
+        LoadNotifications();
+    }
+}

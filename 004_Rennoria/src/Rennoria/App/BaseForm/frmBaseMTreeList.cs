@@ -1,0 +1,203 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors.Repository;
+using Rennoria.Components;
+using Rennoria.Interfaces;
+
+namespace Rennoria.App.BaseForm
+{
+    public partial class frmBaseMTreeList : FBaseM0, IToolbarForm, INotifier, IReceiver
+    {
+        private EntityChanged entityChanged;
+        private IContainer components;
+        protected BarManager barManager;
+        private BarDockControl barDockControlTop;
+        private BarDockControl barDockControlBottom;
+        private BarDockControl barDockControlLeft;
+        private BarDockControl barDockControlRight;
+        protected BarButtonItem createItem;
+        private BarCheckItem checkItem;
+        protected BarButtonItem editItem;
+        protected PopupMenu contextMenu;
+        private RepositoryItemTextEdit repositoryItemTextEdit;
+        protected RennoriaTreeList treeList;
+        private BarSubItem subItem;
+        private BarButtonItem subButtonItem1;
+        private BarButtonItem subButtonItem2;
+        private BarButtonItem subButtonItem3;
+        protected BarButtonItem refreshItem;
+        protected BarButtonItem newItem;
+        protected BarButtonItem deleteItem;
+
+        /// <summary>
+        /// Base for tree-list child forms: it gives the toolbar, context menu and data hooks, and
+        /// subclasses override the virtual members.
+        /// </summary>
+        public frmBaseMTreeList()
+        {
+            InitializeComponent();
+        }
+
+        private void deleteItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DeleteSelection();
+        }
+
+        private void refreshItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ReloadData();
+        }
+
+        private void treeList_MouseUp(object sender, MouseEventArgs e)
+        {
+            // The context menu opens on mouse-up, when the button is released.
+            ShowContextMenu(sender, e);
+        }
+
+        /// <summary>
+        /// Subclasses allow deletion by overriding this; by default nothing can be deleted.
+        /// </summary>
+        protected virtual bool CanDelete()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// A hook called after data loads; it does nothing by default.
+        /// </summary>
+        protected virtual void OnDataLoaded()
+        {
+        }
+
+        protected virtual void OnChildFormShown(Form form)
+        {
+        }
+
+        protected virtual void OnChildFormClosed(Form form)
+        {
+        }
+
+        /// <summary>
+        /// Maps a key to the editor form type. Null means no editor here, so subclasses that edit
+        /// must override it.
+        /// </summary>
+        protected virtual Type ResolveEditorType(string key)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Empty by default; the Refresh button and IToolbarForm.RefreshData both route here.
+        /// </summary>
+        protected virtual void ReloadData()
+        {
+        }
+
+        /// <summary>
+        /// The toolbar commands call the click handlers with null sender and args, so those
+        /// handlers must not use either argument.
+        /// </summary>
+        void IToolbarForm.Create()
+        {
+            createItem_ItemClick(null, null);
+        }
+
+        void IToolbarForm.Edit()
+        {
+            editItem_ItemClick(null, null);
+        }
+
+        void IToolbarForm.Delete()
+        {
+            deleteItem_ItemClick(null, null);
+        }
+
+        /// <summary>
+        /// Empty, even though Copyable reports true.
+        /// </summary>
+        void IToolbarForm.Copy()
+        {
+        }
+
+        /// <summary>
+        /// Exports whatever the tree list shows in the format asked for.
+        /// </summary>
+        void IToolbarForm.Export(ExportFormat format)
+        {
+            ExportData(treeList, format);
+        }
+
+        void IToolbarForm.RefreshData()
+        {
+            ReloadData();
+        }
+
+        /// <summary>
+        /// Null means this form adds no bars to merge into the host's toolbar.
+        /// </summary>
+        protected internal override Bar[] MergableBars
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// Every toolbar capability reports true here; whether an action works depends on the
+        /// subclass overrides.
+        /// </summary>
+        protected override bool? Creatable
+        {
+            get { return true; }
+        }
+
+        protected override bool? Editable
+        {
+            get { return true; }
+        }
+
+        protected override bool? Removable
+        {
+            get { return true; }
+        }
+
+        protected override bool? Copyable
+        {
+            get { return true; }
+        }
+
+        protected override bool? Exportable
+        {
+            get { return true; }
+        }
+
+        protected override bool? Refreshable
+        {
+            get { return true; }
+        }
+
+        /// <summary>
+        /// Gets change notifications but ignores them by default.
+        /// </summary>
+        void IReceiver.ApplyChanges(EntityChangedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Forwards to the protected virtual so subclasses can choose which entity names they react
+        /// to.
+        /// </summary>
+        bool IReceiver.RespondTo(string entityName)
+        {
+            return RespondTo(entityName);
+        }
+
+        /// <summary>
+        /// False by default, so this form takes no entity-change notifications unless overridden.
+        /// </summary>
+        protected virtual bool RespondTo(string entityName)
+        {
+            return false;
+        }
+    }
+}

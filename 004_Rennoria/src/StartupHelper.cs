@@ -1,0 +1,6 @@
+/// <summary>
+/// Sealed holder with no members.
+/// </summary>
+internal sealed class StartupHelper
+{
+}

@@ -1,0 +1,12 @@
+namespace Rennoria.Common
+{
+	/// <summary>
+	/// Holds no state; the constructor takes no arguments and does nothing.
+	/// </summary>
+	public class LunarDateLib
+	{
+		public LunarDateLib()
+		{
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using NBear.Common;
+using NBear.Data;
+using NBear.Data.EntLib;
+using NBear.IoC;
+
+using Rennoria.Common;
+using Rennoria.Entities;
+using Rennoria.Interfaces;
+using Rennoria.Data;
+
+namespace Rennoria.Services
+{
+    /// <summary>
+    /// IAddress服务的实现。
+    /// </summary>
+    public class AddressService : BaseEntityService<IAddress, Address>, IAddressService<IAddress>
+    {    
+        /// <summary>
+        /// Returns null rather than WhereClip.All, so addresses get no per-user filter from this
+        /// override; how null is treated is decided by the base service.
+        /// </summary>
+        protected override WhereClip UserCondition
+        {
+            get
+            {
+                return null;
+            }
+        }
+    }
+}

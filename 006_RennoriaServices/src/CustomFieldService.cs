@@ -1,0 +1,18 @@
+using NBear.Common;
+using NBear.Data;
+using NBear.Data.EntLib;
+using NBear.IoC;
+
+using Rennoria.Common;
+using Rennoria.Entities;
+using Rennoria.Interfaces;
+
+namespace Rennoria.Services
+{
+    /// <summary>
+    /// ICustomField服务的实现。
+    /// </summary>
+    public class CustomFieldService : BaseEntityService<ICustomField, CustomField>, ICustomFieldService<ICustomField>
+    {
+    }
+}

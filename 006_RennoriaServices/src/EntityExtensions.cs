@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Rennoria.Entities;
+using Rennoria.Common;
+using Rennoria.Interfaces;
+using NBear.Common;
+using System.Linq;
+
+using NBear.Data;
+
+namespace Rennoria.Services
+{
+    /// <summary>
+    /// 实体扩充方法
+    /// </summary>
+    public static partial class EntityExtensions
+    {
+        private static Dictionary<int, Type> ownerTypes = new Dictionary<int, Type>();
+
+        /// <summary>
+        /// 将某个实体表连接到选择器中
+        /// </summary>
+        /// <typeparam name="TEntity">实体扩充类型</typeparam>
+        /// <param name="from">当前选择器</param>
+        /// <param name="outWhere">条件</param>
+        /// <param name="names">全部联系外键名字</param>
+        /// <returns></returns>
+        public static FromSection Join<TEntity>(this FromSection from, ref List<ExpressionClip> outWhere, params string[] names)
+            where TEntity : BaseEntity, new()
+        {
+            var newEntityConfiguration = new TEntity().GetEntityConfiguration();
+            var newWhere = new List<ExpressionClip>(outWhere);
+            var fromClip = GetFromClip(from);
+
+            bool isInheritEntity = !string.IsNullOrEmpty(newEntityConfiguration.BaseEntity);
+            PropertyConfiguration[] items = newEntityConfiguration.Properties;
+
+            PropertyConfiguration Table = null;
+
+            names.Each(name =>
+            {
+                if (!name.Contains("/*") &&
+                    (name.Contains(newEntityConfiguration.MappingName) ||
+                     (isInheritEntity && name.Contains(newEntityConfiguration.BaseEntity.Split('.').Last()))))
+                {
+                    if (name.Contains("[*]") || items.Any(p => name.Contains(p.MappingName)))
+                    {
+                        name = name.Split('.').Last().Trim('[').Trim(']');
+                        Table = newEntityConfiguration.GetPropertyConfiguration(name) ?? newEntityConfiguration.GetPropertyConfiguration(name.Replace("ID", ""));
+                        if (Table != null && Table.InheritEntityMappingName != null)
+                        {
+                            newWhere.Add(new PropertyItem(name, newEntityConfiguration.BaseEntity));
+                            return;
+                        }
+                        newWhere.Add(new PropertyItem(name, newEntityConfiguration));
+                        return;
+                    }
+                }
+
+                if (name.Contains("/*"))
+                {
+                    var outerNameF = name.Substring(name.IndexOf("/*") + 2, name.IndexOf("*/") - name.IndexOf("/*") - 2);
+                    var innerNameF = name.Substring(name.IndexOf("*/_") + 3, name.IndexOf("]") - name.IndexOf("*/_") - 3);
+
+                    var outerNameD = name.Split('.')[1].Replace("[", "").Replace("]", "");
+
+                    var outerType = Type.GetType("Rennoria.Entities." + innerNameF + ", Rennoria.Entities");
+                    var columnsInstence = outerType.GetField("_", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+
+                    PropertyItem columnItem = null;
+                    if (outerNameD == "*")
+                    {
+                        columnItem = (columnsInstence as IColumns).AllAsItem();
+                    }
+                    else
+                    {
+                        columnItem = ConversionHelper.CloneAs<PropertyItem>(columnsInstence.GetType().GetProperty(outerNameD).GetValue(columnsInstence, null), true);
+                    }
+                    if (innerNameF != outerNameF)
+                    {
+                        columnItem.TableAliasName = outerNameF;
+                    }
+                    else
+                    {
+                        columnItem.TableAliasName = null;
+                    }
+
+                    newWhere.Add(columnItem as ExpressionClip);
+                    try
+                    {
+                        var joinName = outerNameF == innerNameF
+                            ? innerNameF : (outerNameF + "_" + innerNameF);
+                        var exist = from e in fromClip.Joins.Keys where e == joinName select e;
+
+                        if (exist.Any() == false)
+                        {
+                            var entityConfig = ((Entity)Activator.CreateInstance(outerType)).GetEntityConfiguration();
+
+                            var condition = "[" + newEntityConfiguration.MappingName + "].[" + outerNameF + "ID] = [" + joinName + "].[ID]";
+                            from = from.Join(entityConfig, outerNameF, new WhereClip(condition, null, null, null));
+                        }
+                    }
+                    catch
+                    { }
+                }
+            });
+
+            outWhere = newWhere;
+
+            return from;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using NBear.Common;
+using NBear.Data;
+using NBear.Data.EntLib;
+using NBear.IoC;
+
+using Rennoria.Entities;
+using Rennoria.Interfaces;
+using Rennoria.Common;
+
+namespace Rennoria.Services
+{
+    /// <summary>
+    /// IHumanResourceCategory服务的实现。
+    /// </summary>
+    public class HumanResourceCategoryService : BaseEntityService<IHumanResourceCategory, HumanResourceCategory>, IHumanResourceCategoryService<IHumanResourceCategory>
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using Rennoria.Entities;
+using Rennoria.Interfaces;
+using NBear.Common;
+using NBear.Data;
+using Rennoria.Common;
+using System.Data.Common;
+using NBear.IoC.Service;
+using NBear.IoC;
+
+namespace Rennoria.Services
+{
+    /// <summary>
+    /// 邮件的服务类
+    /// </summary>
+    public class MailAddressService : BaseEntityService<IMailAddress, MailAddress>, IMailAddressService<IMailAddress>
+    {
+       
+    }
+}

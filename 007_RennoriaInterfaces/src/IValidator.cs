@@ -1,0 +1,10 @@
+namespace Rennoria.Interfaces
+{
+    /// <summary>
+    /// Exposes the handler used to run validation.
+    /// </summary>
+    public interface IValidator
+    {
+        ValidationHandler Validator { get;}
+    }
+}

@@ -1,0 +1,12 @@
+namespace Rennoria.Interfaces
+{
+    /// <summary>
+    /// The grouping a sales view is built on.
+    /// </summary>
+    public enum SalesViewType
+    {
+        SalesEmployee,
+        Product,
+        ProductCategory
+    }
+}

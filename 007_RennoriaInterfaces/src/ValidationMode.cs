@@ -1,0 +1,13 @@
+namespace Rennoria.Interfaces
+{
+    /// <summary>
+    /// Bit flags combined with |; None is 0x1 rather than 0, so it must be tested like any other
+    /// flag.
+    /// </summary>
+    public enum ValidationMode
+    {
+        None = 0x1,
+        Application = 0x2,
+        Member = 0x4
+    }
+}
