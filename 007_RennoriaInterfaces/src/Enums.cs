@@ -25,6 +25,7 @@ namespace Rennoria.Interfaces
         Notification,
         Login,
         MiniHome,
+        Right,
     }
 
     public enum AttachmentType
@@ -65,7 +66,11 @@ namespace Rennoria.Interfaces
         NotSpecified,
         Inserted,
         Updated,
-        Deleted
+        Deleted,
+        Add = Inserted,
+        Update = Updated,
+        Delete = Deleted,
+        Refresh
     }
     /// <summary>
     /// Has no "not specified" member, so the default value 0 reads as Inserted.
@@ -74,6 +79,8 @@ namespace Rennoria.Interfaces
     {
         Inserted,
         Updated,
-        Deleted
+        Deleted,
+        Added = Inserted,
+        Modified = Updated
     }
 }

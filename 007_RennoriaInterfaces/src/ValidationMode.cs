@@ -8,6 +8,11 @@ namespace Rennoria.Interfaces
     {
         None = 0x1,
         Application = 0x2,
-        Member = 0x4
+        Member = 0x4,
+        Client = 0x8,
+        Identity = 0x10,
+        HasData = 0x20,
+        External = 0x40,
+        Framework = 0x80
     }
 }

@@ -59,7 +59,7 @@ namespace NBear.IoC.Service
             {
                 Type found;
                 if (_implementations.TryGetValue(serviceType, out found)) return found;
-                found = _assemblyNames.SelectMany(name => Assembly.Load(name).GetTypes())
+                found = _assemblyNames.SelectMany(LoadTypes)
                     .Where(t => t.IsClass && !t.IsAbstract && !t.ContainsGenericParameters && serviceType.IsAssignableFrom(t))
                     .OrderBy(t => t.Name.Length)
                     .FirstOrDefault();
@@ -67,6 +67,23 @@ namespace NBear.IoC.Service
                     throw new NotSupportedException("No service implements " + serviceType.FullName);
                 _implementations[serviceType] = found;
                 return found;
+            }
+        }
+
+        /// <summary>The types of the named assembly; none when it cannot be loaded (an optional assembly may be absent).</summary>
+        static IEnumerable<Type> LoadTypes(string assemblyName)
+        {
+            try
+            {
+                return Assembly.Load(assemblyName).GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null);
+            }
+            catch (System.IO.IOException)
+            {
+                return Type.EmptyTypes;
             }
         }
     }

@@ -1,7 +1,8 @@
 // Replacement of NBear.Common's serialization helpers: the members this project calls.
+// The original is not served by any registry.
 using System;
+using System.Collections;
 using System.IO;
-using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace NBear.Common
@@ -23,6 +24,37 @@ namespace NBear.Common
             if (string.IsNullOrEmpty(data)) return null;
             using (var ms = new MemoryStream(Convert.FromBase64String(data)))
                 return new BinaryFormatter().Deserialize(ms);
+        }
+    }
+
+    public static class SerializationHelper
+    {
+        public static byte[] Serialize(object obj)
+        {
+            using (var ms = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(ms, obj);
+                return ms.ToArray();
+            }
+        }
+    }
+
+    /// <summary>Compares configuration names and values by value.</summary>
+    public class EntityEqualityComparer<T> : IEqualityComparer
+    {
+        public static EntityEqualityComparer<T> GetComparer(object tag)
+        {
+            return new EntityEqualityComparer<T>();
+        }
+
+        public new bool Equals(object x, object y)
+        {
+            return object.Equals(x, y);
+        }
+
+        public int GetHashCode(object obj)
+        {
+            return obj == null ? 0 : obj.GetHashCode();
         }
     }
 }

@@ -1,0 +1,550 @@
+// Replacement of DevExpress WinForms (XtraGrid): the vendor's library is not served by any registry.
+// Built on System.Windows.Forms: a GridControl hosts a DataGridView that shows the rows of its
+// DataSource in the visible columns of its MainView; the view keeps the focused row.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : Control
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        internal readonly ViewGrid grid = new ViewGrid
+        {
+            Dock = DockStyle.Fill,
+            AutoGenerateColumns = false,
+            AllowUserToAddRows = false,
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+            MultiSelect = false,
+            RowHeadersVisible = false,
+            BackgroundColor = System.Drawing.SystemColors.Window,
+        };
+        private object dataSource;
+        internal BaseView mainView;
+
+        public GridControl()
+        {
+            ViewCollection = new ViewRepositoryCollection(this);
+            Controls.Add(grid);
+            Size = new System.Drawing.Size(300, 200);
+            grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) (MainView as ColumnView)?.OnRowDoubleClick(); };
+            grid.CurrentCellChanged += (s, e) => (MainView as ColumnView)?.OnFocusChanged();
+            grid.DataError += (s, e) => (MainView as GridView)?.OnDataError(e);
+            grid.DoubleClick += (s, e) => OnDoubleClick(e);
+            grid.Click += (s, e) => OnClick(e);
+            grid.MouseUp += (s, e) => OnMouseUp(e);
+            grid.KeyDown += (s, e) => OnKeyDown(e);
+            grid.RowValidating += (s, e) => e.Cancel = (MainView as ColumnView)?.OnLeaveRow(e.RowIndex) == false;
+            grid.Paint += (s, e) => (MainView as ColumnView)?.OnPaintEmpty(e.Graphics);
+            grid.view = () => MainView as ColumnView;
+        }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                Bind();
+            }
+        }
+
+        /// <summary>The view that shows the data; a plain GridView when none is set.</summary>
+        public BaseView MainView
+        {
+            get
+            {
+                if (mainView == null) MainView = new GridView();
+                return mainView;
+            }
+            set
+            {
+                mainView = value;
+                if (value != null) value.gridControl = this;
+                Bind();
+            }
+        }
+
+        public ViewRepositoryCollection ViewCollection { get; private set; }
+
+        public override System.Drawing.Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value; grid.BackgroundColor = value; }
+        }
+
+        internal void Bind()
+        {
+            SyncColumns();
+            grid.DataSource = null;
+            grid.DataSource = dataSource;
+        }
+
+        internal void SyncColumns()
+        {
+            ColumnView view = mainView as ColumnView;
+            if (view == null) return;
+            grid.Columns.Clear();
+            grid.AutoGenerateColumns = view.Columns.Count == 0;
+            grid.ReadOnly = !view.Editable;
+            grid.AutoSizeColumnsMode = view.AutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            PropertyDescriptorCollection props = dataSource == null ? null : ListBindingHelper.GetListItemProperties(dataSource);
+            foreach (GridColumn c in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+            {
+                PropertyDescriptor p = props?.Find(c.FieldName ?? "", true);
+                DataGridViewColumn col = p != null && p.PropertyType == typeof(bool)
+                    ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                col.DataPropertyName = c.FieldName;
+                col.HeaderText = c.Caption ?? c.FieldName;
+                col.Tag = c;
+                col.ReadOnly = !c.OptionsColumn.AllowEdit;
+                grid.Columns.Add(col);
+            }
+        }
+    }
+
+    /// <summary>Passes keys to the view first, Enter while a cell is being edited too.</summary>
+    internal class ViewGrid : DataGridView
+    {
+        internal Func<ColumnView> view;
+
+        private bool ViewKey(KeyEventArgs e)
+        {
+            view()?.RaiseKeyDown(e);
+            return e.Handled;
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (!ViewKey(e)) base.OnKeyDown(e);
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (IsCurrentCellInEditMode && (keyData & Keys.KeyCode) == Keys.Enter && ViewKey(new KeyEventArgs(keyData))) return true;
+            return base.ProcessDialogKey(keyData);
+        }
+    }
+
+    public class ViewRepositoryCollection : Collection<BaseView>
+    {
+        private readonly GridControl owner;
+
+        internal ViewRepositoryCollection(GridControl owner) { this.owner = owner; }
+
+        public void AddRange(BaseView[] views)
+        {
+            foreach (BaseView v in views) Add(v);
+        }
+
+        protected override void InsertItem(int index, BaseView item)
+        {
+            base.InsertItem(index, item);
+            if (item.gridControl == null) item.gridControl = owner;
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        internal GridColumn column;
+        private bool allowEdit = true;
+
+        public bool AllowEdit
+        {
+            get { return allowEdit; }
+            set { allowEdit = value; column.view?.ColumnsChanged(); }
+        }
+    }
+
+    /// <summary>A column of a view: shown when Visible, ordered by VisibleIndex.</summary>
+    public class GridColumn : Component
+    {
+        internal ColumnView view;
+
+        public GridColumn()
+        {
+            OptionsColumn = new OptionsColumn { column = this };
+        }
+
+        public OptionsColumn OptionsColumn { get; private set; }
+
+        private string fieldName, caption;
+        private int visibleIndex = -1;
+
+        public string FieldName
+        {
+            get { return fieldName; }
+            set { fieldName = value; Changed(); }
+        }
+
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; Changed(); }
+        }
+
+        public bool Visible
+        {
+            get { return visibleIndex >= 0; }
+            set
+            {
+                if (value == Visible) return;
+                visibleIndex = value ? (view == null ? 0 : view.Columns.Count(c => c.Visible)) : -1;
+                Changed();
+            }
+        }
+
+        public int VisibleIndex
+        {
+            get { return visibleIndex; }
+            set { visibleIndex = value; Changed(); }
+        }
+
+        private void Changed()
+        {
+            view?.ColumnsChanged();
+        }
+    }
+
+    public class GridColumnCollection : Collection<GridColumn>
+    {
+        private readonly ColumnView view;
+
+        internal GridColumnCollection(ColumnView view) { this.view = view; }
+
+        public GridColumn this[string fieldName]
+        {
+            get { return this.FirstOrDefault(c => c.FieldName == fieldName); }
+        }
+
+        public void AddRange(GridColumn[] columns)
+        {
+            foreach (GridColumn c in columns) Add(c);
+        }
+
+        protected override void InsertItem(int index, GridColumn item)
+        {
+            base.InsertItem(index, item);
+            item.view = view;
+            view.ColumnsChanged();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            view.ColumnsChanged();
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class BaseView : Component
+    {
+        internal GridControl gridControl;
+
+        public GridControl GridControl
+        {
+            get { return gridControl; }
+            set { gridControl = value; }
+        }
+
+        public event KeyEventHandler KeyDown;
+
+        internal void RaiseKeyDown(KeyEventArgs e)
+        {
+            KeyDown?.Invoke(this, e);
+        }
+    }
+
+    /// <summary>Rows are the DataSource's items, by row handle (0..RowCount-1).</summary>
+    public class ColumnView : BaseView
+    {
+        private int lastFocused = GridControl.InvalidRowHandle;
+
+        public ColumnView()
+        {
+            Columns = new GridColumnCollection(this);
+        }
+
+        public GridColumnCollection Columns { get; private set; }
+
+        internal virtual bool Editable { get { return true; } }
+        internal virtual bool AutoWidth { get { return true; } }
+
+        private DataGridView Grid { get { return gridControl != null && gridControl.mainView == this ? gridControl.grid : null; } }
+
+        internal void ColumnsChanged()
+        {
+            if (Grid != null) gridControl.SyncColumns();
+        }
+
+        public IList<GridColumn> VisibleColumns
+        {
+            get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); }
+        }
+
+        public GridColumn FocusedColumn
+        {
+            get { return Grid?.CurrentCell?.OwningColumn.Tag as GridColumn; }
+            set
+            {
+                DataGridViewColumn col = Grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == value);
+                if (col != null && Grid.CurrentCell != null) Grid.CurrentCell = Grid.Rows[Grid.CurrentCell.RowIndex].Cells[col.Index];
+            }
+        }
+
+        /// <summary>Adds a new item to the data source and focuses its row.</summary>
+        public void AddNewRow()
+        {
+            object source = gridControl?.DataSource;
+            IBindingList bindingList = source as IBindingList;
+            if (bindingList != null && bindingList.AllowNew) bindingList.AddNew();
+            else
+            {
+                IList list = ListBindingHelper.GetList(source) as IList;
+                if (list == null) return;
+                list.Add(Activator.CreateInstance(ListBindingHelper.GetListItemType(source)));
+                (Grid.BindingContext?[Grid.DataSource] as CurrencyManager)?.Refresh();
+            }
+            FocusedRowHandle = RowCount - 1;
+        }
+
+        public int RowCount
+        {
+            get { return Grid == null ? 0 : Grid.Rows.Count; }
+        }
+
+        public int FocusedRowHandle
+        {
+            get { return Grid?.CurrentCell != null ? Grid.CurrentCell.RowIndex : GridControl.InvalidRowHandle; }
+            set
+            {
+                if (Grid == null || value < 0 || value >= Grid.Rows.Count) return;
+                DataGridViewColumn col = Grid.CurrentCell?.OwningColumn ?? Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                if (col != null) Grid.CurrentCell = Grid.Rows[value].Cells[col.Index];
+            }
+        }
+
+        public object GetRow(int rowHandle)
+        {
+            return Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count ? Grid.Rows[rowHandle].DataBoundItem : null;
+        }
+
+        public object GetFocusedRow()
+        {
+            return GetRow(FocusedRowHandle);
+        }
+
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            object row = GetRow(rowHandle);
+            PropertyDescriptor p = row == null ? null : TypeDescriptor.GetProperties(row).Find(fieldName, true);
+            return p?.GetValue(row);
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            return GetRowCellValue(rowHandle, column.FieldName);
+        }
+
+        public event EventHandler DoubleClick;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event RowAllowEventHandler BeforeLeaveRow;
+        public event CustomDrawEventHandler CustomDrawEmptyForeground;
+
+        internal bool OnLeaveRow(int rowHandle)
+        {
+            RowAllowEventArgs e = new RowAllowEventArgs(rowHandle);
+            RaiseBeforeLeaveRow(e);
+            return e.Allow;
+        }
+
+        protected virtual void RaiseBeforeLeaveRow(RowAllowEventArgs e)
+        {
+            BeforeLeaveRow?.Invoke(this, e);
+        }
+
+        internal void OnPaintEmpty(Graphics g)
+        {
+            if (RowCount > 0 || CustomDrawEmptyForeground == null) return;
+            Rectangle bounds = Grid.DisplayRectangle;
+            bounds.Y += Grid.ColumnHeadersHeight;
+            bounds.Height -= Grid.ColumnHeadersHeight;
+            CustomDrawEmptyForeground(this, new CustomDrawEventArgs(g, bounds));
+        }
+
+        internal void OnRowDoubleClick()
+        {
+            RaiseDoubleClick(EventArgs.Empty);
+        }
+
+        protected virtual void RaiseDoubleClick(EventArgs e)
+        {
+            DoubleClick?.Invoke(this, e);
+        }
+
+        internal void OnFocusChanged()
+        {
+            int now = FocusedRowHandle;
+            if (now == lastFocused) return;
+            int prev = lastFocused;
+            lastFocused = now;
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+        }
+    }
+
+    public class RowAllowEventArgs : EventArgs
+    {
+        public RowAllowEventArgs(int rowHandle)
+        {
+            RowHandle = rowHandle;
+            Allow = true;
+        }
+
+        public int RowHandle { get; private set; }
+        public bool Allow { get; set; }
+    }
+
+    public class CustomDrawEventArgs : EventArgs
+    {
+        public CustomDrawEventArgs(Graphics graphics, Rectangle bounds)
+        {
+            Graphics = graphics;
+            Bounds = bounds;
+        }
+
+        public Graphics Graphics { get; private set; }
+        public Rectangle Bounds { get; private set; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
+    public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
+
+    public class InvalidRowExceptionEventArgs : ExceptionEventArgs
+    {
+        public InvalidRowExceptionEventArgs(string errorText, Exception exception) : base(errorText, exception) { }
+    }
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        {
+            PrevFocusedRowHandle = prevFocusedRowHandle;
+            FocusedRowHandle = focusedRowHandle;
+        }
+
+        public int PrevFocusedRowHandle { get; private set; }
+        public int FocusedRowHandle { get; private set; }
+    }
+
+    public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsView
+    {
+        internal GridView view;
+        private bool columnAutoWidth = true;
+
+        public bool ColumnAutoWidth
+        {
+            get { return columnAutoWidth; }
+            set { columnAutoWidth = value; view.ColumnsChanged(); }
+        }
+    }
+
+    public class GridOptionsBehavior
+    {
+        internal GridView view;
+        private bool editable = true;
+
+        public bool Editable
+        {
+            get { return editable; }
+            set { editable = value; view.ColumnsChanged(); }
+        }
+    }
+
+    public class GridView : ColumnView
+    {
+        public GridView()
+        {
+            OptionsView = new GridOptionsView { view = this };
+            OptionsBehavior = new GridOptionsBehavior { view = this };
+        }
+
+        public GridOptionsView OptionsView { get; private set; }
+
+        public GridOptionsBehavior OptionsBehavior { get; private set; }
+
+        internal override bool Editable { get { return OptionsBehavior.Editable; } }
+        internal override bool AutoWidth { get { return OptionsView.ColumnAutoWidth; } }
+
+        // Rows are not grouped (no column has a group index), so there is no group to expand or collapse.
+        public void ExpandAllGroups() { }
+
+        public void CollapseAllGroups() { }
+
+        /// <summary>Commits the value being edited in a cell to the row.</summary>
+        public void PostEditor()
+        {
+            if (gridControl != null && gridControl.mainView == this) gridControl.grid.EndEdit();
+        }
+
+        internal void OnDataError(DataGridViewDataErrorEventArgs e)
+        {
+            InvalidRowExceptionEventArgs args = new InvalidRowExceptionEventArgs(e.Exception?.Message, e.Exception);
+            RaiseInvalidRowException(args);
+            e.ThrowException = args.ExceptionMode == ExceptionMode.ThrowException;
+            if (args.ExceptionMode == ExceptionMode.Default || args.ExceptionMode == ExceptionMode.DisplayError)
+                MessageBox.Show(args.ErrorText);
+        }
+
+        protected virtual void RaiseInvalidRowException(InvalidRowExceptionEventArgs ex)
+        {
+            InvalidRowException?.Invoke(this, ex);
+        }
+
+        public event InvalidRowExceptionEventHandler InvalidRowException;
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event InvalidValueExceptionEventHandler InvalidValueException;
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo { public class GridHitInfo { } }
+
+namespace DevExpress.XtraGrid.Views.Grid.Handler { internal class NamespacePlaceholder { } }
+
+namespace DevExpress.XtraGrid.Views.Layout { public class LayoutViewCard : Component { } }
+
+namespace DevExpress.XtraGrid.Blending { public class XtraGridBlending : Component { } }
+
+namespace DevExpress.XtraGrid.Design
+{
+    public class GridControlDesigner : System.Windows.Forms.Design.ControlDesigner
+    {
+        protected virtual bool AllowEditInherited { get { return false; } }
+    }
+
+    public class ColumnViewDesigner : System.ComponentModel.Design.ComponentDesigner
+    {
+        protected virtual bool AllowEditInherited { get { return false; } }
+    }
+}
