@@ -56,13 +56,16 @@ namespace Rennoria.Entities
 			{ }
 #endregion
 #region Properties
-			// There is no setter, so ID is filled by the mapping layer. A newly inserted row gets
-			// its value from the NEWID() column default.
+			// A newly inserted row gets its value from the NEWID() column default.
 			public System.Guid ID
 			{
 				get
 				{
 					return _ID;
+				}
+				set
+				{
+					_ID = value;
 				}
 			}
 			// Country, Province, City and AddressDetail each map to a nullable column of at most
@@ -73,12 +76,20 @@ namespace Rennoria.Entities
 				{
 					return _Country;
 				}
+				set
+				{
+					_Country = value;
+				}
 			}
 			public string Province
 			{
 				get
 				{
 					return _Province;
+				}
+				set
+				{
+					_Province = value;
 				}
 			}
 			public string City
@@ -87,12 +98,20 @@ namespace Rennoria.Entities
 				{
 					return _City;
 				}
+				set
+				{
+					_City = value;
+				}
 			}
 			public string AddressDetail
 			{
 				get
 				{
 					return _AddressDetail;
+				}
+				set
+				{
+					_AddressDetail = value;
 				}
 			}
 			// Configured as a lazy FkQuery with the condition {Address} = @ID, so it holds the
@@ -158,27 +177,27 @@ namespace Rennoria.Entities
 				protected PropertyItem _ID = new PropertyItem("ID","Rennoria.Entities.Address");
 				public PropertyItem ID
 				{
-					get;
+					get { return _ID; }
 				}
 				protected PropertyItem _Country = new PropertyItem("Country","Rennoria.Entities.Address");
 				public PropertyItem Country
 				{
-					get;
+					get { return _Country; }
 				}
 				protected PropertyItem _Province = new PropertyItem("Province","Rennoria.Entities.Address");
 				public PropertyItem Province
 				{
-					get;
+					get { return _Province; }
 				}
 				protected PropertyItem _City = new PropertyItem("City","Rennoria.Entities.Address");
 				public PropertyItem City
 				{
-					get;
+					get { return _City; }
 				}
 				protected PropertyItem _AddressDetail = new PropertyItem("AddressDetail","Rennoria.Entities.Address");
 				public PropertyItem AddressDetail
 				{
-					get;
+					get { return _AddressDetail; }
 				}
 			}
 #endregion

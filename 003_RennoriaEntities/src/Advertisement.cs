@@ -35,8 +35,7 @@ namespace Rennoria.Entities
 		
 		#region Private Variables
 
-		// ID is the non-null primary key. The public property is read-only, so it is assigned only
-		// through this field.
+		// ID is the non-null primary key.
 		protected Guid _ID;
 		// Position and Type are enums stored in int columns. A stored number with no matching enum
 		// member still loads as that raw value.
@@ -70,6 +69,10 @@ namespace Rennoria.Entities
 			{
 				return _ID;
 			}
+			set
+			{
+				_ID = value;
+			}
 		}
 
 		/// <summary>
@@ -80,6 +83,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return _Position;
+			}
+			set
+			{
+				_Position = value;
 			}
 		}
 
@@ -92,6 +99,10 @@ namespace Rennoria.Entities
 			{
 				return _Type;
 			}
+			set
+			{
+				_Type = value;
+			}
 		}
 
 		/// <summary>
@@ -102,6 +113,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return _Enabled;
+			}
+			set
+			{
+				_Enabled = value;
 			}
 		}
 
@@ -114,6 +129,10 @@ namespace Rennoria.Entities
 			{
 				return _MediaUrl;
 			}
+			set
+			{
+				_MediaUrl = value;
+			}
 		}
 
 		/// <summary>
@@ -124,6 +143,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return _LinkUrl;
+			}
+			set
+			{
+				_LinkUrl = value;
 			}
 		}
 
@@ -136,6 +159,10 @@ namespace Rennoria.Entities
 			{
 				return _OutsideUrl;
 			}
+			set
+			{
+				_OutsideUrl = value;
+			}
 		}
 
 		/// <summary>
@@ -146,6 +173,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return _HtmlContent;
+			}
+			set
+			{
+				_HtmlContent = value;
 			}
 		}
 
@@ -158,6 +189,10 @@ namespace Rennoria.Entities
 			{
 				return _Description;
 			}
+			set
+			{
+				_Description = value;
+			}
 		}
 
 		/// <summary>
@@ -168,6 +203,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return _DateCreated;
+			}
+			set
+			{
+				_DateCreated = value;
 			}
 		}
 

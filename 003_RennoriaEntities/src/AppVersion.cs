@@ -67,9 +67,8 @@ namespace Rennoria.Entities
 		/// </summary>
 		public System.Guid ID
 		{
-			// There is no setter here. Only the mapping layer writes _ID, so code cannot reassign
-			// the key of a loaded row.
 			get { return this._ID; }
+			set { this._ID = value; }
 		}
 
 		/// <summary>
@@ -80,6 +79,7 @@ namespace Rennoria.Entities
 			// The configuration maps this to nvarchar(127) with nulls allowed. Longer strings
 			// exceed the column.
 			get { return this._Version; }
+			set { this._Version = value; }
 		}
 
 		/// <summary>
@@ -88,6 +88,7 @@ namespace Rennoria.Entities
 		public string UpdateDescription
 		{
 			get { return this._UpdateDescription; }
+			set { this._UpdateDescription = value; }
 		}
 
 		/// <summary>
@@ -96,6 +97,7 @@ namespace Rennoria.Entities
 		public bool ForceUpdate
 		{
 			get { return this._ForceUpdate; }
+			set { this._ForceUpdate = value; }
 		}
 
 		/// <summary>
@@ -106,6 +108,7 @@ namespace Rennoria.Entities
 			// The configuration maps this to nvarchar(127). A longer address does not fit the
 			// column.
 			get { return this._Url; }
+			set { this._Url = value; }
 		}
 
 		/// <summary>
@@ -117,6 +120,7 @@ namespace Rennoria.Entities
 			// UpgradeType are what rows hold, so renumbering its members changes the meaning of
 			// existing rows.
 			get { return this._Type; }
+			set { this._Type = value; }
 		}
 
 		/// <summary>
@@ -138,6 +142,7 @@ namespace Rennoria.Entities
 			// The configuration gives no SQL default for this column. Unlike Attachment, the
 			// database does not fill in the creation time.
 			get { return this._DateCreated; }
+			set { this._DateCreated = value; }
 		}
 	#endregion
 

@@ -93,6 +93,7 @@ namespace Rennoria.Entities
 		public System.Guid ID
 		{
 			get { return this._ID; }
+			set { this._ID = value; }
 		}
 
 		/// <summary>
@@ -103,6 +104,7 @@ namespace Rennoria.Entities
 			// Gives the owner's key without touching User. The configuration marks User as
 			// lazy-loaded, so reading this avoids a load.
 			get { return this._User_ID; }
+			set { this._User_ID = value; }
 		}
 
 		/// <summary>
@@ -117,6 +119,7 @@ namespace Rennoria.Entities
 		public string Name
 		{
 			get { return this._Name; }
+			set { this._Name = value; }
 		}
 
 		/// <summary>
@@ -125,6 +128,7 @@ namespace Rennoria.Entities
 		public string Title
 		{
 			get { return this._Title; }
+			set { this._Title = value; }
 		}
 
 		/// <summary>
@@ -134,6 +138,7 @@ namespace Rennoria.Entities
 		{
 			// A plain int with no enum attached. Its meaning is set by whatever code writes it.
 			get { return this._Type; }
+			set { this._Type = value; }
 		}
 
 		/// <summary>
@@ -142,6 +147,7 @@ namespace Rennoria.Entities
 		public string Url
 		{
 			get { return this._Url; }
+			set { this._Url = value; }
 		}
 
 		/// <summary>
@@ -150,6 +156,7 @@ namespace Rennoria.Entities
 		public string Extension
 		{
 			get { return this._Extension; }
+			set { this._Extension = value; }
 		}
 
 		/// <summary>
@@ -159,6 +166,7 @@ namespace Rennoria.Entities
 		{
 			// The database default GetDate() sets this on insert when no value is supplied.
 			get { return this._DateCreated; }
+			set { this._DateCreated = value; }
 		}
 
 		/// <summary>

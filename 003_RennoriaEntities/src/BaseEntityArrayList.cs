@@ -39,6 +39,12 @@ namespace Rennoria.Entities
 
         #region IEntityArrayList<TInterface> Members
 
+        [field: NonSerialized]
+        public EntityArrayItemChangeHandler OnAddCallbackHandler { get; set; }
+
+        [field: NonSerialized]
+        public EntityArrayItemChangeHandler OnRemoveCallbackHandler { get; set; }
+
         /// <summary>
         /// The interface-typed members cast to TEntity, so only concrete TEntity instances (or
         /// null) are accepted.

@@ -32,11 +32,10 @@ namespace Rennoria.Entities
 		
 		#region Property
 
-        // Read-only on purpose: the framework fills the key from the row, and callers change the
-        // link through HumanResource.
         public Nullable< Guid > HumanResourceID
         {
             get { return _HumanResource_ID; }
+            set { _HumanResource_ID = value; }
         }
         // Excluded from XML serialization, to match isSerializationIgnore in the mapping, so the
         // lazy-loaded graph is not pulled in while serializing.

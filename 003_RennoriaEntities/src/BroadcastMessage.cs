@@ -31,6 +31,10 @@ namespace Rennoria.Entities
 			{
 				// Stays an empty Guid until the mapping layer or the base entity assigns it.
 				return this._ID;
+			}
+			set
+			{
+				this._ID = value;
 			}															
 		}
 			
@@ -46,6 +50,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Title;
+			}
+			set
+			{
+				this._Title = value;
 			}															
 		}
 			
@@ -61,6 +69,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Memo;
+			}
+			set
+			{
+				this._Memo = value;
 			}															
 		}
 			
@@ -76,6 +88,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Link;
+			}
+			set
+			{
+				this._Link = value;
 			}															
 		}
 			
@@ -92,6 +108,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._TargetLevelID;
+			}
+			set
+			{
+				this._TargetLevelID = value;
 			}															
 		}
 			
@@ -108,6 +128,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._DateCreated;
+			}
+			set
+			{
+				this._DateCreated = value;
 			}															
 		}
 			
@@ -123,6 +147,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Enabled;
+			}
+			set
+			{
+				this._Enabled = value;
 			}															
 		}
 			

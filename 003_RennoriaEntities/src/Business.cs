@@ -109,13 +109,15 @@ namespace Rennoria.Entities
 		{
 		}
 
-		// Read-only here. The value comes from the NEWID() default or from the loaded row, so new
-		// instances hold Guid.Empty until persisted and reloaded.
 		public Guid ID
 		{
 			get
 			{
 				return this._ID;
+			}
+			set
+			{
+				this._ID = value;
 			}
 		}
 		public Guid? UserID
@@ -123,6 +125,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._User_ID;
+			}
+			set
+			{
+				this._User_ID = value;
 			}
 		}
 		// Nullable in code, but the mapping marks the column not-null, so a null here cannot be
@@ -133,12 +139,20 @@ namespace Rennoria.Entities
 			{
 				return this._Customer_ID;
 			}
+			set
+			{
+				this._Customer_ID = value;
+			}
 		}
 		public Guid? SalesmanID
 		{
 			get
 			{
 				return this._Salesman_ID;
+			}
+			set
+			{
+				this._Salesman_ID = value;
 			}
 		}
 		// Stored as decimal(7,2). A value such as 12345.678 is kept as 12345.68, and anything at
@@ -149,6 +163,10 @@ namespace Rennoria.Entities
 			{
 				return this._Amount;
 			}
+			set
+			{
+				this._Amount = value;
+			}
 		}
 		// Mapped as not-null datetime. SQL Server datetime cannot hold dates before 1753, so an
 		// unset DateTime.MinValue fails on save.
@@ -157,6 +175,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._BizDate;
+			}
+			set
+			{
+				this._BizDate = value;
 			}
 		}
 		// BizNo is not-null nvarchar(127); longer strings are rejected or truncated by the
@@ -167,12 +189,20 @@ namespace Rennoria.Entities
 			{
 				return this._BizNo;
 			}
+			set
+			{
+				this._BizNo = value;
+			}
 		}
 		public String Creator
 		{
 			get
 			{
 				return this._Creator;
+			}
+			set
+			{
+				this._Creator = value;
 			}
 		}
 		// Filled by the GetDate() default on insert. Until the entity is saved and reloaded this
@@ -183,12 +213,20 @@ namespace Rennoria.Entities
 			{
 				return this._DateCreated;
 			}
+			set
+			{
+				this._DateCreated = value;
+			}
 		}
 		public DateTime? DateModified
 		{
 			get
 			{
 				return this._DateModified;
+			}
+			set
+			{
+				this._DateModified = value;
 			}
 		}
 		public DateTime? EndDate
@@ -197,12 +235,20 @@ namespace Rennoria.Entities
 			{
 				return this._EndDate;
 			}
+			set
+			{
+				this._EndDate = value;
+			}
 		}
 		public String Important
 		{
 			get
 			{
 				return this._Important;
+			}
+			set
+			{
+				this._Important = value;
 			}
 		}
 		// Memo maps to ntext, so unlike the other text fields it has no 127-character limit.
@@ -212,12 +258,20 @@ namespace Rennoria.Entities
 			{
 				return this._Memo;
 			}
+			set
+			{
+				this._Memo = value;
+			}
 		}
 		public String Modifier
 		{
 			get
 			{
 				return this._Modifier;
+			}
+			set
+			{
+				this._Modifier = value;
 			}
 		}
 		public String Process
@@ -226,12 +280,20 @@ namespace Rennoria.Entities
 			{
 				return this._Process;
 			}
+			set
+			{
+				this._Process = value;
+			}
 		}
 		public Int32? Result
 		{
 			get
 			{
 				return this._Result;
+			}
+			set
+			{
+				this._Result = value;
 			}
 		}
 		public String ResultAnalyze
@@ -240,6 +302,10 @@ namespace Rennoria.Entities
 			{
 				return this._ResultAnalyze;
 			}
+			set
+			{
+				this._ResultAnalyze = value;
+			}
 		}
 		public String Source
 		{
@@ -247,12 +313,20 @@ namespace Rennoria.Entities
 			{
 				return this._Source;
 			}
+			set
+			{
+				this._Source = value;
+			}
 		}
 		public Int32? Status
 		{
 			get
 			{
 				return this._Status;
+			}
+			set
+			{
+				this._Status = value;
 			}
 		}
 		// Same decimal(7,2) range as Amount. If a rate is held as a percentage, for example 85.5,
@@ -263,6 +337,10 @@ namespace Rennoria.Entities
 			{
 				return this._SuccessRate;
 			}
+			set
+			{
+				this._SuccessRate = value;
+			}
 		}
 		// Also decimal(7,2), so quantities are limited to two decimals and five integer digits.
 		public Decimal? TotalQuantity
@@ -271,12 +349,20 @@ namespace Rennoria.Entities
 			{
 				return this._TotalQuantity;
 			}
+			set
+			{
+				this._TotalQuantity = value;
+			}
 		}
 		public String CustomField1
 		{
 			get
 			{
 				return this._CustomField1;
+			}
+			set
+			{
+				this._CustomField1 = value;
 			}
 		}
 		public String CustomField2
@@ -285,12 +371,20 @@ namespace Rennoria.Entities
 			{
 				return this._CustomField2;
 			}
+			set
+			{
+				this._CustomField2 = value;
+			}
 		}
 		public String CustomField3
 		{
 			get
 			{
 				return this._CustomField3;
+			}
+			set
+			{
+				this._CustomField3 = value;
 			}
 		}
 		public String CustomField4
@@ -299,12 +393,20 @@ namespace Rennoria.Entities
 			{
 				return this._CustomField4;
 			}
+			set
+			{
+				this._CustomField4 = value;
+			}
 		}
 		public String CustomField5
 		{
 			get
 			{
 				return this._CustomField5;
+			}
+			set
+			{
+				this._CustomField5 = value;
 			}
 		}
 

@@ -52,13 +52,15 @@ namespace Rennoria.Entities
 
 		#region Properties
 
-		// Read-only on the entity. The value comes from the ORM or the NEWID() column default,
-		// never from this class.
 		public Guid ID
 		{ 
 			get
 			{ 
 				return _ID; 
+			}
+			set
+			{
+				_ID = value;
 			}
 		}
 
@@ -71,6 +73,10 @@ namespace Rennoria.Entities
 			get
 			{ 
 				return _Business_ID; 
+			}
+			set
+			{
+				_Business_ID = value;
 			}
 		}
 
@@ -115,6 +121,10 @@ namespace Rennoria.Entities
 			{ 
 				return _Product_ID; 
 			}
+			set
+			{
+				_Product_ID = value;
+			}
 		}
 
 
@@ -134,13 +144,15 @@ namespace Rennoria.Entities
 
 
 
-		// Scalar columns such as this one are read-only, so values are written only through the
-		// ORM's field mapping.
 		public string Description
 		{ 
 			get
 			{ 
 				return _Description; 
+			}
+			set
+			{
+				_Description = value;
 			}
 		}
 
@@ -153,6 +165,10 @@ namespace Rennoria.Entities
 			{ 
 				return _Discount; 
 			}
+			set
+			{
+				_Discount = value;
+			}
 		}
 
 
@@ -161,6 +177,10 @@ namespace Rennoria.Entities
 			get
 			{ 
 				return _Memo; 
+			}
+			set
+			{
+				_Memo = value;
 			}
 		}
 
@@ -171,6 +191,10 @@ namespace Rennoria.Entities
 			{ 
 				return _Model; 
 			}
+			set
+			{
+				_Model = value;
+			}
 		}
 
 
@@ -179,6 +203,10 @@ namespace Rennoria.Entities
 			get
 			{ 
 				return _Price; 
+			}
+			set
+			{
+				_Price = value;
 			}
 		}
 
@@ -189,6 +217,10 @@ namespace Rennoria.Entities
 			{ 
 				return _Quantity; 
 			}
+			set
+			{
+				_Quantity = value;
+			}
 		}
 
 
@@ -197,6 +229,10 @@ namespace Rennoria.Entities
 			get
 			{ 
 				return _Unit; 
+			}
+			set
+			{
+				_Unit = value;
 			}
 		}
 

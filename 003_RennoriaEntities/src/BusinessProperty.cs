@@ -25,9 +25,7 @@ namespace Rennoria.Entities
 	{			
 		#region Members
 		
-		// No public setter exposes these fields, and nothing in this class assigns them after
-		// construction. The entity configuration above maps each field to a column of the
-		// BusinessProperty table.
+		// The entity configuration above maps each field to a column of the BusinessProperty table.
 		protected System.Guid _ID;
 		protected System.Guid _BusinessDetailID;
 		protected System.Guid _PropertyID;
@@ -64,6 +62,10 @@ namespace Rennoria.Entities
 			{			
                 return this._ID;			
 			}
+			set
+			{
+                this._ID = value;
+			}
 		}
 
 		// Not null. The configuration marks this as a friend key to BusinessDetail.ID, so it must
@@ -73,6 +75,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._BusinessDetailID;			
+			}
+			set
+			{
+                this._BusinessDetailID = value;
 			}
 		}
 
@@ -84,6 +90,10 @@ namespace Rennoria.Entities
 			{			
                 return this._PropertyID;			
 			}
+			set
+			{
+                this._PropertyID = value;
+			}
 		}
 
 		public string Value
@@ -91,6 +101,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._Value;			
+			}
+			set
+			{
+                this._Value = value;
 			}
 		}
 
@@ -202,5 +216,9 @@ namespace Rennoria.Entities
         #endregion
 
     }//end BusinessPropertyEntity class
+
+    [Serializable]
+    public class BusinessPropertyArrayList : BaseEntityArrayList<IBusinessProperty, BusinessProperty>
+    { }
     	
 }//end namespace Rennoria.Entities

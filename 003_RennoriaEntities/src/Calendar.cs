@@ -53,6 +53,42 @@ namespace Rennoria.Entities
     /// CalendarEntity object for NBear.
     /// </summary>	
     [Serializable]
+    [EmbeddedEntityConfiguration(@"<EntityConfiguration name=""Rennoria.Entities.Calendar"" mappingName=""Calendar"">
+  <Properties>
+    <Property name=""ID"" type=""System.Guid"" sqlDefaultValue=""NEWID()"" mappingName=""ID"" sqlType=""uniqueidentifier"" isPrimaryKey=""true"" isNotNull=""true"" />
+    <Property name=""Employee"" type=""Rennoria.Entities.Employee"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Employee"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Employee"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""EmployeeID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""User"" type=""Rennoria.Entities.User"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @User"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.User"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""UserID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Title"" type=""System.String"" mappingName=""Title"" sqlType=""nvarchar(127)"" />
+    <Property name=""AheadMinutes"" type=""System.Nullable`1[System.Int32]"" mappingName=""AheadMinutes"" sqlType=""int"" />
+    <Property name=""DateEnd"" type=""System.DateTime"" mappingName=""DateEnd"" sqlType=""datetime"" />
+    <Property name=""DateFinished"" type=""System.Nullable`1[System.DateTime]"" mappingName=""DateFinished"" sqlType=""datetime"" />
+    <Property name=""DateModified"" type=""System.Nullable`1[System.DateTime]"" mappingName=""DateModified"" sqlType=""datetime"" />
+    <Property name=""DateNotify"" type=""System.Nullable`1[System.DateTime]"" mappingName=""DateNotify"" sqlType=""datetime"" />
+    <Property name=""DateReviewed"" type=""System.Nullable`1[System.DateTime]"" mappingName=""DateReviewed"" sqlType=""datetime"" />
+    <Property name=""DateStart"" type=""System.DateTime"" mappingName=""DateStart"" sqlType=""datetime"" />
+    <Property name=""Importance"" type=""System.Nullable`1[System.Byte]"" mappingName=""Importance"" sqlType=""tinyint"" />
+    <Property name=""IsAllDay"" type=""System.Boolean"" mappingName=""IsAllDay"" sqlType=""bit"" />
+    <Property name=""IsFinished"" type=""System.Boolean"" mappingName=""IsFinished"" sqlType=""bit"" />
+    <Property name=""IsRepeated"" type=""System.Boolean"" mappingName=""IsRepeated"" sqlType=""bit"" />
+    <Property name=""Label"" type=""System.String"" mappingName=""Label"" sqlType=""nvarchar(127)"" />
+    <Property name=""Memo"" type=""System.String"" mappingName=""Memo"" sqlType=""ntext"" />
+    <Property name=""RecurrentID"" type=""System.Nullable`1[System.Guid]"" mappingName=""RecurrentID"" sqlType=""uniqueidentifier"" />
+    <Property name=""RecurrentIndex"" type=""System.Nullable`1[System.Int32]"" mappingName=""RecurrentIndex"" sqlType=""int"" />
+    <Property name=""RecurrentInfo"" type=""System.String"" mappingName=""RecurrentInfo"" sqlType=""ntext"" />
+    <Property name=""Review"" type=""System.String"" mappingName=""Review"" sqlType=""ntext"" />
+    <Property name=""Reviewer"" type=""System.String"" mappingName=""Reviewer"" sqlType=""nvarchar(127)"" />
+    <Property name=""SoundPath"" type=""System.String"" mappingName=""SoundPath"" sqlType=""nvarchar(127)"" />
+    <Property name=""Status"" type=""System.Nullable`1[System.Int32]"" mappingName=""Status"" sqlType=""int"" />
+    <Property name=""Summary"" type=""System.String"" mappingName=""Summary"" sqlType=""ntext"" />
+    <Property name=""TimeEnd"" type=""System.Nullable`1[System.DateTime]"" mappingName=""TimeEnd"" sqlType=""datetime"" />
+    <Property name=""TimeStart"" type=""System.Nullable`1[System.DateTime]"" mappingName=""TimeStart"" sqlType=""datetime"" />
+    <Property name=""Type"" type=""System.Int32"" mappingName=""Type"" sqlType=""int"" />
+    <Property name=""Details"" type=""Rennoria.Entities.CalendarDetailArrayList"" isContained=""true"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Calendar} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.CalendarDetail"" relatedForeignKey=""Calendar"" isSerializationIgnore=""true"" mappingName=""Details"" />
+    <Property name=""Attachments"" type=""Rennoria.Entities.CalendarAttachmentArrayList"" isContained=""true"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Calendar} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.CalendarAttachment"" relatedForeignKey=""Calendar"" isSerializationIgnore=""true"" mappingName=""Attachments"" />
+    <Property name=""RelatedEmployees"" type=""Rennoria.Entities.EmployeeArrayList"" isQuery=""true"" isLazyLoad=""true"" queryType=""ManyToManyQuery"" relatedType=""Rennoria.Entities.Employee"" relationType=""Rennoria.Entities.CalendarEmployee"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""RelatedEmployees"" />
+    <Property name=""Notifications"" type=""Rennoria.Entities.NotificationArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Calendar} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Notification"" relatedForeignKey=""Calendar"" isSerializationIgnore=""true"" mappingName=""Notifications"" />
+  </Properties>
+</EntityConfiguration>")]
 	public partial class Calendar : BaseEntity, ICalendar
 	{			
 		#region Members
@@ -160,8 +196,7 @@ namespace Rennoria.Entities
 			}
 			set
 			{	
-				// A non-null value updates both the object and its key together. EmployeeID has no
-				// setter of its own, so it changes only through this setter.
+				// A non-null value updates both the object and its key together.
 				if (value == null)
 				{
 					this._Employee_ID = null;
@@ -175,13 +210,17 @@ namespace Rennoria.Entities
         }
 				
 		/// <summary>
-		/// Read-only key. Change it through Employee so the object and the key stay consistent.
+		/// Change it through Employee so the object and the key stay consistent.
 		/// </summary>
 		public System.Nullable<System.Guid> EmployeeID
 		{
 			get
 			{			
                 return this._Employee_ID;			
+			}
+			set
+			{
+                this._Employee_ID = value;
 			}
 		}
 		
@@ -212,6 +251,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._User_ID;			
+			}
+			set
+			{
+                this._User_ID = value;
 			}
 		}
 		
@@ -325,6 +368,10 @@ namespace Rennoria.Entities
 			{			
                 return this._ID;			
 			}
+			set
+			{
+                this._ID = value;
+			}
 		}
 
 		public string Title
@@ -332,6 +379,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._Title;			
+			}
+			set
+			{
+                this._Title = value;
 			}
 		}
 
@@ -341,6 +392,10 @@ namespace Rennoria.Entities
 			{			
                 return this._AheadMinutes;			
 			}
+			set
+			{
+                this._AheadMinutes = value;
+			}
 		}
 
 		public System.DateTime DateEnd
@@ -348,6 +403,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._DateEnd;			
+			}
+			set
+			{
+                this._DateEnd = value;
 			}
 		}
 
@@ -357,6 +416,10 @@ namespace Rennoria.Entities
 			{			
                 return this._DateFinished;			
 			}
+			set
+			{
+                this._DateFinished = value;
+			}
 		}
 
 		public System.Nullable<System.DateTime> DateModified
@@ -364,6 +427,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._DateModified;			
+			}
+			set
+			{
+                this._DateModified = value;
 			}
 		}
 
@@ -373,6 +440,10 @@ namespace Rennoria.Entities
 			{			
                 return this._DateNotify;			
 			}
+			set
+			{
+                this._DateNotify = value;
+			}
 		}
 
 		public System.Nullable<System.DateTime> DateReviewed
@@ -380,6 +451,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._DateReviewed;			
+			}
+			set
+			{
+                this._DateReviewed = value;
 			}
 		}
 
@@ -389,6 +464,10 @@ namespace Rennoria.Entities
 			{			
                 return this._DateStart;			
 			}
+			set
+			{
+                this._DateStart = value;
+			}
 		}
 
 		public System.Nullable<byte> Importance
@@ -396,6 +475,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._Importance;			
+			}
+			set
+			{
+                this._Importance = value;
 			}
 		}
 
@@ -405,6 +488,10 @@ namespace Rennoria.Entities
 			{			
                 return this._IsAllDay;			
 			}
+			set
+			{
+                this._IsAllDay = value;
+			}
 		}
 
 		public bool IsFinished
@@ -412,6 +499,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._IsFinished;			
+			}
+			set
+			{
+                this._IsFinished = value;
 			}
 		}
 
@@ -421,6 +512,10 @@ namespace Rennoria.Entities
 			{			
                 return this._IsRepeated;			
 			}
+			set
+			{
+                this._IsRepeated = value;
+			}
 		}
 
 		public string Label
@@ -428,6 +523,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._Label;			
+			}
+			set
+			{
+                this._Label = value;
 			}
 		}
 
@@ -437,6 +536,10 @@ namespace Rennoria.Entities
 			{			
                 return this._Memo;			
 			}
+			set
+			{
+                this._Memo = value;
+			}
 		}
 
 		public System.Nullable<System.Guid> RecurrentID
@@ -444,6 +547,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._RecurrentID;			
+			}
+			set
+			{
+                this._RecurrentID = value;
 			}
 		}
 
@@ -453,6 +560,10 @@ namespace Rennoria.Entities
 			{			
                 return this._RecurrentIndex;			
 			}
+			set
+			{
+                this._RecurrentIndex = value;
+			}
 		}
 
 		public string RecurrentInfo
@@ -460,6 +571,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._RecurrentInfo;			
+			}
+			set
+			{
+                this._RecurrentInfo = value;
 			}
 		}
 
@@ -469,6 +584,10 @@ namespace Rennoria.Entities
 			{			
                 return this._Review;			
 			}
+			set
+			{
+                this._Review = value;
+			}
 		}
 
 		public string Reviewer
@@ -476,6 +595,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._Reviewer;			
+			}
+			set
+			{
+                this._Reviewer = value;
 			}
 		}
 
@@ -485,6 +608,10 @@ namespace Rennoria.Entities
 			{			
                 return this._SoundPath;			
 			}
+			set
+			{
+                this._SoundPath = value;
+			}
 		}
 
 		public System.Nullable<int> Status
@@ -492,6 +619,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._Status;			
+			}
+			set
+			{
+                this._Status = value;
 			}
 		}
 
@@ -501,6 +632,10 @@ namespace Rennoria.Entities
 			{			
                 return this._Summary;			
 			}
+			set
+			{
+                this._Summary = value;
+			}
 		}
 
 		public System.Nullable<System.DateTime> TimeEnd
@@ -508,6 +643,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._TimeEnd;			
+			}
+			set
+			{
+                this._TimeEnd = value;
 			}
 		}
 
@@ -517,6 +656,10 @@ namespace Rennoria.Entities
 			{			
                 return this._TimeStart;			
 			}
+			set
+			{
+                this._TimeStart = value;
+			}
 		}
 
 		public int Type
@@ -524,6 +667,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._Type;			
+			}
+			set
+			{
+                this._Type = value;
 			}
 		}
 

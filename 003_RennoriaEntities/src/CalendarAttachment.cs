@@ -42,10 +42,11 @@ namespace Rennoria.Entities
 		{
         }
         
-        // Read-only view of the stored key; assigning Calendar does not update it.
+        // The stored key; assigning Calendar does not update it.
         public Guid? CalendarID
 		{
 			get{ return _Calendar_ID; }
+			set { _Calendar_ID = value; }
 		}        
         
 		// Excluded from XML serialization, matching isSerializationIgnore in the configuration, so
@@ -117,7 +118,7 @@ namespace Rennoria.Entities
 
             public PropertyItem CalendarID
             {
-                get;
+                get { return _CalendarID; }
             }
         }
     }

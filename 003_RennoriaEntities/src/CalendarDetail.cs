@@ -32,7 +32,7 @@ namespace Rennoria.Entities
 	{			
 		#region Members
 		
-		// Fields behind the read-only properties below. The relation keys are nullable in code
+		// Fields behind the properties below. The relation keys are nullable in code
 		// even where the configuration marks the column not null.
 		protected System.Guid _ID;
 		protected Department _Department;
@@ -95,8 +95,7 @@ namespace Rennoria.Entities
 			}
 			set
 			{	
-				// A non-null value stores both the object and its key, and DepartmentID changes
-				// only through this setter.
+				// A non-null value stores both the object and its key.
 				if (value == null)
 				{
 					this._Department_ID = null;
@@ -114,6 +113,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._Department_ID;			
+			}
+			set
+			{
+                this._Department_ID = value;
 			}
 		}
 		
@@ -145,6 +148,10 @@ namespace Rennoria.Entities
 			{			
                 return this._Employee_ID;			
 			}
+			set
+			{
+                this._Employee_ID = value;
+			}
 		}
 		
 		[XmlIgnore()]
@@ -175,6 +182,10 @@ namespace Rennoria.Entities
 			{			
                 return this._Calendar_ID;			
 			}
+			set
+			{
+                this._Calendar_ID = value;
+			}
 		}
 		#endregion
 		
@@ -186,6 +197,10 @@ namespace Rennoria.Entities
 			{			
                 return this._ID;			
 			}
+			set
+			{
+                this._ID = value;
+			}
 		}
 
 		public string Title
@@ -193,6 +208,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._Title;			
+			}
+			set
+			{
+                this._Title = value;
 			}
 		}
 
@@ -202,6 +221,10 @@ namespace Rennoria.Entities
 			{			
                 return this._Date;			
 			}
+			set
+			{
+                this._Date = value;
+			}
 		}
 
 		public string Important
@@ -210,6 +233,10 @@ namespace Rennoria.Entities
 			{			
                 return this._Important;			
 			}
+			set
+			{
+                this._Important = value;
+			}
 		}
 
 		public string Memo
@@ -217,6 +244,10 @@ namespace Rennoria.Entities
 			get
 			{			
                 return this._Memo;			
+			}
+			set
+			{
+                this._Memo = value;
 			}
 		}
 

@@ -18,8 +18,6 @@ namespace Rennoria.Entities
 </EntityConfiguration>")]
 	public class CalendarEmployee : BaseEntity , ICalendarEmployee
 	{
-        // Key fields are exposed read-only; they are set only by the mapping layer, not by this
-        // class.
         protected Guid _CalendarID;
         protected Guid _EmployeeID;
         
@@ -33,11 +31,13 @@ namespace Rennoria.Entities
         public Guid CalendarID
 		{
 			get{ return _CalendarID; }
+			set { _CalendarID = value; }
         }
         
         public Guid EmployeeID
 		{
 			get{ return _EmployeeID; }
+			set { _EmployeeID = value; }
         }       
         
         // Intentionally empty: a pure link row has no related queries to reload.
@@ -75,12 +75,12 @@ namespace Rennoria.Entities
 
             public PropertyItem CalendarID
             {
-                get;
+                get { return _CalendarID; }
             }
 
             public PropertyItem EmployeeID
             {
-                get;
+                get { return _EmployeeID; }
             }
         }
 	}

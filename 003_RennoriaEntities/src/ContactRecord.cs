@@ -55,12 +55,15 @@ namespace Rennoria.Entities
 
 		#region Properties
 
-		// Read-only. The value comes from the ORM or from the NEWID() column default.
 		public Guid ID
 		{ 
 			get
 			{ 
 				return _ID; 
+			}
+			set
+			{
+				_ID = value;
 			}
 		}
 
@@ -71,6 +74,10 @@ namespace Rennoria.Entities
 			get
 			{ 
 				return _Business_ID; 
+			}
+			set
+			{
+				_Business_ID = value;
 			}
 		}
 
@@ -100,6 +107,10 @@ namespace Rennoria.Entities
 			{ 
 				return _CustomerID; 
 			}
+			set
+			{
+				_CustomerID = value;
+			}
 		}
 
 
@@ -109,6 +120,10 @@ namespace Rennoria.Entities
 			{ 
 				return _HumanResourceID; 
 			}
+			set
+			{
+				_HumanResourceID = value;
+			}
 		}
 
 
@@ -117,6 +132,10 @@ namespace Rennoria.Entities
 			get
 			{ 
 				return _Contact; 
+			}
+			set
+			{
+				_Contact = value;
 			}
 		}
 
@@ -128,6 +147,10 @@ namespace Rennoria.Entities
 			{ 
 				return _ContactDate; 
 			}
+			set
+			{
+				_ContactDate = value;
+			}
 		}
 
 
@@ -136,6 +159,10 @@ namespace Rennoria.Entities
 			get
 			{ 
 				return _Content; 
+			}
+			set
+			{
+				_Content = value;
 			}
 		}
 
@@ -146,6 +173,10 @@ namespace Rennoria.Entities
 			{ 
 				return _Feedback; 
 			}
+			set
+			{
+				_Feedback = value;
+			}
 		}
 
 
@@ -154,6 +185,10 @@ namespace Rennoria.Entities
 			get
 			{ 
 				return _IsRemindNext; 
+			}
+			set
+			{
+				_IsRemindNext = value;
 			}
 		}
 
@@ -164,6 +199,10 @@ namespace Rennoria.Entities
 			{ 
 				return _Nature; 
 			}
+			set
+			{
+				_Nature = value;
+			}
 		}
 
 
@@ -172,6 +211,10 @@ namespace Rennoria.Entities
 			get
 			{ 
 				return _NextContactContent; 
+			}
+			set
+			{
+				_NextContactContent = value;
 			}
 		}
 
@@ -183,6 +226,10 @@ namespace Rennoria.Entities
 			{ 
 				return _NextContactDay; 
 			}
+			set
+			{
+				_NextContactDay = value;
+			}
 		}
 
 
@@ -192,6 +239,10 @@ namespace Rennoria.Entities
 			{ 
 				return _NextContactTime; 
 			}
+			set
+			{
+				_NextContactTime = value;
+			}
 		}
 
 
@@ -200,6 +251,10 @@ namespace Rennoria.Entities
 			get
 			{ 
 				return _Type; 
+			}
+			set
+			{
+				_Type = value;
 			}
 		}
 

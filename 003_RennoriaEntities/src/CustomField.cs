@@ -32,6 +32,10 @@ namespace Rennoria.Entities
             {
                 return this._ID;
             }
+            set
+            {
+                this._ID = value;
+            }
         }
 
         public string TableName
@@ -40,6 +44,10 @@ namespace Rennoria.Entities
             {
                 return this._TableName;
             }
+            set
+            {
+                this._TableName = value;
+            }
         }
 
         public Guid? UserID
@@ -47,6 +55,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._UserID;
+            }
+            set
+            {
+                this._UserID = value;
             }
         }
 

@@ -125,6 +125,16 @@ namespace Rennoria.Entities
             {
                 this.aliasName = aliasName;
             }
+
+            /// <summary>
+            /// The column set that reaches these columns through an inner join.
+            /// </summary>
+            protected IColumns innerJoinFrom;
+
+            public void SetupForInnerJoin(IColumns joinFrom)
+            {
+                this.innerJoinFrom = joinFrom;
+            }
             
             public PropertyItem ID
             {
@@ -243,11 +253,10 @@ namespace Rennoria.Entities
         }
 
         #region Public Properties
-        // Read-only in code. The value is filled from the database row. For a new record, the
-        // column default NEWID() supplies it.
         public System.Guid ID
         {
             get { return this._ID; }
+            set { this._ID = value; }
         }
       
         // Raw foreign-key value, kept in its own field. Assigning the User property does not
@@ -255,6 +264,7 @@ namespace Rennoria.Entities
         public System.Guid? UserID
         {
             get { return this._User_ID; }
+            set { this._User_ID = value; }
         }
      
         // Excluded from XML output, in line with isSerializationIgnore on User in the mapping.
@@ -271,6 +281,7 @@ namespace Rennoria.Entities
         public System.Guid? AddressID
         {
             get { return this._Address_ID; }
+            set { this._Address_ID = value; }
         }
      
         public Address Address
@@ -283,6 +294,7 @@ namespace Rennoria.Entities
         public System.Guid? ContactID
         {
             get { return this._Contact_ID; }
+            set { this._Contact_ID = value; }
         }
      
         public Contact Contact
@@ -295,6 +307,7 @@ namespace Rennoria.Entities
         public System.Guid? EmployeeID
         {
             get { return this._Employee_ID; }
+            set { this._Employee_ID = value; }
         }
      
         // Excluded from XML output, matching isSerializationIgnore on Employee in the mapping.
@@ -305,16 +318,17 @@ namespace Rennoria.Entities
             set;
         }
       
-        // Required in the database (isNotNull) and at most 127 characters. There is no setter
-        // here, so the value comes only from a loaded row.
+        // Required in the database (isNotNull) and at most 127 characters.
         public System.String Name
         {
             get { return this._Name; }
+            set { this._Name = value; }
         }
       
         public System.Nullable<System.DateTime> CurveRemindDate
         {
             get { return this._CurveRemindDate; }
+            set { this._CurveRemindDate = value; }
         }
       
         // Non-nullable in code but nullable in the column. If the row never set it, the database
@@ -322,21 +336,25 @@ namespace Rennoria.Entities
         public System.DateTime DateCreated
         {
             get { return this._DateCreated; }
+            set { this._DateCreated = value; }
         }
       
         public System.String BusinessScope
         {
             get { return this._BusinessScope; }
+            set { this._BusinessScope = value; }
         }
       
         public System.Nullable<System.DateTime> FirstDate
         {
             get { return this._FirstDate; }
+            set { this._FirstDate = value; }
         }
       
         public System.String Industry
         {
             get { return this._Industry; }
+            set { this._Industry = value; }
         }
       
         // A plain int. A record without a loaded value reads 0, not null, unlike Status and
@@ -344,37 +362,44 @@ namespace Rennoria.Entities
         public System.Int32 Level
         {
             get { return this._Level; }
+            set { this._Level = value; }
         }
       
         // Stored as ntext, so unlike the other strings it has no 127-character limit.
         public System.String Memo
         {
             get { return this._Memo; }
+            set { this._Memo = value; }
         }
       
         public System.Nullable<System.Int32> NumOfTime
         {
             get { return this._NumOfTime; }
+            set { this._NumOfTime = value; }
         }
       
         public System.String Source
         {
             get { return this._Source; }
+            set { this._Source = value; }
         }
       
         public System.Nullable<System.Int32> Status
         {
             get { return this._Status; }
+            set { this._Status = value; }
         }
       
         public System.String Type
         {
             get { return this._Type; }
+            set { this._Type = value; }
         }
       
         public System.String Website
         {
             get { return this._Website; }
+            set { this._Website = value; }
         }
      
         // Child lists are excluded from XML, matching isSerializationIgnore on every list in the

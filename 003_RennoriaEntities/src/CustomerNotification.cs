@@ -17,8 +17,7 @@ namespace Rennoria.Entities
         // This field holds the Customer entity once it is loaded. It is kept apart from
         // _Customer_ID, which holds the raw foreign key value read from the CustomerID column.
         protected Customer _Customer;
-        // This field backs the read-only CustomerID property. It has no public setter, so the key
-        // can only change through the mapping layer, never through this property.
+        // This field backs the CustomerID property.
         protected Guid? _Customer_ID;
         // This is the shared column descriptor used to build queries, for example
         // CustomerNotification._.CustomerID. The static constructor assigns it, so it is not null
@@ -36,6 +35,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._Customer_ID;
+            }
+            set
+            {
+                this._Customer_ID = value;
             }
         }
 

@@ -54,11 +54,13 @@ namespace Rennoria.Entities
         public Guid ID
 		{
 			get{ return _ID; }
+			set { _ID = value; }
 		}
         
         public Guid? ParentID
 		{
 			get{ return _Parent_ID; }
+			set { _Parent_ID = value; }
 		}
         
 		// Not serialized, so a child's XML never walks back up the tree.
@@ -72,6 +74,7 @@ namespace Rennoria.Entities
 		public string Path
 		{
 			get{ return _Path; }
+			set { _Path = value; }
 		}
         
         // The only collection serialized to XML, so serialization descends the tree from a
@@ -85,6 +88,7 @@ namespace Rennoria.Entities
 		public string Name
 		{
 			get{ return _Name; }
+			set { _Name = value; }
 		}
         
 		// Int16 range, -32768 to 32767; smaller values presumably sort first, though no ordering
@@ -92,6 +96,7 @@ namespace Rennoria.Entities
 		public Int16 SortOrder
 		{
 			get{ return _SortOrder; }
+			set { _SortOrder = value; }
 		}
         
 		[XmlIgnore]

@@ -33,8 +33,7 @@ namespace Rennoria.Entities
 	{
 		#region Members
 
-		// Backing fields for the mapped columns. Most public properties below expose only a getter
-		// over these fields, so code outside the class cannot assign them.
+		// Backing fields for the mapped columns.
 		protected Guid _ID;
 		protected string _Key;
 		protected string _DisplayName;
@@ -79,6 +78,10 @@ namespace Rennoria.Entities
 		    { 
 		        return this._ID;
 		    }
+		    set
+		    {
+		        this._ID = value;
+		    }
 		}
 
 		public string Key
@@ -86,6 +89,10 @@ namespace Rennoria.Entities
 		    get
 		    { 
 		        return this._Key;
+		    }
+		    set
+		    {
+		        this._Key = value;
 		    }
 		}
 
@@ -95,6 +102,10 @@ namespace Rennoria.Entities
 		    { 
 		        return this._DisplayName;
 		    }
+		    set
+		    {
+		        this._DisplayName = value;
+		    }
 		}
 
 		public Int32 Size
@@ -103,6 +114,10 @@ namespace Rennoria.Entities
 		    { 
 		        return this._Size;
 		    }
+		    set
+		    {
+		        this._Size = value;
+		    }
 		}
 
 		public string DownloadUrl
@@ -110,6 +125,10 @@ namespace Rennoria.Entities
 		    get
 		    { 
 		        return this._DownloadUrl;
+		    }
+		    set
+		    {
+		        this._DownloadUrl = value;
 		    }
 		}
 
@@ -127,6 +146,10 @@ namespace Rennoria.Entities
 		    { 
 		        return this._Version;
 		    }
+		    set
+		    {
+		        this._Version = value;
+		    }
 		}
 
 		public string EntryPoint
@@ -134,6 +157,10 @@ namespace Rennoria.Entities
 		    get
 		    { 
 		        return this._EntryPoint;
+		    }
+		    set
+		    {
+		        this._EntryPoint = value;
 		    }
 		}
 
@@ -143,6 +170,10 @@ namespace Rennoria.Entities
 		    { 
 		        return this._IsVip;
 		    }
+		    set
+		    {
+		        this._IsVip = value;
+		    }
 		}
 
 		public Guid? LevelID
@@ -150,6 +181,10 @@ namespace Rennoria.Entities
 		    get
 		    { 
 		        return this._Level_ID;
+		    }
+		    set
+		    {
+		        this._Level_ID = value;
 		    }
 		}
 
@@ -167,6 +202,10 @@ namespace Rennoria.Entities
 		    { 
 		        return this._IsEnterprise;
 		    }
+		    set
+		    {
+		        this._IsEnterprise = value;
+		    }
 		}
 
 		public string Group
@@ -174,6 +213,10 @@ namespace Rennoria.Entities
 		    get
 		    { 
 		        return this._Group;
+		    }
+		    set
+		    {
+		        this._Group = value;
 		    }
 		}
 
@@ -189,6 +232,10 @@ namespace Rennoria.Entities
 		    { 
 		        return this._Description;
 		    }
+		    set
+		    {
+		        this._Description = value;
+		    }
 		}
 
 		public DateTime DateCreated
@@ -196,6 +243,10 @@ namespace Rennoria.Entities
 		    get
 		    { 
 		        return this._DateCreated;
+		    }
+		    set
+		    {
+		        this._DateCreated = value;
 		    }
 		}
 

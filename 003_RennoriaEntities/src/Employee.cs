@@ -8,11 +8,67 @@ using Rennoria.Interfaces;
 
 namespace Rennoria.Entities {
     /// <summary>
-    /// Staff record entity. Scalar values are exposed read-only, and related records are exposed as
+    /// Staff record entity. Related records are exposed as
     /// settable properties that stay null until something assigns them. The nested __Columns class
     /// gives descriptors for building queries over this entity.
     /// </summary>
     [Serializable]
+    [EmbeddedEntityConfiguration(@"<EntityConfiguration name=""Rennoria.Entities.Employee"" mappingName=""Employee"">
+  <Properties>
+    <Property name=""ID"" type=""System.Guid"" sqlDefaultValue=""NEWID()"" mappingName=""ID"" sqlType=""uniqueidentifier"" isPrimaryKey=""true"" isNotNull=""true"" />
+    <Property name=""Address"" type=""Rennoria.Entities.Address"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Address"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Address"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""AddressID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Contact"" type=""Rennoria.Entities.Contact"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Contact"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Contact"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""ContactID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Parent"" type=""Rennoria.Entities.Employee"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Parent"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Employee"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""ParentID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""UrgentContact"" type=""Rennoria.Entities.Contact"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @UrgentContact"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Contact"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""UrgentContactID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Name"" type=""System.String"" mappingName=""Name"" sqlType=""nvarchar(127)"" />
+    <Property name=""Account"" type=""System.String"" mappingName=""Account"" sqlType=""nvarchar(127)"" />
+    <Property name=""BirthDate"" type=""System.Nullable`1[System.DateTime]"" mappingName=""BirthDate"" sqlType=""datetime"" />
+    <Property name=""Carrier"" type=""System.String"" mappingName=""Carrier"" sqlType=""nvarchar(127)"" />
+    <Property name=""CensusRegister"" type=""System.String"" mappingName=""CensusRegister"" sqlType=""nvarchar(127)"" />
+    <Property name=""Changes"" type=""System.String"" mappingName=""Changes"" sqlType=""ntext"" />
+    <Property name=""DepartureTime"" type=""System.Nullable`1[System.DateTime]"" mappingName=""DepartureTime"" sqlType=""datetime"" />
+    <Property name=""EmployeeFiles"" type=""System.String"" mappingName=""EmployeeFiles"" sqlType=""ntext"" />
+    <Property name=""Gender"" type=""System.Nullable`1[System.Int32]"" mappingName=""Gender"" sqlType=""int"" />
+    <Property name=""ContractLabour"" type=""System.String"" mappingName=""ContractLabour"" sqlType=""nvarchar(127)"" />
+    <Property name=""DateJoined"" type=""System.Nullable`1[System.DateTime]"" mappingName=""DateJoined"" sqlType=""datetime"" />
+    <Property name=""IdCard"" type=""System.String"" mappingName=""IdCard"" sqlType=""nvarchar(127)"" />
+    <Property name=""Insurance"" type=""System.String"" mappingName=""Insurance"" sqlType=""nvarchar(127)"" />
+    <Property name=""IPAddress"" type=""System.String"" mappingName=""IPAddress"" sqlType=""nvarchar(127)"" />
+    <Property name=""IsEnabled"" type=""System.Boolean"" mappingName=""IsEnabled"" sqlType=""bit"" />
+    <Property name=""MarriageStatus"" type=""System.String"" mappingName=""MarriageStatus"" sqlType=""nvarchar(127)"" />
+    <Property name=""Memo"" type=""System.String"" mappingName=""Memo"" sqlType=""ntext"" />
+    <Property name=""Nationality"" type=""System.String"" mappingName=""Nationality"" sqlType=""nvarchar(127)"" />
+    <Property name=""NativePlace"" type=""System.String"" mappingName=""NativePlace"" sqlType=""nvarchar(127)"" />
+    <Property name=""OnBusiness"" type=""System.Boolean"" mappingName=""OnBusiness"" sqlType=""bit"" />
+    <Property name=""Overtime"" type=""System.Boolean"" mappingName=""Overtime"" sqlType=""bit"" />
+    <Property name=""Password"" type=""System.String"" mappingName=""Password"" sqlType=""nvarchar(127)"" />
+    <Property name=""PoliticsStatus"" type=""System.String"" mappingName=""PoliticsStatus"" sqlType=""nvarchar(127)"" />
+    <Property name=""Position"" type=""System.String"" mappingName=""Position"" sqlType=""nvarchar(127)"" />
+    <Property name=""Province"" type=""System.String"" mappingName=""Province"" sqlType=""nvarchar(127)"" />
+    <Property name=""Review"" type=""System.String"" mappingName=""Review"" sqlType=""ntext"" />
+    <Property name=""Salary"" type=""System.Nullable`1[System.Decimal]"" mappingName=""Salary"" sqlType=""decimal(18,2)"" />
+    <Property name=""SalaryCardNo"" type=""System.String"" mappingName=""SalaryCardNo"" sqlType=""nvarchar(127)"" />
+    <Property name=""SharePath"" type=""System.String"" mappingName=""SharePath"" sqlType=""nvarchar(127)"" />
+    <Property name=""SpecialSkill"" type=""System.String"" mappingName=""SpecialSkill"" sqlType=""ntext"" />
+    <Property name=""Trainning"" type=""System.String"" mappingName=""Trainning"" sqlType=""ntext"" />
+    <Property name=""ManagedType"" type=""System.Byte"" mappingName=""ManagedType"" sqlType=""tinyint"" />
+    <Property name=""Departments"" type=""Rennoria.Entities.DepartmentArrayList"" isQuery=""true"" isLazyLoad=""true"" queryType=""ManyToManyQuery"" relatedType=""Rennoria.Entities.Department"" relationType=""Rennoria.Entities.EmployeeDepartment"" relatedForeignKey=""ID"" mappingName=""Departments"" />
+    <Property name=""ChildEmployees"" type=""Rennoria.Entities.EmployeeArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Parent} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Employee"" relatedForeignKey=""Parent"" mappingName=""ChildEmployees"" />
+    <Property name=""Businesses"" type=""Rennoria.Entities.BusinessArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Salesman} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Business"" relatedForeignKey=""Salesman"" isSerializationIgnore=""true"" mappingName=""Businesses"" />
+    <Property name=""OwnCalendars"" type=""Rennoria.Entities.CalendarArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Employee} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Calendar"" relatedForeignKey=""Employee"" isSerializationIgnore=""true"" mappingName=""OwnCalendars"" />
+    <Property name=""RelatedCalendars"" type=""Rennoria.Entities.CalendarArrayList"" isQuery=""true"" isLazyLoad=""true"" queryType=""ManyToManyQuery"" relatedType=""Rennoria.Entities.Calendar"" relationType=""Rennoria.Entities.CalendarEmployee"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""RelatedCalendars"" />
+    <Property name=""OwnCustomers"" type=""Rennoria.Entities.CustomerArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Employee} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Customer"" relatedForeignKey=""Employee"" isSerializationIgnore=""true"" mappingName=""OwnCustomers"" />
+    <Property name=""Roles"" type=""Rennoria.Entities.RoleArrayList"" isQuery=""true"" isLazyLoad=""true"" queryType=""ManyToManyQuery"" relatedType=""Rennoria.Entities.Role"" relationType=""Rennoria.Entities.EmployeeRole"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""Roles"" />
+    <Property name=""HumanResources"" type=""Rennoria.Entities.HumanResourceArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Employee} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.HumanResource"" relatedForeignKey=""Employee"" isSerializationIgnore=""true"" mappingName=""HumanResources"" />
+    <Property name=""HumanResourceCategories"" type=""Rennoria.Entities.HumanResourceCategoryArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Employee} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.HumanResourceCategory"" relatedForeignKey=""Employee"" isSerializationIgnore=""true"" mappingName=""HumanResourceCategories"" />
+    <Property name=""Memos"" type=""Rennoria.Entities.MemoArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Employee} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Memo"" relatedForeignKey=""Employee"" isSerializationIgnore=""true"" mappingName=""Memos"" />
+    <Property name=""Notifications"" type=""Rennoria.Entities.NotificationArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Employee} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Notification"" relatedForeignKey=""Employee"" isSerializationIgnore=""true"" mappingName=""Notifications"" />
+    <Property name=""Settings"" type=""Rennoria.Entities.Settings"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @ID"" queryType=""PkQuery"" relatedType=""Rennoria.Entities.Settings"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""Settings"" />
+    <Property name=""PhoneCallSettings"" type=""Rennoria.Entities.EmployeePhoneCall"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{EmployeeID} = @ID"" queryType=""PkQuery"" relatedType=""Rennoria.Entities.EmployeePhoneCall"" relatedForeignKey=""EmployeeID"" isSerializationIgnore=""true"" mappingName=""PhoneCallSettings"" />
+    <Property name=""PhoneCalls"" type=""Rennoria.Entities.PhoneCallArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Employee} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.PhoneCall"" relatedForeignKey=""Employee"" isSerializationIgnore=""true"" mappingName=""PhoneCalls"" />
+    <Property name=""NoteCategories"" type=""Rennoria.Entities.NoteCategoryArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Employee} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.NoteCategory"" relatedForeignKey=""Employee"" isSerializationIgnore=""true"" mappingName=""NoteCategories"" />
+  </Properties>
+</EntityConfiguration>")]
     public class Employee : BaseEntity, ICheckable, IEmployee {
         #region Private Fields
 
@@ -96,11 +152,17 @@ namespace Rennoria.Entities {
             get {
                 return _ID;
             }
+            set {
+                _ID = value;
+            }
         }
 
         public Guid? AddressID {
             get {
                 return _Address_ID;
+            }
+            set {
+                _Address_ID = value;
             }
         }
 
@@ -117,6 +179,9 @@ namespace Rennoria.Entities {
         public Guid? ContactID {
             get {
                 return _Contact_ID;
+            }
+            set {
+                _Contact_ID = value;
             }
         }
 
@@ -136,6 +201,9 @@ namespace Rennoria.Entities {
             get {
                 return _Parent_ID;
             }
+            set {
+                _Parent_ID = value;
+            }
         }
 
         /// <summary>
@@ -152,6 +220,9 @@ namespace Rennoria.Entities {
             get {
                 return _UrgentContact_ID;
             }
+            set {
+                _UrgentContact_ID = value;
+            }
         }
 
         [XmlIgnore]
@@ -164,11 +235,17 @@ namespace Rennoria.Entities {
             get {
                 return _Name;
             }
+            set {
+                _Name = value;
+            }
         }
 
         public String Account {
             get {
                 return _Account;
+            }
+            set {
+                _Account = value;
             }
         }
 
@@ -176,11 +253,17 @@ namespace Rennoria.Entities {
             get {
                 return _BirthDate;
             }
+            set {
+                _BirthDate = value;
+            }
         }
 
         public String Carrier {
             get {
                 return _Carrier;
+            }
+            set {
+                _Carrier = value;
             }
         }
 
@@ -188,11 +271,17 @@ namespace Rennoria.Entities {
             get {
                 return _CensusRegister;
             }
+            set {
+                _CensusRegister = value;
+            }
         }
 
         public String Changes {
             get {
                 return _Changes;
+            }
+            set {
+                _Changes = value;
             }
         }
 
@@ -200,11 +289,17 @@ namespace Rennoria.Entities {
             get {
                 return _DepartureTime;
             }
+            set {
+                _DepartureTime = value;
+            }
         }
 
         public String EmployeeFiles {
             get {
                 return _EmployeeFiles;
+            }
+            set {
+                _EmployeeFiles = value;
             }
         }
 
@@ -212,11 +307,17 @@ namespace Rennoria.Entities {
             get {
                 return _Gender;
             }
+            set {
+                _Gender = value;
+            }
         }
 
         public String ContractLabour {
             get {
                 return _ContractLabour;
+            }
+            set {
+                _ContractLabour = value;
             }
         }
 
@@ -224,11 +325,17 @@ namespace Rennoria.Entities {
             get {
                 return _DateJoined;
             }
+            set {
+                _DateJoined = value;
+            }
         }
 
         public String IdCard {
             get {
                 return _IdCard;
+            }
+            set {
+                _IdCard = value;
             }
         }
 
@@ -236,11 +343,17 @@ namespace Rennoria.Entities {
             get {
                 return _Insurance;
             }
+            set {
+                _Insurance = value;
+            }
         }
 
         public String IPAddress {
             get {
                 return _IPAddress;
+            }
+            set {
+                _IPAddress = value;
             }
         }
 
@@ -248,11 +361,17 @@ namespace Rennoria.Entities {
             get {
                 return _IsEnabled;
             }
+            set {
+                _IsEnabled = value;
+            }
         }
 
         public String MarriageStatus {
             get {
                 return _MarriageStatus;
+            }
+            set {
+                _MarriageStatus = value;
             }
         }
 
@@ -260,11 +379,17 @@ namespace Rennoria.Entities {
             get {
                 return _Memo;
             }
+            set {
+                _Memo = value;
+            }
         }
 
         public String Nationality {
             get {
                 return _Nationality;
+            }
+            set {
+                _Nationality = value;
             }
         }
 
@@ -272,11 +397,17 @@ namespace Rennoria.Entities {
             get {
                 return _NativePlace;
             }
+            set {
+                _NativePlace = value;
+            }
         }
 
         public Boolean OnBusiness {
             get {
                 return _OnBusiness;
+            }
+            set {
+                _OnBusiness = value;
             }
         }
 
@@ -284,11 +415,17 @@ namespace Rennoria.Entities {
             get {
                 return _Overtime;
             }
+            set {
+                _Overtime = value;
+            }
         }
 
         public String Password {
             get {
                 return _Password;
+            }
+            set {
+                _Password = value;
             }
         }
 
@@ -296,11 +433,17 @@ namespace Rennoria.Entities {
             get {
                 return _PoliticsStatus;
             }
+            set {
+                _PoliticsStatus = value;
+            }
         }
 
         public String Position {
             get {
                 return _Position;
+            }
+            set {
+                _Position = value;
             }
         }
 
@@ -308,11 +451,17 @@ namespace Rennoria.Entities {
             get {
                 return _Province;
             }
+            set {
+                _Province = value;
+            }
         }
 
         public String Review {
             get {
                 return _Review;
+            }
+            set {
+                _Review = value;
             }
         }
 
@@ -320,11 +469,17 @@ namespace Rennoria.Entities {
             get {
                 return _Salary;
             }
+            set {
+                _Salary = value;
+            }
         }
 
         public String SalaryCardNo {
             get {
                 return _SalaryCardNo;
+            }
+            set {
+                _SalaryCardNo = value;
             }
         }
 
@@ -332,11 +487,17 @@ namespace Rennoria.Entities {
             get {
                 return _SharePath;
             }
+            set {
+                _SharePath = value;
+            }
         }
 
         public String SpecialSkill {
             get {
                 return _SpecialSkill;
+            }
+            set {
+                _SpecialSkill = value;
             }
         }
 
@@ -344,11 +505,17 @@ namespace Rennoria.Entities {
             get {
                 return _Trainning;
             }
+            set {
+                _Trainning = value;
+            }
         }
 
         public Byte ManagedType {
             get {
                 return _ManagedType;
+            }
+            set {
+                _ManagedType = value;
             }
         }
 
@@ -486,6 +653,15 @@ namespace Rennoria.Entities {
                 this.aliasName = aliasName;
             }
 
+            /// <summary>
+            /// Columns joined under aliasName on wrappedColumn, the joining entity's key to Employee.
+            /// </summary>
+            public __Columns(String aliasName, PropertyItem wrappedColumn) : this(aliasName) {
+                this.WrappedColumn = wrappedColumn;
+            }
+
+            public PropertyItem WrappedColumn { get; set; }
+
             #endregion Constructors
 
             #region Properties
@@ -493,7 +669,7 @@ namespace Rennoria.Entities {
             protected PropertyItem _ID = new PropertyItem("ID", "Rennoria.Entities.Employee");
 
             public PropertyItem ID {
-                get;
+                get { return _ID; }
             }
 
             /// <summary>
@@ -507,7 +683,7 @@ namespace Rennoria.Entities {
                 get;
             }
             public PropertyItem AddressID {
-                get;
+                get { return _AddressID; }
             }
 
             protected PropertyItem _ContactID = new PropertyItem("Contact", "Rennoria.Entities.Employee");
@@ -516,7 +692,7 @@ namespace Rennoria.Entities {
                 get;
             }
             public PropertyItem ContactID {
-                get;
+                get { return _ContactID; }
             }
 
             /// <summary>
@@ -529,7 +705,7 @@ namespace Rennoria.Entities {
                 get;
             }
             public PropertyItem ParentID {
-                get;
+                get { return _ParentID; }
             }
 
             protected PropertyItem _UrgentContactID = new PropertyItem("UrgentContact", "Rennoria.Entities.Employee");
@@ -538,199 +714,199 @@ namespace Rennoria.Entities {
                 get;
             }
             public PropertyItem UrgentContactID {
-                get;
+                get { return _UrgentContactID; }
             }
 
             protected PropertyItem _Name = new PropertyItem("Name", "Rennoria.Entities.Employee");
 
             public PropertyItem Name {
-                get;
+                get { return _Name; }
             }
 
             protected PropertyItem _Account = new PropertyItem("Account", "Rennoria.Entities.Employee");
 
             public PropertyItem Account {
-                get;
+                get { return _Account; }
             }
 
             protected PropertyItem _BirthDate = new PropertyItem("BirthDate", "Rennoria.Entities.Employee");
 
             public PropertyItem BirthDate {
-                get;
+                get { return _BirthDate; }
             }
 
             protected PropertyItem _Carrier = new PropertyItem("Carrier", "Rennoria.Entities.Employee");
 
             public PropertyItem Carrier {
-                get;
+                get { return _Carrier; }
             }
 
             protected PropertyItem _CensusRegister = new PropertyItem("CensusRegister", "Rennoria.Entities.Employee");
 
             public PropertyItem CensusRegister {
-                get;
+                get { return _CensusRegister; }
             }
 
             protected PropertyItem _Changes = new PropertyItem("Changes", "Rennoria.Entities.Employee");
 
             public PropertyItem Changes {
-                get;
+                get { return _Changes; }
             }
 
             protected PropertyItem _DepartureTime = new PropertyItem("DepartureTime", "Rennoria.Entities.Employee");
 
             public PropertyItem DepartureTime {
-                get;
+                get { return _DepartureTime; }
             }
 
             protected PropertyItem _EmployeeFiles = new PropertyItem("EmployeeFiles", "Rennoria.Entities.Employee");
 
             public PropertyItem EmployeeFiles {
-                get;
+                get { return _EmployeeFiles; }
             }
 
             protected PropertyItem _Gender = new PropertyItem("Gender", "Rennoria.Entities.Employee");
 
             public PropertyItem Gender {
-                get;
+                get { return _Gender; }
             }
 
             protected PropertyItem _ContractLabour = new PropertyItem("ContractLabour", "Rennoria.Entities.Employee");
 
             public PropertyItem ContractLabour {
-                get;
+                get { return _ContractLabour; }
             }
 
             protected PropertyItem _DateJoined = new PropertyItem("DateJoined", "Rennoria.Entities.Employee");
 
             public PropertyItem DateJoined {
-                get;
+                get { return _DateJoined; }
             }
 
             protected PropertyItem _IdCard = new PropertyItem("IdCard", "Rennoria.Entities.Employee");
 
             public PropertyItem IdCard {
-                get;
+                get { return _IdCard; }
             }
 
             protected PropertyItem _Insurance = new PropertyItem("Insurance", "Rennoria.Entities.Employee");
 
             public PropertyItem Insurance {
-                get;
+                get { return _Insurance; }
             }
 
             protected PropertyItem _IPAddress = new PropertyItem("IPAddress", "Rennoria.Entities.Employee");
 
             public PropertyItem IPAddress {
-                get;
+                get { return _IPAddress; }
             }
 
             protected PropertyItem _IsEnabled = new PropertyItem("IsEnabled", "Rennoria.Entities.Employee");
 
             public PropertyItem IsEnabled {
-                get;
+                get { return _IsEnabled; }
             }
 
             protected PropertyItem _MarriageStatus = new PropertyItem("MarriageStatus", "Rennoria.Entities.Employee");
 
             public PropertyItem MarriageStatus {
-                get;
+                get { return _MarriageStatus; }
             }
 
             protected PropertyItem _Memo = new PropertyItem("Memo", "Rennoria.Entities.Employee");
 
             public PropertyItem Memo {
-                get;
+                get { return _Memo; }
             }
 
             protected PropertyItem _Nationality = new PropertyItem("Nationality", "Rennoria.Entities.Employee");
 
             public PropertyItem Nationality {
-                get;
+                get { return _Nationality; }
             }
 
             protected PropertyItem _NativePlace = new PropertyItem("NativePlace", "Rennoria.Entities.Employee");
 
             public PropertyItem NativePlace {
-                get;
+                get { return _NativePlace; }
             }
 
             protected PropertyItem _OnBusiness = new PropertyItem("OnBusiness", "Rennoria.Entities.Employee");
 
             public PropertyItem OnBusiness {
-                get;
+                get { return _OnBusiness; }
             }
 
             protected PropertyItem _Overtime = new PropertyItem("Overtime", "Rennoria.Entities.Employee");
 
             public PropertyItem Overtime {
-                get;
+                get { return _Overtime; }
             }
 
             protected PropertyItem _Password = new PropertyItem("Password", "Rennoria.Entities.Employee");
 
             public PropertyItem Password {
-                get;
+                get { return _Password; }
             }
 
             protected PropertyItem _PoliticsStatus = new PropertyItem("PoliticsStatus", "Rennoria.Entities.Employee");
 
             public PropertyItem PoliticsStatus {
-                get;
+                get { return _PoliticsStatus; }
             }
 
             protected PropertyItem _Position = new PropertyItem("Position", "Rennoria.Entities.Employee");
 
             public PropertyItem Position {
-                get;
+                get { return _Position; }
             }
 
             protected PropertyItem _Province = new PropertyItem("Province", "Rennoria.Entities.Employee");
 
             public PropertyItem Province {
-                get;
+                get { return _Province; }
             }
 
             protected PropertyItem _Review = new PropertyItem("Review", "Rennoria.Entities.Employee");
 
             public PropertyItem Review {
-                get;
+                get { return _Review; }
             }
 
             protected PropertyItem _Salary = new PropertyItem("Salary", "Rennoria.Entities.Employee");
 
             public PropertyItem Salary {
-                get;
+                get { return _Salary; }
             }
 
             protected PropertyItem _SalaryCardNo = new PropertyItem("SalaryCardNo", "Rennoria.Entities.Employee");
 
             public PropertyItem SalaryCardNo {
-                get;
+                get { return _SalaryCardNo; }
             }
 
             protected PropertyItem _SharePath = new PropertyItem("SharePath", "Rennoria.Entities.Employee");
 
             public PropertyItem SharePath {
-                get;
+                get { return _SharePath; }
             }
 
             protected PropertyItem _SpecialSkill = new PropertyItem("SpecialSkill", "Rennoria.Entities.Employee");
 
             public PropertyItem SpecialSkill {
-                get;
+                get { return _SpecialSkill; }
             }
 
             protected PropertyItem _Trainning = new PropertyItem("Trainning", "Rennoria.Entities.Employee");
 
             public PropertyItem Trainning {
-                get;
+                get { return _Trainning; }
             }
 
             protected PropertyItem _ManagedType = new PropertyItem("ManagedType", "Rennoria.Entities.Employee");
 
             public PropertyItem ManagedType {
-                get;
+                get { return _ManagedType; }
             }
             /// <summary>
             /// Nested descriptor sets let queries reach columns of the related Settings and

@@ -45,12 +45,16 @@ namespace Rennoria.Entities
             _ = new __Columns();
         }
 
-        // Read-only here. The value comes from the ORM when loading, or from assigning Employee.
+        // The value comes from the ORM when loading, or from assigning Employee.
         public Guid? EmployeeID
         {
             get
             {
                 return _Employee_ID;
+            }
+            set
+            {
+                _Employee_ID = value;
             }
         }
 
@@ -60,6 +64,10 @@ namespace Rennoria.Entities
             {
                 return _Account;
             }
+            set
+            {
+                _Account = value;
+            }
         }
 
         public DateTime DateCreated
@@ -67,6 +75,24 @@ namespace Rennoria.Entities
             get
             {
                 return _DateCreated;
+            }
+            set
+            {
+                _DateCreated = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public Employee Employee
+        {
+            get
+            {
+                return _Employee;
+            }
+            set
+            {
+                _Employee = value;
+                _Employee_ID = value == null ? (Guid?)null : value.ID;
             }
         }
 

@@ -35,12 +35,15 @@ namespace Rennoria.Entities
             _ = new __Columns();
         }
 
-        // Read-only accessors. The key values are filled in by the ORM.
         public Guid EmployeeID
         {
             get
             {
                 return _EmployeeID;
+            }
+            set
+            {
+                _EmployeeID = value;
             }
         }
 
@@ -49,6 +52,10 @@ namespace Rennoria.Entities
             get
             {
                 return _DepartmentID;
+            }
+            set
+            {
+                _DepartmentID = value;
             }
         }
 

@@ -40,13 +40,15 @@ namespace Rennoria.Entities
 
         //public System.Guid EmployeeID //Primary Key
         protected System.Guid _EmployeeID;
-        // Read-only key; changing which employee a row belongs to means a different row, not an
-        // update of this one.
         public System.Guid EmployeeID
         {
             get
             {
                 return _EmployeeID;
+            }
+            set
+            {
+                _EmployeeID = value;
             }
         }
 
@@ -58,6 +60,10 @@ namespace Rennoria.Entities
             get
             {
                 return _No;
+            }
+            set
+            {
+                _No = value;
             }
         }
 

@@ -34,12 +34,15 @@ namespace Rennoria.Entities
             _ = new __Columns();
         }
 
-        // Read-only. The ORM populates the key fields directly.
         public Guid EmployeeID
         {
             get
             {
                 return _EmployeeID;
+            }
+            set
+            {
+                _EmployeeID = value;
             }
         }
 
@@ -48,6 +51,10 @@ namespace Rennoria.Entities
             get
             {
                 return _RoleID;
+            }
+            set
+            {
+                _RoleID = value;
             }
         }
 

@@ -54,6 +54,10 @@ namespace Rennoria.Entities
             {
                 return _ID;
             }
+            set
+            {
+                _ID = value;
+            }
         }
 
         // This is null when the address is not linked to a user. An address may be linked to a
@@ -63,6 +67,10 @@ namespace Rennoria.Entities
             get
             {
                 return _User_ID;
+            }
+            set
+            {
+                _User_ID = value;
             }
         }
 
@@ -81,6 +89,10 @@ namespace Rennoria.Entities
             get
             {
                 return _Employee_ID;
+            }
+            set
+            {
+                _Employee_ID = value;
             }
         }
 
@@ -101,6 +113,10 @@ namespace Rennoria.Entities
             {
                 return _Email;
             }
+            set
+            {
+                _Email = value;
+            }
         }
 
         // The column allows NULL but the property is a plain bool, so only true or false ever
@@ -110,6 +126,10 @@ namespace Rennoria.Entities
             get
             {
                 return _IsImported;
+            }
+            set
+            {
+                _IsImported = value;
             }
         }
 
@@ -299,6 +319,10 @@ namespace Rennoria.Entities
             {
                 return _ID;
             }
+            set
+            {
+                _ID = value;
+            }
         }
 
         public global::System.Nullable<global::System.Guid> UserID
@@ -306,6 +330,10 @@ namespace Rennoria.Entities
             get
             {
                 return _User_ID;
+            }
+            set
+            {
+                _User_ID = value;
             }
         }
 
@@ -324,6 +352,10 @@ namespace Rennoria.Entities
             {
                 return _Subject;
             }
+            set
+            {
+                _Subject = value;
+            }
         }
 
         // Stored as ntext, so there is no practical length limit here, unlike Subject.
@@ -332,6 +364,10 @@ namespace Rennoria.Entities
             get
             {
                 return _Content;
+            }
+            set
+            {
+                _Content = value;
             }
         }
 
@@ -343,6 +379,10 @@ namespace Rennoria.Entities
             {
                 return _DateCreated;
             }
+            set
+            {
+                _DateCreated = value;
+            }
         }
 
         // Null means the template has not been modified since it was created.
@@ -351,6 +391,10 @@ namespace Rennoria.Entities
             get
             {
                 return _DateModified;
+            }
+            set
+            {
+                _DateModified = value;
             }
         }
 
@@ -505,6 +549,10 @@ namespace Rennoria.Entities
             {
                 return _EmployeeID;
             }
+            set
+            {
+                _EmployeeID = value;
+            }
         }
 
         public global::System.Guid DepartmentID
@@ -512,6 +560,10 @@ namespace Rennoria.Entities
             get
             {
                 return _DepartmentID;
+            }
+            set
+            {
+                _DepartmentID = value;
             }
         }
 

@@ -51,6 +51,10 @@ namespace Rennoria.Entities
             {
                 return _ID;
             }
+            set
+            {
+                _ID = value;
+            }
         }
 
         // Free-text report number. It is not the key and is not unique per the mapping.
@@ -60,6 +64,10 @@ namespace Rennoria.Entities
             {
                 return _No;
             }
+            set
+            {
+                _No = value;
+            }
         }
 
         public string FormName
@@ -68,6 +76,10 @@ namespace Rennoria.Entities
             {
                 return _FormName;
             }
+            set
+            {
+                _FormName = value;
+            }
         }
 
         public string Message
@@ -75,6 +87,10 @@ namespace Rennoria.Entities
             get
             {
                 return _Message;
+            }
+            set
+            {
+                _Message = value;
             }
         }
 
@@ -86,6 +102,10 @@ namespace Rennoria.Entities
             {
                 return _StackTrace;
             }
+            set
+            {
+                _StackTrace = value;
+            }
         }
 
         public string ScreenShotUrl
@@ -94,6 +114,10 @@ namespace Rennoria.Entities
             {
                 return _ScreenShotUrl;
             }
+            set
+            {
+                _ScreenShotUrl = value;
+            }
         }
 
         public DateTime DateCreated
@@ -101,6 +125,10 @@ namespace Rennoria.Entities
             get
             {
                 return _DateCreated;
+            }
+            set
+            {
+                _DateCreated = value;
             }
         }
 

@@ -117,6 +117,26 @@ namespace Rennoria.Entities
         }
 
         /// <summary>
+        /// The first item of col, or null when col is empty.
+        /// </summary>
+        private static object First(IEnumerable col)
+        {
+            foreach (object t in col)
+            {
+                return t;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Joins info of every item in list order, separated by commas.
+        /// </summary>
+        public static string ConcatInfo<T>(this EntityArrayList<T> col, Func<T, string> info) where T : Entity, new()
+        {
+            return string.Join(",", col.Select(info));
+        }
+
+        /// <summary>
         /// col.Count() enumerates the source once just to size the list, so a lazy query runs
         /// twice. Each array is applied to props in order.
         /// </summary>

@@ -203,10 +203,14 @@ namespace Rennoria.Entities
 		
 		public System.Guid ID
 		{
-			// ID has no setter, and the database supplies new values through the NEWID() default.
+			// The database supplies new values through the NEWID() default.
 			get
 			{
 				return _ID;
+			}
+			set
+			{
+				_ID = value;
 			}
 		}
 
@@ -221,6 +225,10 @@ namespace Rennoria.Entities
 			{
 				return _Name;
 			}
+			set
+			{
+				_Name = value;
+			}
 		}
 
 		// Normal Property
@@ -234,6 +242,10 @@ namespace Rennoria.Entities
 			{
 				return _Email;
 			}
+			set
+			{
+				_Email = value;
+			}
 		}
 
 		// Normal Property
@@ -243,6 +255,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return _Fax;
+			}
+			set
+			{
+				_Fax = value;
 			}
 		}
 
@@ -257,6 +273,10 @@ namespace Rennoria.Entities
 			{
 				return _Mobile;
 			}
+			set
+			{
+				_Mobile = value;
+			}
 		}
 
 		// Normal Property
@@ -266,6 +286,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return _Phone;
+			}
+			set
+			{
+				_Phone = value;
 			}
 		}
 
@@ -590,6 +614,10 @@ namespace Rennoria.Entities
 			{
 				return _Customer_ID;
 			}
+			set
+			{
+				_Customer_ID = value;
+			}
 		}
 
 		// Normal Property
@@ -599,6 +627,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return _Memo;
+			}
+			set
+			{
+				_Memo = value;
 			}
 		}
 
@@ -613,6 +645,10 @@ namespace Rennoria.Entities
 			{
 				return _No;
 			}
+			set
+			{
+				_No = value;
+			}
 		}
 
 		// Normal Property
@@ -625,6 +661,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return _Summary;
+			}
+			set
+			{
+				_Summary = value;
 			}
 		}
 

@@ -10,6 +10,134 @@ namespace Rennoria.Entities
 	#region HumanResource Entity
 
 	[Serializable]
+	[EmbeddedEntityConfiguration(@"<EntityConfiguration name=""Rennoria.Entities.HumanResource"" mappingName=""HumanResource"">
+  <Properties>
+    <Property name=""ID"" type=""System.Guid"" sqlDefaultValue=""NEWID()"" mappingName=""ID"" sqlType=""uniqueidentifier"" isPrimaryKey=""true"" isNotNull=""true"" />
+    <Property name=""User"" type=""Rennoria.Entities.User"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @User"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.User"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""UserID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Employee"" type=""Rennoria.Entities.Employee"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Employee"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Employee"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""EmployeeID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Address"" type=""Rennoria.Entities.Address"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Address"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Address"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""AddressID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Category"" type=""Rennoria.Entities.HumanResourceCategory"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Category"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.HumanResourceCategory"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""CategoryID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Customer"" type=""Rennoria.Entities.Customer"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Customer"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Customer"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""CustomerID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""HomeContact"" type=""Rennoria.Entities.Contact"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @HomeContact"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Contact"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""HomeContactID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""OfficeContact"" type=""Rennoria.Entities.Contact"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @OfficeContact"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Contact"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""OfficeContactID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""PersonalContact"" type=""Rennoria.Entities.Contact"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @PersonalContact"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Contact"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""PersonalContactID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Name"" type=""System.String"" mappingName=""Name"" sqlType=""nvarchar(127)"" />
+    <Property name=""NumOfTime"" type=""System.Nullable`1[System.Int32]"" mappingName=""NumOfTime"" sqlType=""int"" />
+    <Property name=""FirstDate"" type=""System.Nullable`1[System.DateTime]"" mappingName=""FirstDate"" sqlType=""datetime"" />
+    <Property name=""CurveRemindDate"" type=""System.Nullable`1[System.DateTime]"" mappingName=""CurveRemindDate"" sqlType=""datetime"" />
+    <Property name=""Age"" type=""System.Nullable`1[System.Int32]"" mappingName=""Age"" sqlType=""int"" />
+    <Property name=""BankAccount"" type=""System.String"" mappingName=""BankAccount"" sqlType=""nvarchar(127)"" />
+    <Property name=""Birthday"" type=""System.Nullable`1[System.DateTime]"" mappingName=""Birthday"" sqlType=""datetime"" />
+    <Property name=""BirtLunisolarCalendar"" type=""System.String"" mappingName=""BirtLunisolarCalendar"" sqlType=""nvarchar(127)"" />
+    <Property name=""BloodType"" type=""System.String"" mappingName=""BloodType"" sqlType=""nvarchar(127)"" />
+    <Property name=""AheadMinutes"" type=""System.Nullable`1[System.Int32]"" mappingName=""AheadMinutes"" sqlType=""int"" />
+    <Property name=""ChildrenAges"" type=""System.String"" mappingName=""ChildrenAges"" sqlType=""nvarchar(127)"" />
+    <Property name=""ChildrenEdicatopm"" type=""System.String"" mappingName=""ChildrenEdicatopm"" sqlType=""nvarchar(127)"" />
+    <Property name=""ChildrenFancy"" type=""System.String"" mappingName=""ChildrenFancy"" sqlType=""nvarchar(127)"" />
+    <Property name=""ChildrenName"" type=""System.String"" mappingName=""ChildrenName"" sqlType=""nvarchar(127)"" />
+    <Property name=""Company"" type=""System.String"" mappingName=""Company"" sqlType=""nvarchar(127)"" />
+    <Property name=""CompanyPosition"" type=""System.String"" mappingName=""CompanyPosition"" sqlType=""nvarchar(127)"" />
+    <Property name=""CompanyReputation"" type=""System.String"" mappingName=""CompanyReputation"" sqlType=""nvarchar(127)"" />
+    <Property name=""Complacent"" type=""System.String"" mappingName=""Complacent"" sqlType=""nvarchar(127)"" />
+    <Property name=""Constellation"" type=""System.String"" mappingName=""Constellation"" sqlType=""nvarchar(127)"" />
+    <Property name=""CoreRequirement"" type=""System.String"" mappingName=""CoreRequirement"" sqlType=""nvarchar(127)"" />
+    <Property name=""CreateAccount"" type=""System.String"" mappingName=""CreateAccount"" sqlType=""nvarchar(127)"" />
+    <Property name=""CrucialQuestion"" type=""System.String"" mappingName=""CrucialQuestion"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomerAttitudeMyCompany"" type=""System.String"" mappingName=""CustomerAttitudeMyCompany"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomerAttitudeSelfCompany"" type=""System.String"" mappingName=""CustomerAttitudeSelfCompany"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomerPotential"" type=""System.String"" mappingName=""CustomerPotential"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomerSource"" type=""System.String"" mappingName=""CustomerSource"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomerStatus"" type=""System.String"" mappingName=""CustomerStatus"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomerType"" type=""System.String"" mappingName=""CustomerType"" sqlType=""nvarchar(127)"" />
+    <Property name=""DegreeAttitude"" type=""System.String"" mappingName=""DegreeAttitude"" sqlType=""nvarchar(127)"" />
+    <Property name=""Deptment"" type=""System.String"" mappingName=""Deptment"" sqlType=""nvarchar(127)"" />
+    <Property name=""DisplayMarriageDay"" type=""System.Nullable`1[System.Boolean]"" mappingName=""DisplayMarriageDay"" sqlType=""bit"" />
+    <Property name=""DrinkHabool"" type=""System.String"" mappingName=""DrinkHabool"" sqlType=""nvarchar(127)"" />
+    <Property name=""ExcelledSports"" type=""System.String"" mappingName=""ExcelledSports"" sqlType=""nvarchar(127)"" />
+    <Property name=""Features"" type=""System.String"" mappingName=""Features"" sqlType=""nvarchar(127)"" />
+    <Property name=""FoodHabool"" type=""System.String"" mappingName=""FoodHabool"" sqlType=""nvarchar(127)"" />
+    <Property name=""ForwardDay"" type=""System.String"" mappingName=""ForwardDay"" sqlType=""nvarchar(127)"" />
+    <Property name=""ForwardPeriod"" type=""System.Nullable`1[System.Int32]"" mappingName=""ForwardPeriod"" sqlType=""int"" />
+    <Property name=""Gender"" type=""System.String"" mappingName=""Gender"" sqlType=""nvarchar(127)"" />
+    <Property name=""Grade"" type=""System.String"" mappingName=""Grade"" sqlType=""nvarchar(127)"" />
+    <Property name=""GraduateSchool"" type=""System.String"" mappingName=""GraduateSchool"" sqlType=""nvarchar(127)"" />
+    <Property name=""GraduationTime"" type=""System.Nullable`1[System.DateTime]"" mappingName=""GraduationTime"" sqlType=""datetime"" />
+    <Property name=""HeadImgPath"" type=""System.String"" mappingName=""HeadImgPath"" sqlType=""nvarchar(127)"" />
+    <Property name=""Health"" type=""System.String"" mappingName=""Health"" sqlType=""nvarchar(127)"" />
+    <Property name=""HighestDegree"" type=""System.String"" mappingName=""HighestDegree"" sqlType=""nvarchar(127)"" />
+    <Property name=""HistoryResidence"" type=""System.String"" mappingName=""HistoryResidence"" sqlType=""nvarchar(127)"" />
+    <Property name=""HumanRemind"" type=""System.Boolean"" mappingName=""HumanRemind"" sqlType=""bit"" />
+    <Property name=""InSchoolFun"" type=""System.String"" mappingName=""InSchoolFun"" sqlType=""nvarchar(127)"" />
+    <Property name=""Interest"" type=""System.String"" mappingName=""Interest"" sqlType=""nvarchar(127)"" />
+    <Property name=""InterestBook"" type=""System.String"" mappingName=""InterestBook"" sqlType=""nvarchar(127)"" />
+    <Property name=""InterestFood"" type=""System.String"" mappingName=""InterestFood"" sqlType=""nvarchar(127)"" />
+    <Property name=""InterestGoods"" type=""System.String"" mappingName=""InterestGoods"" sqlType=""nvarchar(127)"" />
+    <Property name=""InterestInebriant"" type=""System.String"" mappingName=""InterestInebriant"" sqlType=""nvarchar(127)"" />
+    <Property name=""InterestSmoke"" type=""System.String"" mappingName=""InterestSmoke"" sqlType=""nvarchar(127)"" />
+    <Property name=""InterestSports"" type=""System.String"" mappingName=""InterestSports"" sqlType=""nvarchar(127)"" />
+    <Property name=""InterestTopic"" type=""System.String"" mappingName=""InterestTopic"" sqlType=""nvarchar(127)"" />
+    <Property name=""IsLunar"" type=""System.String"" mappingName=""IsLunar"" sqlType=""nvarchar(127)"" />
+    <Property name=""JoiningClubs"" type=""System.String"" mappingName=""JoiningClubs"" sqlType=""nvarchar(127)"" />
+    <Property name=""Label"" type=""System.String"" mappingName=""Label"" sqlType=""nvarchar(127)"" />
+    <Property name=""LongDesire"" type=""System.String"" mappingName=""LongDesire"" sqlType=""nvarchar(127)"" />
+    <Property name=""MaritalStatus"" type=""System.String"" mappingName=""MaritalStatus"" sqlType=""nvarchar(127)"" />
+    <Property name=""MarriageDay"" type=""System.Nullable`1[System.DateTime]"" mappingName=""MarriageDay"" sqlType=""datetime"" />
+    <Property name=""Memo"" type=""System.String"" mappingName=""Memo"" sqlType=""ntext"" />
+    <Property name=""MiddleSchool"" type=""System.String"" mappingName=""MiddleSchool"" sqlType=""nvarchar(127)"" />
+    <Property name=""Military"" type=""System.String"" mappingName=""Military"" sqlType=""nvarchar(127)"" />
+    <Property name=""MilitaryRank"" type=""System.String"" mappingName=""MilitaryRank"" sqlType=""nvarchar(127)"" />
+    <Property name=""Nationality"" type=""System.String"" mappingName=""Nationality"" sqlType=""nvarchar(127)"" />
+    <Property name=""NativePlace"" type=""System.String"" mappingName=""NativePlace"" sqlType=""nvarchar(127)"" />
+    <Property name=""NearDesire"" type=""System.String"" mappingName=""NearDesire"" sqlType=""nvarchar(127)"" />
+    <Property name=""NetworkUrl"" type=""System.String"" mappingName=""NetworkUrl"" sqlType=""nvarchar(127)"" />
+    <Property name=""Nickname"" type=""System.String"" mappingName=""Nickname"" sqlType=""nvarchar(127)"" />
+    <Property name=""OftenTalking"" type=""System.String"" mappingName=""OftenTalking"" sqlType=""nvarchar(127)"" />
+    <Property name=""OtherEducation"" type=""System.String"" mappingName=""OtherEducation"" sqlType=""nvarchar(127)"" />
+    <Property name=""OtherKnown"" type=""System.String"" mappingName=""OtherKnown"" sqlType=""ntext"" />
+    <Property name=""ParentsJob"" type=""System.String"" mappingName=""ParentsJob"" sqlType=""nvarchar(127)"" />
+    <Property name=""ParentsStatus"" type=""System.String"" mappingName=""ParentsStatus"" sqlType=""nvarchar(127)"" />
+    <Property name=""Position"" type=""System.String"" mappingName=""Position"" sqlType=""nvarchar(127)"" />
+    <Property name=""PreviousPost"" type=""System.String"" mappingName=""PreviousPost"" sqlType=""nvarchar(127)"" />
+    <Property name=""ProfessionalTitle"" type=""System.String"" mappingName=""ProfessionalTitle"" sqlType=""nvarchar(127)"" />
+    <Property name=""QQ"" type=""System.String"" mappingName=""QQ"" sqlType=""nvarchar(127)"" />
+    <Property name=""RelationSurround"" type=""System.String"" mappingName=""RelationSurround"" sqlType=""nvarchar(127)"" />
+    <Property name=""Remind"" type=""System.Boolean"" mappingName=""Remind"" sqlType=""bit"" />
+    <Property name=""RemindText"" type=""System.String"" mappingName=""RemindText"" sqlType=""nvarchar(127)"" />
+    <Property name=""RemindTime"" type=""System.String"" mappingName=""RemindTime"" sqlType=""nvarchar(127)"" />
+    <Property name=""RestHabool"" type=""System.String"" mappingName=""RestHabool"" sqlType=""nvarchar(127)"" />
+    <Property name=""SmokeHabit"" type=""System.String"" mappingName=""SmokeHabit"" sqlType=""nvarchar(127)"" />
+    <Property name=""SpecialBackground"" type=""System.String"" mappingName=""SpecialBackground"" sqlType=""ntext"" />
+    <Property name=""Specialty"" type=""System.String"" mappingName=""Specialty"" sqlType=""nvarchar(127)"" />
+    <Property name=""SpouseDegree"" type=""System.String"" mappingName=""SpouseDegree"" sqlType=""nvarchar(127)"" />
+    <Property name=""SpouseFancy"" type=""System.String"" mappingName=""SpouseFancy"" sqlType=""nvarchar(127)"" />
+    <Property name=""SpouseName"" type=""System.String"" mappingName=""SpouseName"" sqlType=""nvarchar(127)"" />
+    <Property name=""SymbolicAnimal"" type=""System.String"" mappingName=""SymbolicAnimal"" sqlType=""nvarchar(127)"" />
+    <Property name=""TabooTopic"" type=""System.String"" mappingName=""TabooTopic"" sqlType=""nvarchar(127)"" />
+    <Property name=""TheSpeciality"" type=""System.String"" mappingName=""TheSpeciality"" sqlType=""nvarchar(127)"" />
+    <Property name=""Type"" type=""System.Nullable`1[System.Int32]"" mappingName=""Type"" sqlType=""int"" />
+    <Property name=""WhatImportment"" type=""System.String"" mappingName=""WhatImportment"" sqlType=""nvarchar(127)"" />
+    <Property name=""WorkExperience"" type=""System.String"" mappingName=""WorkExperience"" sqlType=""ntext"" />
+    <Property name=""WorryQuestion"" type=""System.String"" mappingName=""WorryQuestion"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField1"" type=""System.String"" mappingName=""CustomField1"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField2"" type=""System.String"" mappingName=""CustomField2"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField3"" type=""System.String"" mappingName=""CustomField3"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField4"" type=""System.String"" mappingName=""CustomField4"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField5"" type=""System.String"" mappingName=""CustomField5"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField6"" type=""System.String"" mappingName=""CustomField6"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField7"" type=""System.String"" mappingName=""CustomField7"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField8"" type=""System.String"" mappingName=""CustomField8"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField9"" type=""System.String"" mappingName=""CustomField9"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField10"" type=""System.String"" mappingName=""CustomField10"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField11"" type=""System.String"" mappingName=""CustomField11"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField12"" type=""System.String"" mappingName=""CustomField12"" sqlType=""nvarchar(127)"" />
+    <Property name=""ContactRecords"" type=""Rennoria.Entities.ContactRecordArrayList"" isContained=""true"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{HumanResourceID} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.ContactRecord"" relatedForeignKey=""HumanResourceID"" isSerializationIgnore=""true"" mappingName=""ContactRecords"" />
+    <Property name=""Pictures"" type=""Rennoria.Entities.PictureArrayList"" isContained=""true"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{HumanResourceID} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Picture"" relatedForeignKey=""HumanResourceID"" isSerializationIgnore=""true"" mappingName=""Pictures"" />
+    <Property name=""HumanResourceNotifications"" type=""Rennoria.Entities.HumanResourceNotificationArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{HumanResource} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.HumanResourceNotification"" relatedForeignKey=""HumanResource"" isSerializationIgnore=""true"" mappingName=""HumanResourceNotifications"" />
+    <Property name=""BirthdayNotifications"" type=""Rennoria.Entities.BirthdayNotificationArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{HumanResource} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.BirthdayNotification"" relatedForeignKey=""HumanResource"" isSerializationIgnore=""true"" mappingName=""BirthdayNotifications"" />
+    <Property name=""Attachments"" type=""Rennoria.Entities.HumanResourceAttachmentArrayList"" isContained=""true"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{HumanResource} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.HumanResourceAttachment"" relatedForeignKey=""HumanResource"" isSerializationIgnore=""true"" mappingName=""Attachments"" />
+    <Property name=""VisitCurves"" type=""Rennoria.Entities.VisitCurveArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{HumanResource} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.VisitCurve"" relatedForeignKey=""HumanResource"" isSerializationIgnore=""true"" mappingName=""VisitCurves"" />
+  </Properties>
+</EntityConfiguration>")]
 	public partial class HumanResource : BaseEntity, Rennoria.Interfaces.IEntity, ICheckable, IEditableObject, IHumanResource
 	{
 		#region Members
@@ -1047,9 +1175,8 @@ namespace Rennoria.Entities
 		/// </summary>
 		public Guid ID
 		{
-			// ID has only a getter, so the key can only be set from inside the class hierarchy,
-			// through the protected field.
 			get { return _ID; }
+			set { _ID = value; }
 		}
 
 		/// <summary>
@@ -1058,6 +1185,7 @@ namespace Rennoria.Entities
 		public Guid? UserID
 		{
 			get { return _User_ID; }
+			set { _User_ID = value; }
 		}
 		/// <summary>
 		/// User
@@ -1078,6 +1206,7 @@ namespace Rennoria.Entities
 		public Guid? EmployeeID
 		{
 			get { return _Employee_ID; }
+			set { _Employee_ID = value; }
 		}
 		/// <summary>
 		/// Employee
@@ -1096,6 +1225,7 @@ namespace Rennoria.Entities
 		public Guid? AddressID
 		{
 			get { return _Address_ID; }
+			set { _Address_ID = value; }
 		}
 		/// <summary>
 		/// Address
@@ -1115,6 +1245,7 @@ namespace Rennoria.Entities
 		public Guid? CategoryID
 		{
 			get { return _Category_ID; }
+			set { _Category_ID = value; }
 		}
 		/// <summary>
 		/// Category
@@ -1133,6 +1264,7 @@ namespace Rennoria.Entities
 		public Guid? CustomerID
 		{
 			get { return _Customer_ID; }
+			set { _Customer_ID = value; }
 		}
 		/// <summary>
 		/// Customer
@@ -1151,6 +1283,7 @@ namespace Rennoria.Entities
 		public Guid? HomeContactID
 		{
 			get { return _HomeContact_ID; }
+			set { _HomeContact_ID = value; }
 		}
 		/// <summary>
 		/// HomeContact
@@ -1169,6 +1302,7 @@ namespace Rennoria.Entities
 		public Guid? OfficeContactID
 		{
 			get { return _OfficeContact_ID; }
+			set { _OfficeContact_ID = value; }
 		}
 		/// <summary>
 		/// OfficeContact
@@ -1187,6 +1321,7 @@ namespace Rennoria.Entities
 		public Guid? PersonalContactID
 		{
 			get { return _PersonalContact_ID; }
+			set { _PersonalContact_ID = value; }
 		}
 		/// <summary>
 		/// PersonalContact
@@ -1205,9 +1340,8 @@ namespace Rennoria.Entities
 		/// </summary>
 		public string Name
 		{
-			// The scalar properties are read-only outward. Values reach them only through the
-			// protected fields, from derived code or the base class.
 			get { return _Name; }
+			set { _Name = value; }
 		}
 
 		/// <summary>
@@ -1216,6 +1350,7 @@ namespace Rennoria.Entities
 		public int? NumOfTime
 		{
 			get { return _NumOfTime; }
+			set { _NumOfTime = value; }
 		}
 
 		/// <summary>
@@ -1224,6 +1359,7 @@ namespace Rennoria.Entities
 		public DateTime? FirstDate
 		{
 			get { return _FirstDate; }
+			set { _FirstDate = value; }
 		}
 
 		/// <summary>
@@ -1232,6 +1368,7 @@ namespace Rennoria.Entities
 		public DateTime? CurveRemindDate
 		{
 			get { return _CurveRemindDate; }
+			set { _CurveRemindDate = value; }
 		}
 
 		/// <summary>
@@ -1240,6 +1377,7 @@ namespace Rennoria.Entities
 		public int? Age
 		{
 			get { return _Age; }
+			set { _Age = value; }
 		}
 
 		/// <summary>
@@ -1248,6 +1386,7 @@ namespace Rennoria.Entities
 		public string BankAccount
 		{
 			get { return _BankAccount; }
+			set { _BankAccount = value; }
 		}
 
 		/// <summary>
@@ -1256,6 +1395,7 @@ namespace Rennoria.Entities
 		public DateTime? Birthday
 		{
 			get { return _Birthday; }
+			set { _Birthday = value; }
 		}
 
 		/// <summary>
@@ -1264,6 +1404,7 @@ namespace Rennoria.Entities
 		public string BirtLunisolarCalendar
 		{
 			get { return _BirtLunisolarCalendar; }
+			set { _BirtLunisolarCalendar = value; }
 		}
 
 		/// <summary>
@@ -1272,6 +1413,7 @@ namespace Rennoria.Entities
 		public string BloodType
 		{
 			get { return _BloodType; }
+			set { _BloodType = value; }
 		}
 
 		/// <summary>
@@ -1280,6 +1422,7 @@ namespace Rennoria.Entities
 		public int? AheadMinutes
 		{
 			get { return _AheadMinutes; }
+			set { _AheadMinutes = value; }
 		}
 
 		/// <summary>
@@ -1288,6 +1431,7 @@ namespace Rennoria.Entities
 		public string ChildrenAges
 		{
 			get { return _ChildrenAges; }
+			set { _ChildrenAges = value; }
 		}
 
 		/// <summary>
@@ -1296,6 +1440,7 @@ namespace Rennoria.Entities
 		public string ChildrenEdicatopm
 		{
 			get { return _ChildrenEdicatopm; }
+			set { _ChildrenEdicatopm = value; }
 		}
 
 		/// <summary>
@@ -1304,6 +1449,7 @@ namespace Rennoria.Entities
 		public string ChildrenFancy
 		{
 			get { return _ChildrenFancy; }
+			set { _ChildrenFancy = value; }
 		}
 
 		/// <summary>
@@ -1312,6 +1458,7 @@ namespace Rennoria.Entities
 		public string ChildrenName
 		{
 			get { return _ChildrenName; }
+			set { _ChildrenName = value; }
 		}
 
 		/// <summary>
@@ -1320,6 +1467,7 @@ namespace Rennoria.Entities
 		public string Company
 		{
 			get { return _Company; }
+			set { _Company = value; }
 		}
 
 		/// <summary>
@@ -1328,6 +1476,7 @@ namespace Rennoria.Entities
 		public string CompanyPosition
 		{
 			get { return _CompanyPosition; }
+			set { _CompanyPosition = value; }
 		}
 
 		/// <summary>
@@ -1336,6 +1485,7 @@ namespace Rennoria.Entities
 		public string CompanyReputation
 		{
 			get { return _CompanyReputation; }
+			set { _CompanyReputation = value; }
 		}
 
 		/// <summary>
@@ -1344,6 +1494,7 @@ namespace Rennoria.Entities
 		public string Complacent
 		{
 			get { return _Complacent; }
+			set { _Complacent = value; }
 		}
 
 		/// <summary>
@@ -1352,6 +1503,7 @@ namespace Rennoria.Entities
 		public string Constellation
 		{
 			get { return _Constellation; }
+			set { _Constellation = value; }
 		}
 
 		/// <summary>
@@ -1360,6 +1512,7 @@ namespace Rennoria.Entities
 		public string CoreRequirement
 		{
 			get { return _CoreRequirement; }
+			set { _CoreRequirement = value; }
 		}
 
 		/// <summary>
@@ -1368,6 +1521,7 @@ namespace Rennoria.Entities
 		public string CreateAccount
 		{
 			get { return _CreateAccount; }
+			set { _CreateAccount = value; }
 		}
 
 		/// <summary>
@@ -1376,6 +1530,7 @@ namespace Rennoria.Entities
 		public string CrucialQuestion
 		{
 			get { return _CrucialQuestion; }
+			set { _CrucialQuestion = value; }
 		}
 
 		/// <summary>
@@ -1384,6 +1539,7 @@ namespace Rennoria.Entities
 		public string CustomerAttitudeMyCompany
 		{
 			get { return _CustomerAttitudeMyCompany; }
+			set { _CustomerAttitudeMyCompany = value; }
 		}
 
 		/// <summary>
@@ -1392,6 +1548,7 @@ namespace Rennoria.Entities
 		public string CustomerAttitudeSelfCompany
 		{
 			get { return _CustomerAttitudeSelfCompany; }
+			set { _CustomerAttitudeSelfCompany = value; }
 		}
 
 		/// <summary>
@@ -1400,6 +1557,7 @@ namespace Rennoria.Entities
 		public string CustomerPotential
 		{
 			get { return _CustomerPotential; }
+			set { _CustomerPotential = value; }
 		}
 
 		/// <summary>
@@ -1408,6 +1566,7 @@ namespace Rennoria.Entities
 		public string CustomerSource
 		{
 			get { return _CustomerSource; }
+			set { _CustomerSource = value; }
 		}
 
 		/// <summary>
@@ -1416,6 +1575,7 @@ namespace Rennoria.Entities
 		public string CustomerStatus
 		{
 			get { return _CustomerStatus; }
+			set { _CustomerStatus = value; }
 		}
 
 		/// <summary>
@@ -1424,6 +1584,7 @@ namespace Rennoria.Entities
 		public string CustomerType
 		{
 			get { return _CustomerType; }
+			set { _CustomerType = value; }
 		}
 
 		/// <summary>
@@ -1432,6 +1593,7 @@ namespace Rennoria.Entities
 		public string DegreeAttitude
 		{
 			get { return _DegreeAttitude; }
+			set { _DegreeAttitude = value; }
 		}
 
 		/// <summary>
@@ -1440,6 +1602,7 @@ namespace Rennoria.Entities
 		public string Deptment
 		{
 			get { return _Deptment; }
+			set { _Deptment = value; }
 		}
 
 		/// <summary>
@@ -1449,6 +1612,7 @@ namespace Rennoria.Entities
 		{
 			// The nullable bool keeps three states: true, false and not set.
 			get { return _DisplayMarriageDay; }
+			set { _DisplayMarriageDay = value; }
 		}
 
 		/// <summary>
@@ -1457,6 +1621,7 @@ namespace Rennoria.Entities
 		public string DrinkHabool
 		{
 			get { return _DrinkHabool; }
+			set { _DrinkHabool = value; }
 		}
 
 		/// <summary>
@@ -1465,6 +1630,7 @@ namespace Rennoria.Entities
 		public string ExcelledSports
 		{
 			get { return _ExcelledSports; }
+			set { _ExcelledSports = value; }
 		}
 
 		/// <summary>
@@ -1473,6 +1639,7 @@ namespace Rennoria.Entities
 		public string Features
 		{
 			get { return _Features; }
+			set { _Features = value; }
 		}
 
 		/// <summary>
@@ -1481,6 +1648,7 @@ namespace Rennoria.Entities
 		public string FoodHabool
 		{
 			get { return _FoodHabool; }
+			set { _FoodHabool = value; }
 		}
 
 		/// <summary>
@@ -1489,6 +1657,7 @@ namespace Rennoria.Entities
 		public string ForwardDay
 		{
 			get { return _ForwardDay; }
+			set { _ForwardDay = value; }
 		}
 
 		/// <summary>
@@ -1497,6 +1666,7 @@ namespace Rennoria.Entities
 		public int? ForwardPeriod
 		{
 			get { return _ForwardPeriod; }
+			set { _ForwardPeriod = value; }
 		}
 
 		/// <summary>
@@ -1505,6 +1675,7 @@ namespace Rennoria.Entities
 		public string Gender
 		{
 			get { return _Gender; }
+			set { _Gender = value; }
 		}
 
 		/// <summary>
@@ -1513,6 +1684,7 @@ namespace Rennoria.Entities
 		public string Grade
 		{
 			get { return _Grade; }
+			set { _Grade = value; }
 		}
 
 		/// <summary>
@@ -1521,6 +1693,7 @@ namespace Rennoria.Entities
 		public string GraduateSchool
 		{
 			get { return _GraduateSchool; }
+			set { _GraduateSchool = value; }
 		}
 
 		/// <summary>
@@ -1529,6 +1702,7 @@ namespace Rennoria.Entities
 		public DateTime? GraduationTime
 		{
 			get { return _GraduationTime; }
+			set { _GraduationTime = value; }
 		}
 
 		/// <summary>
@@ -1537,6 +1711,7 @@ namespace Rennoria.Entities
 		public string HeadImgPath
 		{
 			get { return _HeadImgPath; }
+			set { _HeadImgPath = value; }
 		}
 
 		/// <summary>
@@ -1545,6 +1720,7 @@ namespace Rennoria.Entities
 		public string Health
 		{
 			get { return _Health; }
+			set { _Health = value; }
 		}
 
 		/// <summary>
@@ -1553,6 +1729,7 @@ namespace Rennoria.Entities
 		public string HighestDegree
 		{
 			get { return _HighestDegree; }
+			set { _HighestDegree = value; }
 		}
 
 		/// <summary>
@@ -1561,6 +1738,7 @@ namespace Rennoria.Entities
 		public string HistoryResidence
 		{
 			get { return _HistoryResidence; }
+			set { _HistoryResidence = value; }
 		}
 
 		/// <summary>
@@ -1571,6 +1749,7 @@ namespace Rennoria.Entities
 			// This is a plain bool, not a nullable one, so a record that has never been set reads
 			// as false rather than as unknown.
 			get { return _HumanRemind; }
+			set { _HumanRemind = value; }
 		}
 
 		/// <summary>
@@ -1579,6 +1758,7 @@ namespace Rennoria.Entities
 		public string InSchoolFun
 		{
 			get { return _InSchoolFun; }
+			set { _InSchoolFun = value; }
 		}
 
 		/// <summary>
@@ -1587,6 +1767,7 @@ namespace Rennoria.Entities
 		public string Interest
 		{
 			get { return _Interest; }
+			set { _Interest = value; }
 		}
 
 		/// <summary>
@@ -1595,6 +1776,7 @@ namespace Rennoria.Entities
 		public string InterestBook
 		{
 			get { return _InterestBook; }
+			set { _InterestBook = value; }
 		}
 
 		/// <summary>
@@ -1603,6 +1785,7 @@ namespace Rennoria.Entities
 		public string InterestFood
 		{
 			get { return _InterestFood; }
+			set { _InterestFood = value; }
 		}
 
 		/// <summary>
@@ -1611,6 +1794,7 @@ namespace Rennoria.Entities
 		public string InterestGoods
 		{
 			get { return _InterestGoods; }
+			set { _InterestGoods = value; }
 		}
 
 		/// <summary>
@@ -1619,6 +1803,7 @@ namespace Rennoria.Entities
 		public string InterestInebriant
 		{
 			get { return _InterestInebriant; }
+			set { _InterestInebriant = value; }
 		}
 
 		/// <summary>
@@ -1627,6 +1812,7 @@ namespace Rennoria.Entities
 		public string InterestSmoke
 		{
 			get { return _InterestSmoke; }
+			set { _InterestSmoke = value; }
 		}
 
 		/// <summary>
@@ -1635,6 +1821,7 @@ namespace Rennoria.Entities
 		public string InterestSports
 		{
 			get { return _InterestSports; }
+			set { _InterestSports = value; }
 		}
 
 		/// <summary>
@@ -1643,6 +1830,7 @@ namespace Rennoria.Entities
 		public string InterestTopic
 		{
 			get { return _InterestTopic; }
+			set { _InterestTopic = value; }
 		}
 
 		/// <summary>
@@ -1651,6 +1839,7 @@ namespace Rennoria.Entities
 		public string IsLunar
 		{
 			get { return _IsLunar; }
+			set { _IsLunar = value; }
 		}
 
 		/// <summary>
@@ -1659,6 +1848,7 @@ namespace Rennoria.Entities
 		public string JoiningClubs
 		{
 			get { return _JoiningClubs; }
+			set { _JoiningClubs = value; }
 		}
 
 		/// <summary>
@@ -1667,6 +1857,7 @@ namespace Rennoria.Entities
 		public string Label
 		{
 			get { return _Label; }
+			set { _Label = value; }
 		}
 
 		/// <summary>
@@ -1675,6 +1866,7 @@ namespace Rennoria.Entities
 		public string LongDesire
 		{
 			get { return _LongDesire; }
+			set { _LongDesire = value; }
 		}
 
 		/// <summary>
@@ -1683,6 +1875,7 @@ namespace Rennoria.Entities
 		public string MaritalStatus
 		{
 			get { return _MaritalStatus; }
+			set { _MaritalStatus = value; }
 		}
 
 		/// <summary>
@@ -1691,6 +1884,7 @@ namespace Rennoria.Entities
 		public DateTime? MarriageDay
 		{
 			get { return _MarriageDay; }
+			set { _MarriageDay = value; }
 		}
 
 		/// <summary>
@@ -1699,6 +1893,7 @@ namespace Rennoria.Entities
 		public string Memo
 		{
 			get { return _Memo; }
+			set { _Memo = value; }
 		}
 
 		/// <summary>
@@ -1707,6 +1902,7 @@ namespace Rennoria.Entities
 		public string MiddleSchool
 		{
 			get { return _MiddleSchool; }
+			set { _MiddleSchool = value; }
 		}
 
 		/// <summary>
@@ -1715,6 +1911,7 @@ namespace Rennoria.Entities
 		public string Military
 		{
 			get { return _Military; }
+			set { _Military = value; }
 		}
 
 		/// <summary>
@@ -1723,6 +1920,7 @@ namespace Rennoria.Entities
 		public string MilitaryRank
 		{
 			get { return _MilitaryRank; }
+			set { _MilitaryRank = value; }
 		}
 
 		/// <summary>
@@ -1731,6 +1929,7 @@ namespace Rennoria.Entities
 		public string Nationality
 		{
 			get { return _Nationality; }
+			set { _Nationality = value; }
 		}
 
 		/// <summary>
@@ -1739,6 +1938,7 @@ namespace Rennoria.Entities
 		public string NativePlace
 		{
 			get { return _NativePlace; }
+			set { _NativePlace = value; }
 		}
 
 		/// <summary>
@@ -1747,6 +1947,7 @@ namespace Rennoria.Entities
 		public string NearDesire
 		{
 			get { return _NearDesire; }
+			set { _NearDesire = value; }
 		}
 
 		/// <summary>
@@ -1755,6 +1956,7 @@ namespace Rennoria.Entities
 		public string NetworkUrl
 		{
 			get { return _NetworkUrl; }
+			set { _NetworkUrl = value; }
 		}
 
 		/// <summary>
@@ -1763,6 +1965,7 @@ namespace Rennoria.Entities
 		public string Nickname
 		{
 			get { return _Nickname; }
+			set { _Nickname = value; }
 		}
 
 		/// <summary>
@@ -1771,6 +1974,7 @@ namespace Rennoria.Entities
 		public string OftenTalking
 		{
 			get { return _OftenTalking; }
+			set { _OftenTalking = value; }
 		}
 
 		/// <summary>
@@ -1779,6 +1983,7 @@ namespace Rennoria.Entities
 		public string OtherEducation
 		{
 			get { return _OtherEducation; }
+			set { _OtherEducation = value; }
 		}
 
 		/// <summary>
@@ -1787,6 +1992,7 @@ namespace Rennoria.Entities
 		public string OtherKnown
 		{
 			get { return _OtherKnown; }
+			set { _OtherKnown = value; }
 		}
 
 		/// <summary>
@@ -1795,6 +2001,7 @@ namespace Rennoria.Entities
 		public string ParentsJob
 		{
 			get { return _ParentsJob; }
+			set { _ParentsJob = value; }
 		}
 
 		/// <summary>
@@ -1803,6 +2010,7 @@ namespace Rennoria.Entities
 		public string ParentsStatus
 		{
 			get { return _ParentsStatus; }
+			set { _ParentsStatus = value; }
 		}
 
 		/// <summary>
@@ -1811,6 +2019,7 @@ namespace Rennoria.Entities
 		public string Position
 		{
 			get { return _Position; }
+			set { _Position = value; }
 		}
 
 		/// <summary>
@@ -1819,6 +2028,7 @@ namespace Rennoria.Entities
 		public string PreviousPost
 		{
 			get { return _PreviousPost; }
+			set { _PreviousPost = value; }
 		}
 
 		/// <summary>
@@ -1827,6 +2037,7 @@ namespace Rennoria.Entities
 		public string ProfessionalTitle
 		{
 			get { return _ProfessionalTitle; }
+			set { _ProfessionalTitle = value; }
 		}
 
 		/// <summary>
@@ -1835,6 +2046,7 @@ namespace Rennoria.Entities
 		public string QQ
 		{
 			get { return _QQ; }
+			set { _QQ = value; }
 		}
 
 		/// <summary>
@@ -1843,6 +2055,7 @@ namespace Rennoria.Entities
 		public string RelationSurround
 		{
 			get { return _RelationSurround; }
+			set { _RelationSurround = value; }
 		}
 
 		/// <summary>
@@ -1852,6 +2065,7 @@ namespace Rennoria.Entities
 		{
 			// Like HumanRemind, this is a non-nullable flag that defaults to false.
 			get { return _Remind; }
+			set { _Remind = value; }
 		}
 
 		/// <summary>
@@ -1860,6 +2074,7 @@ namespace Rennoria.Entities
 		public string RemindText
 		{
 			get { return _RemindText; }
+			set { _RemindText = value; }
 		}
 
 		/// <summary>
@@ -1868,6 +2083,7 @@ namespace Rennoria.Entities
 		public string RemindTime
 		{
 			get { return _RemindTime; }
+			set { _RemindTime = value; }
 		}
 
 		/// <summary>
@@ -1876,6 +2092,7 @@ namespace Rennoria.Entities
 		public string RestHabool
 		{
 			get { return _RestHabool; }
+			set { _RestHabool = value; }
 		}
 
 		/// <summary>
@@ -1884,6 +2101,7 @@ namespace Rennoria.Entities
 		public string SmokeHabit
 		{
 			get { return _SmokeHabit; }
+			set { _SmokeHabit = value; }
 		}
 
 		/// <summary>
@@ -1892,6 +2110,7 @@ namespace Rennoria.Entities
 		public string SpecialBackground
 		{
 			get { return _SpecialBackground; }
+			set { _SpecialBackground = value; }
 		}
 
 		/// <summary>
@@ -1900,6 +2119,7 @@ namespace Rennoria.Entities
 		public string Specialty
 		{
 			get { return _Specialty; }
+			set { _Specialty = value; }
 		}
 
 		/// <summary>
@@ -1908,6 +2128,7 @@ namespace Rennoria.Entities
 		public string SpouseDegree
 		{
 			get { return _SpouseDegree; }
+			set { _SpouseDegree = value; }
 		}
 
 		/// <summary>
@@ -1916,6 +2137,7 @@ namespace Rennoria.Entities
 		public string SpouseFancy
 		{
 			get { return _SpouseFancy; }
+			set { _SpouseFancy = value; }
 		}
 
 		/// <summary>
@@ -1924,6 +2146,7 @@ namespace Rennoria.Entities
 		public string SpouseName
 		{
 			get { return _SpouseName; }
+			set { _SpouseName = value; }
 		}
 
 		/// <summary>
@@ -1932,6 +2155,7 @@ namespace Rennoria.Entities
 		public string SymbolicAnimal
 		{
 			get { return _SymbolicAnimal; }
+			set { _SymbolicAnimal = value; }
 		}
 
 		/// <summary>
@@ -1940,6 +2164,7 @@ namespace Rennoria.Entities
 		public string TabooTopic
 		{
 			get { return _TabooTopic; }
+			set { _TabooTopic = value; }
 		}
 
 		/// <summary>
@@ -1948,6 +2173,7 @@ namespace Rennoria.Entities
 		public string TheSpeciality
 		{
 			get { return _TheSpeciality; }
+			set { _TheSpeciality = value; }
 		}
 
 		/// <summary>
@@ -1956,6 +2182,7 @@ namespace Rennoria.Entities
 		public int? Type
 		{
 			get { return _Type; }
+			set { _Type = value; }
 		}
 
 		/// <summary>
@@ -1964,6 +2191,7 @@ namespace Rennoria.Entities
 		public string WhatImportment
 		{
 			get { return _WhatImportment; }
+			set { _WhatImportment = value; }
 		}
 
 		/// <summary>
@@ -1972,6 +2200,7 @@ namespace Rennoria.Entities
 		public string WorkExperience
 		{
 			get { return _WorkExperience; }
+			set { _WorkExperience = value; }
 		}
 
 		/// <summary>
@@ -1980,6 +2209,7 @@ namespace Rennoria.Entities
 		public string WorryQuestion
 		{
 			get { return _WorryQuestion; }
+			set { _WorryQuestion = value; }
 		}
 
 		/// <summary>
@@ -1988,6 +2218,7 @@ namespace Rennoria.Entities
 		public string CustomField1
 		{
 			get { return _CustomField1; }
+			set { _CustomField1 = value; }
 		}
 
 		/// <summary>
@@ -1996,6 +2227,7 @@ namespace Rennoria.Entities
 		public string CustomField2
 		{
 			get { return _CustomField2; }
+			set { _CustomField2 = value; }
 		}
 
 		/// <summary>
@@ -2004,6 +2236,7 @@ namespace Rennoria.Entities
 		public string CustomField3
 		{
 			get { return _CustomField3; }
+			set { _CustomField3 = value; }
 		}
 
 		/// <summary>
@@ -2012,6 +2245,7 @@ namespace Rennoria.Entities
 		public string CustomField4
 		{
 			get { return _CustomField4; }
+			set { _CustomField4 = value; }
 		}
 
 		/// <summary>
@@ -2020,6 +2254,7 @@ namespace Rennoria.Entities
 		public string CustomField5
 		{
 			get { return _CustomField5; }
+			set { _CustomField5 = value; }
 		}
 
 		/// <summary>
@@ -2028,6 +2263,7 @@ namespace Rennoria.Entities
 		public string CustomField6
 		{
 			get { return _CustomField6; }
+			set { _CustomField6 = value; }
 		}
 
 		/// <summary>
@@ -2036,6 +2272,7 @@ namespace Rennoria.Entities
 		public string CustomField7
 		{
 			get { return _CustomField7; }
+			set { _CustomField7 = value; }
 		}
 
 		/// <summary>
@@ -2044,6 +2281,7 @@ namespace Rennoria.Entities
 		public string CustomField8
 		{
 			get { return _CustomField8; }
+			set { _CustomField8 = value; }
 		}
 
 		/// <summary>
@@ -2052,6 +2290,7 @@ namespace Rennoria.Entities
 		public string CustomField9
 		{
 			get { return _CustomField9; }
+			set { _CustomField9 = value; }
 		}
 
 		/// <summary>
@@ -2060,6 +2299,7 @@ namespace Rennoria.Entities
 		public string CustomField10
 		{
 			get { return _CustomField10; }
+			set { _CustomField10 = value; }
 		}
 
 		/// <summary>
@@ -2068,6 +2308,7 @@ namespace Rennoria.Entities
 		public string CustomField11
 		{
 			get { return _CustomField11; }
+			set { _CustomField11 = value; }
 		}
 
 		/// <summary>
@@ -2076,6 +2317,7 @@ namespace Rennoria.Entities
 		public string CustomField12
 		{
 			get { return _CustomField12; }
+			set { _CustomField12 = value; }
 		}
 
 		/// <summary>
@@ -2475,136 +2717,136 @@ namespace Rennoria.Entities
 			}
 
 
-			public PropertyItem ID{ get; }
+			public PropertyItem ID{ get { return _ID; } }
 
 			/// <summary>
 			/// Each relation exposes both the related entity's columns object and a descriptor for
 			/// the key on this record.
 			/// </summary>
-			public User.__Columns User{ get; }public PropertyItem UserID{ get; }
+			public User.__Columns User{ get; }public PropertyItem UserID{ get { return _UserID; } }
 
-			public Employee.__Columns Employee{ get; }public PropertyItem EmployeeID{ get; }
+			public Employee.__Columns Employee{ get; }public PropertyItem EmployeeID{ get { return _EmployeeID; } }
 
-			public Address.__Columns Address{ get; }public PropertyItem AddressID{ get; }
+			public Address.__Columns Address{ get; }public PropertyItem AddressID{ get { return _AddressID; } }
 
-			public HumanResourceCategory.__Columns Category{ get; }public PropertyItem CategoryID{ get; }
+			public HumanResourceCategory.__Columns Category{ get; }public PropertyItem CategoryID{ get { return _CategoryID; } }
 
-			public Customer.__Columns Customer{ get; }public PropertyItem CustomerID{ get; }
+			public Customer.__Columns Customer{ get; }public PropertyItem CustomerID{ get { return _CustomerID; } }
 
-			public Contact.__Columns HomeContact{ get; }public PropertyItem HomeContactID{ get; }
+			public Contact.__Columns HomeContact{ get; }public PropertyItem HomeContactID{ get { return _HomeContactID; } }
 
-			public Contact.__Columns OfficeContact{ get; }public PropertyItem OfficeContactID{ get; }
+			public Contact.__Columns OfficeContact{ get; }public PropertyItem OfficeContactID{ get { return _OfficeContactID; } }
 
-			public Contact.__Columns PersonalContact{ get; }public PropertyItem PersonalContactID{ get; }
-			public PropertyItem Name{ get; }
-			public PropertyItem NumOfTime{ get; }
-			public PropertyItem FirstDate{ get; }
-			public PropertyItem CurveRemindDate{ get; }
-			public PropertyItem Age{ get; }
-			public PropertyItem BankAccount{ get; }
-			public PropertyItem Birthday{ get; }
-			public PropertyItem BirtLunisolarCalendar{ get; }
-			public PropertyItem BloodType{ get; }
-			public PropertyItem AheadMinutes{ get; }
-			public PropertyItem ChildrenAges{ get; }
-			public PropertyItem ChildrenEdicatopm{ get; }
-			public PropertyItem ChildrenFancy{ get; }
-			public PropertyItem ChildrenName{ get; }
-			public PropertyItem Company{ get; }
-			public PropertyItem CompanyPosition{ get; }
-			public PropertyItem CompanyReputation{ get; }
-			public PropertyItem Complacent{ get; }
-			public PropertyItem Constellation{ get; }
-			public PropertyItem CoreRequirement{ get; }
-			public PropertyItem CreateAccount{ get; }
-			public PropertyItem CrucialQuestion{ get; }
-			public PropertyItem CustomerAttitudeMyCompany{ get; }
-			public PropertyItem CustomerAttitudeSelfCompany{ get; }
-			public PropertyItem CustomerPotential{ get; }
-			public PropertyItem CustomerSource{ get; }
-			public PropertyItem CustomerStatus{ get; }
-			public PropertyItem CustomerType{ get; }
-			public PropertyItem DegreeAttitude{ get; }
-			public PropertyItem Deptment{ get; }
-			public PropertyItem DisplayMarriageDay{ get; }
-			public PropertyItem DrinkHabool{ get; }
-			public PropertyItem ExcelledSports{ get; }
-			public PropertyItem Features{ get; }
-			public PropertyItem FoodHabool{ get; }
-			public PropertyItem ForwardDay{ get; }
-			public PropertyItem ForwardPeriod{ get; }
-			public PropertyItem Gender{ get; }
-			public PropertyItem Grade{ get; }
-			public PropertyItem GraduateSchool{ get; }
-			public PropertyItem GraduationTime{ get; }
-			public PropertyItem HeadImgPath{ get; }
-			public PropertyItem Health{ get; }
-			public PropertyItem HighestDegree{ get; }
-			public PropertyItem HistoryResidence{ get; }
-			public PropertyItem HumanRemind{ get; }
-			public PropertyItem InSchoolFun{ get; }
-			public PropertyItem Interest{ get; }
-			public PropertyItem InterestBook{ get; }
-			public PropertyItem InterestFood{ get; }
-			public PropertyItem InterestGoods{ get; }
-			public PropertyItem InterestInebriant{ get; }
-			public PropertyItem InterestSmoke{ get; }
-			public PropertyItem InterestSports{ get; }
-			public PropertyItem InterestTopic{ get; }
-			public PropertyItem IsLunar{ get; }
-			public PropertyItem JoiningClubs{ get; }
-			public PropertyItem Label{ get; }
-			public PropertyItem LongDesire{ get; }
-			public PropertyItem MaritalStatus{ get; }
-			public PropertyItem MarriageDay{ get; }
-			public PropertyItem Memo{ get; }
-			public PropertyItem MiddleSchool{ get; }
-			public PropertyItem Military{ get; }
-			public PropertyItem MilitaryRank{ get; }
-			public PropertyItem Nationality{ get; }
-			public PropertyItem NativePlace{ get; }
-			public PropertyItem NearDesire{ get; }
-			public PropertyItem NetworkUrl{ get; }
-			public PropertyItem Nickname{ get; }
-			public PropertyItem OftenTalking{ get; }
-			public PropertyItem OtherEducation{ get; }
-			public PropertyItem OtherKnown{ get; }
-			public PropertyItem ParentsJob{ get; }
-			public PropertyItem ParentsStatus{ get; }
-			public PropertyItem Position{ get; }
-			public PropertyItem PreviousPost{ get; }
-			public PropertyItem ProfessionalTitle{ get; }
-			public PropertyItem QQ{ get; }
-			public PropertyItem RelationSurround{ get; }
-			public PropertyItem Remind{ get; }
-			public PropertyItem RemindText{ get; }
-			public PropertyItem RemindTime{ get; }
-			public PropertyItem RestHabool{ get; }
-			public PropertyItem SmokeHabit{ get; }
-			public PropertyItem SpecialBackground{ get; }
-			public PropertyItem Specialty{ get; }
-			public PropertyItem SpouseDegree{ get; }
-			public PropertyItem SpouseFancy{ get; }
-			public PropertyItem SpouseName{ get; }
-			public PropertyItem SymbolicAnimal{ get; }
-			public PropertyItem TabooTopic{ get; }
-			public PropertyItem TheSpeciality{ get; }
-			public PropertyItem Type{ get; }
-			public PropertyItem WhatImportment{ get; }
-			public PropertyItem WorkExperience{ get; }
-			public PropertyItem WorryQuestion{ get; }
-			public PropertyItem CustomField1{ get; }
-			public PropertyItem CustomField2{ get; }
-			public PropertyItem CustomField3{ get; }
-			public PropertyItem CustomField4{ get; }
-			public PropertyItem CustomField5{ get; }
-			public PropertyItem CustomField6{ get; }
-			public PropertyItem CustomField7{ get; }
-			public PropertyItem CustomField8{ get; }
-			public PropertyItem CustomField9{ get; }
-			public PropertyItem CustomField10{ get; }
-			public PropertyItem CustomField11{ get; }
-			public PropertyItem CustomField12{ get; }
+			public Contact.__Columns PersonalContact{ get; }public PropertyItem PersonalContactID{ get { return _PersonalContactID; } }
+			public PropertyItem Name{ get { return _Name; } }
+			public PropertyItem NumOfTime{ get { return _NumOfTime; } }
+			public PropertyItem FirstDate{ get { return _FirstDate; } }
+			public PropertyItem CurveRemindDate{ get { return _CurveRemindDate; } }
+			public PropertyItem Age{ get { return _Age; } }
+			public PropertyItem BankAccount{ get { return _BankAccount; } }
+			public PropertyItem Birthday{ get { return _Birthday; } }
+			public PropertyItem BirtLunisolarCalendar{ get { return _BirtLunisolarCalendar; } }
+			public PropertyItem BloodType{ get { return _BloodType; } }
+			public PropertyItem AheadMinutes{ get { return _AheadMinutes; } }
+			public PropertyItem ChildrenAges{ get { return _ChildrenAges; } }
+			public PropertyItem ChildrenEdicatopm{ get { return _ChildrenEdicatopm; } }
+			public PropertyItem ChildrenFancy{ get { return _ChildrenFancy; } }
+			public PropertyItem ChildrenName{ get { return _ChildrenName; } }
+			public PropertyItem Company{ get { return _Company; } }
+			public PropertyItem CompanyPosition{ get { return _CompanyPosition; } }
+			public PropertyItem CompanyReputation{ get { return _CompanyReputation; } }
+			public PropertyItem Complacent{ get { return _Complacent; } }
+			public PropertyItem Constellation{ get { return _Constellation; } }
+			public PropertyItem CoreRequirement{ get { return _CoreRequirement; } }
+			public PropertyItem CreateAccount{ get { return _CreateAccount; } }
+			public PropertyItem CrucialQuestion{ get { return _CrucialQuestion; } }
+			public PropertyItem CustomerAttitudeMyCompany{ get { return _CustomerAttitudeMyCompany; } }
+			public PropertyItem CustomerAttitudeSelfCompany{ get { return _CustomerAttitudeSelfCompany; } }
+			public PropertyItem CustomerPotential{ get { return _CustomerPotential; } }
+			public PropertyItem CustomerSource{ get { return _CustomerSource; } }
+			public PropertyItem CustomerStatus{ get { return _CustomerStatus; } }
+			public PropertyItem CustomerType{ get { return _CustomerType; } }
+			public PropertyItem DegreeAttitude{ get { return _DegreeAttitude; } }
+			public PropertyItem Deptment{ get { return _Deptment; } }
+			public PropertyItem DisplayMarriageDay{ get { return _DisplayMarriageDay; } }
+			public PropertyItem DrinkHabool{ get { return _DrinkHabool; } }
+			public PropertyItem ExcelledSports{ get { return _ExcelledSports; } }
+			public PropertyItem Features{ get { return _Features; } }
+			public PropertyItem FoodHabool{ get { return _FoodHabool; } }
+			public PropertyItem ForwardDay{ get { return _ForwardDay; } }
+			public PropertyItem ForwardPeriod{ get { return _ForwardPeriod; } }
+			public PropertyItem Gender{ get { return _Gender; } }
+			public PropertyItem Grade{ get { return _Grade; } }
+			public PropertyItem GraduateSchool{ get { return _GraduateSchool; } }
+			public PropertyItem GraduationTime{ get { return _GraduationTime; } }
+			public PropertyItem HeadImgPath{ get { return _HeadImgPath; } }
+			public PropertyItem Health{ get { return _Health; } }
+			public PropertyItem HighestDegree{ get { return _HighestDegree; } }
+			public PropertyItem HistoryResidence{ get { return _HistoryResidence; } }
+			public PropertyItem HumanRemind{ get { return _HumanRemind; } }
+			public PropertyItem InSchoolFun{ get { return _InSchoolFun; } }
+			public PropertyItem Interest{ get { return _Interest; } }
+			public PropertyItem InterestBook{ get { return _InterestBook; } }
+			public PropertyItem InterestFood{ get { return _InterestFood; } }
+			public PropertyItem InterestGoods{ get { return _InterestGoods; } }
+			public PropertyItem InterestInebriant{ get { return _InterestInebriant; } }
+			public PropertyItem InterestSmoke{ get { return _InterestSmoke; } }
+			public PropertyItem InterestSports{ get { return _InterestSports; } }
+			public PropertyItem InterestTopic{ get { return _InterestTopic; } }
+			public PropertyItem IsLunar{ get { return _IsLunar; } }
+			public PropertyItem JoiningClubs{ get { return _JoiningClubs; } }
+			public PropertyItem Label{ get { return _Label; } }
+			public PropertyItem LongDesire{ get { return _LongDesire; } }
+			public PropertyItem MaritalStatus{ get { return _MaritalStatus; } }
+			public PropertyItem MarriageDay{ get { return _MarriageDay; } }
+			public PropertyItem Memo{ get { return _Memo; } }
+			public PropertyItem MiddleSchool{ get { return _MiddleSchool; } }
+			public PropertyItem Military{ get { return _Military; } }
+			public PropertyItem MilitaryRank{ get { return _MilitaryRank; } }
+			public PropertyItem Nationality{ get { return _Nationality; } }
+			public PropertyItem NativePlace{ get { return _NativePlace; } }
+			public PropertyItem NearDesire{ get { return _NearDesire; } }
+			public PropertyItem NetworkUrl{ get { return _NetworkUrl; } }
+			public PropertyItem Nickname{ get { return _Nickname; } }
+			public PropertyItem OftenTalking{ get { return _OftenTalking; } }
+			public PropertyItem OtherEducation{ get { return _OtherEducation; } }
+			public PropertyItem OtherKnown{ get { return _OtherKnown; } }
+			public PropertyItem ParentsJob{ get { return _ParentsJob; } }
+			public PropertyItem ParentsStatus{ get { return _ParentsStatus; } }
+			public PropertyItem Position{ get { return _Position; } }
+			public PropertyItem PreviousPost{ get { return _PreviousPost; } }
+			public PropertyItem ProfessionalTitle{ get { return _ProfessionalTitle; } }
+			public PropertyItem QQ{ get { return _QQ; } }
+			public PropertyItem RelationSurround{ get { return _RelationSurround; } }
+			public PropertyItem Remind{ get { return _Remind; } }
+			public PropertyItem RemindText{ get { return _RemindText; } }
+			public PropertyItem RemindTime{ get { return _RemindTime; } }
+			public PropertyItem RestHabool{ get { return _RestHabool; } }
+			public PropertyItem SmokeHabit{ get { return _SmokeHabit; } }
+			public PropertyItem SpecialBackground{ get { return _SpecialBackground; } }
+			public PropertyItem Specialty{ get { return _Specialty; } }
+			public PropertyItem SpouseDegree{ get { return _SpouseDegree; } }
+			public PropertyItem SpouseFancy{ get { return _SpouseFancy; } }
+			public PropertyItem SpouseName{ get { return _SpouseName; } }
+			public PropertyItem SymbolicAnimal{ get { return _SymbolicAnimal; } }
+			public PropertyItem TabooTopic{ get { return _TabooTopic; } }
+			public PropertyItem TheSpeciality{ get { return _TheSpeciality; } }
+			public PropertyItem Type{ get { return _Type; } }
+			public PropertyItem WhatImportment{ get { return _WhatImportment; } }
+			public PropertyItem WorkExperience{ get { return _WorkExperience; } }
+			public PropertyItem WorryQuestion{ get { return _WorryQuestion; } }
+			public PropertyItem CustomField1{ get { return _CustomField1; } }
+			public PropertyItem CustomField2{ get { return _CustomField2; } }
+			public PropertyItem CustomField3{ get { return _CustomField3; } }
+			public PropertyItem CustomField4{ get { return _CustomField4; } }
+			public PropertyItem CustomField5{ get { return _CustomField5; } }
+			public PropertyItem CustomField6{ get { return _CustomField6; } }
+			public PropertyItem CustomField7{ get { return _CustomField7; } }
+			public PropertyItem CustomField8{ get { return _CustomField8; } }
+			public PropertyItem CustomField9{ get { return _CustomField9; } }
+			public PropertyItem CustomField10{ get { return _CustomField10; } }
+			public PropertyItem CustomField11{ get { return _CustomField11; } }
+			public PropertyItem CustomField12{ get { return _CustomField12; } }
 		}
 	}
 	#endregion

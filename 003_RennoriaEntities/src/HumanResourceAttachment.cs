@@ -47,6 +47,7 @@ namespace Rennoria.Entities
         public System.Nullable<Guid> HumanResourceID
         {
             get { return this._HumanResource_ID; }
+            set { this._HumanResource_ID = value; }
         }
         /// <summary>
         /// Reference to related object: Rennoria.Entities.HumanResource (reverse foreign key query).

@@ -44,6 +44,7 @@ namespace Rennoria.Entities
         public System.Guid ID
         {
             get { return this._ID; }
+            set { this._ID = value; }
         }
         
         protected User _User;
@@ -58,6 +59,7 @@ namespace Rennoria.Entities
         public System.Nullable<System.Guid> UserID
         {
             get { return this._User_ID; }
+            set { this._User_ID = value; }
         }
         
         /// <summary>
@@ -77,6 +79,7 @@ namespace Rennoria.Entities
         public System.Nullable<System.Guid> EmployeeID
         {
             get { return this._Employee_ID; }
+            set { this._Employee_ID = value; }
         }
         
         /// <summary>
@@ -98,6 +101,7 @@ namespace Rennoria.Entities
         public System.Nullable<System.Guid> ParentID
         {
             get { return this._Parent_ID; }
+            set { this._Parent_ID = value; }
         }
         
         /// <summary>
@@ -116,6 +120,7 @@ namespace Rennoria.Entities
         public string Name
         {
             get { return this._Name; }
+            set { this._Name = value; }
         }
         
         protected HumanResourceCategoryArrayList _ChildCategories;
@@ -135,6 +140,7 @@ namespace Rennoria.Entities
         public short SortOrder
         {
             get { return this._SortOrder; }
+            set { this._SortOrder = value; }
         }
         
         protected HumanResourceArrayList _HumanResources;
@@ -184,7 +190,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem ID
             {
-                get;
+                get { return _ID; }
             }
             
             /// <summary>
@@ -206,7 +212,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem UserID
             {
-                get;
+                get { return _UserID; }
             }
             
             /// <summary>
@@ -228,7 +234,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem EmployeeID
             {
-                get;
+                get { return _EmployeeID; }
             }
             
             /// <summary>
@@ -250,7 +256,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem ParentID
             {
-                get;
+                get { return _ParentID; }
             }
             
             protected NBear.Common.PropertyItem _Name = new NBear.Common.PropertyItem(@"Name", @"Rennoria.Entities.HumanResourceCategory");
@@ -260,7 +266,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem Name
             {
-                get;
+                get { return _Name; }
             }
             
             protected NBear.Common.PropertyItem _SortOrder = new NBear.Common.PropertyItem(@"SortOrder", @"Rennoria.Entities.HumanResourceCategory");
@@ -270,7 +276,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem SortOrder
             {
-                get;
+                get { return _SortOrder; }
             }
             
             /// <summary>

@@ -61,13 +61,17 @@ namespace Rennoria.Entities
 		// Holds the raw HumanResourceID column. The configuration marks that column not-null, yet
 		// the type is nullable, so an unsaved or partly loaded object can still report null.
 		protected Nullable<Guid> _HumanResource_ID;
-			// Get-only. Assigning the HumanResource property does not change this value, because
-			// the two are stored separately.
+			// Assigning the HumanResource property does not change this value, because the two are
+			// stored separately.
 			public Nullable<Guid> HumanResourceID
 		{
 		get
 		{
 			return _HumanResource_ID;
+		}
+		set
+		{
+			_HumanResource_ID = value;
 		}
 		}
 

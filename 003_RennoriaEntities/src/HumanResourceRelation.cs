@@ -32,11 +32,10 @@ namespace Rennoria.Entities
 		// together identify one link, so the same pair cannot be stored twice.
 		protected System.Guid _SourceID;
 
-        // Read-only here, so the value is set only through the entity framework's loading path,
-        // not by callers.
         public System.Guid SourceID
         {
             get { return this._SourceID; }
+            set { this._SourceID = value; }
         }
 
 		// Second half of the composite key. Like SourceID, it refers to HumanResource.ID, and the
@@ -46,6 +45,7 @@ namespace Rennoria.Entities
         public System.Guid TargetID
         {
             get { return this._TargetID; }
+            set { this._TargetID = value; }
         }
 
 		

@@ -45,6 +45,7 @@ namespace Rennoria.Entities
         public System.Guid ID
         {
             get { return this._ID; }
+            set { this._ID = value; }
         }
 
 		// Mapped to a column literally named Index, which is a reserved word in SQL Server, so
@@ -54,6 +55,7 @@ namespace Rennoria.Entities
         public int Index
         {
             get { return this._Index; }
+            set { this._Index = value; }
         }
 
 		// The limit of 127 characters comes from the nvarchar(127) column; a longer value fails or
@@ -66,6 +68,7 @@ namespace Rennoria.Entities
         public string UIN
         {
             get { return this._UIN; }
+            set { this._UIN = value; }
         }
 
 		// Maps to a column named From, also a SQL reserved word, so it needs quoting in generated
@@ -78,6 +81,7 @@ namespace Rennoria.Entities
         public string From
         {
             get { return this._From; }
+            set { this._From = value; }
         }
 
 		// Stored as free text of up to 127 characters, with no format check in this class.
@@ -89,6 +93,7 @@ namespace Rennoria.Entities
         public string IP
         {
             get { return this._IP; }
+            set { this._IP = value; }
         }
 
 		// Maps to a column named Key, a SQL reserved word, so it must be quoted in generated SQL.
@@ -100,6 +105,7 @@ namespace Rennoria.Entities
         public string Key
         {
             get { return this._Key; }
+            set { this._Key = value; }
         }
 
 		// Not nullable in .NET, but the column defaults to GetDate(). An unsaved instance
@@ -109,6 +115,7 @@ namespace Rennoria.Entities
         public System.DateTime DateCreated
         {
             get { return this._DateCreated; }
+            set { this._DateCreated = value; }
         }
 
 		// Null means no install time has been recorded; the column allows nulls.
@@ -117,6 +124,7 @@ namespace Rennoria.Entities
         public System.Nullable<DateTime> DateInstalled
         {
             get { return this._DateInstalled; }
+            set { this._DateInstalled = value; }
         }
 
 		// Null while the software is still installed or the uninstall was never reported.
@@ -126,6 +134,7 @@ namespace Rennoria.Entities
         public System.Nullable<DateTime> DateUninstalled
         {
             get { return this._DateUninstalled; }
+            set { this._DateUninstalled = value; }
         }
 
 		// Free-text feedback of up to 127 characters, nullable, and not tied to DateUninstalled by
@@ -138,6 +147,7 @@ namespace Rennoria.Entities
         public string UninstallReason
         {
             get { return this._UninstallReason; }
+            set { this._UninstallReason = value; }
         }
 
 		// Same 127-character nullable limit as UninstallReason.
@@ -149,6 +159,7 @@ namespace Rennoria.Entities
         public string UninstallSuggestion
         {
             get { return this._UninstallSuggestion; }
+            set { this._UninstallSuggestion = value; }
         }
 
 		// Same 127-character nullable limit as the other text columns.
@@ -160,6 +171,7 @@ namespace Rennoria.Entities
         public string Memo
         {
             get { return this._Memo; }
+            set { this._Memo = value; }
         }
 
 		

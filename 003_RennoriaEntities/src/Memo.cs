@@ -49,6 +49,7 @@ namespace Rennoria.Entities
         public System.Guid ID
         {
             get { return this._ID; }
+            set { this._ID = value; }
         }
         
         protected User _User;
@@ -63,6 +64,7 @@ namespace Rennoria.Entities
         public System.Nullable<System.Guid> UserID
         {
             get { return this._User_ID; }
+            set { this._User_ID = value; }
         }
         
         /// <summary>
@@ -83,6 +85,7 @@ namespace Rennoria.Entities
         public System.Nullable<System.Guid> EmployeeID
         {
             get { return this._Employee_ID; }
+            set { this._Employee_ID = value; }
         }
         
         /// <summary>
@@ -101,6 +104,7 @@ namespace Rennoria.Entities
         public string Title
         {
             get { return this._Title; }
+            set { this._Title = value; }
         }
         
         // Content is mapped to ntext with no length limit. Null is allowed.
@@ -112,6 +116,7 @@ namespace Rennoria.Entities
         public string Content
         {
             get { return this._Content; }
+            set { this._Content = value; }
         }
         
         // DateCreated is a non-nullable DateTime in the class, while the column allows nulls. A
@@ -125,6 +130,7 @@ namespace Rennoria.Entities
         public System.DateTime DateCreated
         {
             get { return this._DateCreated; }
+            set { this._DateCreated = value; }
         }
         
         // DateModified is null until a memo has been changed.
@@ -136,6 +142,7 @@ namespace Rennoria.Entities
         public System.Nullable<System.DateTime> DateModified
         {
             get { return this._DateModified; }
+            set { this._DateModified = value; }
         }
         
         // IsRemind switches reminders on. RemindDate and RemindTime are stored separately and are
@@ -148,6 +155,7 @@ namespace Rennoria.Entities
         public bool IsRemind
         {
             get { return this._IsRemind; }
+            set { this._IsRemind = value; }
         }
         
         protected System.Nullable<System.DateTime> _RemindDate;
@@ -158,6 +166,7 @@ namespace Rennoria.Entities
         public System.Nullable<System.DateTime> RemindDate
         {
             get { return this._RemindDate; }
+            set { this._RemindDate = value; }
         }
         
         // The time of day is kept as text, up to 127 characters, apart from RemindDate. Anything
@@ -170,6 +179,7 @@ namespace Rennoria.Entities
         public string RemindTime
         {
             get { return this._RemindTime; }
+            set { this._RemindTime = value; }
         }
         
         // IsRepeated marks a repeating memo. RecurrentInfo holds the rule as free ntext. Neither
@@ -182,6 +192,7 @@ namespace Rennoria.Entities
         public bool IsRepeated
         {
             get { return this._IsRepeated; }
+            set { this._IsRepeated = value; }
         }
         
         protected string _RecurrentInfo;
@@ -192,6 +203,7 @@ namespace Rennoria.Entities
         public string RecurrentInfo
         {
             get { return this._RecurrentInfo; }
+            set { this._RecurrentInfo = value; }
         }
         
         // Attachments are linked many-to-many through the MemoAttachment relation table, so one
@@ -248,7 +260,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem ID
             {
-                get;
+                get { return _ID; }
             }
             
             /// <summary>
@@ -270,7 +282,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem UserID
             {
-                get;
+                get { return _UserID; }
             }
             
             /// <summary>
@@ -292,7 +304,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem EmployeeID
             {
-                get;
+                get { return _EmployeeID; }
             }
             
             protected NBear.Common.PropertyItem _Title = new NBear.Common.PropertyItem(@"Title", @"Rennoria.Entities.Memo");
@@ -302,7 +314,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem Title
             {
-                get;
+                get { return _Title; }
             }
             
             protected NBear.Common.PropertyItem _Content = new NBear.Common.PropertyItem(@"Content", @"Rennoria.Entities.Memo");
@@ -312,7 +324,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem Content
             {
-                get;
+                get { return _Content; }
             }
             
             /// <summary>
@@ -326,7 +338,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem DateCreated
             {
-                get;
+                get { return _DateCreated; }
             }
             
             protected NBear.Common.PropertyItem _DateModified = new NBear.Common.PropertyItem(@"DateModified", @"Rennoria.Entities.Memo");
@@ -336,7 +348,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem DateModified
             {
-                get;
+                get { return _DateModified; }
             }
             
             protected NBear.Common.PropertyItem _IsRemind = new NBear.Common.PropertyItem(@"IsRemind", @"Rennoria.Entities.Memo");
@@ -346,7 +358,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem IsRemind
             {
-                get;
+                get { return _IsRemind; }
             }
             
             protected NBear.Common.PropertyItem _RemindDate = new NBear.Common.PropertyItem(@"RemindDate", @"Rennoria.Entities.Memo");
@@ -356,7 +368,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem RemindDate
             {
-                get;
+                get { return _RemindDate; }
             }
             
             /// <summary>
@@ -370,7 +382,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem RemindTime
             {
-                get;
+                get { return _RemindTime; }
             }
             
             protected NBear.Common.PropertyItem _IsRepeated = new NBear.Common.PropertyItem(@"IsRepeated", @"Rennoria.Entities.Memo");
@@ -380,7 +392,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem IsRepeated
             {
-                get;
+                get { return _IsRepeated; }
             }
             
             /// <summary>
@@ -394,7 +406,7 @@ namespace Rennoria.Entities
             /// </summary>
             public NBear.Common.PropertyItem RecurrentInfo
             {
-                get;
+                get { return _RecurrentInfo; }
             }
             
             /// <summary>

@@ -24,8 +24,6 @@ namespace Rennoria.Entities
 
         #region MemoID
 
-        // Only a getter is exposed. The value is assigned through the protected field, for example
-        // by the ORM when it loads a row.
         protected System.Guid _MemoID;
         
         // 关系 - 关系的备忘ID 
@@ -34,6 +32,10 @@ namespace Rennoria.Entities
             get
             {
                 return _MemoID;
+            }
+            set
+            {
+                _MemoID = value;
             } 
         }
         #endregion
@@ -49,6 +51,10 @@ namespace Rennoria.Entities
             get
             {
                 return _AttachmentID;
+            }
+            set
+            {
+                _AttachmentID = value;
             } 
         }
         #endregion

@@ -67,8 +67,7 @@ namespace Rennoria.Entities
         // disabled because the compiler reports it when nothing is hidden. The field starts as
         // null, meaning no memo is linked yet.
         new protected System.Nullable<System.Guid> _MemoInstance_ID = null;
-        // Read-only view of the foreign key column MemoID as declared in the mapping. Write it
-        // through MemoID.
+        // The foreign key column MemoID as declared in the mapping.
         new public System.Nullable<System.Guid> MemoInstanceID
         {
             get { return _MemoInstance_ID; }

@@ -29,8 +29,6 @@ namespace Rennoria.Entities
 
         #region ID
 
-        // Every property is read-only here, so values reach the fields only through the protected
-        // backing fields, for example when the ORM loads a row.
         protected System.Guid _ID;
         
         // 新闻ID 
@@ -39,6 +37,10 @@ namespace Rennoria.Entities
             get
             {
                 return _ID;
+            }
+            set
+            {
+                _ID = value;
             } 
         }
         #endregion
@@ -53,6 +55,10 @@ namespace Rennoria.Entities
             get
             {
                 return _Title;
+            }
+            set
+            {
+                _Title = value;
             } 
         }
         #endregion
@@ -67,6 +73,10 @@ namespace Rennoria.Entities
             get
             {
                 return _Content;
+            }
+            set
+            {
+                _Content = value;
             } 
         }
         #endregion
@@ -83,6 +93,10 @@ namespace Rennoria.Entities
             get
             {
                 return _DateEnd;
+            }
+            set
+            {
+                _DateEnd = value;
             } 
         }
         #endregion
@@ -97,6 +111,10 @@ namespace Rennoria.Entities
             get
             {
                 return _DateStart;
+            }
+            set
+            {
+                _DateStart = value;
             } 
         }
         #endregion
@@ -113,6 +131,10 @@ namespace Rennoria.Entities
             get
             {
                 return _IsEnabled;
+            }
+            set
+            {
+                _IsEnabled = value;
             } 
         }
         #endregion
@@ -127,6 +149,10 @@ namespace Rennoria.Entities
             get
             {
                 return _Url;
+            }
+            set
+            {
+                _Url = value;
             } 
         }
         #endregion

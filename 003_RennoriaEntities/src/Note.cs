@@ -32,9 +32,7 @@ namespace Rennoria.Entities
     {
         #region Members
 
-        // Backing field for the Weather column, nvarchar(127) and nullable in the mapping. Only
-        // the getter is exposed here, so the value is filled by the mapping layer rather than by
-        // callers.
+        // Backing field for the Weather column, nvarchar(127) and nullable in the mapping.
         protected System.String _Weather;
         // Lazy-loaded category object; the mapping marks it isSerializationIgnore, so it is not
         // carried when the entity is serialized.
@@ -54,13 +52,15 @@ namespace Rennoria.Entities
 
         #region Public Properties
 
-        // Read-only from code: the mapping declares Weather as not read-only, yet no setter is
-        // shown, so writes must go through whatever the base entity uses to set mapped values.
         public System.String Weather
         {
             get
             {
                 return _Weather;
+            }
+            set
+            {
+                _Weather = value;
             }
         }
 
@@ -69,6 +69,7 @@ namespace Rennoria.Entities
         public System.Nullable<System.Guid> CategoryID
         {
             get { return _Category_ID; }
+            set { _Category_ID = value; }
         }
 
         // Ignored by XmlSerializer so that serializing a note does not pull in the lazily loaded

@@ -37,6 +37,10 @@ namespace Rennoria.Entities
             {
                 return this._ID;
             }
+            set
+            {
+                this._ID = value;
+            }
         }
 
         public string Title
@@ -44,6 +48,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._Title;
+            }
+            set
+            {
+                this._Title = value;
             }
         }
 
@@ -53,6 +61,10 @@ namespace Rennoria.Entities
             {
                 return this._Content;
             }
+            set
+            {
+                this._Content = value;
+            }
         }
 
         public DateTime DateCreated
@@ -60,6 +72,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._DateCreated;
+            }
+            set
+            {
+                this._DateCreated = value;
             }
         }
 
@@ -69,6 +85,10 @@ namespace Rennoria.Entities
             {
                 return this._DateModified;
             }
+            set
+            {
+                this._DateModified = value;
+            }
         }
 
         public int Type
@@ -76,6 +96,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._Type;
+            }
+            set
+            {
+                this._Type = value;
             }
         }
 

@@ -48,6 +48,7 @@ namespace Rennoria.Entities
         public System.Nullable<System.Guid> NoticeID
         {
             get { return _Notice_ID; }
+            set { _Notice_ID = value; }
         }
 
         // Kept out of XML so that serializing an attachment does not drag in its announcement. It

@@ -32,16 +32,16 @@ namespace Rennoria.Entities
 
         #region Public Properties
 
-        // Read-only here: both keys are relation keys with no setter shown, so a link is replaced
-        // rather than edited.
         public System.Guid DepartmentID
         {
             get { return _DepartmentID; }
+            set { _DepartmentID = value; }
         }
 
         public System.Guid NoticeID
         {
             get { return _NoticeID; }
+            set { _NoticeID = value; }
         }
 
         #endregion Public Properties

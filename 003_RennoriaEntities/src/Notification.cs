@@ -22,8 +22,7 @@ namespace Rennoria.Entities
         
         }
         
-        // Backing field for the primary key. No setter is shown, so the value must be filled in by
-        // the entity base or the mapping layer.
+        // Backing field for the primary key.
         protected System.Guid _ID;
         
 		/// <summary>
@@ -36,6 +35,10 @@ namespace Rennoria.Entities
 				// Stays an empty Guid until the field is assigned. The column default NEWID()
 				// applies in SQL only, not to this object in memory.
 				return this._ID;
+			}
+			set
+			{
+				this._ID = value;
 			}															
 		}
 			
@@ -57,6 +60,10 @@ namespace Rennoria.Entities
 				// Reflects the stored key only. Assigning User does not change this value in the
 				// code shown.
 				return this._User_ID;
+			}
+			set
+			{
+				this._User_ID = value;
 			}														
 		}
 			
@@ -87,6 +94,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Employee_ID;
+			}
+			set
+			{
+				this._Employee_ID = value;
 			}														
 		}
 			
@@ -115,6 +126,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Calendar_ID;
+			}
+			set
+			{
+				this._Calendar_ID = value;
 			}														
 		}
 			
@@ -142,6 +157,10 @@ namespace Rennoria.Entities
 				// The column is NOT NULL and nvarchar(127), so a null title or one longer than 127
 				// characters fails at the database, not here.
 				return this._Title;
+			}
+			set
+			{
+				this._Title = value;
 			}															
 		}
 			
@@ -158,6 +177,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Date;
+			}
+			set
+			{
+				this._Date = value;
 			}															
 		}
 			
@@ -172,6 +195,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Importance;
+			}
+			set
+			{
+				this._Importance = value;
 			}															
 		}
 			
@@ -188,6 +215,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._IsLunar;
+			}
+			set
+			{
+				this._IsLunar = value;
 			}															
 		}
 			
@@ -203,6 +234,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Memo;
+			}
+			set
+			{
+				this._Memo = value;
 			}															
 		}
 			
@@ -218,6 +253,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._RealDate;
+			}
+			set
+			{
+				this._RealDate = value;
 			}															
 		}
 			
@@ -233,6 +272,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._SoundPath;
+			}
+			set
+			{
+				this._SoundPath = value;
 			}															
 		}
 			
@@ -249,6 +292,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Time;
+			}
+			set
+			{
+				this._Time = value;
 			}															
 		}
 			
@@ -265,6 +312,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._RecurrenceIndex;
+			}
+			set
+			{
+				this._RecurrenceIndex = value;
 			}															
 		}
 			
@@ -281,6 +332,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._AheadMinutes;
+			}
+			set
+			{
+				this._AheadMinutes = value;
 			}															
 		}
 			
@@ -362,6 +417,9 @@ namespace Rennoria.Entities
             get;
             set;
         }
+
+        // Calendar.New_Notifications_Notification marks a new notification unread. Not mapped.
+        public bool IsRead { get; set; }
         #endregion
 
         #endregion

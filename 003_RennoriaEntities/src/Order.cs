@@ -12,13 +12,55 @@ namespace Rennoria.Entities
     { }
     
     [Serializable]
+    [EmbeddedEntityConfiguration(@"<EntityConfiguration name=""Rennoria.Entities.Order"" baseType=""Rennoria.Entities.Business"" mappingName=""Order"">
+  <Properties>
+    <Property name=""ID"" type=""System.Guid"" isInherited=""true"" inheritEntityMappingName=""Business"" sqlDefaultValue=""NEWID()"" mappingName=""ID"" sqlType=""uniqueidentifier"" isPrimaryKey=""true"" isNotNull=""true"" />
+    <Property name=""User"" type=""Rennoria.Entities.User"" isInherited=""true"" inheritEntityMappingName=""Business"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @User"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.User"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""UserID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Customer"" type=""Rennoria.Entities.Customer"" isInherited=""true"" inheritEntityMappingName=""Business"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Customer"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Customer"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""CustomerID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" isNotNull=""true"" />
+    <Property name=""Salesman"" type=""Rennoria.Entities.Employee"" isInherited=""true"" inheritEntityMappingName=""Business"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Salesman"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Employee"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""SalesEmployeeID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Amount"" type=""System.Nullable`1[System.Decimal]"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""Amount"" sqlType=""decimal(7,2)"" />
+    <Property name=""BizDate"" type=""System.DateTime"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""BizDate"" sqlType=""datetime"" isNotNull=""true"" />
+    <Property name=""BizNo"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""BizNo"" sqlType=""nvarchar(127)"" isNotNull=""true"" />
+    <Property name=""Creator"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""Creator"" sqlType=""nvarchar(127)"" />
+    <Property name=""DateCreated"" type=""System.DateTime"" isInherited=""true"" inheritEntityMappingName=""Business"" sqlDefaultValue=""GetDate()"" mappingName=""DateCreated"" sqlType=""DateTime"" isNotNull=""true"" />
+    <Property name=""DateModified"" type=""System.Nullable`1[System.DateTime]"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""DateModified"" sqlType=""datetime"" />
+    <Property name=""EndDate"" type=""System.Nullable`1[System.DateTime]"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""EndDate"" sqlType=""datetime"" />
+    <Property name=""Important"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""Important"" sqlType=""nvarchar(127)"" />
+    <Property name=""Memo"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""Memo"" sqlType=""ntext"" />
+    <Property name=""Modifier"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""Modifier"" sqlType=""nvarchar(127)"" />
+    <Property name=""Process"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""Process"" sqlType=""nvarchar(127)"" />
+    <Property name=""Result"" type=""System.Nullable`1[System.Int32]"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""Result"" sqlType=""int"" />
+    <Property name=""ResultAnalyze"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""ResultAnalyze"" sqlType=""nvarchar(127)"" />
+    <Property name=""Source"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""Source"" sqlType=""nvarchar(127)"" />
+    <Property name=""Status"" type=""System.Nullable`1[System.Int32]"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""Status"" sqlType=""int"" />
+    <Property name=""SuccessRate"" type=""System.Nullable`1[System.Decimal]"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""SuccessRate"" sqlType=""decimal(7,2)"" />
+    <Property name=""TotalQuantity"" type=""System.Nullable`1[System.Decimal]"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""TotalQuantity"" sqlType=""decimal(7,2)"" />
+    <Property name=""CustomField1"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""CustomField1"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField2"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""CustomField2"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField3"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""CustomField3"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField4"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""CustomField4"" sqlType=""nvarchar(127)"" />
+    <Property name=""CustomField5"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Business"" mappingName=""CustomField5"" sqlType=""nvarchar(127)"" />
+    <Property name=""Details"" type=""Rennoria.Entities.BusinessDetailArrayList"" isInherited=""true"" inheritEntityMappingName=""Business"" isContained=""true"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Business} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.BusinessDetail"" relatedForeignKey=""Business"" isSerializationIgnore=""true"" mappingName=""Details"" sqlType=""nvarchar(127)"" />
+    <Property name=""ContactRecords"" type=""Rennoria.Entities.ContactRecordArrayList"" isInherited=""true"" inheritEntityMappingName=""Business"" isContained=""true"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Business} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.ContactRecord"" relatedForeignKey=""Business"" isSerializationIgnore=""true"" mappingName=""ContactRecords"" sqlType=""nvarchar(127)"" />
+    <Property name=""OrderNo"" type=""System.String"" mappingName=""OrderNo"" sqlType=""nvarchar(127)"" />
+    <Property name=""PaymentType"" type=""System.String"" mappingName=""PaymentType"" sqlType=""nvarchar(127)"" />
+    <Property name=""ReceivedMoney"" type=""System.Nullable`1[System.Decimal]"" mappingName=""ReceivedMoney"" sqlType=""decimal(18,2)"" />
+    <Property name=""NotReceivedMoney"" type=""System.Nullable`1[System.Decimal]"" mappingName=""NotReceivedMoney"" sqlType=""decimal(18,2)"" />
+    <Property name=""Agreement"" type=""Rennoria.Entities.Attachment"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Agreement"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Attachment"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""AgreementID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""MoneyStatus"" type=""Rennoria.Entities.MoneyStatus"" mappingName=""MoneyStatus"" sqlType=""int"" />
+    <Property name=""InvoiceStatus"" type=""Rennoria.Entities.InvoiceStatus"" mappingName=""InvoiceStatus"" sqlType=""int"" />
+    <Property name=""InvoiceAmount"" type=""System.Nullable`1[System.Decimal]"" mappingName=""InvoiceAmount"" sqlType=""decimal(18,2)"" />
+    <Property name=""DeliveryDate"" type=""System.Nullable`1[System.DateTime]"" mappingName=""DeliveryDate"" sqlType=""datetime"" />
+    <Property name=""OrderDate"" type=""System.DateTime"" mappingName=""OrderDate"" sqlType=""datetime"" />
+    <Property name=""OrderDetails"" type=""Rennoria.Entities.OrderDetailArrayList"" isContained=""true"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{OrderID} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.OrderDetail"" relatedForeignKey=""OrderID"" mappingName=""OrderDetails"" />
+  </Properties>
+</EntityConfiguration>")]
     public class Order : Business, IOrder
     {   
         #region Member Variables
 
         /// <summary>
-        /// Every field is set by the persistence layer; most properties give only a getter, so
-        /// these values change only when the entity is loaded.
+        /// Every field is set by the persistence layer or through its property.
         /// </summary>
         protected string _OrderNo;
         protected string _PaymentType;
@@ -43,26 +85,31 @@ namespace Rennoria.Entities
         public string OrderNo
         {
             get { return _OrderNo; }
+            set { _OrderNo = value; }
         }
 
         public string PaymentType
         {
             get { return _PaymentType; }
+            set { _PaymentType = value; }
         }
 
         public Nullable<decimal> ReceivedMoney
         {
             get { return _ReceivedMoney; }
+            set { _ReceivedMoney = value; }
         }
 
         public Nullable<decimal> NotReceivedMoney
         {
             get { return _NotReceivedMoney; }
+            set { _NotReceivedMoney = value; }
         }
 
         public Nullable<Guid> AgreementID
         {
             get { return _Agreement_ID; }
+            set { _Agreement_ID = value; }
         }
 
         public Attachment Agreement
@@ -80,26 +127,31 @@ namespace Rennoria.Entities
         public MoneyStatus MoneyStatus
         {
             get { return _MoneyStatus; }
+            set { _MoneyStatus = value; }
         }
 
         public InvoiceStatus InvoiceStatus
         {
             get { return _InvoiceStatus; }
+            set { _InvoiceStatus = value; }
         }
 
         public Nullable<decimal> InvoiceAmount
         {
             get { return _InvoiceAmount; }
+            set { _InvoiceAmount = value; }
         }
 
         public Nullable<DateTime> DeliveryDate
         {
             get { return _DeliveryDate; }
+            set { _DeliveryDate = value; }
         }
 
         public DateTime OrderDate
         {
             get { return _OrderDate; }
+            set { _OrderDate = value; }
         }
 
         public OrderDetailArrayList OrderDetails

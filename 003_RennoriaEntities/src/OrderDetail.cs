@@ -126,7 +126,7 @@ namespace Rennoria.Entities
         
 	    #endregion
 
-        #region Public properties (readonly)
+        #region Public properties
         
 		
 		#region String:MappingColumn
@@ -137,9 +137,9 @@ namespace Rennoria.Entities
 		/// </summary>
 		public System.Guid OrderID
 		{
-		    // Reads the protected field, which no code in this class assigns; the value comes only
-		    // from whatever fills the field, and an unset Guid reads as Guid.Empty, not null.
+		    // An unset Guid reads as Guid.Empty, not null.
 		    get { return _OrderID; }
+		    set { _OrderID = value; }
 		}
 
 		/// <summary>
@@ -150,6 +150,7 @@ namespace Rennoria.Entities
 		{
 		    // Same as OrderID: an unassigned field reads as Guid.Empty.
 		    get { return _OrderProductPropertyID; }
+		    set { _OrderProductPropertyID = value; }
 		}
 		#endregion
 

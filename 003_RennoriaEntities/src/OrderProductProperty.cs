@@ -138,7 +138,7 @@ namespace Rennoria.Entities
         
 	    #endregion
 
-        #region Public properties (readonly)
+        #region Public properties
         
 		
 		#region System.Guid:MappingColumn
@@ -149,8 +149,9 @@ namespace Rennoria.Entities
 		/// </summary>
 		public System.Guid ID
 		{
-		    // No code in this class assigns the field; unset, it reads as Guid.Empty.
+		    // Unset, it reads as Guid.Empty.
 		    get { return _ID; }
+		    set { _ID = value; }
 		}
 
 		/// <summary>
@@ -162,6 +163,7 @@ namespace Rennoria.Entities
 		    // Reads as Guid.Empty until the field is filled, even though the column is declared
 		    // nullable.
 		    get { return _OrderDetailID; }
+		    set { _OrderDetailID = value; }
 		}
 
 		/// <summary>
@@ -172,6 +174,7 @@ namespace Rennoria.Entities
 		{
 		    // A Guid, not Guid?, so a null column cannot be told apart from Guid.Empty here.
 		    get { return _PropertyID; }
+		    set { _PropertyID = value; }
 		}
 		#endregion
 
@@ -185,6 +188,7 @@ namespace Rennoria.Entities
 		{
 		    // Null when the column is null or the field was never filled.
 		    get { return _Value; }
+		    set { _Value = value; }
 		}
 		#endregion
 

@@ -55,14 +55,17 @@ namespace Rennoria.Entities
 		}
 		}
 		#region Predefined Property
-		// Maps to the nullable nvarchar(127) column ImageType. The property is get-only, so only
-		// the mapper or a subclass sets it, through this protected field.
+		// Maps to the nullable nvarchar(127) column ImageType.
 		protected string _ImageType;
 			public string ImageType
 		{
 		get
 		{
 			return _ImageType;
+		}
+		set
+		{
+			_ImageType = value;
 		}
 		}
 
@@ -75,6 +78,10 @@ namespace Rennoria.Entities
 		{
 			return _HumanResourceID;
 		}
+		set
+		{
+			_HumanResourceID = value;
+		}
 		}
 
 		// Nullable key to a Product row, kept as a raw key like HumanResourceID. The shown code
@@ -85,6 +92,10 @@ namespace Rennoria.Entities
 		get
 		{
 			return _ProductID;
+		}
+		set
+		{
+			_ProductID = value;
 		}
 		}
 

@@ -223,7 +223,7 @@ namespace Rennoria.Entities
         
 	    #endregion
 
-        #region Public properties (readonly)
+        #region Public properties
         
 		#region System.Guid:MappingColumn
 
@@ -235,6 +235,7 @@ namespace Rennoria.Entities
 		{
 		    // Reads as Guid.Empty until filled.
 		    get { return _ID; }
+		    set { _ID = value; }
 		}
 		#endregion
 
@@ -248,6 +249,7 @@ namespace Rennoria.Entities
 		    // Reads the field, not Parent.ID; setting Parent through the property does not change
 		    // this value.
 		    get { return _Parent_ID; }
+		    set { _Parent_ID = value; }
 		}
 		#endregion
 
@@ -260,6 +262,7 @@ namespace Rennoria.Entities
 		{
 		    // Nullable in C#, though the mapping declares the column not null.
 		    get { return _User_ID; }
+		    set { _User_ID = value; }
 		}
 		#endregion
 
@@ -273,6 +276,7 @@ namespace Rennoria.Entities
 		{
 		    // Null until the field is filled, even though the column is not null.
 		    get { return _Name; }
+		    set { _Name = value; }
 		}
 
 		/// <summary>
@@ -283,6 +287,7 @@ namespace Rennoria.Entities
 		{
 		    // A plain string column, unrelated to any property list.
 		    get { return _Properties; }
+		    set { _Properties = value; }
 		}
 
 		/// <summary>
@@ -294,6 +299,7 @@ namespace Rennoria.Entities
 		    // Reads 0 until filled; the database default of 50 applies only to rows the database
 		    // fills.
 		    get { return _SortOrder; }
+		    set { _SortOrder = value; }
 		}
 		#endregion
 
@@ -379,4 +385,8 @@ namespace Rennoria.Entities
             }
         }
 	}
+
+	[Serializable]
+	public class ProductCategoryArrayList : BaseEntityArrayList<IProductCategory, ProductCategory>
+	{ }
 }

@@ -67,6 +67,10 @@ namespace Rennoria.Entities
             {
                 return _ID;
             }
+            set
+            {
+                _ID = value;
+            }
         }
 
         //public System.String Name
@@ -76,6 +80,10 @@ namespace Rennoria.Entities
             get
             {
                 return _Name;
+            }
+            set
+            {
+                _Name = value;
             }
         }
 
@@ -115,6 +123,10 @@ namespace Rennoria.Entities
             get
             {
                 return _Level;
+            }
+            set
+            {
+                _Level = value;
             }
         }
 

@@ -54,12 +54,18 @@ namespace Rennoria.Entities
 			get {
 				return _RightID;
 			}
+			set {
+				_RightID = value;
+			}
 		}
 
 		public Guid RoleID
 		{
 			get {
 				return _RoleID;
+			}
+			set {
+				_RoleID = value;
 			}
 		}
 

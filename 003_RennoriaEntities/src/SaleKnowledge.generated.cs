@@ -69,6 +69,9 @@ namespace Rennoria.Entities
 			get {
 				return _Category;
 			}
+			set {
+				_Category = value;
+			}
 		}
 
 		// Delegates to Memo so the inherited lazy queries are reloaded: User, Employee,

@@ -57,6 +57,9 @@ namespace Rennoria.Entities
 			get {
 				return _ID;
 			}
+			set {
+				_ID = value;
+			}
 		}
 
         /// <summary>
@@ -66,6 +69,9 @@ namespace Rennoria.Entities
 		{
 			get {
 				return _User_ID;
+			}
+			set {
+				_User_ID = value;
 			}
 		}
 
@@ -80,6 +86,9 @@ namespace Rennoria.Entities
 			get {
 				return _Question;
 			}
+			set {
+				_Question = value;
+			}
 		}
 
 		// Answer is not null in the mapping and is limited to nvarchar(127) there.
@@ -87,6 +96,9 @@ namespace Rennoria.Entities
 		{
 			get {
 				return _Answer;
+			}
+			set {
+				_Answer = value;
 			}
 		}
 

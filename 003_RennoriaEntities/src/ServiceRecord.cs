@@ -34,9 +34,6 @@ namespace Rennoria.Entities
     {
         #region Normalized Properties
 
-        // Backing fields are read-only through the public getters, so values reach them only when
-        // the mapping layer fills the entity from a row or when partial code in this class assigns
-        // them.
         protected Guid _ID;
 		protected Customer _Customer;
 		// The mapping config marks the CustomerID column isNotNull, yet this field is nullable, so
@@ -82,11 +79,14 @@ namespace Rennoria.Entities
         /// </summary>
         public Guid ID
 		{
-			// There is no setter; the key comes from the NEWID() column default or from the
-			// mapping layer, not from callers.
+			// A new key comes from the NEWID() column default.
 			get
 			{
 				return this._ID;
+			}
+			set
+			{
+				this._ID = value;
 			}
 		}
 		/// <summary>
@@ -107,6 +107,10 @@ namespace Rennoria.Entities
 				// This holds only the foreign key value and is not updated when the Customer
 				// property is set, so the two can disagree until the entity is saved or reloaded.
 				return this._Customer_ID;
+			}
+			set
+			{
+				this._Customer_ID = value;
 			} 
 		}
 
@@ -119,6 +123,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._AcceptedBy;
+			}
+			set
+			{
+				this._AcceptedBy = value;
 			} 
 		}
 
@@ -131,6 +139,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._DateServed;
+			}
+			set
+			{
+				this._DateServed = value;
 			} 
 		}
 
@@ -143,6 +155,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._ProblemContent;
+			}
+			set
+			{
+				this._ProblemContent = value;
 			} 
 		}
 
@@ -155,6 +171,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._ProblemType;
+			}
+			set
+			{
+				this._ProblemType = value;
 			} 
 		}
 
@@ -166,6 +186,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Result;
+			}
+			set
+			{
+				this._Result = value;
 			} 
 		}
 
@@ -178,6 +202,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._ServiceMethod;
+			}
+			set
+			{
+				this._ServiceMethod = value;
 			} 
 		}
 
@@ -190,6 +218,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._ServiceType;
+			}
+			set
+			{
+				this._ServiceType = value;
 			} 
 		}
 
@@ -202,6 +234,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Solution;
+			}
+			set
+			{
+				this._Solution = value;
 			} 
 		}
         #endregion

@@ -37,13 +37,15 @@ namespace Rennoria.Entities
 
         //public System.Guid ID //Primary Key
         protected System.Guid _ID;
-        // ID is read-only here and is backed only by _ID, so the value comes from loading or from
-        // base-class code, not from callers of this property.
         public System.Guid ID
         {
             get
             {
                 return _ID;
+            }
+            set
+            {
+                _ID = value;
             }
         }
 
@@ -80,6 +82,10 @@ namespace Rennoria.Entities
             {
                 return _RunWhenStart;
             }
+            set
+            {
+                _RunWhenStart = value;
+            }
         }
 
         //public System.Nullable<bool> OpenEventRoomWhenLogin
@@ -89,6 +95,10 @@ namespace Rennoria.Entities
             get
             {
                 return _OpenEventRoomWhenLogin;
+            }
+            set
+            {
+                _OpenEventRoomWhenLogin = value;
             }
         }
 
@@ -100,6 +110,10 @@ namespace Rennoria.Entities
             {
                 return _OpenChatWhenLogin;
             }
+            set
+            {
+                _OpenChatWhenLogin = value;
+            }
         }
 
         //public System.Nullable<bool> IsInternetVersion
@@ -110,13 +124,19 @@ namespace Rennoria.Entities
             {
                 return _IsInternetVersion;
             }
+            set
+            {
+                _IsInternetVersion = value;
+            }
         }
 
         //public Rennoria.Interfaces.MailSettings MailSettings
         protected string _MailSettings;
+        public MailSettings MailSettings { get; set; }
 
         //public Rennoria.Interfaces.EyeGuardSettings EyeGuardSettings
         protected string _EyeGuardSettings;
+        public EyeGuardSettings EyeGuardSettings { get; set; }
 
         //public Rennoria.Interfaces.NavigationInfo[] NavigationSettings
         protected string _NavigationSettings;
@@ -133,6 +153,10 @@ namespace Rennoria.Entities
             get
             {
                 return _ValidationCode;
+            }
+            set
+            {
+                _ValidationCode = value;
             }
         }
 

@@ -70,12 +70,18 @@ namespace Rennoria.Entities
 			get {
 				return _ID;
 			}
+			set {
+				_ID = value;
+			}
 		}
 
 		public Guid ItemID
 		{
 			get {
 				return _ItemID;
+			}
+			set {
+				_ItemID = value;
 			}
 		}
 
@@ -84,12 +90,18 @@ namespace Rennoria.Entities
 			get {
 				return _From;
 			}
+			set {
+				_From = value;
+			}
 		}
 
 		public Guid To
 		{
 			get {
 				return _To;
+			}
+			set {
+				_To = value;
 			}
 		}
 
@@ -98,12 +110,18 @@ namespace Rennoria.Entities
 			get {
 				return _EntityName;
 			}
+			set {
+				_EntityName = value;
+			}
 		}
 
 		public DateTime? ExpiredDate
 		{
 			get {
 				return _ExpiredDate;
+			}
+			set {
+				_ExpiredDate = value;
 			}
 		}
 
@@ -112,12 +130,18 @@ namespace Rennoria.Entities
 			get {
 				return _DateCreated;
 			}
+			set {
+				_DateCreated = value;
+			}
 		}
 
 		public string Memo
 		{
 			get {
 				return _Memo;
+			}
+			set {
+				_Memo = value;
 			}
 		}
 

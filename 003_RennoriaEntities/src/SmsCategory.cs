@@ -28,7 +28,7 @@ namespace Rennoria.Entities
     {
         #region Members of SmsCategory
 
-        // These protected fields back the read-only public properties below. They are separate
+        // These protected fields back the public properties below. They are separate
         // storage from the User, Employee and Parent auto-properties.
         protected System.Guid _ID;
         protected User _User;
@@ -78,13 +78,16 @@ namespace Rennoria.Entities
         #region Public Properties of SmsCategory
 
 		
-        // There is no setter, so ID comes from the stored row. A new row gets its value from the
-        // NEWID() default.
+        // A new row gets its ID from the NEWID() default.
         public System.Guid ID
         {
             get
             {
                 return this._ID;
+            }
+            set
+            {
+                this._ID = value;
             }
         }
 		
@@ -96,6 +99,10 @@ namespace Rennoria.Entities
             {
                 return this._User_ID;
             }
+            set
+            {
+                this._User_ID = value;
+            }
         }
 		
         public System.Nullable<System.Guid> EmployeeID
@@ -103,6 +110,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._Employee_ID;
+            }
+            set
+            {
+                this._Employee_ID = value;
             }
         }
 		
@@ -113,6 +124,10 @@ namespace Rennoria.Entities
             {
                 return this._Parent_ID;
             }
+            set
+            {
+                this._Parent_ID = value;
+            }
         }
 		
         public string Name
@@ -120,6 +135,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._Name;
+            }
+            set
+            {
+                this._Name = value;
             }
         }
 		

@@ -25,7 +25,7 @@ namespace Rennoria.Entities
     {
         #region Members of SmsTemplate
 
-        // These protected fields back the read-only properties below and are separate from the
+        // These protected fields back the properties below and are separate from the
         // User, Employee and Category auto-properties.
         protected System.Guid _ID;
         protected User _User;
@@ -70,6 +70,10 @@ namespace Rennoria.Entities
             {
                 return this._ID;
             }
+            set
+            {
+                this._ID = value;
+            }
         }
 		
         public System.Nullable<System.Guid> UserID
@@ -78,6 +82,10 @@ namespace Rennoria.Entities
             {
                 return this._User_ID;
             }
+            set
+            {
+                this._User_ID = value;
+            }
         }
 		
         public System.Nullable<System.Guid> EmployeeID
@@ -85,6 +93,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._Employee_ID;
+            }
+            set
+            {
+                this._Employee_ID = value;
             }
         }
 		
@@ -96,6 +108,10 @@ namespace Rennoria.Entities
             {
                 return this._Category_ID;
             }
+            set
+            {
+                this._Category_ID = value;
+            }
         }
 		
         public string Content
@@ -103,6 +119,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._Content;
+            }
+            set
+            {
+                this._Content = value;
             }
         }
 		

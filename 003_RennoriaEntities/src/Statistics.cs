@@ -32,7 +32,7 @@ namespace Rennoria.Entities
     {
         #region Members of Statistics
 
-        // These fields back the read-only properties below. There are no relations, only plain
+        // These fields back the properties below. There are no relations, only plain
         // columns.
         protected System.Guid _ID;
         protected string _No;
@@ -78,6 +78,10 @@ namespace Rennoria.Entities
             {
                 return this._ID;
             }
+            set
+            {
+                this._ID = value;
+            }
         }
 		
         public string No
@@ -85,6 +89,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._No;
+            }
+            set
+            {
+                this._No = value;
             }
         }
 		
@@ -94,6 +102,10 @@ namespace Rennoria.Entities
             {
                 return this._IP;
             }
+            set
+            {
+                this._IP = value;
+            }
         }
 		
         public string Location
@@ -101,6 +113,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._Location;
+            }
+            set
+            {
+                this._Location = value;
             }
         }
 		
@@ -110,6 +126,10 @@ namespace Rennoria.Entities
             {
                 return this._DateCreated;
             }
+            set
+            {
+                this._DateCreated = value;
+            }
         }
 		
         public string OsVersion
@@ -117,6 +137,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._OsVersion;
+            }
+            set
+            {
+                this._OsVersion = value;
             }
         }
 		
@@ -126,6 +150,10 @@ namespace Rennoria.Entities
             {
                 return this._UserAgent;
             }
+            set
+            {
+                this._UserAgent = value;
+            }
         }
 		
         public string Position
@@ -133,6 +161,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._Position;
+            }
+            set
+            {
+                this._Position = value;
             }
         }
 		
@@ -142,6 +174,10 @@ namespace Rennoria.Entities
             {
                 return this._Langauge;
             }
+            set
+            {
+                this._Langauge = value;
+            }
         }
 		
         public string TimeZone
@@ -149,6 +185,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._TimeZone;
+            }
+            set
+            {
+                this._TimeZone = value;
             }
         }
 		
@@ -158,6 +198,10 @@ namespace Rennoria.Entities
             {
                 return this._ScreenColor;
             }
+            set
+            {
+                this._ScreenColor = value;
+            }
         }
 		
         public string ScreenSize
@@ -165,6 +209,10 @@ namespace Rennoria.Entities
             get
             {
                 return this._ScreenSize;
+            }
+            set
+            {
+                this._ScreenSize = value;
             }
         }
 		

@@ -32,10 +32,9 @@ namespace Rennoria.Entities
         /// <value>The ID.</value>
         public Guid ID
         {
-            // The ID has no setter here, so only code that writes the protected _ID field can give
-            // a Suggestion its identity; the embedded configuration marks ID as the primary key
-            // and not null.
+            // The embedded configuration marks ID as the primary key and not null.
             get  { return _ID; }
+            set { _ID = value; }
         }
 
 	    // An unassigned field stays Guid.Empty, which would still be written as a key value rather
@@ -50,6 +49,7 @@ namespace Rennoria.Entities
             // Module maps to an nvarchar(127) column, so longer text needs trimming before it is
             // stored.
             get  { return _Module; }
+            set { _Module = value; }
         }
 
 	    protected string _Module;
@@ -61,6 +61,7 @@ namespace Rennoria.Entities
         {
             // Title is nvarchar(127) in the mapping, the same limit as Module.
             get  { return _Title; }
+            set { _Title = value; }
         }
 
 	    protected string _Title;
@@ -72,6 +73,7 @@ namespace Rennoria.Entities
         {
             // Content maps to ntext, so it has no 127-character limit like the other text columns.
             get  { return _Content; }
+            set { _Content = value; }
         }
 
 	    protected string _Content;
@@ -84,6 +86,7 @@ namespace Rennoria.Entities
             // UserID is declared a friend key to the ID of User, but as a plain Guid it cannot
             // hold null even though the column allows it; an unset value reads as Guid.Empty.
             get  { return _UserID; }
+            set { _UserID = value; }
         }
 
 	    protected Guid _UserID;
@@ -96,6 +99,7 @@ namespace Rennoria.Entities
             // The column has GETDATE() as its SQL default, but a DateTime field left unset holds
             // DateTime.MinValue rather than null.
             get  { return _DateCreated; }
+            set { _DateCreated = value; }
         }
 
 	    protected DateTime _DateCreated;

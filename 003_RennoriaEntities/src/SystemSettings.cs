@@ -35,11 +35,9 @@ namespace Rennoria.Entities
             // Name is the primary key of SystemSettings and maps to nvarchar(127), so setting
             // names must be unique and no longer than 127 characters.
             get  { return _Name; }
+            set { _Name = value; }
         }
 
-	    /// <summary>
-	    /// Assigned only through this protected field, since Name has no setter.
-	    /// </summary>
 	    protected string _Name;
         /// <summary>
         /// Gets or sets value of Value.
@@ -50,6 +48,7 @@ namespace Rennoria.Entities
             // Value is nullable nvarchar(127); every setting is stored as text, so callers must
             // parse it themselves.
             get  { return _Value; }
+            set { _Value = value; }
         }
 
 	    protected string _Value;

@@ -11,6 +11,53 @@ namespace Rennoria.Entities
 	/// Represents the entity object for the Task view on the Rennoria Anemone.
 	/// </summary>
     [Serializable]
+    [EmbeddedEntityConfiguration(@"<EntityConfiguration name=""Rennoria.Entities.Task"" baseType=""Rennoria.Entities.Calendar"" mappingName=""Task"">
+  <Properties>
+    <Property name=""ID"" type=""System.Guid"" isInherited=""true"" inheritEntityMappingName=""Calendar"" sqlDefaultValue=""NEWID()"" mappingName=""ID"" sqlType=""uniqueidentifier"" isPrimaryKey=""true"" isNotNull=""true"" />
+    <Property name=""Employee"" type=""Rennoria.Entities.Employee"" isInherited=""true"" inheritEntityMappingName=""Calendar"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Employee"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Employee"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""EmployeeID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""User"" type=""Rennoria.Entities.User"" isInherited=""true"" inheritEntityMappingName=""Calendar"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @User"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.User"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""UserID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Title"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""Title"" sqlType=""nvarchar(127)"" />
+    <Property name=""AheadMinutes"" type=""System.Nullable`1[System.Int32]"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""AheadMinutes"" sqlType=""int"" />
+    <Property name=""DateEnd"" type=""System.DateTime"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""DateEnd"" sqlType=""datetime"" />
+    <Property name=""DateFinished"" type=""System.Nullable`1[System.DateTime]"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""DateFinished"" sqlType=""datetime"" />
+    <Property name=""DateModified"" type=""System.Nullable`1[System.DateTime]"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""DateModified"" sqlType=""datetime"" />
+    <Property name=""DateNotify"" type=""System.Nullable`1[System.DateTime]"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""DateNotify"" sqlType=""datetime"" />
+    <Property name=""DateReviewed"" type=""System.Nullable`1[System.DateTime]"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""DateReviewed"" sqlType=""datetime"" />
+    <Property name=""DateStart"" type=""System.DateTime"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""DateStart"" sqlType=""datetime"" />
+    <Property name=""Importance"" type=""System.Nullable`1[System.Byte]"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""Importance"" sqlType=""tinyint"" />
+    <Property name=""IsAllDay"" type=""System.Boolean"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""IsAllDay"" sqlType=""bit"" />
+    <Property name=""IsFinished"" type=""System.Boolean"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""IsFinished"" sqlType=""bit"" />
+    <Property name=""IsRepeated"" type=""System.Boolean"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""IsRepeated"" sqlType=""bit"" />
+    <Property name=""Label"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""Label"" sqlType=""nvarchar(127)"" />
+    <Property name=""Memo"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""Memo"" sqlType=""ntext"" />
+    <Property name=""RecurrentID"" type=""System.Nullable`1[System.Guid]"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""RecurrentID"" sqlType=""uniqueidentifier"" />
+    <Property name=""RecurrentIndex"" type=""System.Nullable`1[System.Int32]"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""RecurrentIndex"" sqlType=""int"" />
+    <Property name=""RecurrentInfo"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""RecurrentInfo"" sqlType=""ntext"" />
+    <Property name=""Review"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""Review"" sqlType=""ntext"" />
+    <Property name=""Reviewer"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""Reviewer"" sqlType=""nvarchar(127)"" />
+    <Property name=""SoundPath"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""SoundPath"" sqlType=""nvarchar(127)"" />
+    <Property name=""Status"" type=""System.Nullable`1[System.Int32]"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""Status"" sqlType=""int"" />
+    <Property name=""Summary"" type=""System.String"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""Summary"" sqlType=""ntext"" />
+    <Property name=""TimeEnd"" type=""System.Nullable`1[System.DateTime]"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""TimeEnd"" sqlType=""datetime"" />
+    <Property name=""TimeStart"" type=""System.Nullable`1[System.DateTime]"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""TimeStart"" sqlType=""datetime"" />
+    <Property name=""Type"" type=""System.Int32"" isInherited=""true"" inheritEntityMappingName=""Calendar"" mappingName=""Type"" sqlType=""int"" />
+    <Property name=""Details"" type=""Rennoria.Entities.CalendarDetailArrayList"" isInherited=""true"" inheritEntityMappingName=""Calendar"" isContained=""true"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Calendar} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.CalendarDetail"" relatedForeignKey=""Calendar"" isSerializationIgnore=""true"" mappingName=""Details"" />
+    <Property name=""Attachments"" type=""Rennoria.Entities.CalendarAttachmentArrayList"" isInherited=""true"" inheritEntityMappingName=""Calendar"" isContained=""true"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Calendar} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.CalendarAttachment"" relatedForeignKey=""Calendar"" isSerializationIgnore=""true"" mappingName=""Attachments"" />
+    <Property name=""RelatedEmployees"" type=""Rennoria.Entities.EmployeeArrayList"" isInherited=""true"" inheritEntityMappingName=""Calendar"" isQuery=""true"" isLazyLoad=""true"" queryType=""ManyToManyQuery"" relatedType=""Rennoria.Entities.Employee"" relationType=""Rennoria.Entities.CalendarEmployee"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""RelatedEmployees"" />
+    <Property name=""Notifications"" type=""Rennoria.Entities.NotificationArrayList"" isInherited=""true"" inheritEntityMappingName=""Calendar"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Calendar} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Notification"" relatedForeignKey=""Calendar"" isSerializationIgnore=""true"" mappingName=""Notifications"" />
+    <Property name=""Parent"" type=""Rennoria.Entities.Task"" isQuery=""true"" isFriendKey=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @Parent"" queryType=""FkReverseQuery"" relatedType=""Rennoria.Entities.Task"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""ParentID"" mappingColumnType=""System.Nullable`1[System.Guid]"" sqlType=""uniqueidentifier"" />
+    <Property name=""Action"" type=""System.String"" mappingName=""Action"" sqlType=""ntext"" />
+    <Property name=""Criterion"" type=""System.String"" mappingName=""Criterion"" sqlType=""ntext"" />
+    <Property name=""FinishRate"" type=""System.Int32"" mappingName=""FinishRate"" sqlType=""int"" />
+    <Property name=""Goal"" type=""System.String"" mappingName=""Goal"" sqlType=""ntext"" />
+    <Property name=""GoalEffect"" type=""System.String"" mappingName=""GoalEffect"" sqlType=""ntext"" />
+    <Property name=""Resource"" type=""System.String"" mappingName=""Resource"" sqlType=""ntext"" />
+    <Property name=""Wish"" type=""System.String"" mappingName=""Wish"" sqlType=""ntext"" />
+    <Property name=""Priority"" type=""System.Byte"" mappingName=""Priority"" sqlType=""tinyint"" />
+    <Property name=""ChildTasks"" type=""Rennoria.Entities.TaskArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Parent} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Task"" relatedForeignKey=""Parent"" isSerializationIgnore=""true"" mappingName=""ChildTasks"" />
+    <Property name=""TaskNotifications"" type=""Rennoria.Entities.TaskNotificationArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{Task} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.TaskNotification"" relatedForeignKey=""Task"" isSerializationIgnore=""true"" mappingName=""TaskNotifications"" />
+  </Properties>
+</EntityConfiguration>")]
 	public class Task : Calendar, ICalendar, IEntity, ITask
 	{
 
@@ -31,9 +78,9 @@ namespace Rennoria.Entities
         /// <value>The ParentID.</value>
         public Guid? ParentID
         {
-            // ParentID is null for a top-level task, and it has no setter, so it changes only
-            // through _Parent_ID.
+            // ParentID is null for a top-level task.
             get { return this._Parent_ID; }
+            set { this._Parent_ID = value; }
         }
 
         protected Guid? _Parent_ID;
@@ -79,6 +126,7 @@ namespace Rennoria.Entities
         public string Action
         {
             get  { return _Action; }
+            set { _Action = value; }
         }
 
 	    protected string _Action;
@@ -89,6 +137,7 @@ namespace Rennoria.Entities
         public string Criterion
         {
             get  { return _Criterion; }
+            set { _Criterion = value; }
         }
 
 	    protected string _Criterion;
@@ -100,6 +149,7 @@ namespace Rennoria.Entities
         {
             // FinishRate is an int with no range check in this class.
             get  { return _FinishRate; }
+            set { _FinishRate = value; }
         }
 
 	    protected int _FinishRate;
@@ -110,6 +160,7 @@ namespace Rennoria.Entities
         public string Goal
         {
             get  { return _Goal; }
+            set { _Goal = value; }
         }
 
 	    protected string _Goal;
@@ -120,6 +171,7 @@ namespace Rennoria.Entities
         public string GoalEffect
         {
             get  { return _GoalEffect; }
+            set { _GoalEffect = value; }
         }
 
 	    protected string _GoalEffect;
@@ -130,6 +182,7 @@ namespace Rennoria.Entities
         public string Resource
         {
             get  { return _Resource; }
+            set { _Resource = value; }
         }
 
 	    protected string _Resource;
@@ -140,6 +193,7 @@ namespace Rennoria.Entities
         public string Wish
         {
             get  { return _Wish; }
+            set { _Wish = value; }
         }
 
 	    protected string _Wish;
@@ -151,6 +205,7 @@ namespace Rennoria.Entities
         {
             // Priority is a byte, so stored values must fit in 0 to 255.
             get  { return _Priority; }
+            set { _Priority = value; }
         }
 
 	    protected byte _Priority;
@@ -250,9 +305,7 @@ namespace Rennoria.Entities
             /// </summary>
             public Task.__Columns Parent
             {
-                // Always returns null, so reading a column through Parent throws a
-                // NullReferenceException.
-                get { return null; }
+                get { return new Task.__Columns(); }
             }
             /// <summary>
             /// Represents the column ParentID for sql.

@@ -33,9 +33,9 @@ namespace Rennoria.Entities
             // TaskID is typed Guid? while the mapping marks the TaskID column not null, so a
             // notification saved without a task is left for the database to refuse.
             get { return this._Task_ID; }
+            set { this._Task_ID = value; }
         }
 
-        // Written only through this protected field, since TaskID has no setter.
         protected Guid? _Task_ID;
         /// <summary>
         /// Gets or sets value of Task.
@@ -101,9 +101,7 @@ namespace Rennoria.Entities
             /// </summary>
             public Task.__Columns Task
             {
-                // Always null, so reaching Task columns through this property throws a
-                // NullReferenceException.
-                get { return null; }
+                get { return new Task.__Columns(); }
             }
             /// <summary>
             /// Represents the column TaskID for sql.

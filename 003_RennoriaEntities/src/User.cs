@@ -11,6 +11,42 @@ namespace Rennoria.Entities
 	/// Object of one of User entity.
 	/// </summary>
 	[Serializable]
+	[EmbeddedEntityConfiguration(@"<EntityConfiguration name=""Rennoria.Entities.User"" mappingName=""User"">
+  <Properties>
+    <Property name=""ID"" type=""System.Guid"" sqlDefaultValue=""NEWID()"" mappingName=""ID"" sqlType=""uniqueidentifier"" isPrimaryKey=""true"" isNotNull=""true"" />
+    <Property name=""MemberID"" type=""System.Int32"" mappingName=""MemberID"" sqlType=""int"" />
+    <Property name=""UIN"" type=""System.String"" mappingName=""UIN"" sqlType=""nvarchar(127)"" />
+    <Property name=""Name"" type=""System.String"" mappingName=""Name"" sqlType=""nvarchar(127)"" />
+    <Property name=""AccountType"" type=""System.Byte"" mappingName=""AccountType"" sqlType=""tinyint"" />
+    <Property name=""DateCreated"" type=""System.DateTime"" sqlDefaultValue=""GetDate()"" mappingName=""DateCreated"" sqlType=""datetime"" />
+    <Property name=""Email"" type=""System.String"" mappingName=""Email"" sqlType=""nvarchar(127)"" />
+    <Property name=""Mobile"" type=""System.String"" mappingName=""Mobile"" sqlType=""nvarchar(127)"" />
+    <Property name=""Status"" type=""System.Byte"" mappingName=""Status"" sqlType=""tinyint"" />
+    <Property name=""ActivationKey"" type=""System.Nullable`1[System.Guid]"" mappingName=""ActivationKey"" sqlType=""uniqueidentifier"" />
+    <Property name=""Key"" type=""System.String"" mappingName=""Key"" sqlType=""nvarchar(127)"" />
+    <Property name=""Attachments"" type=""Rennoria.Entities.AttachmentArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Attachment"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""Attachments"" />
+    <Property name=""Calendars"" type=""Rennoria.Entities.CalendarArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Calendar"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""Calendars"" />
+    <Property name=""CompanyInformation"" type=""Rennoria.Entities.CompanyInformation"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{UserID} = @ID"" queryType=""PkQuery"" relatedType=""Rennoria.Entities.CompanyInformation"" relatedForeignKey=""UserID"" isSerializationIgnore=""true"" mappingName=""CompanyInformation"" />
+    <Property name=""OwnCustomers"" type=""Rennoria.Entities.CustomerArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Customer"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""OwnCustomers"" />
+    <Property name=""HumanResources"" type=""Rennoria.Entities.HumanResourceArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.HumanResource"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""HumanResources"" />
+    <Property name=""HumanResourceCategories"" type=""Rennoria.Entities.HumanResourceCategoryArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.HumanResourceCategory"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""HumanResourceCategories"" />
+    <Property name=""Memos"" type=""Rennoria.Entities.MemoArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Memo"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""Memos"" />
+    <Property name=""Notifications"" type=""Rennoria.Entities.NotificationArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Notification"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""Notifications"" />
+    <Property name=""Products"" type=""Rennoria.Entities.ProductArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Product"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""Products"" />
+    <Property name=""ProductCategories"" type=""Rennoria.Entities.ProductCategoryArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.ProductCategory"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""ProductCategories"" />
+    <Property name=""SecurityQuestions"" type=""Rennoria.Entities.SecurityQuestionArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.SecurityQuestion"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""SecurityQuestions"" />
+    <Property name=""MailAddresses"" type=""Rennoria.Entities.MailAddressArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.MailAddress"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""MailAddresses"" />
+    <Property name=""SmsCategories"" type=""Rennoria.Entities.SmsCategoryArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.SmsCategory"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""SmsCategories"" />
+    <Property name=""SmsTemplates"" type=""Rennoria.Entities.SmsTemplateArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.SmsTemplate"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""SmsTemplates"" />
+    <Property name=""Properties"" type=""Rennoria.Entities.PropertyArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.Property"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""Properties"" />
+    <Property name=""VisitCurves"" type=""Rennoria.Entities.VisitCurveArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.VisitCurve"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""VisitCurves"" />
+    <Property name=""Settings"" type=""Rennoria.Entities.Settings"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{ID} = @ID"" queryType=""PkQuery"" relatedType=""Rennoria.Entities.Settings"" relatedForeignKey=""ID"" isSerializationIgnore=""true"" mappingName=""Settings"" />
+    <Property name=""Profile"" type=""Rennoria.Entities.UserProfile"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{UserID} = @ID"" queryType=""PkQuery"" relatedType=""Rennoria.Entities.UserProfile"" relatedForeignKey=""UserID"" mappingName=""Profile"" />
+    <Property name=""Points"" type=""Rennoria.Entities.UserPoints"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{UserID} = @ID"" queryType=""PkQuery"" relatedType=""Rennoria.Entities.UserPoints"" relatedForeignKey=""UserID"" mappingName=""Points"" />
+    <Property name=""MailTemplates"" type=""Rennoria.Entities.MailTemplateArrayList"" isReadOnly=""true"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.MailTemplate"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""MailTemplates"" />
+    <Property name=""NoteCategories"" type=""Rennoria.Entities.NoteCategoryArrayList"" isQuery=""true"" isLazyLoad=""true"" queryWhere=""{User} = @ID"" queryType=""FkQuery"" relatedType=""Rennoria.Entities.NoteCategory"" relatedForeignKey=""User"" isSerializationIgnore=""true"" mappingName=""NoteCategories"" />
+  </Properties>
+</EntityConfiguration>")]
 	public class User : BaseEntity, IUser
 	{
 	#region Fields
@@ -89,8 +125,8 @@ namespace Rennoria.Entities
 		/// </summary>
 		public System.Guid ID
 		{
-			// Read-only here. Only the mapping layer sets _ID.
 			get { return this._ID; }
+			set { this._ID = value; }
 		}
 
 		/// <summary>
@@ -99,6 +135,7 @@ namespace Rennoria.Entities
 		public int MemberID
 		{
 			get { return this._MemberID; }
+			set { this._MemberID = value; }
 		}
 
 		/// <summary>
@@ -107,6 +144,7 @@ namespace Rennoria.Entities
 		public string UIN
 		{
 			get { return this._UIN; }
+			set { this._UIN = value; }
 		}
 
 		/// <summary>
@@ -115,6 +153,7 @@ namespace Rennoria.Entities
 		public string Name
 		{
 			get { return this._Name; }
+			set { this._Name = value; }
 		}
 
 		/// <summary>
@@ -124,6 +163,7 @@ namespace Rennoria.Entities
 		{
 			// Returned as a raw byte with no enum, so callers interpret the number themselves.
 			get { return this._AccountType; }
+			set { this._AccountType = value; }
 		}
 
 		/// <summary>
@@ -132,6 +172,7 @@ namespace Rennoria.Entities
 		public System.DateTime DateCreated
 		{
 			get { return this._DateCreated; }
+			set { this._DateCreated = value; }
 		}
 
 		/// <summary>
@@ -140,6 +181,7 @@ namespace Rennoria.Entities
 		public string Email
 		{
 			get { return this._Email; }
+			set { this._Email = value; }
 		}
 
 		/// <summary>
@@ -148,6 +190,7 @@ namespace Rennoria.Entities
 		public string Mobile
 		{
 			get { return this._Mobile; }
+			set { this._Mobile = value; }
 		}
 
 		/// <summary>
@@ -156,6 +199,7 @@ namespace Rennoria.Entities
 		public byte Status
 		{
 			get { return this._Status; }
+			set { this._Status = value; }
 		}
 
 		/// <summary>
@@ -165,6 +209,7 @@ namespace Rennoria.Entities
 		{
 			// Null means no key is set. Compare with HasValue rather than against a default Guid.
 			get { return this._ActivationKey; }
+			set { this._ActivationKey = value; }
 		}
 
 		/// <summary>
@@ -173,6 +218,7 @@ namespace Rennoria.Entities
 		public string Key
 		{
 			get { return this._Key; }
+			set { this._Key = value; }
 		}
 
 		/// <summary>
@@ -506,10 +552,8 @@ namespace Rennoria.Entities
 		[XmlIgnore]
 		public IEntityArrayList<IAccountingSubject> AccountingSubjects
 		{
-			get
-			{
-				return AccountingSubjects;
-			}
+			get;
+			set;
 		}
 
 		/// <summary>
@@ -519,10 +563,8 @@ namespace Rennoria.Entities
 		[XmlIgnore]
 		public IEntityArrayList<IMemberHousehold> MemberHouseholds
 		{
-			get
-			{
-				return MemberHouseholds;
-			}
+			get;
+			set;
 		}
 
 		/// <summary>
@@ -532,10 +574,8 @@ namespace Rennoria.Entities
 		[XmlIgnore]
 		public IEntityArrayList<IIncomeExpense> IncomeExpenses
 		{
-			get
-			{
-				return IncomeExpenses;
-			}
+			get;
+			set;
 		}
 
 	#endregion
@@ -560,6 +600,14 @@ namespace Rennoria.Entities
 				// columns.
 				this.aliasName = aliasName;
 			}
+			/// <summary>
+			/// Columns joined under aliasName on wrappedColumn, the joining entity's key to User.
+			/// </summary>
+			public __Columns(string aliasName, PropertyItem wrappedColumn) : this(aliasName)
+			{
+				this.WrappedColumn = wrappedColumn;
+			}
+			public PropertyItem WrappedColumn { get; set; }
 		/// <summary>
 		/// <para>Added by BearCodeSmith</para>
 		/// <para>Get a PropertyItem instance that represent the ID column.</para>

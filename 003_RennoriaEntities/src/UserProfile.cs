@@ -41,8 +41,6 @@ namespace Rennoria.Entities
 		
 		#region Private Variables
 
-		// Only the fields hold state. The public properties below have no setters, except User and
-		// Address, so values arrive through these protected fields.
 		protected User _User;
 		// UserID is both the primary key and the friend key to User.ID, so each user has at most
 		// one profile row.
@@ -90,12 +88,20 @@ namespace Rennoria.Entities
 			{
 				return _UserID;
 			}
+			set
+			{
+				_UserID = value;
+			}
 		}
 		public Nullable<Guid> AddressID
 		{
 			get
 			{
 				return _Address_ID;
+			}
+			set
+			{
+				_Address_ID = value;
 			}
 		}
 		/// <summary>
@@ -118,12 +124,20 @@ namespace Rennoria.Entities
 			{
 				return _CardType;
 			}
+			set
+			{
+				_CardType = value;
+			}
 		}
 		public Nullable<Int32> Gender
 		{
 			get
 			{
 				return _Gender;
+			}
+			set
+			{
+				_Gender = value;
 			}
 		}
 		public String IDCard
@@ -132,12 +146,20 @@ namespace Rennoria.Entities
 			{
 				return _IDCard;
 			}
+			set
+			{
+				_IDCard = value;
+			}
 		}
 		public Nullable<Boolean> IsDispalySignature
 		{
 			get
 			{
 				return _IsDispalySignature;
+			}
+			set
+			{
+				_IsDispalySignature = value;
 			}
 		}
 		public String Memo
@@ -146,12 +168,20 @@ namespace Rennoria.Entities
 			{
 				return _Memo;
 			}
+			set
+			{
+				_Memo = value;
+			}
 		}
 		public String NickName
 		{
 			get
 			{
 				return _NickName;
+			}
+			set
+			{
+				_NickName = value;
 			}
 		}
 		public String RealName
@@ -160,12 +190,20 @@ namespace Rennoria.Entities
 			{
 				return _RealName;
 			}
+			set
+			{
+				_RealName = value;
+			}
 		}
 		public String Signature
 		{
 			get
 			{
 				return _Signature;
+			}
+			set
+			{
+				_Signature = value;
 			}
 		}
 		public String Website
@@ -174,12 +212,20 @@ namespace Rennoria.Entities
 			{
 				return _Website;
 			}
+			set
+			{
+				_Website = value;
+			}
 		}
 		public String Industry
 		{
 			get
 			{
 				return _Industry;
+			}
+			set
+			{
+				_Industry = value;
 			}
 		}
 		public String Habits
@@ -188,12 +234,20 @@ namespace Rennoria.Entities
 			{
 				return _Habits;
 			}
+			set
+			{
+				_Habits = value;
+			}
 		}
 		public String QQ
 		{
 			get
 			{
 				return _QQ;
+			}
+			set
+			{
+				_QQ = value;
 			}
 		}
 		#endregion

@@ -51,6 +51,10 @@ namespace Rennoria.Entities
 		    { 
 		        return this._ID;
 		    }
+		    set
+		    {
+		        this._ID = value;
+		    }
 		}
 
 		public string Name
@@ -58,6 +62,10 @@ namespace Rennoria.Entities
 		    get
 		    { 
 		        return this._Name;
+		    }
+		    set
+		    {
+		        this._Name = value;
 		    }
 		}
 
@@ -67,6 +75,10 @@ namespace Rennoria.Entities
 		    { 
 		        return this._CanRemoveAd;
 		    }
+		    set
+		    {
+		        this._CanRemoveAd = value;
+		    }
 		}
 
 		// XmlIgnore matches isSerializationIgnore, so serializing a level never pulls in its
@@ -75,6 +87,7 @@ namespace Rennoria.Entities
 		public VipUserArrayList VipUsers
 		{ 
 		    get { return this._VipUsers; }
+		    set { this._VipUsers = value; }
 		}
 
 		// This is excluded for the same reason as VipUsers: it keeps the level's modules out of
@@ -83,6 +96,7 @@ namespace Rennoria.Entities
 		public DynamicModuleArrayList DynamicModules
 		{ 
 		    get { return this._DynamicModules; }
+		    set { this._DynamicModules = value; }
 		}
 
 		public override int GetHashCode()

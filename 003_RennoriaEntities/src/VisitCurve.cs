@@ -34,8 +34,6 @@ namespace Rennoria.Entities
     {
         #region Normalized Properties
 
-        // As in ServiceRecord, fields are exposed only through getters and are filled by the
-        // mapping layer or by partial code in this class.
         protected Guid _ID;
 		protected User _User;
 		protected Guid? _User_ID;
@@ -83,6 +81,10 @@ namespace Rennoria.Entities
 			{
 				return this._ID;
 			}
+			set
+			{
+				this._ID = value;
+			}
 		}
 		/// <summary>
         /// Get User Object
@@ -102,6 +104,10 @@ namespace Rennoria.Entities
 				// All three foreign keys are nullable both here and in the mapping, so a visit
 				// schedule may exist without a user, a customer or a staff member.
 				return this._User_ID;
+			}
+			set
+			{
+				this._User_ID = value;
 			} 
 		}
 
@@ -121,6 +127,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Customer_ID;
+			}
+			set
+			{
+				this._Customer_ID = value;
 			} 
 		}
 
@@ -140,6 +150,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._HumanResource_ID;
+			}
+			set
+			{
+				this._HumanResource_ID = value;
 			} 
 		}
 
@@ -152,6 +166,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Second;
+			}
+			set
+			{
+				this._Second = value;
 			} 
 		}
 
@@ -164,6 +182,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Third;
+			}
+			set
+			{
+				this._Third = value;
 			} 
 		}
 
@@ -176,6 +198,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Fourth;
+			}
+			set
+			{
+				this._Fourth = value;
 			} 
 		}
 
@@ -188,6 +214,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Fifth;
+			}
+			set
+			{
+				this._Fifth = value;
 			} 
 		}
 
@@ -200,6 +230,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Last;
+			}
+			set
+			{
+				this._Last = value;
 			} 
 		}
 
@@ -212,6 +246,10 @@ namespace Rennoria.Entities
 			get
 			{
 				return this._Memo;
+			}
+			set
+			{
+				this._Memo = value;
 			} 
 		}
         #endregion

@@ -37,7 +37,7 @@ namespace Rennoria.Entities
 
             public NBear.Common.PropertyItem ID
             {
-                get;
+                get { return _ID; }
             }
 
             /// <summary>
@@ -51,22 +51,22 @@ namespace Rennoria.Entities
 
             public NBear.Common.PropertyItem ParentID
             {
-                get;
+                get { return _ParentID; }
             }
 
             public NBear.Common.PropertyItem Path
             {
-                get;
+                get { return _Path; }
             }
 
             public NBear.Common.PropertyItem Name
             {
-                get;
+                get { return _Name; }
             }
 
             public NBear.Common.PropertyItem SortOrder
             {
-                get;
+                get { return _SortOrder; }
             }
         }   
     }

@@ -82,7 +82,7 @@ namespace Rennoria.Interfaces
         IArrayResult<byte> DownloadFile(Guid id, Action<bool, decimal> handler);
     }
 
-    public interface IAdvertisementService<T> : IEntityService<T> where T : IEntity
+    public interface IAdvertisementService<T> : IServiceInterface where T : IEntity
     {
         ISingleResult<IAdvertisement> GetAdvertisement(Guid? userID, AdPosition position);
     }

@@ -4,9 +4,11 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
+using System.Xml.Serialization;
 
 namespace NBear.Common
 {
@@ -64,7 +66,7 @@ namespace NBear.Common
         internal void SetValue(Entity entity, object value)
         {
             if (IsCompoundUnit && value is string)
-                value = SerializationManager.Deserialize(Field?.FieldType ?? Property.PropertyType, (string)value);
+                value = FromText((string)value);
             if (Field != null)
                 Field.SetValue(entity, SqlDataTypeConverter.Convert(value, Field.FieldType));
             else if (Property != null && Property.CanWrite && !IsRelation)
@@ -86,8 +88,39 @@ namespace NBear.Common
         internal object ToDb(object value)
         {
             if (value == null) return null;
-            if (IsCompoundUnit) return SerializationManager.Serialize(value);
+            if (IsCompoundUnit) return ToText(value);
             return value is Enum ? Convert.ToInt32(value) : value;
+        }
+
+        Type ValueType
+        {
+            get { return Field?.FieldType ?? Property.PropertyType; }
+        }
+
+        /// <summary>A compound unit is stored as XML, or as serialized binary text when its type has no XML form.</summary>
+        string ToText(object value)
+        {
+            XmlSerializer serializer;
+            try
+            {
+                serializer = new XmlSerializer(ValueType);
+            }
+            catch (InvalidOperationException)
+            {
+                return SerializationManager.Serialize(value);
+            }
+            using (var writer = new StringWriter())
+            {
+                serializer.Serialize(writer, value);
+                return writer.ToString();
+            }
+        }
+
+        object FromText(string text)
+        {
+            if (!text.StartsWith("<")) return SerializationManager.Deserialize(ValueType, text);
+            using (var reader = new StringReader(text))
+                return new XmlSerializer(ValueType).Deserialize(reader);
         }
 
         /// <summary>{RelatedProperty} = @OwnProperty of queryWhere.</summary>

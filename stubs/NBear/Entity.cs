@@ -79,8 +79,10 @@ namespace NBear.Common
             modified = new List<string>();
             foreach (var pair in values)
             {
-                SetValue(pair.Key, pair.Value);
-                modified.Add(Configuration.Find(pair.Key).Name);
+                var p = Configuration.Find(pair.Key);
+                if (p == null) continue;
+                p.SetValue(this, pair.Value);
+                modified.Add(p.Name);
             }
             isAttached = true;
         }
@@ -110,12 +112,10 @@ namespace NBear.Common
             return entity.Configuration.Keys.Select(k => k.GetValue(entity)).ToArray();
         }
 
-        /// <summary>Sets a column by property name or column name.</summary>
+        /// <summary>Sets a column by property name or column name; a name this entity does not map is ignored.</summary>
         public void SetValue(string propertyName, object value)
         {
-            var p = Configuration.Find(propertyName);
-            if (p == null) throw new ArgumentException("No mapped property " + propertyName + " in " + GetType().FullName);
-            p.SetValue(this, value);
+            Configuration.Find(propertyName)?.SetValue(this, value);
         }
 
         public object[] GetPropertyValues()
@@ -342,9 +342,12 @@ namespace NBear.Common
 
         public Gateway Gateway { get; }
 
+        /// <summary>A query for a related object: what it reads gets its single related objects, not its lists.</summary>
         public FromSection From<T>() where T : Entity
         {
-            return Gateway.From<T>();
+            var from = Gateway.From<T>();
+            from.LoadLists = false;
+            return from;
         }
     }
 

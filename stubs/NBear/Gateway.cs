@@ -87,7 +87,7 @@ namespace NBear.Data
                 return 0;
             }
             using (var c = Open())
-            using (var t = c.BeginTransaction())
+            using (var t = c.BeginTransaction(IsolationLevel.ReadCommitted))
             {
                 var n = work(c, t);
                 t.Commit();
@@ -248,8 +248,8 @@ namespace NBear.Data
         }
 
         /// <summary>
-        /// Loads the empty relation properties of entities just read: all of them (depth levels deep,
-        /// lists included) for one entity, the single related objects for arrays.
+        /// Loads the empty relation properties of entities just read (lists too when asked), and those
+        /// of the related objects read, depth levels down (single related objects only).
         /// </summary>
         internal void Fill(EntityConfiguration ec, List<Entity> owners, bool lists, int depth, MySqlConnection c, MySqlTransaction t)
         {
@@ -295,11 +295,8 @@ namespace NBear.Data
                 var q = p.ParseQueryWhere();
                 PropertyConfiguration relatedProperty = related.Find(q[0]), ownProperty = owner.Find(q[1]);
                 found = ReadIn(related, relatedProperty, owners.Select(o => ownProperty.GetValue(o)), c, t);
-                matches = o =>
-                {
-                    var key = ownProperty.GetValue(o);
-                    return found.Where(r => key != null && Equals(relatedProperty.GetValue(r), key));
-                };
+                var byKey = found.ToLookup(r => relatedProperty.GetValue(r));
+                matches = o => byKey[ownProperty.GetValue(o) ?? DBNull.Value];
             }
             foreach (var o in owners)
             {
@@ -530,6 +527,7 @@ namespace NBear.Data
         WhereClip where;
         OrderByClip orderBy;
         ExpressionClip[] select;
+        internal bool LoadLists = true;
 
         internal FromSection(Gateway gateway, EntityConfiguration entity)
         {
@@ -584,7 +582,7 @@ namespace NBear.Data
 
         public T ToFirst<T>() where T : Entity
         {
-            return Load(1, true, 1).Cast<T>().FirstOrDefault();
+            return Load(1, LoadLists, 1).Cast<T>().FirstOrDefault();
         }
 
         /// <summary>The selected columns of every row (read at once, so no connection stays open).</summary>

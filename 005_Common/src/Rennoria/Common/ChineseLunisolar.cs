@@ -65,10 +65,7 @@ namespace Rennoria.Common
             }
 
             _day = ChineseLunisolar.FormatLunarDay(cc.GetDayOfMonth(dt));
-            // This passes the already adjusted month number back to a calendar that counts 13
-            // months, so after a leap month it reads the length of a different month than the one
-            // the date falls in.
-            _days = cc.GetDaysInMonth(_year, _imonth);
+            _days = cc.GetDaysInMonth(_year, cc.GetMonth(dt));
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace Rennoria.Common
             return validationKey.Equals(GetIdentifiedKey());
         }
 
-        internal sealed class NativeMethods
+        internal sealed partial class NativeMethods
         {
             /// <summary>
             /// Handles are declared as uint here and in CreateFile, so they must be passed back to

@@ -1,0 +1,963 @@
+-- Rennoria schema for MySQL/MariaDB: one table per mapped entity, written from the entities' mappings.
+-- A derived entity keeps its own columns in its own table, keyed by the same primary key as its base table.
+
+CREATE TABLE IF NOT EXISTS `Address` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `Country` VARCHAR(127) NULL,
+  `Province` VARCHAR(127) NULL,
+  `City` VARCHAR(127) NULL,
+  `AddressDetail` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Advertisement` (
+  `ID` CHAR(36) NOT NULL,
+  `Position` INT NOT NULL,
+  `Type` INT NOT NULL,
+  `Enabled` TINYINT(1) NOT NULL,
+  `MediaUrl` VARCHAR(127) NULL,
+  `LinkUrl` VARCHAR(127) NULL,
+  `OutsideUrl` VARCHAR(127) NULL,
+  `HtmlContent` LONGTEXT NULL,
+  `Description` VARCHAR(127) NULL,
+  `DateCreated` DATETIME NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `AppVersion` (
+  `ID` CHAR(36) NOT NULL,
+  `Version` VARCHAR(127) NULL,
+  `UpdateDescription` VARCHAR(127) NULL,
+  `ForceUpdate` TINYINT(1) NOT NULL,
+  `Url` VARCHAR(127) NULL,
+  `Type` INT NOT NULL,
+  `UpdatedFiles` LONGTEXT NULL,
+  `DateCreated` DATETIME NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Attachment` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `Name` VARCHAR(127) NULL,
+  `Title` VARCHAR(127) NULL,
+  `Type` INT NOT NULL,
+  `Url` VARCHAR(127) NULL,
+  `Extension` VARCHAR(127) NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `BirthdayNotification` (
+  `ID` CHAR(36) NOT NULL,
+  `HumanResourceID` CHAR(36) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `BroadcastMessage` (
+  `ID` CHAR(36) NOT NULL,
+  `Title` VARCHAR(127) NULL,
+  `Memo` VARCHAR(127) NULL,
+  `Link` VARCHAR(127) NULL,
+  `VipLevelID` CHAR(36) NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `Enabled` TINYINT(1) NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Business` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `CustomerID` CHAR(36) NULL,
+  `SalesEmployeeID` CHAR(36) NULL,
+  `Amount` DECIMAL(18,2) NULL,
+  `BizDate` DATETIME NOT NULL,
+  `BizNo` VARCHAR(127) NULL,
+  `Creator` VARCHAR(127) NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `DateModified` DATETIME NULL,
+  `EndDate` DATETIME NULL,
+  `Important` VARCHAR(127) NULL,
+  `Memo` LONGTEXT NULL,
+  `Modifier` VARCHAR(127) NULL,
+  `Process` VARCHAR(127) NULL,
+  `Result` INT NULL,
+  `ResultAnalyze` VARCHAR(127) NULL,
+  `Source` VARCHAR(127) NULL,
+  `Status` INT NULL,
+  `SuccessRate` DECIMAL(18,2) NULL,
+  `TotalQuantity` DECIMAL(18,2) NULL,
+  `CustomField1` VARCHAR(127) NULL,
+  `CustomField2` VARCHAR(127) NULL,
+  `CustomField3` VARCHAR(127) NULL,
+  `CustomField4` VARCHAR(127) NULL,
+  `CustomField5` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `BusinessDetail` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `BizID` CHAR(36) NULL,
+  `ProductID` CHAR(36) NULL,
+  `Description` VARCHAR(127) NULL,
+  `Discount` DECIMAL(18,2) NULL,
+  `Memo` LONGTEXT NULL,
+  `Model` VARCHAR(127) NULL,
+  `Price` DECIMAL(18,2) NULL,
+  `Quantity` DECIMAL(18,2) NOT NULL DEFAULT 1,
+  `Unit` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `BusinessProperty` (
+  `ID` CHAR(36) NOT NULL,
+  `BusinessDetailID` CHAR(36) NOT NULL,
+  `PropertyID` CHAR(36) NOT NULL,
+  `Value` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Calendar` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `EmployeeID` CHAR(36) NULL,
+  `UserID` CHAR(36) NULL,
+  `Title` VARCHAR(127) NULL,
+  `AheadMinutes` INT NULL,
+  `DateEnd` DATETIME NOT NULL,
+  `DateFinished` DATETIME NULL,
+  `DateModified` DATETIME NULL,
+  `DateNotify` DATETIME NULL,
+  `DateReviewed` DATETIME NULL,
+  `DateStart` DATETIME NOT NULL,
+  `Importance` TINYINT UNSIGNED NULL,
+  `IsAllDay` TINYINT(1) NOT NULL,
+  `IsFinished` TINYINT(1) NOT NULL,
+  `IsRepeated` TINYINT(1) NOT NULL,
+  `Label` VARCHAR(127) NULL,
+  `Memo` LONGTEXT NULL,
+  `RecurrentID` CHAR(36) NULL,
+  `RecurrentIndex` INT NULL,
+  `RecurrentInfo` LONGTEXT NULL,
+  `Review` LONGTEXT NULL,
+  `Reviewer` VARCHAR(127) NULL,
+  `SoundPath` VARCHAR(127) NULL,
+  `Status` INT NULL,
+  `Summary` LONGTEXT NULL,
+  `TimeEnd` DATETIME NULL,
+  `TimeStart` DATETIME NULL,
+  `Type` INT NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `CalendarAttachment` (
+  `ID` CHAR(36) NOT NULL,
+  `CalendarID` CHAR(36) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `CalendarDetail` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `DepartmentID` CHAR(36) NULL,
+  `EmployeeID` CHAR(36) NULL,
+  `CalendarID` CHAR(36) NULL,
+  `Title` VARCHAR(127) NULL,
+  `Date` DATETIME NOT NULL,
+  `Important` VARCHAR(127) NULL,
+  `Memo` LONGTEXT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `CalendarEmployee` (
+  `CalendarID` CHAR(36) NOT NULL,
+  `EmployeeID` CHAR(36) NOT NULL,
+  PRIMARY KEY (`CalendarID`, `EmployeeID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `CalendarNotification` (
+  `ID` CHAR(36) NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `CompanyInformation` (
+  `UserID` CHAR(36) NOT NULL,
+  `Address` VARCHAR(127) NULL,
+  `City` VARCHAR(127) NULL,
+  `Contact` VARCHAR(127) NULL,
+  `DateRegistered` DATETIME NOT NULL,
+  `Email` VARCHAR(127) NULL,
+  `Fax` VARCHAR(127) NULL,
+  `FullName` VARCHAR(127) NULL,
+  `Industry` VARCHAR(127) NULL,
+  `IsPublic` TINYINT(1) NOT NULL,
+  `LegalPerson` VARCHAR(127) NULL,
+  `LicenseNo` VARCHAR(127) NULL,
+  `Phone` VARCHAR(127) NULL,
+  `Province` VARCHAR(127) NULL,
+  `ShortName` VARCHAR(127) NULL,
+  `Summary` LONGTEXT NULL,
+  `Type` VARCHAR(127) NULL,
+  `Website` VARCHAR(127) NULL,
+  `SN` VARCHAR(127) NULL,
+  `AvailableClientNumber` INT NOT NULL,
+  PRIMARY KEY (`UserID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Contact` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `Name` VARCHAR(127) NULL,
+  `Email` VARCHAR(127) NULL,
+  `Fax` VARCHAR(127) NULL,
+  `Mobile` VARCHAR(127) NULL,
+  `Phone` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `ContactRecord` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `BizID` CHAR(36) NULL,
+  `CustomerID` CHAR(36) NULL,
+  `HumanResourceID` CHAR(36) NULL,
+  `Contact` VARCHAR(127) NULL,
+  `ContactDate` DATETIME NOT NULL,
+  `Content` LONGTEXT NULL,
+  `Feedback` VARCHAR(127) NULL,
+  `IsRemindNext` TINYINT(1) NOT NULL,
+  `Nature` VARCHAR(127) NULL,
+  `NextContactContent` VARCHAR(127) NULL,
+  `NextContactDay` DATETIME NULL,
+  `NextContactTime` VARCHAR(127) NULL,
+  `Type` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Customer` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `AddressID` CHAR(36) NULL,
+  `ContactID` CHAR(36) NULL,
+  `EmployeeID` CHAR(36) NULL,
+  `Name` VARCHAR(127) NULL,
+  `CurveRemindDate` DATETIME NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `BusinessScope` VARCHAR(127) NULL,
+  `FirstDate` DATETIME NULL,
+  `Industry` VARCHAR(127) NULL,
+  `Level` INT NOT NULL,
+  `Memo` LONGTEXT NULL,
+  `NumOfTime` INT NULL,
+  `Source` VARCHAR(127) NULL,
+  `Status` INT NULL,
+  `Type` VARCHAR(127) NULL,
+  `Website` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `CustomerNotification` (
+  `ID` CHAR(36) NOT NULL,
+  `CustomerID` CHAR(36) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `CustomField` (
+  `ID` CHAR(36) NOT NULL,
+  `TableName` VARCHAR(127) NULL,
+  `UserID` CHAR(36) NULL,
+  `Data` LONGTEXT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Department` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `ParentID` CHAR(36) NULL,
+  `Path` LONGTEXT NULL,
+  `Name` VARCHAR(127) NULL,
+  `SortOrder` SMALLINT NOT NULL DEFAULT 50,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Document` (
+  `ID` CHAR(36) NOT NULL,
+  `CustomerID` CHAR(36) NULL,
+  `Memo` LONGTEXT NULL,
+  `No` VARCHAR(127) NULL,
+  `Summary` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `DynamicModule` (
+  `ID` CHAR(36) NOT NULL,
+  `Key` VARCHAR(127) NULL,
+  `DisplayName` VARCHAR(127) NULL,
+  `Size` INT NOT NULL,
+  `DownloadUrl` VARCHAR(127) NULL,
+  `Files` LONGTEXT NULL,
+  `Version` VARCHAR(127) NULL,
+  `EntryPoint` VARCHAR(127) NULL,
+  `IsVip` TINYINT(1) NOT NULL,
+  `VipLevelID` CHAR(36) NULL,
+  `IsEnterprise` TINYINT(1) NOT NULL,
+  `Group` VARCHAR(127) NULL,
+  `Configurations` LONGTEXT NULL,
+  `Description` VARCHAR(500) NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Employee` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `AddressID` CHAR(36) NULL,
+  `ContactID` CHAR(36) NULL,
+  `ParentID` CHAR(36) NULL,
+  `UrgentContactID` CHAR(36) NULL,
+  `Name` VARCHAR(127) NULL,
+  `Account` VARCHAR(127) NULL,
+  `BirthDate` DATETIME NULL,
+  `Carrier` VARCHAR(127) NULL,
+  `CensusRegister` VARCHAR(127) NULL,
+  `Changes` LONGTEXT NULL,
+  `DepartureTime` DATETIME NULL,
+  `EmployeeFiles` LONGTEXT NULL,
+  `Gender` INT NULL,
+  `ContractLabour` VARCHAR(127) NULL,
+  `DateJoined` DATETIME NULL,
+  `IdCard` VARCHAR(127) NULL,
+  `Insurance` VARCHAR(127) NULL,
+  `IPAddress` VARCHAR(127) NULL,
+  `IsEnabled` TINYINT(1) NOT NULL,
+  `MarriageStatus` VARCHAR(127) NULL,
+  `Memo` LONGTEXT NULL,
+  `Nationality` VARCHAR(127) NULL,
+  `NativePlace` VARCHAR(127) NULL,
+  `OnBusiness` TINYINT(1) NOT NULL,
+  `Overtime` TINYINT(1) NOT NULL,
+  `Password` VARCHAR(127) NULL,
+  `PoliticsStatus` VARCHAR(127) NULL,
+  `Position` VARCHAR(127) NULL,
+  `Province` VARCHAR(127) NULL,
+  `Review` LONGTEXT NULL,
+  `Salary` DECIMAL(18,2) NULL,
+  `SalaryCardNo` VARCHAR(127) NULL,
+  `SharePath` VARCHAR(127) NULL,
+  `SpecialSkill` LONGTEXT NULL,
+  `Trainning` LONGTEXT NULL,
+  `ManagedType` TINYINT UNSIGNED NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `EmployeeAccount` (
+  `EmployeeID` CHAR(36) NULL,
+  `Account` VARCHAR(127) NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `EmployeeDepartment` (
+  `EmployeeID` CHAR(36) NOT NULL,
+  `DepartmentID` CHAR(36) NOT NULL,
+  PRIMARY KEY (`EmployeeID`, `DepartmentID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `EmployeePhoneCall` (
+  `EmployeeID` CHAR(36) NOT NULL,
+  `No` INT NULL,
+  PRIMARY KEY (`EmployeeID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `EmployeeRole` (
+  `EmployeeID` CHAR(36) NOT NULL,
+  `RoleID` CHAR(36) NOT NULL,
+  PRIMARY KEY (`EmployeeID`, `RoleID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `ErrorReport` (
+  `ID` CHAR(36) NOT NULL,
+  `No` VARCHAR(127) NULL,
+  `FormName` VARCHAR(127) NULL,
+  `Message` VARCHAR(127) NULL,
+  `StackTrace` VARCHAR(127) NULL,
+  `ScreenShotUrl` VARCHAR(127) NULL,
+  `DateCreated` DATETIME NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `HumanResource` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `EmployeeID` CHAR(36) NULL,
+  `AddressID` CHAR(36) NULL,
+  `CategoryID` CHAR(36) NULL,
+  `CustomerID` CHAR(36) NULL,
+  `HomeContactID` CHAR(36) NULL,
+  `OfficeContactID` CHAR(36) NULL,
+  `PersonalContactID` CHAR(36) NULL,
+  `Name` VARCHAR(127) NULL,
+  `NumOfTime` INT NULL,
+  `FirstDate` DATETIME NULL,
+  `CurveRemindDate` DATETIME NULL,
+  `Age` INT NULL,
+  `BankAccount` VARCHAR(127) NULL,
+  `Birthday` DATETIME NULL,
+  `BirtLunisolarCalendar` VARCHAR(127) NULL,
+  `BloodType` VARCHAR(127) NULL,
+  `AheadMinutes` INT NULL,
+  `ChildrenAges` VARCHAR(127) NULL,
+  `ChildrenEdicatopm` VARCHAR(127) NULL,
+  `ChildrenFancy` VARCHAR(127) NULL,
+  `ChildrenName` VARCHAR(127) NULL,
+  `Company` VARCHAR(127) NULL,
+  `CompanyPosition` VARCHAR(127) NULL,
+  `CompanyReputation` VARCHAR(127) NULL,
+  `Complacent` VARCHAR(127) NULL,
+  `Constellation` VARCHAR(127) NULL,
+  `CoreRequirement` VARCHAR(127) NULL,
+  `CreateAccount` VARCHAR(127) NULL,
+  `CrucialQuestion` VARCHAR(127) NULL,
+  `CustomerAttitudeMyCompany` VARCHAR(127) NULL,
+  `CustomerAttitudeSelfCompany` VARCHAR(127) NULL,
+  `CustomerPotential` VARCHAR(127) NULL,
+  `CustomerSource` VARCHAR(127) NULL,
+  `CustomerStatus` VARCHAR(127) NULL,
+  `CustomerType` VARCHAR(127) NULL,
+  `DegreeAttitude` VARCHAR(127) NULL,
+  `Deptment` VARCHAR(127) NULL,
+  `DisplayMarriageDay` TINYINT(1) NULL,
+  `DrinkHabool` VARCHAR(127) NULL,
+  `ExcelledSports` VARCHAR(127) NULL,
+  `Features` VARCHAR(127) NULL,
+  `FoodHabool` VARCHAR(127) NULL,
+  `ForwardDay` VARCHAR(127) NULL,
+  `ForwardPeriod` INT NULL,
+  `Gender` VARCHAR(127) NULL,
+  `Grade` VARCHAR(127) NULL,
+  `GraduateSchool` VARCHAR(127) NULL,
+  `GraduationTime` DATETIME NULL,
+  `HeadImgPath` VARCHAR(127) NULL,
+  `Health` VARCHAR(127) NULL,
+  `HighestDegree` VARCHAR(127) NULL,
+  `HistoryResidence` VARCHAR(127) NULL,
+  `HumanRemind` TINYINT(1) NOT NULL,
+  `InSchoolFun` VARCHAR(127) NULL,
+  `Interest` VARCHAR(127) NULL,
+  `InterestBook` VARCHAR(127) NULL,
+  `InterestFood` VARCHAR(127) NULL,
+  `InterestGoods` VARCHAR(127) NULL,
+  `InterestInebriant` VARCHAR(127) NULL,
+  `InterestSmoke` VARCHAR(127) NULL,
+  `InterestSports` VARCHAR(127) NULL,
+  `InterestTopic` VARCHAR(127) NULL,
+  `IsLunar` VARCHAR(127) NULL,
+  `JoiningClubs` VARCHAR(127) NULL,
+  `Label` VARCHAR(127) NULL,
+  `LongDesire` VARCHAR(127) NULL,
+  `MaritalStatus` VARCHAR(127) NULL,
+  `MarriageDay` DATETIME NULL,
+  `Memo` LONGTEXT NULL,
+  `MiddleSchool` VARCHAR(127) NULL,
+  `Military` VARCHAR(127) NULL,
+  `MilitaryRank` VARCHAR(127) NULL,
+  `Nationality` VARCHAR(127) NULL,
+  `NativePlace` VARCHAR(127) NULL,
+  `NearDesire` VARCHAR(127) NULL,
+  `NetworkUrl` VARCHAR(127) NULL,
+  `Nickname` VARCHAR(127) NULL,
+  `OftenTalking` VARCHAR(127) NULL,
+  `OtherEducation` VARCHAR(127) NULL,
+  `OtherKnown` LONGTEXT NULL,
+  `ParentsJob` VARCHAR(127) NULL,
+  `ParentsStatus` VARCHAR(127) NULL,
+  `Position` VARCHAR(127) NULL,
+  `PreviousPost` VARCHAR(127) NULL,
+  `ProfessionalTitle` VARCHAR(127) NULL,
+  `QQ` VARCHAR(127) NULL,
+  `RelationSurround` VARCHAR(127) NULL,
+  `Remind` TINYINT(1) NOT NULL,
+  `RemindText` VARCHAR(127) NULL,
+  `RemindTime` VARCHAR(127) NULL,
+  `RestHabool` VARCHAR(127) NULL,
+  `SmokeHabit` VARCHAR(127) NULL,
+  `SpecialBackground` LONGTEXT NULL,
+  `Specialty` VARCHAR(127) NULL,
+  `SpouseDegree` VARCHAR(127) NULL,
+  `SpouseFancy` VARCHAR(127) NULL,
+  `SpouseName` VARCHAR(127) NULL,
+  `SymbolicAnimal` VARCHAR(127) NULL,
+  `TabooTopic` VARCHAR(127) NULL,
+  `TheSpeciality` VARCHAR(127) NULL,
+  `Type` INT NULL,
+  `WhatImportment` VARCHAR(127) NULL,
+  `WorkExperience` LONGTEXT NULL,
+  `WorryQuestion` VARCHAR(127) NULL,
+  `CustomField1` VARCHAR(127) NULL,
+  `CustomField2` VARCHAR(127) NULL,
+  `CustomField3` VARCHAR(127) NULL,
+  `CustomField4` VARCHAR(127) NULL,
+  `CustomField5` VARCHAR(127) NULL,
+  `CustomField6` VARCHAR(127) NULL,
+  `CustomField7` VARCHAR(127) NULL,
+  `CustomField8` VARCHAR(127) NULL,
+  `CustomField9` VARCHAR(127) NULL,
+  `CustomField10` VARCHAR(127) NULL,
+  `CustomField11` VARCHAR(127) NULL,
+  `CustomField12` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `HumanResourceAttachment` (
+  `ID` CHAR(36) NOT NULL,
+  `HumanResourceID` CHAR(36) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `HumanResourceCategory` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `EmployeeID` CHAR(36) NULL,
+  `ParentID` CHAR(36) NULL,
+  `Name` VARCHAR(127) NULL,
+  `SortOrder` SMALLINT NOT NULL DEFAULT 50,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `HumanResourceNotification` (
+  `ID` CHAR(36) NOT NULL,
+  `HumanResourceID` CHAR(36) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `HumanResourceRelation` (
+  `SourceID` CHAR(36) NOT NULL,
+  `TargetID` CHAR(36) NOT NULL,
+  PRIMARY KEY (`SourceID`, `TargetID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Installation` (
+  `ID` CHAR(36) NOT NULL,
+  `Index` INT NOT NULL,
+  `UIN` VARCHAR(127) NULL,
+  `From` VARCHAR(127) NULL,
+  `IP` VARCHAR(127) NULL,
+  `Key` VARCHAR(127) NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `DateInstalled` DATETIME NULL,
+  `DateUninstalled` DATETIME NULL,
+  `UninstallReason` VARCHAR(127) NULL,
+  `UninstallSuggestion` VARCHAR(127) NULL,
+  `Memo` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `MailAddress` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `EmployeeID` CHAR(36) NULL,
+  `Email` VARCHAR(127) NULL,
+  `IsImported` TINYINT(1) NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `MailTemplate` (
+  `ID` CHAR(36) NOT NULL,
+  `UserID` CHAR(36) NULL,
+  `Subject` VARCHAR(127) NULL,
+  `Content` LONGTEXT NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `DateModified` DATETIME NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `ManagedDepartment` (
+  `EmployeeID` CHAR(36) NOT NULL,
+  `DepartmentID` CHAR(36) NOT NULL,
+  PRIMARY KEY (`EmployeeID`, `DepartmentID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Memo` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `EmployeeID` CHAR(36) NULL,
+  `Title` VARCHAR(127) NULL,
+  `Content` LONGTEXT NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `DateModified` DATETIME NULL,
+  `IsRemind` TINYINT(1) NOT NULL,
+  `RemindDate` DATETIME NULL,
+  `RemindTime` VARCHAR(127) NULL,
+  `IsRepeated` TINYINT(1) NOT NULL,
+  `RecurrentInfo` LONGTEXT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `MemoAttachment` (
+  `MemoID` CHAR(36) NOT NULL,
+  `AttachmentID` CHAR(36) NOT NULL,
+  PRIMARY KEY (`MemoID`, `AttachmentID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `MemoNotification` (
+  `ID` CHAR(36) NOT NULL,
+  `MemoID` CHAR(36) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `News` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `Title` VARCHAR(127) NULL,
+  `Content` VARCHAR(127) NULL,
+  `DateEnd` DATETIME NULL,
+  `DateStart` DATETIME NOT NULL,
+  `IsEnabled` TINYINT(1) NOT NULL,
+  `Url` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Note` (
+  `ID` CHAR(36) NOT NULL,
+  `Weather` VARCHAR(127) NULL,
+  `CategoryID` CHAR(36) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `NoteCategory` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `EmployeeID` CHAR(36) NULL,
+  `Name` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Notice` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `Title` VARCHAR(127) NULL,
+  `Content` VARCHAR(127) NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `DateModified` DATETIME NULL,
+  `Type` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `NoticeAttachment` (
+  `ID` CHAR(36) NOT NULL,
+  `NoticeID` CHAR(36) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `NoticeDepartment` (
+  `DepartmentID` CHAR(36) NOT NULL,
+  `NoticeID` CHAR(36) NOT NULL,
+  PRIMARY KEY (`DepartmentID`, `NoticeID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Notification` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `EmployeeID` CHAR(36) NULL,
+  `CalendarID` CHAR(36) NULL,
+  `Title` VARCHAR(127) NULL,
+  `Date` DATETIME NOT NULL,
+  `Importance` VARCHAR(127) NULL,
+  `IsLunar` TINYINT(1) NOT NULL,
+  `Memo` LONGTEXT NULL,
+  `RealDate` DATETIME NULL,
+  `SoundPath` VARCHAR(127) NULL,
+  `Time` DATETIME NULL,
+  `RecurrenceIndex` INT NULL,
+  `AheadMinutes` INT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Order` (
+  `ID` CHAR(36) NOT NULL,
+  `OrderNo` VARCHAR(127) NULL,
+  `PaymentType` VARCHAR(127) NULL,
+  `ReceivedMoney` DECIMAL(18,2) NULL,
+  `NotReceivedMoney` DECIMAL(18,2) NULL,
+  `AgreementID` CHAR(36) NULL,
+  `MoneyStatus` INT NOT NULL,
+  `InvoiceStatus` INT NOT NULL,
+  `InvoiceAmount` DECIMAL(18,2) NULL,
+  `DeliveryDate` DATETIME NULL,
+  `OrderDate` DATETIME NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `OrderDetail` (
+  `ID` CHAR(36) NOT NULL,
+  `OrderID` CHAR(36) NOT NULL,
+  `OrderProductPropertyID` CHAR(36) NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `OrderProductProperty` (
+  `ID` CHAR(36) NOT NULL,
+  `OrderDetailID` CHAR(36) NOT NULL,
+  `PropertyID` CHAR(36) NOT NULL,
+  `Value` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `PhoneCall` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `EmployeeID` CHAR(36) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Picture` (
+  `ID` CHAR(36) NOT NULL,
+  `ImageType` VARCHAR(127) NULL,
+  `HumanResourceID` CHAR(36) NULL,
+  `ProductID` CHAR(36) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Product` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `CategoryID` CHAR(36) NULL,
+  `UserID` CHAR(36) NULL,
+  `No` VARCHAR(127) NULL,
+  `Name` VARCHAR(127) NULL,
+  `Model` VARCHAR(127) NULL,
+  `Unit` VARCHAR(127) NULL,
+  `Price` DECIMAL(18,2) NULL,
+  `Description` LONGTEXT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `ProductCategory` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `ParentID` CHAR(36) NULL,
+  `UserID` CHAR(36) NULL,
+  `Name` VARCHAR(127) NULL,
+  `Properties` VARCHAR(127) NULL,
+  `SortOrder` SMALLINT NOT NULL DEFAULT 50,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `ProductProperty` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `ProductID` CHAR(36) NOT NULL,
+  `PropertyID` CHAR(36) NOT NULL,
+  `Value` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Property` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `Name` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Right` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `Name` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Role` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `Name` VARCHAR(127) NULL,
+  `Level` INT NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `RoleRight` (
+  `RightID` CHAR(36) NOT NULL,
+  `RoleID` CHAR(36) NOT NULL,
+  PRIMARY KEY (`RightID`, `RoleID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `SaleKnowledge` (
+  `ID` CHAR(36) NOT NULL,
+  `Category` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `SecurityQuestion` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `Question` VARCHAR(127) NULL,
+  `Answer` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `ServiceRecord` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `CustomerID` CHAR(36) NULL,
+  `AcceptedBy` VARCHAR(127) NULL,
+  `DateServed` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `ProblemContent` VARCHAR(127) NULL,
+  `ProblemType` VARCHAR(127) NULL,
+  `Result` VARCHAR(127) NULL,
+  `ServiceMethod` VARCHAR(127) NULL,
+  `ServiceType` VARCHAR(127) NULL,
+  `Solution` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Settings` (
+  `ID` CHAR(36) NOT NULL,
+  `RunWhenStart` TINYINT(1) NULL,
+  `OpenEventRoomWhenLogin` TINYINT(1) NULL,
+  `OpenChatWhenLogin` TINYINT(1) NULL,
+  `IsInternetVersion` TINYINT(1) NULL,
+  `MailSettings` LONGTEXT NULL,
+  `EyeGuardSettings` LONGTEXT NULL,
+  `NavigationSettings` LONGTEXT NULL,
+  `ValidationCode` CHAR(36) NULL,
+  `OtherSettings` LONGTEXT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `SharedObject` (
+  `ID` CHAR(36) NOT NULL,
+  `ItemID` CHAR(36) NOT NULL,
+  `From` CHAR(36) NOT NULL,
+  `To` CHAR(36) NOT NULL,
+  `EntityName` VARCHAR(127) NULL,
+  `ExpiredDate` DATETIME NULL,
+  `DateCreated` DATETIME NOT NULL,
+  `Memo` LONGTEXT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `SmsCategory` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `EmployeeID` CHAR(36) NULL,
+  `ParentID` CHAR(36) NULL,
+  `Name` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `SmsTemplate` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `EmployeeID` CHAR(36) NULL,
+  `CategoryID` CHAR(36) NULL,
+  `Content` VARCHAR(1000) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Statistics` (
+  `ID` CHAR(36) NOT NULL,
+  `No` VARCHAR(127) NULL,
+  `IP` VARCHAR(127) NULL,
+  `Location` VARCHAR(127) NULL,
+  `DateCreated` DATETIME NOT NULL,
+  `OsVersion` VARCHAR(127) NULL,
+  `UserAgent` VARCHAR(127) NULL,
+  `Position` VARCHAR(127) NULL,
+  `Langauge` VARCHAR(127) NULL,
+  `TimeZone` VARCHAR(127) NULL,
+  `ScreenColor` VARCHAR(127) NULL,
+  `ScreenSize` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Suggestion` (
+  `ID` CHAR(36) NOT NULL,
+  `Module` VARCHAR(127) NULL,
+  `Title` VARCHAR(127) NULL,
+  `Content` LONGTEXT NULL,
+  `UserID` CHAR(36) NOT NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `SystemSettings` (
+  `Name` VARCHAR(127) NOT NULL,
+  `Value` VARCHAR(127) NULL,
+  PRIMARY KEY (`Name`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `Task` (
+  `ID` CHAR(36) NOT NULL,
+  `ParentID` CHAR(36) NULL,
+  `Action` LONGTEXT NULL,
+  `Criterion` LONGTEXT NULL,
+  `FinishRate` INT NOT NULL,
+  `Goal` LONGTEXT NULL,
+  `GoalEffect` LONGTEXT NULL,
+  `Resource` LONGTEXT NULL,
+  `Wish` LONGTEXT NULL,
+  `Priority` TINYINT UNSIGNED NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `TaskNotification` (
+  `ID` CHAR(36) NOT NULL,
+  `TaskID` CHAR(36) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `User` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `MemberID` INT NOT NULL,
+  `UIN` VARCHAR(127) NULL,
+  `Name` VARCHAR(127) NULL,
+  `AccountType` TINYINT UNSIGNED NOT NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `Email` VARCHAR(127) NULL,
+  `Mobile` VARCHAR(127) NULL,
+  `Status` TINYINT UNSIGNED NOT NULL,
+  `ActivationKey` CHAR(36) NULL,
+  `Key` VARCHAR(127) NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `UserPoints` (
+  `UserID` CHAR(36) NOT NULL,
+  `Score` DECIMAL(18,2) NOT NULL,
+  `OnlineHours` DECIMAL(18,2) NOT NULL,
+  `LastLogin` DATETIME NULL,
+  `LastNoop` DATETIME NULL,
+  `TodayAddedScore` DECIMAL(18,2) NOT NULL,
+  PRIMARY KEY (`UserID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `UserProfile` (
+  `UserID` CHAR(36) NOT NULL,
+  `AddressID` CHAR(36) NULL,
+  `CardType` VARCHAR(127) NULL,
+  `Gender` INT NULL,
+  `IDCard` VARCHAR(127) NULL,
+  `IsDispalySignature` TINYINT(1) NULL,
+  `Memo` LONGTEXT NULL,
+  `NickName` VARCHAR(127) NULL,
+  `RealName` VARCHAR(127) NULL,
+  `Signature` VARCHAR(127) NULL,
+  `Website` VARCHAR(127) NULL,
+  `Industry` VARCHAR(127) NULL,
+  `Habits` VARCHAR(127) NULL,
+  `QQ` VARCHAR(127) NULL,
+  PRIMARY KEY (`UserID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `VipLevel` (
+  `ID` CHAR(36) NOT NULL,
+  `Name` VARCHAR(127) NULL,
+  `CanRemoveAd` TINYINT(1) NOT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `VipUser` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NOT NULL,
+  `VipLevelID` CHAR(36) NULL,
+  `DateCreated` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `Expired` DATETIME NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `VisitCurve` (
+  `ID` CHAR(36) NOT NULL DEFAULT (UUID()),
+  `UserID` CHAR(36) NULL,
+  `CustomerID` CHAR(36) NULL,
+  `HumanResourceID` CHAR(36) NULL,
+  `Second` SMALLINT NOT NULL DEFAULT 1,
+  `Third` SMALLINT NOT NULL DEFAULT 3,
+  `Fourth` SMALLINT NOT NULL DEFAULT 7,
+  `Fifth` SMALLINT NOT NULL DEFAULT 12,
+  `Last` SMALLINT NOT NULL DEFAULT 15,
+  `Memo` LONGTEXT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
