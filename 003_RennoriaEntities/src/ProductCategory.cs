@@ -72,14 +72,14 @@ namespace Rennoria.Entities
 			
 	     	 
 			//ProductCategory:FkReverseRelation
-			public global::Rennoria.Entities.ProductCategory.__Columns Parent { get; private set; }	
+			public global::Rennoria.Entities.ProductCategory.__Columns Parent { get { return new global::Rennoria.Entities.ProductCategory.__Columns(); } }	
 
 			//System.Guid:MappingColumn	
 			protected PropertyItem _ParentID = new PropertyItem("Parent", "Rennoria.Entities.ProductCategory");			
 			
 	     	 
 			//User:FkReverseRelation
-			public global::Rennoria.Entities.User.__Columns User { get; private set; }	
+			public global::Rennoria.Entities.User.__Columns User { get { return new global::Rennoria.Entities.User.__Columns(); } }	
 
 			//System.Nullable`1[System.Guid]:MappingColumn	
 			protected PropertyItem _UserID = new PropertyItem("User", "Rennoria.Entities.ProductCategory");			

@@ -5,6 +5,7 @@ namespace Rennoria.Interfaces
     /// <summary>
     /// A struct, so copies are independent; changing a copy leaves the original as it was.
     /// </summary>
+    [Serializable]
     public struct MailSettings
     {
         /// <summary>

@@ -12,9 +12,7 @@ namespace Rennoria.Interfaces
         public string DisplayName;
     }
 
-    /// <summary>
-    /// Unlike CustomFieldData, this struct is not marked Serializable.
-    /// </summary>
+    [Serializable]
     public struct EyeGuardSettings
     {
         public bool IsEnabled;

@@ -20,7 +20,7 @@ namespace NBear.Common
             Content = content;
         }
 
-        public string Content { get; }
+        internal string Content { get; }
     }
 
     /// <summary>A list that callers also take as an array.</summary>

@@ -130,12 +130,15 @@ namespace NBear.Common
                 columns[i].SetValue(this, values[i]);
         }
 
-        /// <summary>Names may be written as [Table].[Column]; names that match no column of this entity are skipped.</summary>
+        /// <summary>
+        /// Names may be written as [Table].[Column]; joined columns (/*alias*/...) and names that match
+        /// no column of this entity are skipped.
+        /// </summary>
         public void SetPropertyValues(object[] values, string[] propertyNames)
         {
             for (int i = 0; i < propertyNames.Length && i < values.Length; i++)
             {
-                var p = Configuration.Find(propertyNames[i].Split('.').Last().Trim('[', ']', ' '));
+                var p = propertyNames[i].Contains("/*") ? null : Configuration.Find(propertyNames[i].Split('.').Last().Trim('[', ']', ' '));
                 if (p != null && p.IsColumn) p.SetValue(this, values[i]);
             }
         }
@@ -335,12 +338,12 @@ namespace NBear.Common
     /// <summary>Query access handed to Entity.LoadProperty: query.From&lt;T&gt;().Where("{ID} = @ID").Eq("ID", x).ToFirst&lt;T&gt;().</summary>
     public class Query
     {
-        public Query(Gateway gateway)
+        internal Query(Gateway gateway)
         {
             Gateway = gateway;
         }
 
-        public Gateway Gateway { get; }
+        internal Gateway Gateway { get; }
 
         /// <summary>A query for a related object: what it reads gets its single related objects, not its lists.</summary>
         public FromSection From<T>() where T : Entity

@@ -9,6 +9,7 @@ using System.Data.Common;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using MySqlConnector;
 using NBear.Common;
 
@@ -46,7 +47,8 @@ namespace NBear.Data
     public class Gateway
     {
         readonly string connectionString;
-        List<Func<MySqlConnection, MySqlTransaction, int>> batch;
+        // per thread, so that a batch on one thread does not capture another thread's writes
+        readonly ThreadLocal<List<Func<MySqlConnection, MySqlTransaction, int>>> batch = new ThreadLocal<List<Func<MySqlConnection, MySqlTransaction, int>>>();
 
         /// <summary>A gateway on a MySQL database; it becomes Gateway.Default.</summary>
         public Gateway(string connectionString)
@@ -56,8 +58,8 @@ namespace NBear.Data
             Default = this;
         }
 
-        /// <summary>The gateway created last, unless set.</summary>
-        public static Gateway Default { get; set; }
+        /// <summary>The gateway created last.</summary>
+        public static Gateway Default { get; private set; }
 
         public Database Db { get; }
 
@@ -81,9 +83,9 @@ namespace NBear.Data
         internal int Write(DbTransaction tran, Func<MySqlConnection, MySqlTransaction, int> work)
         {
             if (tran != null) return Use(tran, work);
-            if (batch != null)
+            if (batch.Value != null)
             {
-                batch.Add(work);
+                batch.Value.Add(work);
                 return 0;
             }
             using (var c = Open())
@@ -108,28 +110,28 @@ namespace NBear.Data
 
         public void BeginBatch(int batchSize)
         {
-            batch = new List<Func<MySqlConnection, MySqlTransaction, int>>();
+            batch.Value = new List<Func<MySqlConnection, MySqlTransaction, int>>();
         }
 
         public void EndBatch()
         {
             ExecutePendingBatchOperations();
-            batch = null;
+            batch.Value = null;
         }
 
         /// <summary>Runs the queued writes in one transaction.</summary>
         public void ExecutePendingBatchOperations()
         {
-            if (batch == null || batch.Count == 0) return;
-            var pending = batch;
-            batch = null;
+            var pending = batch.Value;
+            if (pending == null || pending.Count == 0) return;
+            batch.Value = null;
             try
             {
                 Write(null, (c, t) => pending.Sum(work => work(c, t)));
             }
             finally
             {
-                batch = new List<Func<MySqlConnection, MySqlTransaction, int>>();
+                batch.Value = new List<Func<MySqlConnection, MySqlTransaction, int>>();
             }
         }
 

@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using NBear.Common;
+using NBear.Data;
+using Rennoria.Entities;
+using Rennoria.Tests.Support;
+using Xunit;
+
+namespace Rennoria.Tests.Entities
+{
+    public class EntityRoundTripTests : IDisposable
+    {
+        readonly TestDatabase db = new TestDatabase();
+        readonly Gateway gateway;
+
+        public EntityRoundTripTests()
+        {
+            gateway = new Gateway(db.ConnectionString);
+        }
+
+        public void Dispose()
+        {
+            db.Dispose();
+        }
+
+        [Fact]
+        public void CustomerWithAddressIsSavedFoundUpdatedListedWithItsOrderAndDeleted()
+        {
+            var address = new Address { City = "杭州" };
+            gateway.Save(address);
+            var customer = new Customer { Name = "Acme", AddressID = address.ID, Level = 2 };
+            gateway.Save(customer);
+
+            var found = gateway.Find<Customer>(Customer._.Name == "Acme");
+            Assert.Equal(customer.ID, found.ID);
+            Assert.Equal("杭州", found.Address.City);
+
+            found.Level = 5;
+            gateway.Save(found);
+            Assert.Equal(5, gateway.Find<Customer>(customer.ID).Level);
+
+            gateway.Save(new Order { CustomerID = customer.ID, OrderNo = "SO-1", BizNo = "B-1", MoneyStatus = MoneyStatus.Received });
+            var orders = gateway.Find<Customer>(customer.ID).Orders.ToArray();
+            Assert.Equal("SO-1", Assert.Single(orders).OrderNo);
+            Assert.Equal(MoneyStatus.Received, orders[0].MoneyStatus);
+
+            gateway.Delete(found);
+            Assert.Null(gateway.Find<Customer>(Customer._.Name == "Acme"));
+        }
+
+        [Fact]
+        public void DerivedNotificationKeepsItsCustomerKeyAndItsBaseRow()
+        {
+            var customer = new Customer { Name = "Beta" };
+            gateway.Save(customer);
+            var notification = new CustomerNotification { CustomerID = customer.ID, Title = "回访", Date = new DateTime(2024, 5, 6, 9, 30, 0) };
+            gateway.Save(notification);
+
+            var found = gateway.Find<CustomerNotification>(CustomerNotification._.CustomerID == customer.ID);
+            Assert.Equal(notification.ID, found.ID);
+            Assert.Equal("回访", found.Title);
+            Assert.Equal(notification.Date, found.Date);
+            Assert.Equal("Beta", found.Customer.Name);
+            Assert.Equal("回访", gateway.Find<Notification>(notification.ID).Title);
+        }
+
+        [Fact]
+        public void WhereClipCombinesAndOrInAndIsNull()
+        {
+            gateway.Save(new Customer { Name = "a", Level = 1 });
+            gateway.Save(new Customer { Name = "b", Level = 1, Website = "b.cn" });
+            gateway.Save(new Customer { Name = "c", Level = 2 });
+            gateway.Save(new Customer { Name = "d", Level = 3, Website = "d.cn" });
+
+            var where = (Customer._.Level == 1 && Customer._.Website == null) || Customer._.Name.In(new object[] { "d" });
+            var found = gateway.FindArray<Customer>(where, new OrderByClip("Name"));
+
+            Assert.Equal(new[] { "a", "d" }, found.Select(c => c.Name));
+        }
+    }
+}
