@@ -16,14 +16,13 @@ namespace Rennoria.Services
     public class AddressService : BaseEntityService<IAddress, Address>, IAddressService<IAddress>
     {    
         /// <summary>
-        /// Returns null rather than WhereClip.All, so addresses get no per-user filter from this
-        /// override; how null is treated is decided by the base service.
+        /// Returns WhereClip.All, so addresses get no per-user filter from this override.
         /// </summary>
         protected override WhereClip UserCondition
         {
             get
             {
-                return null;
+                return WhereClip.All;
             }
         }
     }

@@ -69,16 +69,12 @@ namespace Rennoria.Services
             fs.Dispose();
         }
 
+        /// <summary>
+        /// 附件在上传时还不属于订单(图片也不属于订单), 所以按附件编号分目录
+        /// </summary>
         private string GetOrderKey(Guid attachmentID)
         {
-            var states = gate.From<Attachment>().Where(new { ID = attachmentID }).ToList<Attachment>();
-            var business = states.FirstOrDefault(a => a.OwnerKey != Guid.Empty);
-            if (business == null) throw new Exception("该附件不包含任何可获得订单信息的商机状态");
-
-            var order = gate.From<Order>().Where(new { BusinessStateID = business.OwnerKey }).ToList<Order>().FirstOrDefault();
-            if (order == null) throw new Exception("没有订单");
-
-            return "/" + order.ID.Value.ToString().Substring(0, 3) + "/" + order.ID.Value.ToString() + "/Attachments";
+            return "/" + attachmentID.ToString().Substring(0, 3) + "/" + attachmentID.ToString() + "/Attachments";
         }
 
         string GetFullStorePath(Guid attachmentID, string ext)
@@ -89,77 +85,40 @@ namespace Rennoria.Services
         }
 
         /// <summary>
-        /// 取得该附件所属的商机
-        /// </summary>
-        private Guid GetAttachmentOwnerID(Guid attachmentID)
-        {
-            Guid? attachmentKey = gate.From<Attachment>()
-                .Select(gate.Sql("[OwnerKey]"))
-                .Where(new { ID = attachmentID }).ToScalar<Guid>();
-
-            if (attachmentKey == null) throw new Exception("附件不存在,或该附件没有包含商机状态");
-
-            Guid? orderKey = gate.From<BusinessState>()
-                .Select(gate.Sql("[BusinessID]"))
-                .Where(new { ID = attachmentKey }).ToScalar<Guid>();
-
-            if (orderKey == null) throw new Exception("无法取得该附件的所有者,该附件没有关联到指定类型的对象");
-            return orderKey.Value;
-        }
-
-        /// <summary>
         /// 保存附件到文件服务器和数据库
         /// </summary>
         Rennoria.Interfaces.ISingleResult<Guid> SaveAttachment(Rennoria.Entities.Attachment attach, byte[] bytes, System.Action<bool, decimal> onProgress)
         {
             if (bytes == null || bytes.Length == 0) throw new Exception("空附件内容");
-            return ServiceFactory.Default.ExecuteResult((tempGate) =>
+            return Castor.Cast<Guid>(() =>
             {
-                tempGate.BeginBatch();
                 onProgress(false, 10);
 
-                var acc = ClientSessionService.Default.VerifiedUserAccount;
-                var employees = tempGate.FromAll<Employee>().Where(new { UserName = acc.UserName }).ToList<Employee>();
-                if (employees.Count != 1) throw new Exception("员工编号与本系统记录不匹配");
-
-                if (attach.Creator == null)
+                if (attach.UserID == null)
                 {
-                    attach.Creator = employees[0].ID;
-                }
-                if (attach.Modifier == null)
-                {
-                    attach.Modifier = attach.Creator;
+                    attach.UserID = this.ValidatedKey;
                 }
 
-                tempGate.Save<Attachment>(attach);
+                gate.Save<Attachment>(attach);
                 onProgress(false, 40);
-                tempGate.SubmitBatch();
 
                 try
                 {
-                    StoreFile(attach.ID.Value, attach.FileName, bytes);
+                    StoreFile(attach.ID, attach.Name, bytes);
                 }
                 catch (Exception ec)
                 {
-                    if (gate.From<Attachment>().Where(new { ID = attach.ID }).ToScalar<Guid>() != Guid.Empty)
+                    if (gate.Exists<Attachment>(Attachment._.ID == attach.ID))
                     {
-                        gate.Delete<Attachment>(new { ID = attach.ID });
+                        gate.Delete<Attachment>(Attachment._.ID == attach.ID);
                     }
 
                     throw new Exception("文件存储失败", ec);
                 }
 
                 onProgress(false, 75);
-
-                try
-                {
-                    new BusinessHistoryService().SaveOperationBook("Business", Rennoria.Entities.SystemType.BUSINESS);
-                }
-                catch
-                {
-                }
                 onProgress(true, 100);
-                return attach.ID.Value;
+                return attach.ID;
             });
         }
 
@@ -169,26 +128,48 @@ namespace Rennoria.Services
         /// <summary>
         /// 取得特定编号的附件的下载字节数组
         /// </summary>
-        public IBytesResult GetAttachmentContent(Guid id)
+        public IArrayResult<byte> DownloadFile(Guid id)
         {
-            return ServiceFactory.Default.ExecuteResult(() =>
+            return Castor.Cast<byte>(() =>
                 {
-                    var temp = gate.From<Attachment>().Where(new { ID = id }).ToFirst<Attachment>();
+                    var temp = gate.From<Attachment>().Where(Attachment._.ID == id).ToFirst<Attachment>();
                     if (temp == null) return new byte[0];
-                    if (temp.FileContent == null || temp.FileContent.LongLength == 0)
+                    if (File.Exists(GetFullStorePath(temp.ID, temp.Extension)))
                     {
-                        if (File.Exists(GetFullStorePath(temp.ID.Value, temp.FileType)))
-                        {
-                            return File.ReadAllBytes(GetFullStorePath(temp.ID.Value, temp.FileType));
-                        }
-                        else
-                        {
-                            return new byte[0];
-                        }
+                        return File.ReadAllBytes(GetFullStorePath(temp.ID, temp.Extension));
                     }
-
-                    return temp.FileContent;
+                    else
+                    {
+                        return new byte[0];
+                    }
                 });
+        }
+
+        /// <summary>
+        /// 下载附件, 完成时通知handler
+        /// </summary>
+        public IArrayResult<byte> DownloadFile(Guid id, Action<bool, decimal> handler)
+        {
+            var result = DownloadFile(id);
+            handler(true, 100);
+            return result;
+        }
+
+        /// <summary>
+        /// 检查大小和类型后存入附件, 成功时返回新附件的编号
+        /// </summary>
+        public ISingleResult<Rennoria.Interfaces.Tuple<UploadResult, string>> UploadFile(string fileName, byte[] content)
+        {
+            return Castor.Cast(() =>
+            {
+                if (content.LongLength > MAX_SIZE) return Rennoria.Interfaces.Tuple.Create(UploadResult.FileTooBig, fileName);
+                if (!ALLOWED_TYPES.Contains(Path.GetExtension(fileName), StringComparer.OrdinalIgnoreCase)) return Rennoria.Interfaces.Tuple.Create(UploadResult.InvalidFileType, fileName);
+
+                var attach = new Attachment { ID = Guid.NewGuid(), Name = Path.GetFileName(fileName), Title = Path.GetFileNameWithoutExtension(fileName), Extension = Path.GetExtension(fileName), DateCreated = DateTime.Now };
+                var saved = SaveAttachment(attach, content, delegate { });
+                if (!saved.Success) throw saved.LastException;
+                return Rennoria.Interfaces.Tuple.Create(UploadResult.Success, saved.Result.ToString());
+            });
         }
 
         /// <summary>

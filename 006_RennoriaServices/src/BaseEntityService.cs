@@ -227,13 +227,13 @@ namespace Rennoria.Services
         {
             get
             {
-                if (this.ValidatedKey != null)
+                if (this.ValidatedKey != null && EntityConfiguration().Properties.Any(p => p.MappingName == "UserID"))
                 {
                     //当前用户是服务器端访问的受限实体 
                     return new NBear.Common.PropertyItem("UserID") == this.ValidatedKey.Value;
                 }
 
-                if (ServiceFactory.Default.EmployeeID != null)
+                if (ServiceFactory.Default.EmployeeID != null && EntityConfiguration().Properties.Any(p => p.MappingName == "EmployeeID"))
                 {
                     //当前用户是自服务端访问
                     //检查当前实体是否具有EmployeeID属性,很遗憾,
@@ -349,6 +349,7 @@ namespace Rennoria.Services
                 var entity = gateway.From<TEntity>().Where(AppendPkCondition(key)).ToFirst<TEntity>();
 
                 this.SetRelatedProperties(entity);
+                if (entity != null && this.AfterLoadAction != null) { this.AfterLoadAction(entity); }
 
                 return entity;
             });
@@ -376,6 +377,7 @@ namespace Rennoria.Services
 
                 items.Each(entity => {
                     this.SetRelatedProperties(entity);
+                    if (this.AfterCountAndListAction != null) { this.AfterCountAndListAction(entity); }
                 });
                 
                 return items;
@@ -646,6 +648,7 @@ namespace Rennoria.Services
                 items.Each(entity =>
                 {
                     this.SetRelatedProperties(entity);
+                    if (this.AfterQueryAction != null) { this.AfterQueryAction(entity); }
                 });
                 return items;
             });
@@ -796,6 +799,14 @@ namespace Rennoria.Services
             });
         }
 
+        /// <summary>
+        /// 实体的显示名称(标题或名称), 用于报告添加失败的实体
+        /// </summary>
+        private string GetEntityName(TEntity entity)
+        {
+            return Convert.ToString(ConversionHelper.GetProperty(entity, "Title") ?? ConversionHelper.GetProperty(entity, "Name"));
+        }
+
         #endregion
 
         /// <summary>
@@ -814,6 +825,19 @@ namespace Rennoria.Services
         public IVoidResult TransferAll(Guid from, Guid to)
         {
             return new TransferringService().TransferAll(from, to);
+        }
+
+        /// <summary>
+        /// 将from名下的本类实体全部转交给to, 所属人字段的选择与Transfer相同
+        /// </summary>
+        internal override void TransferOwned(Guid from, Guid to)
+        {
+            var et = EntityConfiguration();
+            var element = this.OwnerKeyName ?? (et.Properties.Any(p => p.Name == "Employee") ? "Employee" : "EmployeeID");
+            if (et.Properties.Any(p => p.Name == element || p.MappingName == element))
+            {
+                gateway.Update<TEntity>(new PropertyItem[] { new PropertyItem(element) }, new object[] { to }, new PropertyItem(element) == from);
+            }
         }
 
         /// <summary>
@@ -869,6 +893,30 @@ namespace Rennoria.Services
         }
 
         #endregion
+
+        /// <summary>
+        /// 加载单个实体(GetEntity)后对实体的处理
+        /// </summary>
+        protected virtual Action<TEntity> AfterLoadAction
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// 查询(Search)后对每个实体的处理
+        /// </summary>
+        protected virtual Action<TEntity> AfterQueryAction
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// 列表(List)后对每个实体的处理
+        /// </summary>
+        protected virtual Action<TEntity> AfterCountAndListAction
+        {
+            get { return null; }
+        }
 
         protected virtual string[] GetRelatedPropertyNames()
         {

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Rennoria.Entities;
 using NBear.Data;
 using Rennoria.Common;
@@ -38,5 +40,34 @@ namespace Rennoria.Services
         /// 客户端IP地址
         /// </summary>
         public string ClientIP { get; set; }
+
+        /// <summary>
+        /// 本程序集的实体服务类型, 以其实体类型为键
+        /// </summary>
+        internal static readonly Dictionary<Type, Type> EntityServices = typeof(BaseService).Assembly.GetTypes()
+            .Where(t => !t.IsAbstract && t.BaseType != null && t.BaseType.IsGenericType && t.BaseType.GetGenericTypeDefinition() == typeof(BaseEntityService<,>))
+            .ToDictionary(t => t.BaseType.GetGenericArguments()[1]);
+
+        /// <summary>
+        /// 创建指定实体类型的服务, 沿用当前的验证键; 没有该实体的服务时返回null
+        /// </summary>
+        protected object CreateService(Type entityType)
+        {
+            Type serviceType;
+            if (entityType == null || !EntityServices.TryGetValue(entityType, out serviceType))
+            {
+                return null;
+            }
+            var service = (BaseService)Activator.CreateInstance(serviceType);
+            service.ValidatedKey = this.ValidatedKey;
+            return service;
+        }
+
+        /// <summary>
+        /// 将from名下的本服务实体全部转交给to (TransferringService.TransferAll逐个实体服务调用)
+        /// </summary>
+        internal virtual void TransferOwned(Guid from, Guid to)
+        {
+        }
     }
 }

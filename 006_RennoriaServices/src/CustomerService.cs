@@ -34,8 +34,8 @@ namespace Rennoria.Services
             {
                 gateway.Save<VisitCurve>(new VisitCurve()
                 {
-                    Customer = key,
-                    Salesman = security.CurrentUserId
+                    CustomerID = key,
+                    UserID = this.ValidatedKey
                 });
 
                 return base.LoadArray<T1>(key, propertyName);

@@ -110,5 +110,46 @@ namespace Rennoria.Services
 
             return from;
         }
+
+        /// <summary>
+        /// 选择器中已连接的表(Joins以别名为键)
+        /// </summary>
+        private static FromSection GetFromClip(FromSection from)
+        {
+            return from;
+        }
+
+        /// <summary>
+        /// 实体全部列([*])的表达式, columns为实体的__Columns
+        /// </summary>
+        public static PropertyItem AllAsItem(this IColumns columns)
+        {
+            return new PropertyItem("*", columns.GetType().DeclaringType.FullName);
+        }
+
+        /// <summary>
+        /// 将一行值转换为指定类型的实体, 同ToEntity&lt;T&gt;
+        /// </summary>
+        public static BaseEntity ToEntity(this object[] obj, Type entityType, params string[] props)
+        {
+            BaseEntity entity = (BaseEntity)Activator.CreateInstance(entityType);
+            if (props.Length > 0)
+            {
+                entity.SetPropertyValues(obj, props);
+            }
+            else
+            {
+                entity.SetPropertyValues(obj);
+            }
+            return entity;
+        }
+
+        /// <summary>
+        /// 以一个参数调用对象的指定方法, 返回方法的结果
+        /// </summary>
+        public static object ExecuteMethod(this object obj, string methodName, object argument)
+        {
+            return obj.GetType().GetMethod(methodName, new Type[] { argument.GetType() }).Invoke(obj, new object[] { argument });
+        }
     }
 }

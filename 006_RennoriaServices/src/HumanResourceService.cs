@@ -38,8 +38,8 @@ namespace Rennoria.Services
             {
                 gateway.Save<VisitCurve>(new VisitCurve()
                 {
-                    Employee = key,
-                    Salesman = security.CurrentUserId
+                    HumanResourceID = key,
+                    UserID = this.ValidatedKey
                 });
 
                 // Reloads after the save so the result includes the new curve; a second call finds

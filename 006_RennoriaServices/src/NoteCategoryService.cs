@@ -22,7 +22,7 @@ namespace Rennoria.Services
         /// Passes straight through to the base AddRange, so adding categories behaves exactly as
         /// the inherited version.
         /// </summary>
-        public override ISingleResult<Tuple<int, string[]>> AddRange(INoteCategory[] entitiesToAdd, bool useTransaction)
+        public override ISingleResult<Rennoria.Interfaces.Tuple<int, string[]>> AddRange(INoteCategory[] entitiesToAdd, bool useTransaction)
         {
             return base.AddRange(entitiesToAdd, useTransaction);
         }

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using MySqlConnector;
+using Rennoria.Common;
+using Rennoria.Entities;
+using Rennoria.Services;
+using Xunit;
+
+namespace Rennoria.Tests.Services
+{
+    public class DbScriptTests : ServiceTestBase
+    {
+        object Scalar(string sql)
+        {
+            using (var connection = new MySqlConnection(db.ConnectionString))
+            using (var command = new MySqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void UpdateDbScripts_AppliesTheMySqlSectionOfNewerFilesOnce_AndRecordsTheVersion()
+        {
+            var gateway = ServiceFactory.Default.CreateGateway();
+            gateway.Save(new SystemSettings { Name = "CURRENT_VERSION", Value = "0.9" });
+            var version = typeof(BaseService).Assembly.GetName().Version;
+            var dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "DbProviders");
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "0.9.dbprovider"), "MySql{\nCREATE TABLE OldProbe (ID INT);\n}\n");
+                File.WriteAllText(Path.Combine(dir, version + ".dbprovider"),
+                    "Sql{\nCREATE TABLE SqlProbe (ID INT)\n}\nMySql{\nCREATE TABLE Probe (ID INT);\nINSERT INTO Probe VALUES (1);\n}\n");
+
+                new RoleService();
+                new RightService();
+
+                Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Probe")));
+                Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME IN ('OldProbe', 'SqlProbe')")));
+                Assert.Equal(version.ToString(), gateway.Find<SystemSettings>(SystemSettings._.Name == "CURRENT_VERSION").Value);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
