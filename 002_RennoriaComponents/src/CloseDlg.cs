@@ -66,5 +66,27 @@ namespace Rennoria.Components
         {
             return ShowDlgAsk(ASysApp);
         }
+
+        /// <summary>
+        /// Opens with the last choices; keeps the new ones only when the user confirms.
+        /// </summary>
+        public static DialogResult ShowDlgAsk(SysAppName ASysApp)
+        {
+            if (_staticDlg == null || _staticDlg.IsDisposed)
+            {
+                _staticDlg = new CloseDlg();
+            }
+            _staticDlg.Text = "关闭 " + ASysApp;
+            _staticDlg.rdgCloseDo.SelectedIndex = _closeDoIndex;
+            _staticDlg.chkNotAsk.Checked = notAsk;
+            DialogResult result = _staticDlg.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                _closeDoIndex = _staticDlg.rdgCloseDo.SelectedIndex;
+                closeDoValue = (string)_staticDlg.rdgCloseDo.EditValue;
+                notAsk = _staticDlg.chkNotAsk.Checked;
+            }
+            return result;
+        }
     }
 }

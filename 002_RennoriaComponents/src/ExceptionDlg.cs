@@ -2,6 +2,7 @@ namespace Rennoria.Components
 {
     using DevExpress.XtraEditors;
     using Rennoria.Lib.SystemLib;
+    using System;
     using System.ComponentModel;
     using System.Windows.Forms;
 
@@ -47,6 +48,50 @@ namespace Rennoria.Components
         public static void ShowExceptionMsg(string AErrorMsg, string ADetailErrorMsg)
         {
             ShowExceptionDialog(AErrorMsg, ADetailErrorMsg);
+        }
+
+        public static void ShowExceptionMsg(Exception e)
+        {
+            ShowExceptionMsg(e, null);
+        }
+
+        /// <summary>
+        /// The caller's message, when given, comes before the exception's own message.
+        /// </summary>
+        public static void ShowExceptionMsg(Exception e, string AMsg)
+        {
+            string msg = string.IsNullOrEmpty(AMsg) ? e.Message : AMsg + Environment.NewLine + e.Message;
+            ShowExceptionDialog(msg, e.ToString());
+        }
+
+        private static void ShowExceptionDialog(string AErrorMsg, string ADetailErrorMsg)
+        {
+            if (_instance == null || _instance.IsDisposed)
+            {
+                _instance = new ExceptionDlg();
+            }
+            _instance.memoErrorMsg.Text = AErrorMsg;
+            _instance.memoDetail.Text = ADetailErrorMsg;
+            _instance.ShowDetail(false);
+            _instance.ShowDialog();
+        }
+
+        private void ShowDetail(bool show)
+        {
+            _detailShown = show;
+            grpDetail.Visible = show;
+            btnDetail.Text = show ? "详细信息<<" : "详细信息>>";
+            ClientSize = new System.Drawing.Size(ClientSize.Width, show ? grpDetail.Bottom + 8 : grpDetail.Top);
+        }
+
+        private void btnDetail_Click(object sender, EventArgs e)
+        {
+            ShowDetail(!_detailShown);
+        }
+
+        private void btnCopy_Click(object sender, EventArgs e)
+        {
+            Clipboard.SetText(memoErrorMsg.Text + Environment.NewLine + memoDetail.Text);
         }
 
         /// <summary>

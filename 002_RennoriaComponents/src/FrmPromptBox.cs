@@ -29,6 +29,29 @@ namespace Rennoria.Components
             ShowPromptBox("正在执行，请稍后...");
         }
 
+        /// <summary>
+        /// Shows the prompt without blocking and paints it at once, as the caller goes on working
+        /// on this thread.
+        /// </summary>
+        public static void ShowPromptBox(string APrompt)
+        {
+            if (_instance == null || _instance.IsDisposed)
+            {
+                _instance = new frmPromptBox();
+            }
+            _instance.lblPrompt.Text = APrompt;
+            _instance.Show();
+            _instance.Refresh();
+        }
+
+        public static void HidePromptBox()
+        {
+            if (_instance != null && !_instance.IsDisposed)
+            {
+                _instance.Hide();
+            }
+        }
+
         #endregion
 
     }

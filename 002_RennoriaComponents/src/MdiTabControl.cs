@@ -39,6 +39,32 @@ namespace Rennoria.Components
 
         private void xtraTabControl1_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right && this.SelectedTabPage != null)
+            {
+                this.cMenu.Show(this, e.Location);
+            }
+        }
+
+        private void 关闭当前页ToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            this.ClosePage(this.SelectedTabPage);
+        }
+
+        private void 全关ToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            while (this.TabPages.Count > 0)
+            {
+                this.ClosePage(this.TabPages[0]);
+            }
+        }
+
+        /// <summary>
+        /// Disposing the page disposes whatever it hosts (an embedded child form too).
+        /// </summary>
+        private void ClosePage(XtraTabPage page)
+        {
+            this.TabPages.Remove(page);
+            page.Dispose();
         }
     }
 }

@@ -58,6 +58,25 @@ namespace Rennoria.Components
             return ShowMsgDlg(AType, AText);
         }
 
+        private static DialogResult ShowMsgDlg(MsgType AType, string AText)
+        {
+            if (_staticDlg == null || _staticDlg.IsDisposed)
+            {
+                _staticDlg = new MessageDlg();
+            }
+            bool question = AType == MsgType.Question;
+            _staticDlg.pboxInfor.Visible = AType == MsgType.Info;
+            _staticDlg.pboxQuestion.Visible = question;
+            _staticDlg.pboxExclamation.Visible = AType == MsgType.Exclamation;
+            _staticDlg.pboxError.Visible = AType == MsgType.Error;
+            _staticDlg.btnOk.Text = question ? "是" : "确定";
+            _staticDlg.btnOk.DialogResult = question ? DialogResult.Yes : DialogResult.OK;
+            _staticDlg.btnNo.Visible = question;
+            _staticDlg.btnCancel.Visible = question;
+            _staticDlg.memoEdit1.Text = AText;
+            return _staticDlg.ShowDialog();
+        }
+
         #endregion
 
 

@@ -3,6 +3,8 @@ namespace Rennoria.Components
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraScheduler;
+    // The int property RecurrenceType hides the scheduler's enum of that name inside the class.
+    using RecurrenceKind = DevExpress.XtraScheduler.RecurrenceType;
     using Rennoria.Lib.SystemLib;
     using System;
     using System.Collections.Generic;
@@ -73,7 +75,7 @@ namespace Rennoria.Components
         public string BindRecurrenceInfo
         {
             get { return _BindRecurrenceInfo; }
-            set { _BindRecurrenceInfo = value; }
+            set { _BindRecurrenceInfo = value; CboInitiative(); }
         }
 
         /// <summary>
@@ -82,7 +84,7 @@ namespace Rennoria.Components
         [Browsable(false), Description("得到重复字段信息。")]
         public string RecurrenceInfo
         {
-            get;
+            get { return GetAppointmentRecurrenceInfo(ReadRecurrenceInfo()); }
         }
 
         [Description("开始重复日期。")]
@@ -120,12 +122,160 @@ namespace Rennoria.Components
             CboInitiative();
         }
 
-        /// <summary>
-        /// Always returns null.
-        /// </summary>
         public static string GetAppointmentRecurrenceInfo(RecurrenceInfo info)
         {
-            return null;
+            return info == null ? null : info.ToXml();
+        }
+
+        private static readonly RecurrenceKind[] s_Types = { RecurrenceKind.Daily, RecurrenceKind.Weekly, RecurrenceKind.Monthly, RecurrenceKind.Yearly };
+
+        private DevExpress.XtraScheduler.UI.RecurrenceControlBase[] PatternControls
+        {
+            get { return new DevExpress.XtraScheduler.UI.RecurrenceControlBase[] { dailyRecurrenceControl1, weeklyRecurrenceControl1, monthlyRecurrenceControl1, yearlyRecurrenceControl1 }; }
+        }
+
+        private void LocalizationCHS()
+        {
+            recurrenceType.Text = "重复模式";
+            groupControl1.Text = "重复范围";
+            labelControl1.Text = "开始:";
+            labelControl2.Text = "次后结束";
+        }
+
+        /// <summary>
+        /// Each pattern control edits its own RecurrenceInfo: the bound one for its type, a new one
+        /// from StartDate for the others.
+        /// </summary>
+        private void CboInitiative()
+        {
+            DateTime start = _StartDate == DateTime.MinValue ? DateTime.Today : _StartDate;
+            RecurrenceInfo bound = null;
+            if (!string.IsNullOrEmpty(_BindRecurrenceInfo))
+            {
+                bound = new RecurrenceInfo();
+                bound.FromXml(_BindRecurrenceInfo);
+            }
+            _IsBinding = bound != null;
+            for (int i = 0; i < s_Types.Length; i++)
+            {
+                RecurrenceInfo info = bound;
+                if (bound == null || bound.Type != s_Types[i])
+                {
+                    info = new RecurrenceInfo { Type = s_Types[i], Start = start, End = start.AddMonths(1), Periodicity = 1, OccurrenceCount = 10, Range = RecurrenceRange.NoEndDate, WeekDays = WeekDays.EveryDay, DayNumber = start.Day, Month = start.Month };
+                    if (s_Types[i] == RecurrenceKind.Weekly)
+                    {
+                        info.WeekDays = (WeekDays)(1 << (int)start.DayOfWeek);
+                    }
+                }
+                PatternControls[i].RecurrenceInfo = info;
+            }
+            RecurrenceInfo shown = bound ?? dailyRecurrenceControl1.RecurrenceInfo;
+            rdRepeatType.EditValue = shown.Type;
+            dtRangeStart.DateTime = shown.Start;
+            rdRecurrenceRange.EditValue = shown.Range;
+            spinEdit1.Value = shown.OccurrenceCount;
+            dtEndDate.DateTime = shown.End;
+        }
+
+        private void rdRepeatType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            for (int i = 0; i < s_Types.Length; i++)
+            {
+                PatternControls[i].Visible = i == rdRepeatType.SelectedIndex;
+            }
+        }
+
+        /// <summary>
+        /// The selected pattern's RecurrenceInfo, with the range the range editors show.
+        /// </summary>
+        private RecurrenceInfo ReadRecurrenceInfo()
+        {
+            if (dailyRecurrenceControl1.RecurrenceInfo == null)
+            {
+                CboInitiative();
+            }
+            RecurrenceInfo info = PatternControls[Math.Max(0, rdRepeatType.SelectedIndex)].RecurrenceInfo;
+            info.Type = s_Types[Math.Max(0, rdRepeatType.SelectedIndex)];
+            info.Start = dtRangeStart.DateTime;
+            info.Range = rdRecurrenceRange.SelectedIndex < 0 ? RecurrenceRange.NoEndDate : (RecurrenceRange)rdRecurrenceRange.EditValue;
+            info.OccurrenceCount = (int)spinEdit1.Value;
+            info.End = dtEndDate.DateTime;
+            return info;
+        }
+
+        /// <summary>
+        /// The days the recurrence falls on, from its start: up to its end date or occurrence
+        /// count, or for one year when it has no end.
+        /// </summary>
+        private List<DateTime> StateRemindDateList()
+        {
+            RecurrenceInfo info = ReadRecurrenceInfo();
+            DateTime start = info.Start.Date;
+            DateTime last = info.Range == RecurrenceRange.EndByDate ? info.End.Date : start.AddYears(info.Range == RecurrenceRange.NoEndDate ? 1 : 100);
+            ListRemindDate = new List<DateTime>();
+            for (DateTime day = start; day <= last; day = day.AddDays(1))
+            {
+                if (info.Range == RecurrenceRange.OccurrenceCount && ListRemindDate.Count >= info.OccurrenceCount)
+                {
+                    break;
+                }
+                if (Occurs(info, start, day))
+                {
+                    ListRemindDate.Add(day);
+                }
+            }
+            return ListRemindDate;
+        }
+
+        private static bool Occurs(RecurrenceInfo info, DateTime start, DateTime day)
+        {
+            int n = Math.Max(1, info.Periodicity);
+            switch (info.Type)
+            {
+                case RecurrenceKind.Daily:
+                    return (day - start).Days % n == 0 && IsWeekDay(info.WeekDays, day);
+                case RecurrenceKind.Weekly:
+                    return ((day - start).Days + (int)start.DayOfWeek) / 7 % n == 0 && IsWeekDay(info.WeekDays, day);
+                case RecurrenceKind.Monthly:
+                    return ((day.Year - start.Year) * 12 + day.Month - start.Month) % n == 0 && IsMonthDay(info, day);
+                case RecurrenceKind.Yearly:
+                    return day.Month == info.Month && (day.Year - start.Year) % n == 0 && IsMonthDay(info, day);
+            }
+            return false;
+        }
+
+        private static bool IsWeekDay(WeekDays days, DateTime day)
+        {
+            return (days & (WeekDays)(1 << (int)day.DayOfWeek)) != 0;
+        }
+
+        /// <summary>
+        /// Day DayNumber of the month (the last day when the month is shorter), or the WeekOfMonth-th
+        /// day of the month that is one of WeekDays.
+        /// </summary>
+        private static bool IsMonthDay(RecurrenceInfo info, DateTime day)
+        {
+            if (info.WeekOfMonth == WeekOfMonth.None)
+            {
+                return day.Day == Math.Min(info.DayNumber, DateTime.DaysInMonth(day.Year, day.Month));
+            }
+            if (!IsWeekDay(info.WeekDays, day))
+            {
+                return false;
+            }
+            int index = 0, count = 0;
+            for (DateTime d = day.AddDays(1 - day.Day); d.Month == day.Month; d = d.AddDays(1))
+            {
+                if (IsWeekDay(info.WeekDays, d))
+                {
+                    count++;
+                    if (d == day)
+                    {
+                        index = count;
+                    }
+                }
+            }
+            return info.WeekOfMonth == WeekOfMonth.Last ? index == count : index == (int)info.WeekOfMonth;
         }
     }
 }

@@ -10,7 +10,10 @@ namespace Rennoria.Components
     using Rennoria.Interfaces;
     using Rennoria.Lib.SystemLib;
     using System;
+    using System.Collections.Generic;
     using System.ComponentModel;
+    using System.Drawing;
+    using System.Linq;
     using System.Windows.Forms;
 
     [Designer(typeof(RennoriaColumnViewDesigner))]
@@ -36,6 +39,8 @@ namespace Rennoria.Components
         public RennoriaGridView()
             : base()
         {
+            this.KeyDown += new KeyEventHandler(this.RennoriaGridView_KeyDown);
+            this.CustomDrawEmptyForeground += new CustomDrawEventHandler(this.RennoriaGridView_CustomDrawEmptyForeground);
         }
 
         [Category("Appearance")]
@@ -69,12 +74,20 @@ namespace Rennoria.Components
         /// </summary>
         public GridColumn FirstEnabledColumn
         {
-            get;
+            get { return this.EnabledColumns.FirstOrDefault(); }
         }
 
         public GridColumn LastEnabledColumn
         {
-            get;
+            get { return this.EnabledColumns.LastOrDefault(); }
+        }
+
+        /// <summary>
+        /// The visible columns the user can edit, in display order.
+        /// </summary>
+        private IEnumerable<GridColumn> EnabledColumns
+        {
+            get { return this.VisibleColumns.Where(c => c.OptionsColumn.AllowEdit); }
         }
 
         public bool AddNewRowOnEnterDown
@@ -117,6 +130,41 @@ namespace Rennoria.Components
         {
             ex.ExceptionMode = ExceptionMode.NoAction;
             base.RaiseInvalidRowException(ex);
+        }
+
+        /// <summary>
+        /// The early handlers see the row change first; a false Allow from them also reaches the
+        /// BeforeLeaveRow handlers.
+        /// </summary>
+        protected override void RaiseBeforeLeaveRow(RowAllowEventArgs e)
+        {
+            if (this.EarlyBeforeLeaveRow != null)
+            {
+                this.EarlyBeforeLeaveRow(this, e);
+            }
+            base.RaiseBeforeLeaveRow(e);
+        }
+
+        /// <summary>
+        /// Enter in the last row adds a new row and puts the cursor in its first editable column.
+        /// </summary>
+        private void RennoriaGridView_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (this._AddNewRowOnEnterDown && e.KeyCode == Keys.Enter && this.RowCount > 0 && this.FocusedRowHandle == this.RowCount - 1)
+            {
+                this.AddNewRow();
+                this.FocusedColumn = this.FirstEnabledColumn;
+                e.Handled = true;
+            }
+        }
+
+        private void RennoriaGridView_CustomDrawEmptyForeground(object sender, CustomDrawEventArgs e)
+        {
+            if (this._ShowEmptyRow && this.RowCount == 0)
+            {
+                TextRenderer.DrawText(e.Graphics, "没有数据", this.GridControl.Font, e.Bounds, SystemColors.GrayText, TextFormatFlags.HorizontalCenter);
+                e.Handled = true;
+            }
         }
 
         private void View_DoubleClick(object sender, EventArgs e)

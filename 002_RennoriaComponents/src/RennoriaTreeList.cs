@@ -1,6 +1,5 @@
 namespace Rennoria.Components
 {
-    using Rennoria.Entities;
     using DevExpress.XtraTreeList;
     using System.ComponentModel;
     using System.ComponentModel.Design;

@@ -63,6 +63,8 @@ namespace Rennoria.Components
             this.Toolbars = toolsbars.Split(new char[] { ',' });
             this._autoCreateEditor = true;
             this.InitializeComponent();
+            try
+            {
             InitCommonControlsData init = new InitCommonControlsData();
             // The API needs dataSize set to the struct's own size, here 8 bytes (an int and a
             // uint).
@@ -76,6 +78,23 @@ namespace Rennoria.Components
             // The handles are kept in fields so the libraries stay loaded for as long as the
             // control lives.
             _ie = LoadLibrary("explorer.exe");
+            }
+            catch (DllNotFoundException)
+            {
+            }
+            catch (EntryPointNotFoundException)
+            {
+            }
+            // Without the Windows libraries there is no browser engine behind WebBrowser (Mono):
+            // the text is edited in a plain text box instead.
+            if (_shell32 == IntPtr.Zero)
+            {
+                _plainEditor = new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill };
+                _plainEditor.KeyDown += new KeyEventHandler(this.axWebBrowser1_KeyDown);
+                _plainEditor.LostFocus += new EventHandler(this.RichEditControl_LostFocus);
+                this.Controls.Add(_plainEditor);
+                this.axWebBrowser1.Visible = false;
+            }
 
             this.BorderStyle = BorderStyle.None;
         }
@@ -104,8 +123,26 @@ namespace Rennoria.Components
         /// </summary>
         public string HTML
         {
-            get;
-            set;
+            get
+            {
+                if (_plainEditor != null)
+                {
+                    return _plainEditor.Text;
+                }
+                return _editorCreated ? Convert.ToString(this.axWebBrowser1.Document.InvokeScript("getHtml")) : _html;
+            }
+            set
+            {
+                _html = value;
+                if (_plainEditor != null)
+                {
+                    _plainEditor.Text = value;
+                }
+                else if (_editorCreated)
+                {
+                    this.axWebBrowser1.Document.InvokeScript("setHtml", new object[] { value });
+                }
+            }
         }
 
         /// <summary>
@@ -123,8 +160,15 @@ namespace Rennoria.Components
         /// </summary>
         public string Text
         {
-            get;
-            set;
+            get
+            {
+                if (_plainEditor != null)
+                {
+                    return _plainEditor.Text;
+                }
+                return _editorCreated ? Convert.ToString(this.axWebBrowser1.Document.InvokeScript("getText")) : _text;
+            }
+            set { _text = value; }
         }
 
         /// <summary>
@@ -151,6 +195,53 @@ namespace Rennoria.Components
         #endregion
 
         #endregion
+
+        private string _html;
+        private string _text;
+        private bool _editorCreated;
+        private TextBox _plainEditor;
+
+        /// <summary>
+        /// Builds the editor in the loaded page, with the toolbar items and the current HTML.
+        /// </summary>
+        public void CreateEditor()
+        {
+            if (_plainEditor == null && !_editorCreated)
+            {
+                this.axWebBrowser1.Document.InvokeScript("createEditor", new object[] { string.Join(",", this.Toolbars), _html });
+                _editorCreated = true;
+            }
+        }
+
+        private void RichEditControl_Load(object sender, EventArgs e)
+        {
+            if (_plainEditor == null)
+            {
+                this.axWebBrowser1.Navigate(new Uri(this.HtmlEditorFile.Replace("?inner", "")).AbsoluteUri + "?inner");
+            }
+            else
+            {
+                OnEditorLoaded();
+            }
+        }
+
+        private void axWebBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            this.axWebBrowser1.Document.LosingFocus += new HtmlElementEventHandler(this.RichEditControl_LostFocus);
+            OnEditorLoaded();
+        }
+
+        private void OnEditorLoaded()
+        {
+            if (_autoCreateEditor)
+            {
+                CreateEditor();
+            }
+            if (EditorLoaded != null)
+            {
+                EditorLoaded(this, EventArgs.Empty);
+            }
+        }
 
         #region private void axWebBrowser1_KeyDown(object sender, KeyEventArgs e)
         /// <summary>

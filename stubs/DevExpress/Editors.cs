@@ -442,9 +442,15 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
+    public enum ConditionOperator { None, IsNotBlank }
+
     public class DXValidationProvider : Component { }
 
-    public class ConditionValidationRule { }
+    public class ConditionValidationRule
+    {
+        public ConditionOperator ConditionOperator { get; set; }
+        public string ErrorText { get; set; }
+    }
 }
 
 namespace DevExpress.XtraEditors.Repository

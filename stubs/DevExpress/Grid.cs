@@ -7,7 +7,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
@@ -133,6 +135,59 @@ namespace DevExpress.XtraGrid
         {
             if (IsCurrentCellInEditMode && (keyData & Keys.KeyCode) == Keys.Enter && ViewKey(new KeyEventArgs(keyData))) return true;
             return base.ProcessDialogKey(keyData);
+        }
+    }
+
+    /// <summary>Plain export of a table: tab-separated text (xls), an RTF table of lines, or a simple PDF.</summary>
+    internal static class Exporter
+    {
+        internal static void Write(string path, IList<string> headers, IEnumerable<IList<string>> rows, string format)
+        {
+            List<string> lines = new List<string> { string.Join("\t", headers) };
+            lines.AddRange(rows.Select(r => string.Join("\t", r.Select(v => (v ?? "").Replace("\t", " ").Replace("\r", " ").Replace("\n", " ")))));
+            if (format == "xls")
+            {
+                File.WriteAllLines(path, lines, Encoding.Unicode);
+                return;
+            }
+            if (format == "rtf")
+            {
+                StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\f0\fs18 ");
+                foreach (string line in lines)
+                {
+                    foreach (char c in line)
+                        rtf.Append(c == '\t' ? @"\tab " : c == '\\' || c == '{' || c == '}' ? "\\" + c : c > 127 ? @"\u" + (short)c + "?" : c.ToString());
+                    rtf.Append(@"\par ");
+                }
+                File.WriteAllText(path, rtf.Append("}").ToString(), Encoding.ASCII);
+                return;
+            }
+            // PDF: pages of 60 lines in a standard font; characters it lacks print as '?'.
+            List<string> objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
+            List<string> kids = new List<string>();
+            for (int first = 0; first < lines.Count; first += 60)
+            {
+                StringBuilder text = new StringBuilder("BT /F1 9 Tf 11 TL 30 810 Td ");
+                foreach (string line in lines.Skip(first).Take(60))
+                    text.Append("(" + new string(line.Select(c => c == '\t' ? ' ' : c > 126 || c < 32 ? '?' : c).ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj T* ");
+                text.Append("ET");
+                objects.Add("<< /Length " + text.Length + " >>\nstream\n" + text + "\nendstream");
+                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (objects.Count) + " 0 R >>");
+                kids.Add(objects.Count + " 0 R");
+            }
+            objects[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kids) + "] /Count " + kids.Count + " >>";
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            List<int> offsets = new List<int>();
+            for (int i = 0; i < objects.Count; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 " + (objects.Count + 1) + "\n0000000000 65535 f \n");
+            foreach (int o in offsets) pdf.Append(o.ToString("D10") + " 00000 n \n");
+            pdf.Append("trailer\n<< /Size " + (objects.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+            File.WriteAllText(path, pdf.ToString(), Encoding.ASCII);
         }
     }
 
@@ -285,7 +340,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual bool Editable { get { return true; } }
         internal virtual bool AutoWidth { get { return true; } }
 
-        private DataGridView Grid { get { return gridControl != null && gridControl.mainView == this ? gridControl.grid : null; } }
+        internal DataGridView Grid { get { return gridControl != null && gridControl.mainView == this ? gridControl.grid : null; } }
 
         internal void ColumnsChanged()
         {
@@ -501,6 +556,26 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ExpandAllGroups() { }
 
         public void CollapseAllGroups() { }
+
+        private void Export(string path, string format)
+        {
+            List<DataGridViewColumn> cols = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            Exporter.Write(path, cols.Select(c => c.HeaderText).ToList(),
+                Grid.Rows.Cast<DataGridViewRow>().Select(r => (IList<string>)cols.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue)).ToList()), format);
+        }
+
+        public void ExportToXls(string filePath) { Export(filePath, "xls"); }
+
+        public void ExportToRtf(string filePath) { Export(filePath, "rtf"); }
+
+        public void ExportToPdf(string filePath) { Export(filePath, "pdf"); }
+
+        /// <summary>Copies the selected rows to the clipboard as tab-separated text.</summary>
+        public void CopyToClipboard()
+        {
+            DataObject data = Grid?.GetClipboardContent();
+            if (data != null) Clipboard.SetDataObject(data);
+        }
 
         /// <summary>Commits the value being edited in a cell to the row.</summary>
         public void PostEditor()

@@ -118,6 +118,29 @@ namespace DevExpress.XtraTreeList
             tree.CollapseAll();
         }
 
+        private void Export(string path, string format)
+        {
+            List<TreeListColumn> cols = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            List<IList<string>> rows = new List<IList<string>>();
+            Action<TreeListNodes, string> add = null;
+            add = (nodes, indent) =>
+            {
+                foreach (TreeListNode n in nodes)
+                {
+                    rows.Add(cols.Count == 0 ? new List<string> { indent + n.view.Text } : cols.Select((c, i) => (i == 0 ? indent : "") + Convert.ToString(n.GetValue(c))).ToList());
+                    add(n.Nodes, indent + "  ");
+                }
+            };
+            add(Nodes, "");
+            DevExpress.XtraGrid.Exporter.Write(path, cols.Select(c => c.Caption ?? c.FieldName).ToList(), rows, format);
+        }
+
+        public void ExportToXls(string filePath) { Export(filePath, "xls"); }
+
+        public void ExportToRtf(string filePath) { Export(filePath, "rtf"); }
+
+        public void ExportToPdf(string filePath) { Export(filePath, "pdf"); }
+
         internal void RefreshTexts()
         {
             foreach (TreeListNode n in Nodes) n.RefreshText(true);
