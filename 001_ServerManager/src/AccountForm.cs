@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using OnlineServices;
 using Rennoria.Common;
 using Rennoria.Components;
+using Rennoria.ServerManager;
 
 /// <summary>
 /// 聊天服务管理工具登陆窗体
@@ -69,6 +71,44 @@ public sealed partial class AccountForm : Form
 
     private void txtUsername_KeyPress(object sender, KeyPressEventArgs e)
     {
+    }
+
+    /// <summary>
+    /// 检查账户和密码，由账户服务登录，成功则保存账户
+    /// </summary>
+    private void btnLogin_Click(object sender, EventArgs e)
+    {
+        if (cboUsername.Text.Trim().Length == 0 || txtPassword.Text.Length == 0)
+        {
+            MessageBox.Show(this, "请输入账户和密码。", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return;
+        }
+        string uin = cboUsername.Text.Trim(), password = txtPassword.Text, msg = null, dll = null;
+        if (waitForm == null || waitForm.IsDisposed)
+        {
+            waitForm = new WaitForm();
+        }
+        if (waitForm.ShowAndWait<bool>("正在登录……", () => AccountSignIn.SignIn(uin, password, out msg, out dll)))
+        {
+            OnSave(msg, dll);
+        }
+        else if (msg != null)
+        {
+            MessageBox.Show(this, msg, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+    }
+
+    /// <summary>
+    /// 保存登录成功的账户并关闭窗体
+    /// </summary>
+    private void SaveAccount(string msg, string dll)
+    {
+        Settings settings = SettingsHolder.GetSettings();
+        settings.UIN = cboUsername.Text.Trim();
+        settings.Password = txtPassword.Text;
+        SettingsHolder.Save();
+        SetLoginSucceeded(true);
+        DialogResult = DialogResult.OK;
     }
     #endregion
 

@@ -1,3 +1,5 @@
+using System.IO;
+using System.Xml.Serialization;
 using Rennoria.ServerManager;
 
 /// <summary>
@@ -7,7 +9,7 @@ internal static class SettingsHolder
 {
     private static string SettingsPath;
 
-    private static object SettingsSyncObject;
+    private static object SettingsSyncObject = new object();
 
     private static Settings _settings;
 
@@ -19,5 +21,40 @@ internal static class SettingsHolder
         // Returns the cached instance as is; before it is assigned this is null, so callers such
         // as StatusForm's field initializer would fail with a NullReferenceException.
         return _settings;
+    }
+
+    /// <summary>
+    /// 从设置文件读取程序配置；文件不存在时为首次运行
+    /// </summary>
+    public static void Load(string path)
+    {
+        lock (SettingsSyncObject)
+        {
+            SettingsPath = path;
+            if (!File.Exists(path))
+            {
+                _settings = new Settings { FirstRun = true, FirstNotice = true, DbType = DbType.MYSQL };
+                return;
+            }
+            using (FileStream stream = File.OpenRead(path))
+            {
+                _settings = (Settings)new XmlSerializer(typeof(Settings)).Deserialize(stream);
+            }
+        }
+    }
+
+    /// <summary>
+    /// 保存程序配置到设置文件
+    /// </summary>
+    public static void Save()
+    {
+        lock (SettingsSyncObject)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(SettingsPath)));
+            using (FileStream stream = File.Create(SettingsPath))
+            {
+                new XmlSerializer(typeof(Settings)).Serialize(stream, _settings);
+            }
+        }
     }
 }

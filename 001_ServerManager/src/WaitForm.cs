@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using Rennoria.Components;
 
@@ -73,6 +75,42 @@ public sealed partial class WaitForm : Form
             return (T)thread.Current;
         }
         return default(T);
+    }
+
+    /// <summary>
+    /// 在后台线程执行工作，其间窗体照常响应；完成后隐藏窗体并给出工作的结果，取消则不给结果
+    /// </summary>
+    private IEnumerator RunWork(BackgroundWork<object> work)
+    {
+        object result = null;
+        Exception error = null;
+        Thread thread = new Thread(() =>
+        {
+            try
+            {
+                result = work();
+            }
+            catch (Exception ex)
+            {
+                error = ex;
+            }
+        });
+        thread.IsBackground = true;
+        thread.Start();
+        while (!thread.Join(20) && !hasClosed)
+        {
+            Application.DoEvents();
+        }
+        if (hasClosed)
+        {
+            yield break;
+        }
+        HideWindow();
+        if (error != null)
+        {
+            ExceptionDispatchInfo.Capture(error).Throw();
+        }
+        yield return result;
     }
 
     #endregion

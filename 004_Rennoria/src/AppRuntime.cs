@@ -40,4 +40,25 @@ internal static partial class AppRuntime
     private static void OnExit()
     {
     }
+
+    /// <summary>
+    /// Opens a key given as a full path such as HKCU\Software\...; a writable key is created when it
+    /// is missing.
+    /// </summary>
+    internal static RegistryKey GetRegistryKey(string name, bool writable)
+    {
+        int slash = name.IndexOf('\\');
+        string root = name.Substring(0, slash).ToUpperInvariant();
+        RegistryKey hive = root == "HKLM" || root == "HKEY_LOCAL_MACHINE" ? Registry.LocalMachine : Registry.CurrentUser;
+        string path = name.Substring(slash + 1);
+        return writable ? hive.CreateSubKey(path) : hive.OpenSubKey(path);
+    }
+
+    internal static bool CheckRegeditValueExist(string name, string valueName)
+    {
+        using (RegistryKey key = GetRegistryKey(name))
+        {
+            return key != null && key.GetValue(valueName) != null;
+        }
+    }
 }

@@ -8,4 +8,19 @@ internal sealed class AsyncCallbackHelper
     private static void OnAsyncCompleted(IAsyncResult result)
     {
     }
+
+    /// <summary>
+    /// What the main window's three start callbacks began is not in the code; they start nothing.
+    /// </summary>
+    internal static void StartCallbackA()
+    {
+    }
+
+    internal static void StartCallbackB()
+    {
+    }
+
+    internal static void StartCallbackC()
+    {
+    }
 }

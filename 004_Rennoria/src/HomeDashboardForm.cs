@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
@@ -142,5 +143,108 @@ internal sealed partial class HomeDashboardForm : FBaseM0, IBarContainer, IToolb
     private XmlDocument GetDashboardXml()
     {
         return LoadDashboardXml();
+    }
+
+    /// <summary>
+    /// Counts the account's records of each kind, as &lt;item caption count/&gt; elements; a kind
+    /// that can't be read counts "-".
+    /// </summary>
+    private XmlDocument LoadDashboardXml()
+    {
+        ServiceFactory factory = ServiceFactory.Default;
+        XmlDocument doc = new XmlDocument();
+        doc.AppendChild(doc.CreateElement("dashboard"));
+        AddCount(doc, "客户", factory.GetCustomerService().ListRawWithFields("Customer.ID"));
+        AddCount(doc, "人脉", factory.GetHuamnResourceService().ListRawWithFields("HumanResource.ID"));
+        AddCount(doc, "任务", factory.GetTaskService().ListRawWithFields("Task.ID"));
+        AddCount(doc, "备忘", factory.GetMemoService().ListRawWithFields("Memo.ID"));
+        AddCount(doc, "笔记", factory.GetNoteService().ListRawWithFields("Note.ID"));
+        return doc;
+    }
+
+    private static void AddCount(XmlDocument doc, string caption, IArrayResult<object[]> rows)
+    {
+        XmlElement item = doc.CreateElement("item");
+        item.SetAttribute("caption", caption);
+        item.SetAttribute("count", rows.Success ? rows.Results.Count().ToString() : "-");
+        doc.DocumentElement.AppendChild(item);
+    }
+
+    /// <summary>
+    /// Shows each count as a caption and value pair on the panel of the edition.
+    /// </summary>
+    private void LoadDashboard()
+    {
+        LabelControl[] labels = GlobalVar.AppInfo.IsEnterprise
+            ? new[] { labelControl19, labelControl20, labelControl21, labelControl22, labelControl23, labelControl24, labelControl25, labelControl26 }
+            : new[] { labelControl1, labelControl2, labelControl3, labelControl4, labelControl5, labelControl6, labelControl7, labelControl8, labelControl9, labelControl10 };
+        XmlNodeList items = GetDashboardXml().DocumentElement.ChildNodes;
+        for (int i = 0; i < items.Count && 2 * i + 1 < labels.Length; i++)
+        {
+            labels[2 * i].Text = items[i].Attributes["caption"].Value + "：";
+            labels[2 * i + 1].Text = items[i].Attributes["count"].Value;
+        }
+    }
+
+    private void RefreshData()
+    {
+        LoadDashboard();
+    }
+
+    public bool RespondTo(string entityTypeName)
+    {
+        return true;
+    }
+
+    void IBarContainer.Attach(StateChangedHandler handler)
+    {
+        stateChanged += handler;
+    }
+
+    void IBarContainer.Detach(StateChangedHandler handler)
+    {
+        stateChanged -= handler;
+    }
+
+    void IBarContainer.Refresh()
+    {
+        RefreshData();
+    }
+
+    /// <summary>
+    /// On the home page only refreshing is offered.
+    /// </summary>
+    protected override void OnActivated(EventArgs e)
+    {
+        base.OnActivated(e);
+        if (stateChanged != null)
+        {
+            stateChanged(this, new StatusEventArgs(false, false, false, false, true, false));
+        }
+    }
+
+    void IToolbarForm.Create()
+    {
+    }
+
+    void IToolbarForm.Edit()
+    {
+    }
+
+    void IToolbarForm.Delete()
+    {
+    }
+
+    void IToolbarForm.Copy()
+    {
+    }
+
+    void IToolbarForm.Export(ExportFormat fmt)
+    {
+    }
+
+    void IToolbarForm.RefreshData()
+    {
+        RefreshData();
     }
 }

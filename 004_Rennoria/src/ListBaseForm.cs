@@ -207,4 +207,76 @@ public partial class ListBaseForm : FBaseM0, IToolbarForm, INotifier, IReceiver
     #endregion
 
     private Rennoria.Interfaces.EntityChanged m_Event;
+
+    event Rennoria.Interfaces.EntityChanged INotifier.EntityChanged
+    {
+        add { m_Event += value; }
+        remove { m_Event -= value; }
+    }
+
+    private void newItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+    {
+        OpenEditor(true);
+    }
+
+    private void editItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+    {
+        OpenEditor(false);
+    }
+
+    private void copyItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+    {
+        CopyGridview(gridView);
+    }
+
+    /// <summary>
+    /// Removes the focused row from the list once the user confirms.
+    /// </summary>
+    private void deleteItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+    {
+        object row = gridView.GetFocusedRow();
+        if (row == null || MessageDlg.ShowMsg(MsgType.Question, "确定要删除选中的记录吗？") != DialogResult.Yes)
+        {
+            return;
+        }
+        OnBeforeAction(ref row);
+        bdsMaster.Remove(row);
+        RaiseEntityChanged(row as IEntity, EntityOperation.Deleted);
+    }
+
+    /// <summary>
+    /// Opens the editor that ResolveType names for a new row or the focused one; a saved editor
+    /// (DialogResult.OK) reloads the list and tells the other modules.
+    /// </summary>
+    private void OpenEditor(bool adding)
+    {
+        Type editorType = ResolveType(adding ? "new" : "edit");
+        object row = adding ? null : gridView.GetFocusedRow();
+        if (editorType == null || (!adding && row == null))
+        {
+            return;
+        }
+        OnBeforeAction(ref row);
+        Form form = (Form)Activator.CreateInstance(editorType, true);
+        IEditor editor = form as IEditor;
+        if (editor != null)
+        {
+            editor.IsAdding = adding;
+            editor.CurrentObject = row as IEntity;
+        }
+        OnFormAttached(form);
+        if (form.ShowDialog(this) == DialogResult.OK)
+        {
+            OnRefreshData();
+            RaiseEntityChanged(editor != null ? editor.CurrentObject : row as IEntity, adding ? EntityOperation.Inserted : EntityOperation.Updated);
+        }
+    }
+
+    private void RaiseEntityChanged(IEntity entity, EntityOperation operation)
+    {
+        if (m_Event != null && entity != null)
+        {
+            m_Event(this, new EntityChangedEventArgs(entity.GetType().Name, entity, operation));
+        }
+    }
 }

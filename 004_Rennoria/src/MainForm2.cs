@@ -11,6 +11,7 @@ using Rennoria.Interfaces;
 using Rennoria.Common;
 using Rennoria.Components;
 using Rennoria.Lib.SystemLib;
+using Rennoria.App.BaseForm;
 
 internal sealed partial class MainForm2 : XtraForm, INotifiable
 {
@@ -305,6 +306,255 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
     void OnRestoreActionClick(object sender, MouseEventArgs e)
     {
         RestoreDockedWindow();
+    }
+
+    /// <summary>
+    /// The one main window of the process; a closed one is created again.
+    /// </summary>
+    internal static MainForm2 GetInstance()
+    {
+        if (instance == null || instance.IsDisposed)
+        {
+            instance = new MainForm2();
+        }
+        return instance;
+    }
+
+    /// <summary>
+    /// Opens the home page as the first tab and fills the status bar.
+    /// </summary>
+    void InitControls()
+    {
+        barStaticItem2.Caption = DateTime.Today.ToLongDateString();
+        OpenHomePage();
+    }
+
+    void OpenHomePage()
+    {
+        if (homeDashboardForm == null || homeDashboardForm.IsDisposed)
+        {
+            homeDashboardForm = new HomeDashboardForm();
+        }
+        PreDockingForm<HomeDashboardForm>(homeDashboardForm, "首页", 0, null, ShowType.MdiShow);
+    }
+
+    /// <summary>
+    /// An open form of that type with the same parameters is brought to the front instead of
+    /// opening a second one.
+    /// </summary>
+    bool ValidateDupForm(string typeName, KMMHashtable htb)
+    {
+        foreach (Form mdiChild in this.MdiChildren)
+        {
+            FBase module = mdiChild as FBase;
+            if (mdiChild.GetType().FullName == typeName && SameParams(module == null ? null : module.Params, htb))
+            {
+                mdiChild.Activate();
+                return true;
+            }
+        }
+        return false;
+    }
+
+    static bool SameParams(KMMHashtable a, KMMHashtable b)
+    {
+        if ((a == null ? 0 : a.Count) != (b == null ? 0 : b.Count))
+        {
+            return false;
+        }
+        if (a == null || b == null)
+        {
+            return true;
+        }
+        foreach (System.Collections.DictionaryEntry entry in a)
+        {
+            if (!b.ContainsKey(entry.Key) || !object.Equals(entry.Value, b[entry.Key]))
+            {
+                return false;
+            }
+        }
+        return true;
+    }
+
+    void PrepareDockingForm(Form form, KMMHashtable htb)
+    {
+        FBase module = form as FBase;
+        if (module != null && htb != null)
+        {
+            module.Params = htb;
+        }
+    }
+
+    /// <summary>
+    /// Opens the given form, or else the form whose type the name gives, as a tab.
+    /// </summary>
+    void OpenModuleCore(Form form, string name, int tag, KMMHashtable htb)
+    {
+        Type type = form != null ? form.GetType() : GetType().Assembly.GetType(name, true);
+        if (cachedMethod == null)
+        {
+            foreach (MethodInfo method in GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                if (method.Name == "PreDockingForm" && method.GetParameters().Length == 5)
+                {
+                    cachedMethod = method;
+                }
+            }
+        }
+        if (moduleLoader == null || moduleLoader.IsDisposed)
+        {
+            moduleLoader = new MessageForm();
+        }
+        moduleLoader.ShowMessage(this, "正在打开，请稍候...");
+        try
+        {
+            cachedMethod.MakeGenericMethod(type).Invoke(this, new object[] { form, form == null ? null : name, tag, htb, ShowType.MdiShow });
+        }
+        finally
+        {
+            moduleLoader.Hide();
+        }
+    }
+
+    void OpenCustomerManage()
+    {
+        OpenModule("HumanResourceCustomerForm", 0, null);
+    }
+
+    void OpenProductionManage()
+    {
+        OpenModule("ProductCategoryForm", 0, null);
+    }
+
+    void CRMSetting_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        OpenModule("OptionsForm", 0, null);
+    }
+
+    /// <summary>
+    /// Closes every module, so the desktop can be built again.
+    /// </summary>
+    void PrepareReload()
+    {
+        foreach (Form mdiChild in this.MdiChildren)
+        {
+            mdiChild.Close();
+        }
+    }
+
+    void ReloadDesktop(object sender, EventArgs e)
+    {
+        InitControls();
+    }
+
+    void RestoreDockedWindow()
+    {
+        Show();
+        WindowState = PrePanelState;
+        Activate();
+    }
+
+    /// <summary>
+    /// Shows the notification panel at the bottom right of the screen, with the current list.
+    /// </summary>
+    void INotifiable.Notify()
+    {
+        SetGoodLocation<NotificationForm>(ref notificationForm, false);
+        Rectangle area = Screen.FromControl(this).WorkingArea;
+        notificationForm.WindowState = FormWindowState.Normal;
+        notificationForm.Location = new Point(area.Right - notificationForm.Width, area.Bottom - notificationForm.Height);
+        notificationForm.RefreshNotifications();
+        notificationForm.Show();
+    }
+
+    /// <summary>
+    /// Switches the account: a new login builds the desktop again for it.
+    /// </summary>
+    void SwitchUser()
+    {
+        using (SplashAdForm login = new SplashAdForm())
+        {
+            if (login.ShowDialog(this) == DialogResult.OK)
+            {
+                PrepareReload();
+                ReloadDesktop(this, EventArgs.Empty);
+            }
+        }
+    }
+
+    void logoutItem_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        SwitchUser();
+    }
+
+    void navBarItem21_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        SwitchUser();
+    }
+
+    void navBarItem24_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenHomePage();
+    }
+
+    /// <summary>
+    /// The module toolbar acts on the active tab.
+    /// </summary>
+    void ModuleToolbar_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        IToolbarForm module = this.ActiveMdiChild as IToolbarForm;
+        if (module == null)
+        {
+            return;
+        }
+        if (e.Item == btnCreate) module.Create();
+        else if (e.Item == btnUpdate) module.Edit();
+        else if (e.Item == btnDelete) module.Delete();
+        else if (e.Item == barButtonItem19) module.Copy();
+        else if (e.Item == barButtonItem20) module.Export(ExportFormat.PDF);
+        else if (e.Item == barButtonItem21) module.Export(ExportFormat.RTF);
+        else if (e.Item == barButtonItem22) module.Export(ExportFormat.EXCEL);
+        else if (e.Item == barButtonItem23) module.RefreshData();
+    }
+
+    void btnExport_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        popupMenu2.ShowPopup(Control.MousePosition);
+    }
+
+    void btnFind_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        FBaseM module = this.ActiveMdiChild as FBaseM;
+        if (module != null)
+        {
+            module.ToggleSearchPanel();
+        }
+    }
+
+    /// <summary>
+    /// Closing the window asks whether to go to the tray or to exit, unless the user chose not to
+    /// be asked again; exiting through the menu does not ask.
+    /// </summary>
+    void MainForm2_FormClosing(object sender, FormClosingEventArgs e)
+    {
+        if (isExiting || e.CloseReason != CloseReason.UserClosing)
+        {
+            return;
+        }
+        if (!CloseDlg._notAsk && CloseDlg.ShowDlg(SysAppName.Rennoria) != DialogResult.OK)
+        {
+            e.Cancel = true;
+        }
+        else if (CloseDlg._closeDoValue == "Minimize")
+        {
+            e.Cancel = true;
+            PrePanelState = WindowState;
+            Hide();
+        }
+        else
+        {
+            isExiting = true;
+        }
     }
 
     private enum ShowType

@@ -1,8 +1,10 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Rennoria.App.BaseForm;
+using Rennoria.Common;
 using Rennoria.Interfaces;
 
 internal sealed partial class NotificationForm : FBase
@@ -65,8 +67,24 @@ internal sealed partial class NotificationForm : FBase
     /// <summary>
     /// Reloads the notification list.
     /// </summary>
-    private void RefreshNotifications()
+    internal void RefreshNotifications()
     {
         LoadNotifications();
+    }
+
+    /// <summary>
+    /// Lists the account's notifications by date, one line each.
+    /// </summary>
+    private void LoadNotifications()
+    {
+        IArrayResult<INotification> result = ServiceFactory.Default.GetNotificationService().List();
+        notifications = result.Success ? result.Results.OrderBy(n => n.Date).ToArray() : new INotification[0];
+        notificationsLoaded = true;
+        scrollableControl.Controls.Clear();
+        // Controls docked to the top stack upwards, so the latest is added first.
+        for (int i = notifications.Length - 1; i >= 0; i--)
+        {
+            scrollableControl.Controls.Add(new LabelControl { Dock = DockStyle.Top, Padding = new Padding(4), Text = string.Format("{0:yyyy-MM-dd HH:mm}  {1}", notifications[i].Date, notifications[i].Title) });
+        }
     }
 }

@@ -42,4 +42,20 @@ internal sealed class ResourceStrings {
         // static.
         resourceCulture = value;
     }
+    
+    internal static global::System.Resources.ResourceManager ResourceManager {
+        get {
+            if (object.ReferenceEquals(resourceMan, null)) {
+                resourceMan = new global::System.Resources.ResourceManager("ResourceStrings", typeof(ResourceStrings).Assembly);
+            }
+            return resourceMan;
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up the HTML of the built-in advertisement.
+    /// </summary>
+    internal static string ReadAdString() {
+        return ResourceManager.GetString("AdString", resourceCulture);
+    }
 }

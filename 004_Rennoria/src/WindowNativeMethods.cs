@@ -30,4 +30,12 @@ internal sealed class WindowNativeMethods
     int nCmdShow
     );
     #endregion
+
+    /// <summary>
+    /// A docked panel starts minimized, so creating it does not flash a window.
+    /// </summary>
+    internal static void MinimizeForDockedWindow(Form form)
+    {
+        form.WindowState = FormWindowState.Minimized;
+    }
 }

@@ -1,6 +1,9 @@
 using System;
 using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
 using System.Xml.Serialization;
+using MySqlConnector;
 using Rennoria.Entities;
 using Rennoria.ServerManager.Properties;
 
@@ -65,7 +68,25 @@ namespace Rennoria.ServerManager
         /// 数据库连接字符串
         /// </summary>
         [XmlIgnore]
-        public string ConnectionString { get; }
+        public string ConnectionString
+        {
+            get
+            {
+                if (DbType == DbType.MYSQL)
+                {
+                    return new MySqlConnectionStringBuilder { Server = DbAddress, Port = (uint)DbPort, Database = DbName ?? "", UserID = DbUsername, Password = DbPassword }.ConnectionString;
+                }
+                return new SqlConnectionStringBuilder { DataSource = DbAddress + "," + DbPort, InitialCatalog = DbName ?? "", UserID = DbUsername, Password = DbPassword ?? "" }.ConnectionString;
+            }
+        }
+
+        /// <summary>
+        /// 按数据库类型创建（未打开的）连接
+        /// </summary>
+        public DbConnection CreateConnection()
+        {
+            return DbType == DbType.MYSQL ? (DbConnection)new MySqlConnection(ConnectionString) : new SqlConnection(ConnectionString);
+        }
 
         /// <summary>
         /// MySql数据库服务名

@@ -66,6 +66,15 @@ namespace Rennoria.App
         {
         }
 
+        /// <summary>
+        /// The operation runs when the first value is pulled, that is after the dialog is shown.
+        /// </summary>
+        private IEnumerator Execute(Func<object> operation)
+        {
+            Application.DoEvents();
+            yield return operation();
+        }
+
         public void HideLoading()
         {
             this.Hide();

@@ -92,6 +92,32 @@ namespace Rennoria.App.BaseForm
         {
         }
 
+        /// <summary>
+        /// 设置非空验证条件
+        /// </summary>
+        protected virtual void SetEmptyValidationRule()
+        {
+            notEmptyValidationRule = new ConditionValidationRule { ConditionOperator = ConditionOperator.IsNotBlank, ErrorText = "不能为空" };
+        }
+
+        protected void CloseWaitDialog()
+        {
+            if (waitdlg != null)
+            {
+                waitdlg.Close();
+                waitdlg = null;
+            }
+        }
+
+        /// <summary>
+        /// The parameters the main window opened this form with.
+        /// </summary>
+        internal KMMHashtable Params
+        {
+            get { return _Params; }
+            set { _Params = value; }
+        }
+
         #endregion
     }
 }

@@ -63,6 +63,44 @@ namespace Rennoria.App.BaseForm
 
         event StateChangedHandler stateChanged;
 
+        void IBarContainer.Attach(StateChangedHandler handler)
+        {
+            stateChanged += handler;
+        }
+
+        void IBarContainer.Detach(StateChangedHandler handler)
+        {
+            stateChanged -= handler;
+        }
+
+        /// <summary>
+        /// The main window's toolbar follows the module that becomes active; an operation is
+        /// offered only where the form allows it (no rights are granted by default).
+        /// </summary>
+        protected override void OnActivated(System.EventArgs e)
+        {
+            base.OnActivated(e);
+            if (stateChanged != null)
+            {
+                stateChanged(this, new StatusEventArgs(Creatable == true, Editable == true, Removable == true, Exportable == true, Refreshable == true, plSearch != null));
+            }
+        }
+
+        protected virtual void DoFormClosing(FormClosingEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The main window's find button shows or hides the form's search panel.
+        /// </summary>
+        internal void ToggleSearchPanel()
+        {
+            if (plSearch != null)
+            {
+                plSearch.Visible = !plSearch.Visible;
+            }
+        }
+
         /// <summary>
         /// Passing false to ResetBindings refreshes the bound values only, without rebuilding the
         /// metadata of the grid columns.

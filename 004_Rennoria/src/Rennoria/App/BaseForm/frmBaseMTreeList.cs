@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraTreeList.Nodes;
 using Rennoria.Components;
 using Rennoria.Interfaces;
 
@@ -198,6 +199,82 @@ namespace Rennoria.App.BaseForm
         protected virtual bool RespondTo(string entityName)
         {
             return false;
+        }
+
+        event EntityChanged INotifier.EntityChanged
+        {
+            add { entityChanged += value; }
+            remove { entityChanged -= value; }
+        }
+
+        private void createItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            OpenEditor(true);
+        }
+
+        private void editItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            OpenEditor(false);
+        }
+
+        /// <summary>
+        /// Opens the editor that ResolveEditorType names for a new node or the focused one, and
+        /// reloads the tree once it is saved (DialogResult.OK).
+        /// </summary>
+        private void OpenEditor(bool adding)
+        {
+            object record = adding || treeList.FocusedNode == null ? null : treeList.GetDataRecordByNode(treeList.FocusedNode);
+            Type editorType = ResolveEditorType(adding ? "new" : "edit");
+            if (editorType == null || (!adding && record == null))
+            {
+                return;
+            }
+            Form form = (Form)Activator.CreateInstance(editorType, true);
+            IEditor editor = form as IEditor;
+            if (editor != null)
+            {
+                editor.IsAdding = adding;
+                editor.CurrentObject = record as IEntity;
+            }
+            OnChildFormShown(form);
+            DialogResult result = form.ShowDialog(this);
+            OnChildFormClosed(form);
+            if (result == DialogResult.OK)
+            {
+                ReloadData();
+                RaiseEntityChanged(editor != null ? editor.CurrentObject : record as IEntity, adding ? EntityOperation.Inserted : EntityOperation.Updated);
+            }
+        }
+
+        /// <summary>
+        /// Removes the focused node once the user confirms, where the form allows deleting.
+        /// </summary>
+        private void DeleteSelection()
+        {
+            TreeListNode node = treeList.FocusedNode;
+            if (!CanDelete() || node == null || MessageDlg.ShowMsg(MsgType.Question, "确定要删除选中的记录吗？") != DialogResult.Yes)
+            {
+                return;
+            }
+            object record = treeList.GetDataRecordByNode(node);
+            (node.ParentNode != null ? node.ParentNode.Nodes : treeList.Nodes).Remove(node);
+            RaiseEntityChanged(record as IEntity, EntityOperation.Deleted);
+        }
+
+        private void ShowContextMenu(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                contextMenu.ShowPopup(Control.MousePosition);
+            }
+        }
+
+        private void RaiseEntityChanged(IEntity entity, EntityOperation operation)
+        {
+            if (entityChanged != null && entity != null)
+            {
+                entityChanged(this, new EntityChangedEventArgs(entity.GetType().Name, entity, operation));
+            }
         }
     }
 }
