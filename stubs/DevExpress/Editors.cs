@@ -50,7 +50,7 @@ namespace DevExpress.XtraEditors
             p.owner = this;
             c.Dock = DockStyle.Fill;
             Controls.Add(c);
-            Size = new Size(100, c.PreferredSize.Height);
+            Size = new Size(100, Math.Max(c.Height, c.PreferredSize.Height));
             c.KeyDown += (s, e) => OnKeyDown(e);
             c.KeyPress += (s, e) => OnKeyPress(e);
             c.KeyUp += (s, e) => OnKeyUp(e);
@@ -207,6 +207,8 @@ namespace DevExpress.XtraEditors
 
         public DateEdit() : base(new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = " " }, new RepositoryItemDateEdit())
         {
+            // Mono's month calendar lays out no day rows at the default 8.25pt; at 8pt it does.
+            Picker.CalendarFont = new Font(Picker.Font.FontFamily, 8f);
             Picker.ValueChanged += (s, e) => { Show(true); OnEditValueChanged(); };
         }
 

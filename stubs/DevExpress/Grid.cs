@@ -56,7 +56,10 @@ namespace DevExpress.XtraGrid
             get { return dataSource; }
             set
             {
+                if (dataSource is BindingSource) ((BindingSource)dataSource).DataSourceChanged -= DataSourceChanged;
                 dataSource = value;
+                // Bool columns show as check boxes once the binding source knows its item type.
+                if (value is BindingSource) ((BindingSource)value).DataSourceChanged += DataSourceChanged;
                 Bind();
             }
         }
@@ -83,6 +86,11 @@ namespace DevExpress.XtraGrid
         {
             get { return base.BackColor; }
             set { base.BackColor = value; grid.BackgroundColor = value; }
+        }
+
+        private void DataSourceChanged(object sender, EventArgs e)
+        {
+            SyncColumns();
         }
 
         internal void Bind()
@@ -390,7 +398,11 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (Grid == null || value < 0 || value >= Grid.Rows.Count) return;
                 DataGridViewColumn col = Grid.CurrentCell?.OwningColumn ?? Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
-                if (col != null) Grid.CurrentCell = Grid.Rows[value].Cells[col.Index];
+                int current = FocusedRowHandle;
+                if (col == null || (current >= 0 && current != value && !OnLeaveRow(current))) return;
+                moving = true;
+                try { Grid.CurrentCell = Grid.Rows[value].Cells[col.Index]; }
+                finally { moving = false; }
             }
         }
 
@@ -421,8 +433,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public event RowAllowEventHandler BeforeLeaveRow;
         public event CustomDrawEventHandler CustomDrawEmptyForeground;
 
+        private bool moving;
+
         internal bool OnLeaveRow(int rowHandle)
         {
+            if (moving) return true;
             RowAllowEventArgs e = new RowAllowEventArgs(rowHandle);
             RaiseBeforeLeaveRow(e);
             return e.Allow;

@@ -104,12 +104,11 @@ namespace DevExpress.XtraTabbedMdi
     public class XtraTabbedMdiManager : Component
     {
         private Form parent;
-        private readonly TabControl tabs = new TabControl { Dock = DockStyle.Top };
+        private readonly TabControl tabs = new TabControl { Dock = DockStyle.Top, Height = 24, Visible = false };
         private bool syncing;
 
         public XtraTabbedMdiManager()
         {
-            tabs.Height = tabs.ItemSize.Height + 4;
             tabs.SelectedIndexChanged += (s, e) =>
             {
                 Form child = tabs.SelectedTab?.Tag as Form;

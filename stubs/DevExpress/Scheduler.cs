@@ -323,7 +323,12 @@ namespace DevExpress.XtraScheduler
     /// <summary>A month calendar; the picked date is DateTime and moves its SchedulerControl there.</summary>
     public class DateNavigator : MonthCalendar
     {
-        public DateNavigator() { MaxSelectionCount = 1; }
+        public DateNavigator()
+        {
+            MaxSelectionCount = 1;
+            // Mono's month calendar lays out no day rows at the default 8.25pt; at 8pt it does.
+            Font = new Font(Font.FontFamily, 8f);
+        }
 
         public SchedulerControl SchedulerControl { get; set; }
 
@@ -672,9 +677,9 @@ namespace DevExpress.XtraScheduler.UI
             Add(grpRecurrenceRange, edtRangeEnd, 305, 78, 120);
             edtCount.Spin.Minimum = 1;
 
-            btnOk = new SimpleButton { Text = "OK", Bounds = new Rectangle(232, 380, 100, 28) };
-            btnCancel = new SimpleButton { Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(340, 380, 100, 28) };
-            btnRemoveRecurrence = new SimpleButton { Text = "Remove Recurrence", Bounds = new Rectangle(448, 380, 104, 28) };
+            btnOk = new SimpleButton { Text = "OK", Bounds = new Rectangle(204, 380, 100, 28) };
+            btnCancel = new SimpleButton { Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(312, 380, 100, 28) };
+            btnRemoveRecurrence = new SimpleButton { Text = "Remove Recurrence", Bounds = new Rectangle(420, 380, 132, 28) };
             Controls.AddRange(new Control[] { grpAptTime, grpRecurrencePattern, grpRecurrenceRange, btnOk, btnCancel, btnRemoveRecurrence });
             AcceptButton = btnOk;
             CancelButton = btnCancel;

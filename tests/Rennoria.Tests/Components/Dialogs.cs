@@ -1,0 +1,40 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Rennoria.Tests.Components
+{
+    /// <summary>Window tests share the one UI thread model of WinForms: they run one at a time.</summary>
+    [CollectionDefinition("WinForms", DisableParallelization = true)]
+    public class WinFormsCollection { }
+
+    internal static class Dialogs
+    {
+        internal static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Runs <paramref name="show"/> (which opens a modal TForm) while a timer waits for the form,
+        /// lets <paramref name="check"/> look at it, then clicks its button <paramref name="button"/>.
+        /// </summary>
+        internal static T Answer<TForm, T>(string button, Func<T> show, Action<TForm> check = null) where TForm : Form
+        {
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    TForm form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+                    if (form == null) return;
+                    timer.Stop();
+                    try { check?.Invoke(form); }
+                    finally { ((Button)Find(form, button)).PerformClick(); }
+                };
+                timer.Start();
+                return show();
+            }
+        }
+    }
+}
