@@ -9,6 +9,15 @@ using DevExpress.XtraTabbedMdi;
 
 partial class MainForm2
 {
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
     private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
