@@ -1,6 +1,7 @@
 // Replacement of DevExpress WinForms (XtraGrid): the vendor's library is not served by any registry.
 // Built on System.Windows.Forms: a GridControl hosts a DataGridView that shows the rows of its
-// DataSource in the visible columns of its MainView; the view keeps the focused row.
+// DataSource in the visible columns of its MainView; the view keeps the focused row. Its exports write
+// the shown rows as plain tab-separated text (xls), an RTF list or a one-font PDF.
 using System;
 using System.Collections;
 using System.Collections.Generic;
