@@ -260,6 +260,8 @@ namespace DevExpress.XtraEditors
             Box.AcceptsReturn = true;
             Box.ScrollBars = ScrollBars.Vertical;
             Size = new Size(200, 80);
+            // Mono gives a new text box handle the height last set on the box itself, not the docked one: lay out again.
+            Box.HandleCreated += (s, e) => BeginInvoke((Action)PerformLayout);
         }
     }
 
