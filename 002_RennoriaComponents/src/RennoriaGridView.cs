@@ -70,7 +70,7 @@ namespace Rennoria.Components
         }
 
         /// <summary>
-        /// Get-only with no setter, so it stays null unless it is set from inside the class.
+        /// The first visible column that can be edited.
         /// </summary>
         public GridColumn FirstEnabledColumn
         {

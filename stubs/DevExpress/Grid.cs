@@ -21,7 +21,7 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : Control
     {
-        public const int InvalidRowHandle = int.MinValue;
+        internal const int InvalidRowHandle = int.MinValue;
         internal readonly ViewGrid grid = new ViewGrid
         {
             Dock = DockStyle.Fill,
@@ -415,18 +415,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRow()
         {
             return GetRow(FocusedRowHandle);
-        }
-
-        public object GetRowCellValue(int rowHandle, string fieldName)
-        {
-            object row = GetRow(rowHandle);
-            PropertyDescriptor p = row == null ? null : TypeDescriptor.GetProperties(row).Find(fieldName, true);
-            return p?.GetValue(row);
-        }
-
-        public object GetRowCellValue(int rowHandle, GridColumn column)
-        {
-            return GetRowCellValue(rowHandle, column.FieldName);
         }
 
         public event EventHandler DoubleClick;

@@ -15,13 +15,11 @@ namespace DevExpress.XtraTab
 {
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
+        public TabPageChangedEventArgs(XtraTabPage page)
         {
-            PrevPage = prevPage;
             Page = page;
         }
 
-        public XtraTabPage PrevPage { get; private set; }
         public XtraTabPage Page { get; private set; }
     }
 
@@ -62,7 +60,7 @@ namespace DevExpress.XtraTab
             base.OnSelectedIndexChanged(e);
             XtraTabPage page = SelectedTabPage;
             if (page == prev) return;
-            TabPageChangedEventArgs args = new TabPageChangedEventArgs(prev, page);
+            TabPageChangedEventArgs args = new TabPageChangedEventArgs(page);
             prev = page;
             SelectedPageChanged?.Invoke(this, args);
         }

@@ -146,7 +146,6 @@ namespace DevExpress.XtraScheduler
             this.type = type;
             Start = DateTime.Today;
             End = Start.AddHours(1);
-            CustomFields = new Dictionary<string, object>();
         }
 
         public AppointmentType Type
@@ -159,10 +158,6 @@ namespace DevExpress.XtraScheduler
         {
             get { return type == AppointmentType.Pattern ? recurrenceInfo ?? (recurrenceInfo = new RecurrenceInfo { Start = Start }) : pattern?.RecurrenceInfo; }
         }
-
-        public bool IsRecurring { get { return type != AppointmentType.Normal; } }
-
-        public Appointment RecurrencePattern { get { return pattern; } }
 
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
@@ -177,12 +172,6 @@ namespace DevExpress.XtraScheduler
         public string Description { get; set; }
         public string Location { get; set; }
         public bool AllDay { get; set; }
-        public int LabelId { get; set; }
-        public int StatusId { get; set; }
-        public object ResourceId { get; set; }
-
-        /// <summary>Values the program keeps with the appointment, by name (the record's id and the like).</summary>
-        public Dictionary<string, object> CustomFields { get; private set; }
     }
 
     public class AppointmentBaseCollection : Collection<Appointment> { }

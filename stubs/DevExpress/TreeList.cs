@@ -1,6 +1,6 @@
 // Replacement of DevExpress WinForms (XtraTreeList): the vendor's library is not served by any registry.
-// Built on System.Windows.Forms: a TreeList hosts a TreeView. Nodes come from AppendNode (values by
-// column) or from a DataSource (KeyFieldName/ParentFieldName); a node's text is its visible columns' values.
+// Built on System.Windows.Forms: a TreeList hosts a TreeView. Nodes come from a DataSource (by key and
+// parent fields); a node's text is its visible columns' values.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -17,7 +17,6 @@ namespace DevExpress.XtraTreeList
     {
         internal readonly TreeView tree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
         private object dataSource;
-        private TreeListNode lastFocused;
 
         public TreeList()
         {
@@ -25,7 +24,6 @@ namespace DevExpress.XtraTreeList
             Nodes = new TreeListNodes(this, null);
             Size = new System.Drawing.Size(200, 200);
             Controls.Add(tree);
-            tree.AfterSelect += (s, e) => OnFocusChanged();
             tree.MouseUp += (s, e) => OnMouseUp(e);
             tree.Click += (s, e) => OnClick(e);
             tree.DoubleClick += (s, e) => OnDoubleClick(e);
@@ -36,9 +34,9 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNodes Nodes { get; private set; }
 
-        public string KeyFieldName { get; set; } = "ID";
+        internal string KeyFieldName = "ID";
 
-        public string ParentFieldName { get; set; } = "ParentID";
+        internal string ParentFieldName = "ParentID";
 
         /// <summary>A list of records; each becomes a node under the record whose key is its parent key.</summary>
         public object DataSource
@@ -47,7 +45,7 @@ namespace DevExpress.XtraTreeList
             set
             {
                 dataSource = value;
-                ClearNodes();
+                Nodes.Clear();
                 IList list = value == null ? null : ListBindingHelper.GetList(value) as IList;
                 if (list == null) return;
                 Dictionary<object, TreeListNode> byKey = new Dictionary<object, TreeListNode>();
@@ -75,18 +73,6 @@ namespace DevExpress.XtraTreeList
             return p?.GetValue(item);
         }
 
-        /// <summary>Adds a node; nodeData is an array of values by column, or a record.</summary>
-        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
-        {
-            TreeListNode node = new TreeListNode(this, nodeData);
-            (parentNode == null ? Nodes : parentNode.Nodes).Add(node);
-            return node;
-        }
-
-        public void ClearNodes()
-        {
-            Nodes.Clear();
-        }
 
         public object GetDataRecordByNode(TreeListNode node)
         {
@@ -97,25 +83,6 @@ namespace DevExpress.XtraTreeList
         {
             get { return tree.SelectedNode?.Tag as TreeListNode; }
             set { tree.SelectedNode = value?.view; }
-        }
-
-        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
-
-        private void OnFocusChanged()
-        {
-            TreeListNode old = lastFocused;
-            lastFocused = FocusedNode;
-            FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, lastFocused));
-        }
-
-        public void ExpandAll()
-        {
-            tree.ExpandAll();
-        }
-
-        public void CollapseAll()
-        {
-            tree.CollapseAll();
         }
 
         private void Export(string path, string format)
@@ -147,19 +114,6 @@ namespace DevExpress.XtraTreeList
         }
     }
 
-    public class FocusedNodeChangedEventArgs : EventArgs
-    {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node)
-        {
-            OldNode = oldNode;
-            Node = node;
-        }
-
-        public TreeListNode OldNode { get; private set; }
-        public TreeListNode Node { get; private set; }
-    }
-
-    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 }
 
 namespace DevExpress.XtraTreeList.Columns
@@ -199,7 +153,7 @@ namespace DevExpress.XtraTreeList.Columns
             set { visibleIndex = value; owner?.RefreshTexts(); }
         }
 
-        public int AbsoluteIndex { get { return owner == null ? -1 : owner.Columns.IndexOf(this); } }
+        internal int AbsoluteIndex { get { return owner == null ? -1 : owner.Columns.IndexOf(this); } }
     }
 
     public class TreeListColumnCollection : Collection<TreeListColumn>
@@ -255,8 +209,6 @@ namespace DevExpress.XtraTreeList.Nodes
             get { return view.IsExpanded; }
             set { if (value) view.Expand(); else view.Collapse(); }
         }
-
-        public bool HasChildren { get { return Nodes.Count > 0; } }
 
         /// <summary>column is a TreeListColumn, a field name or a column index.</summary>
         public object GetValue(object column)

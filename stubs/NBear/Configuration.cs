@@ -227,9 +227,9 @@ namespace NBear.Common
             var hierarchy = new List<string>();
             for (var t = type; t != null; t = t.BaseType)
                 hierarchy.Insert(0, t.Name);
-            ec.Tables = ec.Columns.Select(p => p.Table).Distinct()
+            // A derived entity keeps a row of its own even when all its columns are inherited.
+            ec.Tables = ec.Columns.Select(p => p.Table).Concat(new[] { ec.MappingName }).Distinct()
                 .OrderBy(t => t == ec.MappingName ? int.MaxValue : hierarchy.IndexOf(t)).ToArray();
-            if (ec.Tables.Length == 0) ec.Tables = new[] { ec.MappingName };
             return ec;
         }
 

@@ -62,6 +62,11 @@ namespace Rennoria.Tests.Entities
             Assert.Equal(notification.Date, found.Date);
             Assert.Equal("Beta", found.Customer.Name);
             Assert.Equal("回访", gateway.Find<Notification>(notification.ID).Title);
+
+            // A derived entity whose columns are all inherited still has a row of its own.
+            var reminder = new CalendarNotification { Title = "开会" };
+            gateway.Save(reminder);
+            Assert.Equal("开会", gateway.Find<CalendarNotification>(reminder.ID).Title);
         }
 
         [Fact]

@@ -10,11 +10,12 @@ namespace Rennoria.Tests.Services
 {
     public class DbScriptTests : ServiceTestBase
     {
-        object Scalar(string sql)
+        object Scalar(string sql, params object[] values)
         {
             using (var connection = new MySqlConnection(db.ConnectionString))
             using (var command = new MySqlCommand(sql, connection))
             {
+                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
                 connection.Open();
                 return command.ExecuteScalar();
             }
@@ -32,13 +33,13 @@ namespace Rennoria.Tests.Services
             {
                 File.WriteAllText(Path.Combine(dir, "0.9.dbprovider"), "MySql{\nCREATE TABLE OldProbe (ID INT);\n}\n");
                 File.WriteAllText(Path.Combine(dir, version + ".dbprovider"),
-                    "Sql{\nCREATE TABLE SqlProbe (ID INT)\n}\nMySql{\nCREATE TABLE Probe (ID INT);\nINSERT INTO Probe VALUES (1);\n}\n");
+                    "Sql{\nCREATE TABLE SqlProbe (ID INT)\n}\nMySql{\nCREATE TABLE IF NOT EXISTS Probe (ID INT);\nINSERT INTO Probe VALUES (1);\n}\n");
 
                 new RoleService();
                 new RightService();
 
                 Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Probe")));
-                Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME IN ('OldProbe', 'SqlProbe')")));
+                Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME IN (@p0, @p1)", "OldProbe", "SqlProbe")));
                 Assert.Equal(version.ToString(), gateway.Find<SystemSettings>(SystemSettings._.Name == "CURRENT_VERSION").Value);
             }
             finally
