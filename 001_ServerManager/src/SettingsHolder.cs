@@ -18,8 +18,7 @@ internal static class SettingsHolder
     /// </summary>
     public static Settings GetSettings()
     {
-        // Returns the cached instance as is; before it is assigned this is null, so callers such
-        // as StatusForm's field initializer would fail with a NullReferenceException.
+        // Returns the cached instance, which Program.Main loads before any window is made.
         return _settings;
     }
 
