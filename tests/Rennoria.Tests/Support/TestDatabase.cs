@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using MySqlConnector;
 
+// Mono's class loader has crashed the test host when tests load types on several threads at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Rennoria.Tests.Support
 {
     /// <summary>

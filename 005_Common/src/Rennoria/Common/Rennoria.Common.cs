@@ -74,15 +74,11 @@ namespace Rennoria.Common
         }
 
 
-        /// <summary>
-        /// Hashtable.Add throws ArgumentException if an instance with the same hash code is already
-        /// registered, so two factories with colliding hash codes cannot both be constructed.
-        /// </summary>
         ServiceFactory(bool isOnline, bool isEnterprise)
         {
             this.SetMode(isOnline);
             this.SetVersion(isEnterprise);
-            _InstanceBag.Add(this.GetHashCode(), this);
+            _InstanceBag[this.GetHashCode()] = this;
         }
 
 
