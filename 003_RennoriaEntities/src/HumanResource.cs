@@ -2723,21 +2723,21 @@ namespace Rennoria.Entities
 			/// Each relation exposes both the related entity's columns object and a descriptor for
 			/// the key on this record.
 			/// </summary>
-			public User.__Columns User{ get; }public PropertyItem UserID{ get { return _UserID; } }
+			public User.__Columns User{ get { return new User.__Columns(); } }public PropertyItem UserID{ get { return _UserID; } }
 
-			public Employee.__Columns Employee{ get; }public PropertyItem EmployeeID{ get { return _EmployeeID; } }
+			public Employee.__Columns Employee{ get { return new Employee.__Columns(); } }public PropertyItem EmployeeID{ get { return _EmployeeID; } }
 
-			public Address.__Columns Address{ get; }public PropertyItem AddressID{ get { return _AddressID; } }
+			public Address.__Columns Address{ get { return new Address.__Columns(); } }public PropertyItem AddressID{ get { return _AddressID; } }
 
-			public HumanResourceCategory.__Columns Category{ get; }public PropertyItem CategoryID{ get { return _CategoryID; } }
+			public HumanResourceCategory.__Columns Category{ get { return new HumanResourceCategory.__Columns(); } }public PropertyItem CategoryID{ get { return _CategoryID; } }
 
-			public Customer.__Columns Customer{ get; }public PropertyItem CustomerID{ get { return _CustomerID; } }
+			public Customer.__Columns Customer{ get { return new Customer.__Columns(); } }public PropertyItem CustomerID{ get { return _CustomerID; } }
 
-			public Contact.__Columns HomeContact{ get; }public PropertyItem HomeContactID{ get { return _HomeContactID; } }
+			public Contact.__Columns HomeContact{ get { return new Contact.__Columns(); } }public PropertyItem HomeContactID{ get { return _HomeContactID; } }
 
-			public Contact.__Columns OfficeContact{ get; }public PropertyItem OfficeContactID{ get { return _OfficeContactID; } }
+			public Contact.__Columns OfficeContact{ get { return new Contact.__Columns(); } }public PropertyItem OfficeContactID{ get { return _OfficeContactID; } }
 
-			public Contact.__Columns PersonalContact{ get; }public PropertyItem PersonalContactID{ get { return _PersonalContactID; } }
+			public Contact.__Columns PersonalContact{ get { return new Contact.__Columns(); } }public PropertyItem PersonalContactID{ get { return _PersonalContactID; } }
 			public PropertyItem Name{ get { return _Name; } }
 			public PropertyItem NumOfTime{ get { return _NumOfTime; } }
 			public PropertyItem FirstDate{ get { return _FirstDate; } }
