@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MySqlConnector;
 using NBear.Data;
 using Rennoria.Common;
 using Rennoria.Components;
@@ -23,12 +22,7 @@ namespace Rennoria.Tests.Client
 
         public ClientStartTests()
         {
-            using (MySqlConnection connection = new MySqlConnection(db.ConnectionString))
-            using (MySqlCommand command = new MySqlCommand(File.ReadAllText(TestDatabase.DataFile("Rennoria.MySql.Seed.sql")), connection))
-            {
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
+            TestDatabase.Execute(db.ConnectionString, File.ReadAllText(TestDatabase.DataFile("Rennoria.MySql.Seed.sql")));
             GlobalVar.AppInfo = new ApplicationInfo { AppStartupPath = AppDomain.CurrentDomain.BaseDirectory, DataStorePath = Path.Combine(Path.GetTempPath(), db.Name) };
             ServiceFactory.SetDefault(ServiceFactory.CreateLocal(DatabaseType.MySql, db.ConnectionString));
             AppRuntime.IsReady = true;

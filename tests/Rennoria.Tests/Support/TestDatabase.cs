@@ -41,7 +41,7 @@ namespace Rennoria.Tests.Support
             return path;
         }
 
-        static void Execute(string connectionString, string sql)
+        internal static void Execute(string connectionString, string sql)
         {
             using (var connection = new MySqlConnection(connectionString))
             using (var command = new MySqlCommand(sql, connection))
