@@ -739,6 +739,7 @@ namespace Rennoria.Services
                     entitiesToAdd.Each(entityToAdd =>
                     {
                         TEntity newEntity = ConversionHelper.ConvertToByFields<TEntity>(entityToAdd);
+                        this.SetConditon(newEntity);
                         try
                         {
                             if (!useTransaction)
