@@ -122,10 +122,25 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A text box with a "..." button on its right that raises ButtonClick.</summary>
     public class ButtonEdit : TextEdit
     {
-        public ButtonEdit() { }
+        public ButtonEdit()
+        {
+            Button button = new Button { Text = "...", Dock = DockStyle.Right, Width = 24 };
+            button.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs());
+            Controls.Add(button);
+        }
+
         internal ButtonEdit(Control c, RepositoryItem p) : base(c, p) { }
+
+        public event ButtonPressedEventHandler ButtonClick;
+
+        /// <summary>Clicks the button, as the user would.</summary>
+        public void PerformClick()
+        {
+            ButtonClick?.Invoke(this, new ButtonPressedEventArgs());
+        }
     }
 
     public class PopupBaseEdit : ButtonEdit
@@ -638,6 +653,10 @@ namespace DevExpress.XtraEditors.Controls
     public class BaseContainerValidateEditorEventArgs : EventArgs { }
 
     public class ClosedEventArgs : EventArgs { }
+
+    public class ButtonPressedEventArgs : EventArgs { }
+
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);

@@ -113,7 +113,10 @@ namespace DevExpress.XtraGrid
             foreach (GridColumn c in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
                 PropertyDescriptor p = props?.Find(c.FieldName ?? "", true);
-                DataGridViewColumn col = p != null && p.PropertyType == typeof(bool)
+                DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp = c.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit;
+                DataGridViewColumn col = lookUp != null
+                    ? new DataGridViewComboBoxColumn { DataSource = lookUp.DataSource, DisplayMember = lookUp.DisplayMember ?? "", ValueMember = lookUp.ValueMember ?? "" }
+                    : p != null && p.PropertyType == typeof(bool)
                     ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 col.DataPropertyName = c.FieldName;
                 col.HeaderText = c.Caption ?? c.FieldName;
@@ -246,6 +249,14 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; private set; }
 
         private string fieldName, caption;
+        private DevExpress.XtraEditors.Repository.RepositoryItem columnEdit;
+
+        /// <summary>The cell editor; a look-up edit shows as a drop-down of its DataSource.</summary>
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit
+        {
+            get { return columnEdit; }
+            set { columnEdit = value; Changed(); }
+        }
         private int visibleIndex = -1;
 
         public string FieldName

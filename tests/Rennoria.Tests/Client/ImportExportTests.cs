@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using NBear.Data;
+using Rennoria.Common;
+using Rennoria.Components;
+using Rennoria.Entities;
+using Rennoria.Tests.Components;
+using Rennoria.Tests.Support;
+using Xunit;
+
+namespace Rennoria.Tests.Client
+{
+    /// <summary>
+    /// Import of a sheet through the mapping screen, export and copy of a list screen, and the
+    /// recommendation window, as the seeded administrator.
+    /// </summary>
+    [Collection("WinForms")]
+    public sealed class ImportExportTests : IDisposable
+    {
+        static readonly Guid Admin = new Guid("a0000000-0000-0000-0000-000000000001");
+        readonly TestDatabase db = new TestDatabase();
+        readonly string file;
+
+        public ImportExportTests()
+        {
+            TestDatabase.Execute(db.ConnectionString, File.ReadAllText(TestDatabase.DataFile("Rennoria.MySql.Seed.sql")));
+            GlobalVar.AppInfo = new ApplicationInfo { AppStartupPath = AppDomain.CurrentDomain.BaseDirectory, DataStorePath = Path.Combine(Path.GetTempPath(), db.Name) };
+            ServiceFactory.SetDefault(ServiceFactory.CreateLocal(DatabaseType.MySql, db.ConnectionString));
+            ServiceFactory.Default.SetEmployeeID(Admin);
+            AppRuntime.IsReady = true;
+            file = Path.Combine(Path.GetTempPath(), db.Name);
+        }
+
+        public void Dispose()
+        {
+            db.Dispose();
+            foreach (string f in Directory.GetFiles(Path.GetTempPath(), db.Name + "*")) File.Delete(f);
+        }
+
+        [Fact]
+        public void ImportCsv_MapsColumnsToFields_AddsTheRowsAsTheAccountsCustomers_AndRejectsARowMissingARequiredValue()
+        {
+            // Name and Level start mapped by their names; 网址 is mapped by hand. Beta's Level is empty.
+            File.WriteAllText(file + ".csv", "Name,网址,Level,备注\r\nAcme,acme.cn,2,x\r\n\"Beta, Ltd\",beta.cn,,y\r\n", Encoding.UTF8);
+            string message = null;
+            using (ImportFileForm form = new ImportFileForm(0))
+            {
+                form.Show();
+                Assert.Equal("客户信息", Dialogs.Find(form, "labelControl3").Text);
+                form.SetFilePath(file + ".csv");
+                Dialogs.Answer<MessageDlg, bool>("btnOk", () => Dialogs.Answer<ImportMappingForm, bool>("btnOK", () =>
+                {
+                    ((Button)Dialogs.Find(form, "btnImport")).PerformClick();
+                    return true;
+                }, mapping =>
+                {
+                    DataGridView grid = Dialogs.Find(mapping, "gridControl1").Controls.OfType<DataGridView>().Single();
+                    Assert.Equal(new object[] { "Name", null, "Level", null }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                    grid.Rows[1].Cells[1].Value = "Website";
+                }), dlg => message = Dialogs.Find(dlg, "memoEdit1").Text);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            Assert.Equal("成功导入 1 条记录，以下记录导入失败：\r\n第 2 行", message);
+            Customer acme = Assert.Single(ServiceFactory.Default.CreateGateway().FindArray<Customer>(NBear.Common.WhereClip.All, NBear.Common.OrderByClip.Default));
+            Assert.Equal(new object[] { "Acme", "acme.cn", 2, null, Admin }, new object[] { acme.Name, acme.Website, acme.Level, acme.Memo, acme.EmployeeID });
+        }
+    }
+}
