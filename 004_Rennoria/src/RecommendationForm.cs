@@ -75,4 +75,9 @@ internal sealed partial class RecommendationForm : XtraForm
     {
         xtraTabControl1.SelectedTabPageIndex = 1;
     }
+
+    static void CopyToClipboard(BaseEdit editor, TextDataFormat format)
+    {
+        Clipboard.SetText(editor.Text, format);
+    }
 }

@@ -27,16 +27,17 @@ internal partial class WebPageForm : XtraForm
     /// </summary>
     private string webURL;
 
-    /// <summary>
-    /// The constructor does not store its argument, so webURL keeps its default until set
-    /// elsewhere.
-    /// </summary>
     internal WebPageForm(string webURL)
     {
         InitializeComponent();
+        this.webURL = webURL;
     }
 
+    /// <summary>
+    /// Under Mono the browser control may show nothing.
+    /// </summary>
     private void frmWebInfo_Load(object sender, EventArgs e)
     {
+        webBrowser1.Navigate(webURL);
     }
 }

@@ -38,6 +38,7 @@ namespace DevExpress.XtraGrid
         public GridControl()
         {
             ViewCollection = new ViewRepositoryCollection(this);
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Controls.Add(grid);
             Size = new System.Drawing.Size(300, 200);
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) (MainView as ColumnView)?.OnRowDoubleClick(); };
@@ -86,7 +87,8 @@ namespace DevExpress.XtraGrid
         public override System.Drawing.Color BackColor
         {
             get { return base.BackColor; }
-            set { base.BackColor = value; grid.BackgroundColor = value; }
+            // A see-through colour shows the parent behind the grid's frame; the rows keep their own.
+            set { base.BackColor = value; if (value.A == 255) grid.BackgroundColor = value; }
         }
 
         private void DataSourceChanged(object sender, EventArgs e)

@@ -68,5 +68,19 @@ namespace Rennoria.Tests.Client
             Customer acme = Assert.Single(ServiceFactory.Default.CreateGateway().FindArray<Customer>(NBear.Common.WhereClip.All, NBear.Common.OrderByClip.Default));
             Assert.Equal(new object[] { "Acme", "acme.cn", 2, null, Admin }, new object[] { acme.Name, acme.Website, acme.Level, acme.Memo, acme.EmployeeID });
         }
+
+        [Fact]
+        public void Recommendation_CopiesTheLinkAndEachTextToTheClipboard()
+        {
+            using (RecommendationForm form = new RecommendationForm())
+            {
+                form.Show();
+                foreach (var copy in new[] { new[] { "btnCopyLink", "textEdit1" }, new[] { "btnCopyText2", "memoEdit2" } })
+                {
+                    ((Button)Dialogs.Find(form, copy[0])).PerformClick();
+                    Assert.Equal(Dialogs.Find(form, copy[1]).Text, Clipboard.GetText());
+                }
+            }
+        }
     }
 }

@@ -133,6 +133,13 @@ namespace Rennoria.App {
         #endregion
 
 
+        /// <summary>
+        /// The grid shows the recipients through bindingSource1.
+        /// </summary>
+        private void InitializeGrid() {
+            gridControl1.DataSource = bindingSource1;
+        }
+
         #region 方法：获取推荐好友地址
         /// <summary>
         /// Key selector used to group recipients by email address.
