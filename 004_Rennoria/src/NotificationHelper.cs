@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ServiceProcess;
 using System.Timers;
@@ -15,4 +16,24 @@ static class NotificationHelper
     /// from timer callbacks needs care.
     /// </summary>
     private static List<INotification> _notifications = new List<INotification>();
+
+    /// <summary>
+    /// Deletes the reminders of a deleted appointment, in the database and in the shared list.
+    /// </summary>
+    internal static void DeleteAppointmentFromCalendarData(Guid id)
+    {
+        INotificationService<INotification> service = ServiceFactory.Default.GetNotificationService();
+        IEntityArrayResult<INotification> result = service.Search(Notification._.CalendarID == id);
+        if (result.Success)
+        {
+            foreach (INotification notification in result.Results)
+            {
+                service.Delete(notification.ID);
+            }
+        }
+        lock (_notifications)
+        {
+            _notifications.RemoveAll(n => n.CalendarID == id);
+        }
+    }
 }
