@@ -7,6 +7,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using Rennoria.Common;
 using Rennoria.Entities;
+using Rennoria.Components;
+using System.Windows.Forms;
 
 internal sealed partial class ContactRecordEditor : FBaseMEditor, IEditor
 {
@@ -108,4 +110,51 @@ internal sealed partial class ContactRecordEditor : FBaseMEditor, IEditor
     {
         this.Close();
     }
+
+    #region 加载与保存
+    protected override void OnLoad(EventArgs e)
+    {
+        base.OnLoad(e);
+        if (contactRecord == null && _createObject1 != null)
+        {
+            contactRecord = (ContactRecord)_createObject1();
+        }
+        dxValidationProvider1.SetValidationRule(txtMemo, notEmptyValidationRule);
+        comBycontactType.EditValue = contactRecord.Type;
+        dteRecordedTime.EditValue = contactRecord.ContactDate == DateTime.MinValue ? DateTime.Now : contactRecord.ContactDate;
+        txtMemo.Text = contactRecord.Content;
+    }
+
+    /// <summary>
+    /// Stores the record; an empty content is refused.
+    /// </summary>
+    private void btnOk_Click(object sender, EventArgs e)
+    {
+        if (!dxValidationProvider1.Validate())
+        {
+            ShowMsg(MsgType.Exclamation, l3.Text + notEmptyValidationRule.ErrorText);
+            return;
+        }
+        contactRecord.Type = Convert.ToString(comBycontactType.EditValue);
+        contactRecord.ContactDate = dteRecordedTime.EditValue == null ? DateTime.Now : dteRecordedTime.DateTime;
+        contactRecord.Content = txtMemo.Text;
+        IVoidResult result = isAdding ? (IVoidResult)_contactRecordService.Add(contactRecord) : _contactRecordService.Save(contactRecord);
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+            return;
+        }
+        this.DialogResult = DialogResult.OK;
+    }
+
+    private void barBtnSave_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        btnOk_Click(sender, e);
+    }
+
+    private void barBtnExit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        this.Close();
+    }
+    #endregion
 }

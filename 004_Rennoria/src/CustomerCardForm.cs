@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using Rennoria.App.BaseForm;
 using Rennoria.Components;
+using Rennoria.Common;
 using Rennoria.Entities;
+using Rennoria.Interfaces;
 
 internal sealed partial class CustomerCardForm : FBaseM0
 {
@@ -74,4 +78,53 @@ internal sealed partial class CustomerCardForm : FBaseM0
     {
         CloseWaitDialog();
     }
+
+    #region 选择客户
+    private ICustomerService<ICustomer> customerService = ServiceFactory.Default.GetCustomerService();
+    private List<Customer> customers = new List<Customer>();
+
+    protected override void OnLoad(EventArgs e)
+    {
+        base.OnLoad(e);
+        IEntityArrayResult<ICustomer> result = customerService.List();
+        customers = result.Success ? result.Results.Cast<Customer>().ToList() : new List<Customer>();
+        ShowCustomers();
+        OnLoadCompleted(null);
+    }
+
+    /// <summary>
+    /// Shows the customers whose name holds the filter text.
+    /// </summary>
+    private void ShowCustomers()
+    {
+        string text = textEdit1.Text.Trim();
+        gridControl1.DataSource = customers.Where(c => text.Length == 0 || (c.Name ?? "").Contains(text)).ToList();
+    }
+
+    private void FindClick(object sender, EventArgs e)
+    {
+        ShowCustomers();
+    }
+
+    /// <summary>
+    /// The focused customer is chosen, with its contacts.
+    /// </summary>
+    private void SelectClick(object sender, EventArgs e)
+    {
+        Customer customer = gridView1.GetFocusedRow() as Customer;
+        if (customer == null)
+        {
+            return;
+        }
+        SetSelectedCustomer(customer);
+        IEntityArrayResult<HumanResource> contacts = customerService.LoadArray<HumanResource>(customer.ID, "HumanResources");
+        SetHumanResources(contacts.Success ? contacts.Results.ToList() : new List<HumanResource>());
+        DialogResult = DialogResult.OK;
+    }
+
+    private void CancelClick(object sender, EventArgs e)
+    {
+        DialogResult = DialogResult.Cancel;
+    }
+    #endregion
 }

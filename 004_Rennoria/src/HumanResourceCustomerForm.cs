@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -283,10 +284,12 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
 
     private void GridViewFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
     {
+        LoadTabPage(xtraTabControl1.SelectedTabPage);
     }
 
     private void FilterChanged(object sender, EventArgs e)
     {
+        ((IToolbarForm)this).RefreshData();
     }
 
     /// <summary>
@@ -425,4 +428,569 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
     {
         LoadCustomer(customer.ID);
     }
+
+    #region 数据
+    private IHumanResourceService<IHumanResource> humanResourceService = ServiceFactory.Default.GetHuamnResourceService();
+    private IHumanResourceCategoryService<IHumanResourceCategory> categoryService = ServiceFactory.Default.GetHumanResourceCategoryService();
+    private IContactRecordService<IContactRecord> contactRecordService = ServiceFactory.Default.GetContactRecordService();
+    private IHumanResourceRelationService<IHumanResourceRelation> relationService = ServiceFactory.Default.GetHumanResourceRelationService();
+    private List<HumanResourceCategory> categories = new List<HumanResourceCategory>();
+
+    /// <summary>
+    /// The filter combo lists the customers first, then all contacts, then each contact category.
+    /// </summary>
+    private bool IsContactList
+    {
+        get { return comboBoxEdit1.SelectedIndex > 0; }
+    }
+
+    /// <summary>
+    /// The 人脉资源 item opens this workspace with the parameter HumanResource, the 客户管理 item
+    /// without, so each opens its own tab once.
+    /// </summary>
+    protected override void OnLoad(EventArgs e)
+    {
+        base.OnLoad(e);
+        viewSources = new Dictionary<BaseView, Rennoria.Interfaces.Tuple<ICollection, IRemovableService>>();
+        tabPageStates = new Dictionary<Rennoria.Interfaces.Tuple<XtraTabPage, Guid>, Rennoria.Interfaces.Tuple<bool, string, Type>>();
+        loadTimes = new Dictionary<Guid, DateTime?>();
+        for (int i = 0; i < bindingSources.Length; i++)
+        {
+            bindingSources[i] = new BindingSource(components);
+        }
+        gridControl2.DataSource = bindingSources[0];
+        gridControl3.DataSource = bindingSources[1];
+        gridControl4.DataSource = bindingSources[2];
+        gridControl5.DataSource = bindingSources[3];
+        gridControl6.DataSource = bindingSources[4];
+        gridControl7.DataSource = bindingSources[5];
+        foreach (GridView view in new[] { gridView1, gridView2, gridView3, gridView4, gridView5, gridView6, gridView7 })
+        {
+            GridView v = view;
+            v.GridControl.Enter += delegate { SetFocusedGridView(v); };
+            v.DoubleClick += delegate { SetFocusedGridView(v); EditEntity(false); };
+            v.GridControl.MouseUp += delegate(object sender, MouseEventArgs me)
+            {
+                if (me.Button == MouseButtons.Right)
+                {
+                    SetFocusedGridView(v);
+                    popupMenu1.ShowPopup(Control.MousePosition);
+                }
+            };
+        }
+        LoadCategories();
+        comboBoxEdit1.SelectedIndex = Params != null && Params.ContainsKey("HumanResource") ? 1 : 0;
+    }
+
+    private void LoadCategories()
+    {
+        IEntityArrayResult<IHumanResourceCategory> result = categoryService.List();
+        categories = result.Success ? result.Results.Cast<HumanResourceCategory>().ToList() : new List<HumanResourceCategory>();
+        comboBoxEdit1.Properties.Items.Clear();
+        comboBoxEdit1.Properties.Items.AddRange(new object[] { "客户", "全部人脉" });
+        comboBoxEdit1.Properties.Items.AddRange(categories.Select(c => (object)c.Name).ToArray());
+    }
+
+    /// <summary>
+    /// The related tabs of the list shown: a customer's contacts, records, deals, orders, service
+    /// records, visit curve and reminders; a contact's related contacts, records, visit curve and
+    /// reminders. Each names the property its rows are loaded from and their type.
+    /// </summary>
+    private Dictionary<XtraTabPage, Rennoria.Interfaces.Tuple<string, Type>> GetTabProperties()
+    {
+        Dictionary<XtraTabPage, Rennoria.Interfaces.Tuple<string, Type>> tabs = new Dictionary<XtraTabPage, Rennoria.Interfaces.Tuple<string, Type>>();
+        if (IsContactList)
+        {
+            tabs.Add(xtraTabPage1, Rennoria.Interfaces.Tuple.Create("Relations", typeof(HumanResource)));
+            tabs.Add(xtraTabPage2, Rennoria.Interfaces.Tuple.Create("ContactRecords", typeof(ContactRecord)));
+            tabs.Add(xtraTabPage6, Rennoria.Interfaces.Tuple.Create("VisitCurves", typeof(VisitCurve)));
+            tabs.Add(xtraTabPage7, Rennoria.Interfaces.Tuple.Create("HumanResourceNotifications", typeof(HumanResourceNotification)));
+        }
+        else
+        {
+            tabs.Add(xtraTabPage1, Rennoria.Interfaces.Tuple.Create("HumanResources", typeof(HumanResource)));
+            tabs.Add(xtraTabPage2, Rennoria.Interfaces.Tuple.Create("ContactRecords", typeof(ContactRecord)));
+            tabs.Add(xtraTabPage3, Rennoria.Interfaces.Tuple.Create("Businesses", typeof(Business)));
+            tabs.Add(xtraTabPage4, Rennoria.Interfaces.Tuple.Create("Orders", typeof(Order)));
+            tabs.Add(xtraTabPage5, Rennoria.Interfaces.Tuple.Create("ServiceRecords", typeof(ServiceRecord)));
+            tabs.Add(xtraTabPage6, Rennoria.Interfaces.Tuple.Create("VisitCurves", typeof(VisitCurve)));
+            tabs.Add(xtraTabPage7, Rennoria.Interfaces.Tuple.Create("CustomerNotifications", typeof(CustomerNotification)));
+        }
+        return tabs;
+    }
+
+    private IRemovableService ListService
+    {
+        get { return IsContactList ? (IRemovableService)humanResourceService : customerService; }
+    }
+
+    private static Guid IdOf(object entity)
+    {
+        return entity == null ? Guid.Empty : (Guid)entity.GetType().GetProperty("ID").GetValue(entity, null);
+    }
+
+    void IToolbarForm.RefreshData()
+    {
+        object focused = gridView1.GetFocusedRow();
+        loadedTabs.Clear();
+        tabPageStates.Clear();
+        loadTimes.Clear();
+        IList rows;
+        if (IsContactList)
+        {
+            HumanResourceCategory category = comboBoxEdit1.SelectedIndex > 1 ? categories[comboBoxEdit1.SelectedIndex - 2] : null;
+            IEntityArrayResult<IHumanResource> result = category == null ? humanResourceService.List() : humanResourceService.Search(HumanResource._.CategoryID == category.ID);
+            rows = result.Success ? result.Results.Cast<HumanResource>().ToList() : new List<HumanResource>();
+        }
+        else
+        {
+            IEntityArrayResult<ICustomer> result = customerService.List();
+            rows = result.Success ? result.Results.Cast<Customer>().ToList() : new List<Customer>();
+        }
+        bool contacts = IsContactList;
+        foreach (GridColumn column in new[] { gridColumn1, gridColumn2, gridColumn3, gridColumn4, gridColumn5, gridColumn6, gridColumn7 })
+        {
+            column.Visible = !contacts;
+        }
+        foreach (GridColumn column in new[] { gridColumn8, gridColumn9, gridColumn10, gridColumn11, gridColumn12, gridColumn13 })
+        {
+            column.Visible = contacts;
+        }
+        xtraTabPage1.Text = contacts ? "相关联系人" : "联系人";
+        Dictionary<XtraTabPage, Rennoria.Interfaces.Tuple<string, Type>> tabs = GetTabProperties();
+        foreach (XtraTabPage page in new[] { xtraTabPage1, xtraTabPage2, xtraTabPage3, xtraTabPage4, xtraTabPage5, xtraTabPage6, xtraTabPage7 })
+        {
+            bool shown = xtraTabControl1.TabPages.IndexOf(page) >= 0;
+            if (shown && !tabs.ContainsKey(page))
+            {
+                xtraTabControl1.TabPages.Remove(page);
+            }
+            else if (!shown && tabs.ContainsKey(page))
+            {
+                xtraTabControl1.TabPages.Add(page);
+            }
+        }
+        bindingSource1.DataSource = rows;
+        viewSources[gridView1] = Rennoria.Interfaces.Tuple.Create((ICollection)rows, ListService);
+        int index = rows.Cast<object>().Select(IdOf).ToList().IndexOf(IdOf(focused));
+        if (index > 0)
+        {
+            gridView1.FocusedRowHandle = index;
+        }
+        OnRefreshCompleted(null);
+        LoadTabPage(xtraTabControl1.SelectedTabPage);
+    }
+
+    /// <summary>
+    /// Fills a related tab for the focused record, once per record: tabPageStates remembers which
+    /// tab was loaded for which record, loadTimes when the record's tabs were first loaded.
+    /// </summary>
+    private void LoadTabPage(XtraTabPage page)
+    {
+        object record = gridView1.GetFocusedRow();
+        Dictionary<XtraTabPage, Rennoria.Interfaces.Tuple<string, Type>> tabs = GetTabProperties();
+        if (page == null || !tabs.ContainsKey(page))
+        {
+            return;
+        }
+        Guid id = IdOf(record);
+        Rennoria.Interfaces.Tuple<XtraTabPage, Guid> key = loadedTabs.FirstOrDefault(t => t.Item1 == page && t.Item2 == id);
+        if (key == null)
+        {
+            key = Rennoria.Interfaces.Tuple.Create(page, id);
+            loadedTabs.Add(key);
+        }
+        Rennoria.Interfaces.Tuple<bool, string, Type> state;
+        if (!tabPageStates.TryGetValue(key, out state))
+        {
+            state = Rennoria.Interfaces.Tuple.Create(false, tabs[page].Item1, tabs[page].Item2);
+            tabPageStates.Add(key, state);
+        }
+        IList rows;
+        if (!state.Item1 || !loadedRows.TryGetValue(key, out rows))
+        {
+            rows = record == null ? new ArrayList() : LoadRelated(id, state.Item2, state.Item3);
+            state.Item1 = record != null;
+            loadedRows[key] = rows;
+            if (!loadTimes.ContainsKey(id))
+            {
+                loadTimes.Add(id, record == null ? (DateTime?)null : DateTime.Now);
+            }
+        }
+        ShowTabRows(page, rows);
+    }
+
+    /// <summary>
+    /// The rows of each loaded tab and record, kept with tabPageStates so a tab shown again for
+    /// the same record is not loaded twice.
+    /// </summary>
+    private Dictionary<Rennoria.Interfaces.Tuple<XtraTabPage, Guid>, IList> loadedRows = new Dictionary<Rennoria.Interfaces.Tuple<XtraTabPage, Guid>, IList>();
+
+    /// <summary>
+    /// Loads a related list through the service of the list shown; a contact's related contacts
+    /// come from its relations.
+    /// </summary>
+    private IList LoadRelated(Guid id, string propertyName, Type type)
+    {
+        if (propertyName == "Relations")
+        {
+            IEntityArrayResult<IHumanResourceRelation> relations = relationService.Search(HumanResourceRelation._.SourceID == id);
+            List<HumanResource> related = new List<HumanResource>();
+            foreach (HumanResourceRelation relation in relations.Success ? relations.Results : new IHumanResourceRelation[0])
+            {
+                IEntitySingleResult<IHumanResource> target = humanResourceService.GetEntity(relation.TargetID);
+                if (target.Success && target.Result != null)
+                {
+                    related.Add((HumanResource)target.Result);
+                }
+            }
+            return related;
+        }
+        object service = IsContactList ? (object)humanResourceService : customerService;
+        Type serviceType = IsContactList ? typeof(IEntityService<IHumanResource>) : typeof(IEntityService<ICustomer>);
+        object result = serviceType.GetMethod("LoadArray").MakeGenericMethod(type).Invoke(service, new object[] { id, propertyName });
+        IEnumerable results = ((IVoidResult)result).Success ? (IEnumerable)result.GetType().GetProperty("Results").GetValue(result, null) : null;
+        IList list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(type));
+        foreach (object item in results ?? new object[0])
+        {
+            list.Add(item);
+        }
+        return list;
+    }
+
+    private void ShowTabRows(XtraTabPage page, IList rows)
+    {
+        if (page == xtraTabPage6)
+        {
+            VisitCurve curve = rows.Cast<VisitCurve>().FirstOrDefault();
+            groupControl1.Tag = curve;
+            spinEdit1.Value = curve == null ? 0 : curve.Second;
+            spinEdit2.Value = curve == null ? 0 : curve.Third;
+            spinEdit3.Value = curve == null ? 0 : curve.Fourth;
+            spinEdit4.Value = curve == null ? 0 : curve.Fifth;
+            spinEdit5.Value = curve == null ? 0 : curve.Last;
+            memoEdit1.Text = curve == null ? "" : curve.Memo;
+            object record = gridView1.GetFocusedRow();
+            dateEdit1.EditValue = record is Customer ? ((Customer)record).CurveRemindDate : record is HumanResource ? ((HumanResource)record).CurveRemindDate : null;
+            return;
+        }
+        int index = Array.IndexOf(new[] { xtraTabPage1, xtraTabPage2, xtraTabPage3, xtraTabPage4, xtraTabPage5, null, xtraTabPage7 }, page);
+        if (index < 0)
+        {
+            return;
+        }
+        GridView view = new[] { gridView2, gridView3, gridView4, gridView5, gridView6, null, gridView7 }[index];
+        bindingSources[index == 6 ? 5 : index].DataSource = rows;
+        IRemovableService service = index == 0 ? (IRemovableService)humanResourceService : index == 1 ? (IRemovableService)contactRecordService : null;
+        viewSources[view] = Rennoria.Interfaces.Tuple.Create((ICollection)rows, service);
+    }
+
+    /// <summary>
+    /// Saves the visit curve of the focused customer or contact with its remind date.
+    /// </summary>
+    private void SaveVisitCurveClick(object sender, EventArgs e)
+    {
+        VisitCurve curve = groupControl1.Tag as VisitCurve;
+        object record = gridView1.GetFocusedRow();
+        if (curve == null || record == null)
+        {
+            return;
+        }
+        curve.Second = (short)spinEdit1.Value;
+        curve.Third = (short)spinEdit2.Value;
+        curve.Fourth = (short)spinEdit3.Value;
+        curve.Fifth = (short)spinEdit4.Value;
+        curve.Last = (short)spinEdit5.Value;
+        curve.Memo = memoEdit1.Text;
+        IVoidResult result = ServiceFactory.Default.GetVisitCurveService().Save(curve);
+        if (result.Success)
+        {
+            DateTime? remind = dateEdit1.EditValue as DateTime?;
+            if (record is Customer)
+            {
+                result = customerService.UpdateProperty("CurveRemindDate", remind, IdOf(record));
+            }
+            else
+            {
+                result = humanResourceService.UpdateProperty("CurveRemindDate", remind, IdOf(record));
+            }
+        }
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+        }
+    }
+
+    private void TabPageChanged(object sender, TabPageChangedEventArgs e)
+    {
+        LoadTabPage(e.Page);
+    }
+
+    /// <summary>
+    /// The grid in use: the one last focused, else the main list.
+    /// </summary>
+    private GridView GetExportView()
+    {
+        return focusedGridView ?? gridView1;
+    }
+
+    void IToolbarForm.Export(ExportFormat fmt)
+    {
+        ExportGridview(GetExportView(), fmt);
+    }
+
+    private void CopyItemClick(object sender, ItemClickEventArgs e)
+    {
+        CopyGridview(GetExportView());
+    }
+
+    /// <summary>
+    /// Opens the editor of the row in use: a customer, a contact or a contact record. A new
+    /// contact in the contacts tab belongs to the focused customer, a new record to the focused
+    /// customer or contact. A saved editor reloads the list and tells the other modules.
+    /// </summary>
+    private void EditEntity(bool adding)
+    {
+        GridView view = GetExportView();
+        object master = gridView1.GetFocusedRow();
+        object row = adding ? null : view.GetFocusedRow();
+        if (!adding && row == null)
+        {
+            return;
+        }
+        Form editor;
+        IEntity entity;
+        if (view == gridView3)
+        {
+            ContactRecord record = row as ContactRecord;
+            if (record == null)
+            {
+                if (master == null) return;
+                record = new ContactRecord { ContactDate = DateTime.Now };
+                if (master is Customer) record.CustomerID = IdOf(master); else record.HumanResourceID = IdOf(master);
+            }
+            editor = new ContactRecordEditor();
+            entity = record;
+        }
+        else if ((view == gridView2 && !IsContactList) || (view == gridView1 && IsContactList) || row is HumanResource)
+        {
+            HumanResource humanResource = row as HumanResource;
+            if (humanResource == null)
+            {
+                humanResource = new HumanResource();
+                if (view == gridView2 && master != null) humanResource.CustomerID = IdOf(master);
+                if (comboBoxEdit1.SelectedIndex > 1) humanResource.CategoryID = categories[comboBoxEdit1.SelectedIndex - 2].ID;
+            }
+            else
+            {
+                humanResource = (HumanResource)humanResourceService.GetEntity(humanResource.ID).Result;
+            }
+            editor = new HumanResourceEditor();
+            entity = humanResource;
+        }
+        else if (view == gridView1)
+        {
+            Customer customer = adding ? new Customer { DateCreated = DateTime.Now } : (Customer)customerService.GetEntity(IdOf(row)).Result;
+            editor = new ContactEditorForm();
+            entity = customer;
+        }
+        else
+        {
+            return;
+        }
+        using (editor)
+        {
+            ((IEditor)editor).IsAdding = adding;
+            ((IEditor)editor).CurrentObject = entity;
+            if (editor.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+        }
+        ((IToolbarForm)this).RefreshData();
+        if (entity is HumanResource)
+        {
+            OnHumanResourceSaved((HumanResource)entity);
+        }
+        else
+        {
+            NotifyEntityChanged(entity, adding ? EntityOperation.Inserted : EntityOperation.Updated);
+        }
+    }
+
+    /// <summary>
+    /// Deletes the focused row of the grid in use through its service, once the user confirms; a
+    /// customer goes with its contacts, as its mapping holds them.
+    /// </summary>
+    private void DeleteEntity()
+    {
+        GridView view = GetExportView();
+        object row = view.GetFocusedRow();
+        Rennoria.Interfaces.Tuple<ICollection, IRemovableService> source;
+        if (row == null || !viewSources.TryGetValue(view, out source) || source.Item2 == null)
+        {
+            return;
+        }
+        if (ShowMsg(MsgType.Question, "确定要删除选中的记录吗？") != DialogResult.Yes)
+        {
+            return;
+        }
+        IVoidResult result = (IVoidResult)source.Item2.GetType().GetMethod("Delete", new[] { typeof(Guid) }).Invoke(source.Item2, new object[] { IdOf(row) });
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+            return;
+        }
+        ((IToolbarForm)this).RefreshData();
+        NotifyEntityChanged((IEntity)row, EntityOperation.Deleted);
+    }
+
+    /// <summary>
+    /// Focuses the customer of the given ID in the customer list.
+    /// </summary>
+    private void LoadCustomer(Guid id)
+    {
+        if (IsContactList)
+        {
+            comboBoxEdit1.SelectedIndex = 0;
+        }
+        else
+        {
+            ((IToolbarForm)this).RefreshData();
+        }
+        IList rows = (IList)bindingSource1.DataSource;
+        int index = rows.Cast<object>().Select(IdOf).ToList().IndexOf(id);
+        if (index >= 0)
+        {
+            gridView1.FocusedRowHandle = index;
+            LoadTabPage(xtraTabControl1.SelectedTabPage);
+        }
+    }
+
+    /// <summary>
+    /// 选择客户: picks a customer on the card view and shows it in the list.
+    /// </summary>
+    private void SelectCustomerItemClick(object sender, ItemClickEventArgs e)
+    {
+        using (CustomerCardForm card = new CustomerCardForm())
+        {
+            if (card.ShowDialog(this) == DialogResult.OK && card.GetSelectedCustomer() != null)
+            {
+                OnCustomerSelected(card.GetSelectedCustomer());
+            }
+        }
+    }
+
+    /// <summary>
+    /// 查找: focuses the first row of the list whose name holds the text of the search box.
+    /// </summary>
+    private void FindItemClick(object sender, ItemClickEventArgs e)
+    {
+        string text = Convert.ToString(barEditItem1.EditValue);
+        IList rows = bindingSource1.DataSource as IList;
+        if (string.IsNullOrEmpty(text) || rows == null)
+        {
+            return;
+        }
+        int index = rows.Cast<object>().Select(r => Convert.ToString(r.GetType().GetProperty("Name").GetValue(r, null))).ToList().FindIndex(n => n.Contains(text));
+        barStaticItem1.Caption = index < 0 ? "没有找到" : "";
+        if (index >= 0)
+        {
+            gridView1.FocusedRowHandle = index;
+        }
+    }
+
+    /// <summary>
+    /// 联系记录: logs a contact record for the focused customer or contact.
+    /// </summary>
+    private void ContactRecordItemClick(object sender, ItemClickEventArgs e)
+    {
+        SetFocusedGridView(gridView3);
+        EditEntity(true);
+    }
+
+    /// <summary>
+    /// 相关联系人: sets the contacts related to the focused contact.
+    /// </summary>
+    private void RelationItemClick(object sender, ItemClickEventArgs e)
+    {
+        HumanResource humanResource = GetFocusedHumanResource();
+        if (humanResource == null)
+        {
+            return;
+        }
+        using (HumanResourceRelationEditor editor = new HumanResourceRelationEditor(humanResource))
+        {
+            if (editor.ShowDialog(this) == DialogResult.OK)
+            {
+                ((IToolbarForm)this).RefreshData();
+            }
+        }
+    }
+
+    /// <summary>
+    /// 照片 / 公司图片: sets the focused contact's photo or its company picture.
+    /// </summary>
+    private void PhotoItemClick(object sender, ItemClickEventArgs e)
+    {
+        HumanResource humanResource = GetFocusedHumanResource();
+        if (humanResource == null)
+        {
+            return;
+        }
+        using (ContactPhotoEditor editor = new ContactPhotoEditor(e != null && e.Item == barButtonItem12 ? 1 : 0, humanResource.ID))
+        {
+            editor.ShowDialog(this);
+        }
+    }
+
+    /// <summary>
+    /// 导出联系人: writes the contacts of the list, or the focused one, to a folder.
+    /// </summary>
+    private void DownloadItemClick(object sender, ItemClickEventArgs e)
+    {
+        HumanResource humanResource = GetFocusedHumanResource();
+        int mode = e != null && e.Item == barButtonItem16 && humanResource != null ? 1 : 0;
+        using (DownloadEditorForm editor = new DownloadEditorForm(mode, mode == 1 ? (Guid?)humanResource.ID : null))
+        {
+            editor.ShowDialog(this);
+        }
+    }
+
+    private HumanResource GetFocusedHumanResource()
+    {
+        return (IsContactList ? gridView1.GetFocusedRow() : gridView2.GetFocusedRow()) as HumanResource;
+    }
+
+    private void NotifyEntityChanged(IEntity entity, EntityOperation operation)
+    {
+        if (entityChanged != null)
+        {
+            string typeName = entity != null ? entity.GetType().Name : IsContactList ? typeof(HumanResource).Name : typeof(Customer).Name;
+            entityChanged(this, new EntityChangedEventArgs(typeName, entity, operation));
+        }
+    }
+
+    event EntityChanged INotifier.EntityChanged
+    {
+        add { entityChanged += value; }
+        remove { entityChanged -= value; }
+    }
+
+    bool IReceiver.RespondTo(string entityTypeName)
+    {
+        return entityTypeName == typeof(Customer).Name || entityTypeName == typeof(HumanResource).Name || entityTypeName == typeof(ContactRecord).Name;
+    }
+
+    /// <summary>
+    /// A whole-list refresh of another module carries no entity and changes nothing here.
+    /// </summary>
+    void IReceiver.ApplyChanges(EntityChangedEventArgs e)
+    {
+        if (e.ChangedEntity != null)
+        {
+            ((IToolbarForm)this).RefreshData();
+        }
+    }
+    #endregion
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 
 using System.Windows.Forms;
 
@@ -356,12 +357,13 @@ internal sealed partial class HumanResourceEditor : FBaseMEditor, IEditor
 
     #region 页面按钮相关事件
     /// <summary>
-    /// EndEdit on bdsMaster pushes any pending edit from the bound controls into the current
-    /// record. It does not call a service, so nothing is stored by this handler alone.
+    /// EndEdit on bdsMaster pushes any pending edit into the current record, which is then stored
+    /// with its contacts and address; an empty name is refused.
     /// </summary>
     private void btnSave_Click(object sender, EventArgs e)
     {
         this.bdsMaster.EndEdit();
+        this.SaveHumanResource();
     }
 
     private void barBtnClose_ItemClick(object sender, ItemClickEventArgs e)
@@ -421,4 +423,355 @@ internal sealed partial class HumanResourceEditor : FBaseMEditor, IEditor
     {
         _categories = categories;
     }
+
+    #region 加载与保存
+    private HumanResource _humanResource;
+
+    IEntity IEditor.CurrentObject
+    {
+        get { return _humanResource; }
+        set { _humanResource = (HumanResource)value; }
+    }
+
+    /// <summary>
+    /// Each editor and the property it edits; "X.Y" is property Y of the related contact or
+    /// address X, "Address.Region" the province and city chosen in the address tree.
+    /// </summary>
+    private Dictionary<Control, string> GetFieldMap()
+    {
+        return new Dictionary<Control, string>
+        {
+            { textEdit1, "Name" },
+            { comboBoxEdit1, "Gender" },
+            { textEdit2, "Nickname" },
+            { lookUpEdit1, "CategoryID" },
+            { lookUpEdit2, "CustomerID" },
+            { textEdit3, "Company" },
+            { textEdit4, "Deptment" },
+            { textEdit5, "Position" },
+            { textEdit6, "CompanyPosition" },
+            { textEdit7, "ProfessionalTitle" },
+            { dateEdit1, "Birthday" },
+            { comboBoxEdit2, "IsLunar" },
+            { textEdit8, "BirtLunisolarCalendar" },
+            { textEdit9, "Age" },
+            { textEdit10, "QQ" },
+            { textEdit11, "NetworkUrl" },
+            { textEdit12, "Label" },
+            { dateEdit2, "FirstDate" },
+            { textEdit13, "NumOfTime" },
+            { comboBoxEdit3, "CustomerType" },
+            { comboBoxEdit4, "CustomerStatus" },
+            { comboBoxEdit5, "CustomerSource" },
+            { comboBoxEdit6, "CustomerPotential" },
+            { comboBoxEdit7, "Grade" },
+            { textEdit17, "OfficeContact.Phone" },
+            { textEdit18, "OfficeContact.Fax" },
+            { textEdit19, "OfficeContact.Email" },
+            { textEdit20, "PersonalContact.Mobile" },
+            { textEdit21, "PersonalContact.Email" },
+            { textEdit22, "HomeContact.Phone" },
+            { comboBoxEdit10, "Address.Country" },
+            { popupContainerEdit1, "Address.Region" },
+            { textEdit23, "Address.AddressDetail" },
+            { checkEdit1, "HumanRemind" },
+            { checkEdit2, "Remind" },
+            { textEdit14, "RemindTime" },
+            { textEdit15, "RemindText" },
+            { textEdit16, "AheadMinutes" },
+            { memoEdit1, "Memo" },
+            { textEdit24, "Nationality" },
+            { textEdit25, "NativePlace" },
+            { comboBoxEdit8, "BloodType" },
+            { comboBoxEdit9, "Constellation" },
+            { comboBoxEdit11, "SymbolicAnimal" },
+            { textEdit26, "Health" },
+            { textEdit27, "HistoryResidence" },
+            { comboBoxEdit12, "MaritalStatus" },
+            { dateEdit3, "MarriageDay" },
+            { checkBox1, "DisplayMarriageDay" },
+            { textEdit28, "SpouseName" },
+            { textEdit29, "SpouseDegree" },
+            { textEdit30, "SpouseFancy" },
+            { textEdit31, "ChildrenName" },
+            { textEdit32, "ChildrenAges" },
+            { textEdit33, "ChildrenEdicatopm" },
+            { textEdit34, "ChildrenFancy" },
+            { textEdit35, "ParentsJob" },
+            { textEdit36, "ParentsStatus" },
+            { textEdit37, "Military" },
+            { textEdit38, "MilitaryRank" },
+            { textEdit39, "BankAccount" },
+            { textEdit40, "CreateAccount" },
+            { comboBoxEdit13, "HighestDegree" },
+            { textEdit41, "GraduateSchool" },
+            { dateEdit4, "GraduationTime" },
+            { textEdit42, "MiddleSchool" },
+            { textEdit43, "OtherEducation" },
+            { textEdit44, "InSchoolFun" },
+            { textEdit45, "JoiningClubs" },
+            { textEdit46, "ExcelledSports" },
+            { textEdit47, "PreviousPost" },
+            { textEdit48, "Specialty" },
+            { textEdit49, "TheSpeciality" },
+            { textEdit50, "CompanyReputation" },
+            { textEdit51, "Features" },
+            { textEdit52, "ForwardDay" },
+            { textEdit53, "ForwardPeriod" },
+            { memoEdit2, "WorkExperience" },
+            { memoEdit3, "RelationSurround" },
+            { memoEdit4, "SpecialBackground" },
+            { textEdit55, "Interest" },
+            { textEdit56, "InterestBook" },
+            { textEdit57, "InterestFood" },
+            { textEdit58, "InterestGoods" },
+            { textEdit59, "InterestInebriant" },
+            { textEdit60, "InterestSmoke" },
+            { textEdit61, "InterestSports" },
+            { textEdit62, "InterestTopic" },
+            { textEdit63, "TabooTopic" },
+            { textEdit64, "OftenTalking" },
+            { comboBoxEdit14, "SmokeHabit" },
+            { comboBoxEdit15, "DrinkHabool" },
+            { textEdit65, "FoodHabool" },
+            { textEdit66, "RestHabool" },
+            { textEdit67, "DegreeAttitude" },
+            { textEdit68, "Complacent" },
+            { textEdit69, "OtherKnown" },
+            { textEdit70, "CustomerAttitudeMyCompany" },
+            { memoEdit5, "CustomerAttitudeSelfCompany" },
+            { memoEdit6, "CoreRequirement" },
+            { memoEdit7, "CrucialQuestion" },
+            { memoEdit8, "WorryQuestion" },
+            { memoEdit9, "WhatImportment" },
+            { memoEdit10, "NearDesire" },
+            { memoEdit11, "LongDesire" },
+        };
+    }
+
+    protected override void OnLoad(EventArgs e)
+    {
+        base.OnLoad(e);
+        if (_humanResource == null)
+        {
+            _humanResource = _createObject != null ? (HumanResource)_createObject() : new HumanResource();
+        }
+        if (_categories == null)
+        {
+            IEntityArrayResult<IHumanResourceCategory> categories = _humanResourceCategoryService.List();
+            _categories = categories.Success ? categories.Results.Cast<HumanResourceCategory>().ToList() : new List<HumanResourceCategory>();
+        }
+        lookUpEdit1.Properties.DisplayMember = "Name";
+        lookUpEdit1.Properties.ValueMember = "ID";
+        lookUpEdit1.Properties.DataSource = _categories;
+        IEntityArrayResult<ICustomer> customers = _customerService.List();
+        lookUpEdit2.Properties.DisplayMember = "Name";
+        lookUpEdit2.Properties.ValueMember = "ID";
+        lookUpEdit2.Properties.DataSource = customers.Success ? customers.Results.Cast<Customer>().ToList() : new List<Customer>();
+        FillAddressTree();
+        dxValidationProvider1.SetValidationRule(textEdit1, notEmptyValidationRule);
+
+        Dictionary<string, object> related = GetRelated();
+        foreach (KeyValuePair<Control, string> field in GetFieldMap())
+        {
+            object value = field.Value == "Address.Region" ? GetRegion(related["Address"] as Address) : GetValue(field.Value, related);
+            if (field.Key is CheckBox)
+            {
+                ((CheckBox)field.Key).Checked = value as bool? == true;
+            }
+            else if (field.Key is CheckEdit)
+            {
+                ((CheckEdit)field.Key).Checked = value as bool? == true;
+            }
+            else if (field.Key is DateEdit || field.Key is LookUpEdit)
+            {
+                ((BaseEdit)field.Key).EditValue = value;
+            }
+            else
+            {
+                ((BaseEdit)field.Key).EditValue = value == null ? "" : Convert.ToString(value);
+            }
+        }
+        Text = isAdding ? "新建联系人" : "修改联系人 - " + _humanResource.Name;
+        barButtonItem4.Enabled = barButtonItem5.Enabled = !isAdding;
+    }
+
+    /// <summary>
+    /// The stored contacts and address of the person, or new ones where it has none yet.
+    /// </summary>
+    private Dictionary<string, object> GetRelated()
+    {
+        Dictionary<string, object> related = new Dictionary<string, object>();
+        foreach (string name in new[] { "OfficeContact", "PersonalContact", "HomeContact" })
+        {
+            Guid? id = (Guid?)typeof(HumanResource).GetProperty(name + "ID").GetValue(_humanResource, null);
+            IContact contact = id == null ? null : _contactService.GetEntity(id.Value).Result;
+            related[name] = contact ?? new Contact { ID = id ?? Guid.NewGuid() };
+        }
+        IAddress address = _humanResource.AddressID == null ? null : _addressService.GetEntity(_humanResource.AddressID.Value).Result;
+        related["Address"] = address ?? new Address { ID = _humanResource.AddressID ?? Guid.NewGuid() };
+        return related;
+    }
+
+    private object GetValue(string path, Dictionary<string, object> related)
+    {
+        string[] parts = path.Split('.');
+        object owner = parts.Length == 2 ? related[parts[0]] : _humanResource;
+        return owner.GetType().GetProperty(parts[parts.Length - 1]).GetValue(owner, null);
+    }
+
+    private static string GetRegion(Address address)
+    {
+        return address == null ? "" : ((address.Province ?? "") + " " + (address.City ?? "")).Trim();
+    }
+
+    /// <summary>
+    /// The address tree lists the provinces and their cities of the stored addresses.
+    /// </summary>
+    private void FillAddressTree()
+    {
+        DataTable table = new DataTable("Region");
+        table.Columns.Add("ID", typeof(string));
+        table.Columns.Add("ParentID", typeof(string));
+        table.Columns.Add("Name", typeof(string));
+        IEntityArrayResult<IAddress> addresses = _addressService.List();
+        foreach (Address address in addresses.Success ? addresses.Results.Cast<Address>() : new Address[0])
+        {
+            if (string.IsNullOrEmpty(address.Province))
+            {
+                continue;
+            }
+            if (table.Select("ID = '" + address.Province.Replace("'", "''") + "'").Length == 0)
+            {
+                table.Rows.Add(address.Province, null, address.Province);
+            }
+            string city = address.Province + " " + address.City;
+            if (!string.IsNullOrEmpty(address.City) && table.Select("ID = '" + city.Replace("'", "''") + "'").Length == 0)
+            {
+                table.Rows.Add(city, address.Province, address.City);
+            }
+        }
+        _dataSet.Tables.Clear();
+        _dataSet.Tables.Add(table);
+        treeList1.DataSource = table;
+    }
+
+    private void AddressButtonClick(object sender, EventArgs e)
+    {
+        popupContainerControl1.Visible = !popupContainerControl1.Visible;
+        popupContainerControl1.BringToFront();
+    }
+
+    /// <summary>
+    /// Choosing a province or a city in the tree puts it in the address editor.
+    /// </summary>
+    private void AddressTreeDoubleClick(object sender, EventArgs e)
+    {
+        DataRowView row = treeList1.GetDataRecordByNode(treeList1.FocusedNode) as DataRowView;
+        if (row != null)
+        {
+            popupContainerEdit1.Text = Convert.ToString(row["ID"]);
+            popupContainerControl1.Visible = false;
+        }
+    }
+
+    /// <summary>
+    /// 选择客户: picks the person's customer on the customer cards.
+    /// </summary>
+    private void SelectCustomerClick(object sender, LinkLabelLinkClickedEventArgs e)
+    {
+        using (CustomerCardForm card = new CustomerCardForm())
+        {
+            if (card.ShowDialog(this) == DialogResult.OK && card.GetSelectedCustomer() != null)
+            {
+                lookUpEdit2.EditValue = card.GetSelectedCustomer().ID;
+            }
+        }
+    }
+
+    private void PhotoItemClick(object sender, ItemClickEventArgs e)
+    {
+        using (ContactPhotoEditor editor = new ContactPhotoEditor(0, _humanResource.ID))
+        {
+            editor.ShowDialog(this);
+        }
+    }
+
+    private void RelationItemClick(object sender, ItemClickEventArgs e)
+    {
+        using (HumanResourceRelationEditor editor = new HumanResourceRelationEditor(_humanResource))
+        {
+            editor.ShowDialog(this);
+        }
+    }
+
+    private void MoreClick(object sender, EventArgs e)
+    {
+        popupMenu1.ShowPopup(dropDownButton.PointToScreen(new System.Drawing.Point(0, dropDownButton.Height)));
+    }
+
+    private void SaveHumanResource()
+    {
+        if (!dxValidationProvider1.Validate())
+        {
+            ShowMsg(MsgType.Exclamation, labelControl1.Text + notEmptyValidationRule.ErrorText);
+            return;
+        }
+        Dictionary<string, object> related = GetRelated();
+        foreach (KeyValuePair<Control, string> field in GetFieldMap())
+        {
+            string[] parts = field.Value.Split('.');
+            if (field.Value == "Address.Region")
+            {
+                string[] region = popupContainerEdit1.Text.Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
+                ((Address)related["Address"]).Province = region.Length > 0 ? region[0] : null;
+                ((Address)related["Address"]).City = region.Length > 1 ? region[1] : null;
+                continue;
+            }
+            object owner = parts.Length == 2 ? related[parts[0]] : _humanResource;
+            System.Reflection.PropertyInfo property = owner.GetType().GetProperty(parts[parts.Length - 1]);
+            object value = field.Key is CheckBox ? ((CheckBox)field.Key).Checked : field.Key is CheckEdit ? ((CheckEdit)field.Key).Checked : ((BaseEdit)field.Key).EditValue;
+            Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+            if (type == typeof(string))
+            {
+                value = value == null ? null : Convert.ToString(value);
+            }
+            else if (type == typeof(int))
+            {
+                int number;
+                value = int.TryParse(Convert.ToString(value), out number) ? (object)number : null;
+            }
+            property.SetValue(owner, value, null);
+        }
+        _humanResource.Name = _humanResource.Name.Trim();
+        IVoidResult result = new VoidResult { Success = true };
+        foreach (string name in new[] { "OfficeContact", "PersonalContact", "HomeContact" })
+        {
+            Contact contact = (Contact)related[name];
+            contact.Name = _humanResource.Name;
+            System.Reflection.PropertyInfo idProperty = typeof(HumanResource).GetProperty(name + "ID");
+            if (result.Success)
+            {
+                result = idProperty.GetValue(_humanResource, null) == null ? (IVoidResult)_contactService.Add(contact) : _contactService.Save(contact);
+                idProperty.SetValue(_humanResource, contact.ID, null);
+            }
+        }
+        Address address = (Address)related["Address"];
+        if (result.Success)
+        {
+            result = _humanResource.AddressID == null ? (IVoidResult)_addressService.Add(address) : _addressService.Save(address);
+            _humanResource.AddressID = address.ID;
+        }
+        if (result.Success)
+        {
+            result = isAdding ? (IVoidResult)_humanResourceService.Add(_humanResource) : _humanResourceService.Save(_humanResource);
+        }
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+            return;
+        }
+        DialogResult = DialogResult.OK;
+    }
+    #endregion
 }

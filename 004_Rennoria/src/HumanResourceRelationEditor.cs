@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Linq;
+using System.Collections.Generic;
 
 using Rennoria.App.BaseForm;
 using Rennoria.Interfaces;
@@ -72,4 +74,104 @@ internal sealed partial class HumanResourceRelationEditor : FBaseMEditor
         // caller, so an explicit Close call is not needed.
         this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
     }
+
+    #region 加载与保存
+    /// <summary>
+    /// Lists the other contacts, the related ones checked.
+    /// </summary>
+    protected override void OnLoad(EventArgs e)
+    {
+        base.OnLoad(e);
+        IEntityArrayResult<IHumanResourceRelation> relations = _humanResourceRelationService.Search(HumanResourceRelation._.SourceID == _contactID);
+        foreach (HumanResourceRelation relation in relations.Success ? relations.Results : new IHumanResourceRelation[0])
+        {
+            IEntitySingleResult<IHumanResource> target = _huamnResourceService.GetEntity(relation.TargetID);
+            if (target.Success && target.Result != null)
+            {
+                _otherSelectedHuamnResource[relation.TargetID] = target.Result;
+            }
+        }
+        FillList();
+    }
+
+    private void FillList()
+    {
+        IEntityArrayResult<IHumanResource> all = _huamnResourceService.List();
+        string text = textEdit1.Text.Trim();
+        checkedListBox1.Items.Clear();
+        foreach (HumanResource humanResource in (all.Success ? all.Results : new IHumanResource[0]).Cast<HumanResource>())
+        {
+            if (humanResource.ID != _contactID && (text.Length == 0 || (humanResource.Name ?? "").Contains(text)))
+            {
+                checkedListBox1.Items.Add(new HumanResourceItem(humanResource), _otherSelectedHuamnResource.ContainsKey(humanResource.ID));
+            }
+        }
+    }
+
+    /// <summary>
+    /// The list shows names; a check is remembered across searches.
+    /// </summary>
+    private sealed class HumanResourceItem
+    {
+        internal readonly HumanResource HumanResource;
+
+        internal HumanResourceItem(HumanResource humanResource)
+        {
+            HumanResource = humanResource;
+        }
+
+        public override string ToString()
+        {
+            return HumanResource.Name;
+        }
+    }
+
+    private void ItemChecked(object sender, ItemCheckEventArgs e)
+    {
+        HumanResource humanResource = ((HumanResourceItem)checkedListBox1.Items[e.Index]).HumanResource;
+        if (e.NewValue == CheckState.Checked)
+        {
+            _otherSelectedHuamnResource[humanResource.ID] = humanResource;
+        }
+        else
+        {
+            _otherSelectedHuamnResource.Remove(humanResource.ID);
+        }
+    }
+
+    private void btnSearch_Click(object sender, EventArgs e)
+    {
+        FillList();
+    }
+
+    /// <summary>
+    /// Replaces the contact's relations with the checked contacts.
+    /// </summary>
+    private void btnOk_Click(object sender, EventArgs e)
+    {
+        IEntityArrayResult<IHumanResourceRelation> relations = _humanResourceRelationService.Search(HumanResourceRelation._.SourceID == _contactID);
+        IVoidResult result = relations;
+        foreach (IHumanResourceRelation relation in relations.Success ? relations.Results.ToList() : new List<IHumanResourceRelation>())
+        {
+            if (result.Success)
+            {
+                result = _humanResourceRelationService.Delete(relation);
+            }
+        }
+        foreach (Guid target in _otherSelectedHuamnResource.Keys)
+        {
+            if (result.Success)
+            {
+                _humanResourceRelation = new HumanResourceRelation { SourceID = _contactID, TargetID = target };
+                result = _humanResourceRelationService.Add(_humanResourceRelation);
+            }
+        }
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+            return;
+        }
+        this.DialogResult = System.Windows.Forms.DialogResult.OK;
+    }
+    #endregion
 }

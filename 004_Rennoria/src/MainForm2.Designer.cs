@@ -34,7 +34,7 @@ partial class MainForm2
         this.barButtonItem1 = new BarButtonItem { Caption = "重新载入" };
         this.CRMSetting = new BarButtonItem { Caption = "系统设置", Visibility = BarItemVisibility.Never };
         this.barButtonItem2 = new BarButtonItem { Caption = "退出" };
-        this.barButtonItem3 = new BarButtonItem { Caption = "客户管理", Enabled = false };
+        this.barButtonItem3 = new BarButtonItem { Caption = "客户管理" };
         this.barButtonItem4 = new BarButtonItem { Caption = "产品管理", Enabled = false };
         this.barButtonItem5 = new BarButtonItem { Caption = "关于" };
         // module toolbar
@@ -82,8 +82,8 @@ partial class MainForm2
         this.navBarItem3 = new NavBarItem { Caption = "任务", Enabled = false };
         this.navBarItem4 = new NavBarItem { Caption = "笔记", Enabled = false };
         this.navBarItem5 = new NavBarItem { Caption = "备忘录", Enabled = false };
-        this.navBarItem6 = new NavBarItem { Caption = "人脉资源", Enabled = false };
-        this.navBarItem17 = new NavBarItem { Caption = "客户管理", Enabled = false };
+        this.navBarItem6 = new NavBarItem { Caption = "人脉资源" };
+        this.navBarItem17 = new NavBarItem { Caption = "客户管理" };
         this.navBarItem7 = new NavBarItem { Caption = "产品属性", Enabled = false };
         this.navBarItem8 = new NavBarItem { Caption = "产品分类", Enabled = false };
         this.navBarItem1 = new NavBarItem { Caption = "产品管理", Enabled = false };
@@ -140,6 +140,7 @@ partial class MainForm2
         }
         this.navBarItem1.LinkClicked += new NavBarLinkEventHandler(this.navBarItem1_LinkClicked);
         this.navBarItem17.LinkClicked += new NavBarLinkEventHandler(this.navBarItem17_LinkClicked);
+        this.navBarItem6.LinkClicked += new NavBarLinkEventHandler(this.navBarItem6_LinkClicked);
         this.navBarItem21.LinkClicked += new NavBarLinkEventHandler(this.navBarItem21_LinkClicked);
         this.navBarItem24.LinkClicked += new NavBarLinkEventHandler(this.navBarItem24_LinkClicked);
         this.btnClose.Click += new System.EventHandler(this.OnRemoveAdsClick);

@@ -303,6 +303,16 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         OpenCustomerManage();
     }
 
+    /// <summary>
+    /// 人脉资源: the contacts workspace, a tab of its own beside the customers.
+    /// </summary>
+    void navBarItem6_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        KMMHashtable htb = new KMMHashtable();
+        htb.Add("HumanResource", true);
+        OpenModule("HumanResourceCustomerForm", 0, htb);
+    }
+
     void OnRestoreActionClick(object sender, MouseEventArgs e)
     {
         RestoreDockedWindow();

@@ -26,5 +26,11 @@ namespace Rennoria.Interfaces
         /// </summary>
         [Validatoin(ValidationMode.Client | ValidationMode.Identity | ValidationMode.HasData)]
         ISingleResult<Tuple<UploadResult, string>> UploadFile(string fileName, byte[] content);
+
+        /// <summary>
+        /// Stores the attachment (a picture too) with its file; the client's picture editor calls it.
+        /// </summary>
+        [Validatoin]
+        ISingleResult<Guid> Add(IAttachment entity, byte[] bytes, Action<bool, decimal> onProgress);
     }
 }

@@ -373,9 +373,31 @@ namespace DevExpress.XtraBars
         }
     }
 
+    /// <summary>An editor in a bar: a text box whose text is EditValue.</summary>
     public class BarEditItem : BarItem
     {
-        public object EditValue { get; set; }
+        private object editValue;
+
+        public object EditValue
+        {
+            get { return editValue; }
+            set { editValue = value; Sync(); }
+        }
+
+        public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
+
+        internal override ToolStripItem CreateView(bool menu)
+        {
+            ToolStripTextBox box = new ToolStripTextBox { ToolTipText = Caption };
+            box.TextChanged += (s, e) => editValue = box.Text;
+            return box;
+        }
+
+        internal override void Sync(ToolStripItem v)
+        {
+            v.Enabled = Enabled;
+            v.Text = System.Convert.ToString(editValue);
+        }
     }
 
     public class BarToolbarsListItem : BarItem { }

@@ -3,6 +3,7 @@
 // members the project uses (EditValue, Text, Properties, EditValueChanged).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -463,7 +464,31 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ConditionOperator { None, IsNotBlank }
 
-    public class DXValidationProvider : Component { }
+    /// <summary>Checks the editors given a rule; an editor that breaks its rule shows the rule's error text.</summary>
+    public class DXValidationProvider : Component
+    {
+        private readonly Dictionary<Control, ConditionValidationRule> rules = new Dictionary<Control, ConditionValidationRule>();
+        private readonly ErrorProvider errors = new ErrorProvider();
+
+        public void SetValidationRule(Control control, ConditionValidationRule rule)
+        {
+            if (rule == null) rules.Remove(control); else rules[control] = rule;
+        }
+
+        /// <summary>True when every editor keeps its rule.</summary>
+        public bool Validate()
+        {
+            bool valid = true;
+            foreach (KeyValuePair<Control, ConditionValidationRule> r in rules)
+            {
+                object value = r.Key is BaseEdit ? ((BaseEdit)r.Key).EditValue : r.Key.Text;
+                bool ok = r.Value.ConditionOperator != ConditionOperator.IsNotBlank || !string.IsNullOrWhiteSpace(Convert.ToString(value));
+                errors.SetError(r.Key, ok ? "" : r.Value.ErrorText);
+                valid &= ok;
+            }
+            return valid;
+        }
+    }
 
     public class ConditionValidationRule
     {

@@ -1,0 +1,83 @@
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+
+partial class ContactEditorForm
+{
+    private void InitializeComponent()
+    {
+        this.components = new System.ComponentModel.Container();
+        this.barManager1 = new BarManager(this.components);
+        this.popupMenu1 = new PopupMenu(this.components) { Manager = this.barManager1 };
+        this.barButtonItem1 = new BarButtonItem { Caption = "记录联系" };
+        this.barButtonItem2 = new BarButtonItem { Caption = "添加联系人" };
+        this.panelControl2 = new PanelControl { Dock = DockStyle.Fill };
+        this.labelControl1 = new LabelControl { Text = "客户名称", Location = new System.Drawing.Point(12, 17) };
+        this.textEdit1 = new TextEdit { Name = "textEdit1", Location = new System.Drawing.Point(82, 14), Width = 200 };
+        this.labelControl2 = new LabelControl { Text = "客户类型", Location = new System.Drawing.Point(312, 17) };
+        this.comboBoxEdit1 = new ComboBoxEdit { Name = "comboBoxEdit1", Location = new System.Drawing.Point(382, 14), Width = 200 };
+        this.labelControl3 = new LabelControl { Text = "行业", Location = new System.Drawing.Point(12, 47) };
+        this.comboBoxEdit2 = new ComboBoxEdit { Name = "comboBoxEdit2", Location = new System.Drawing.Point(82, 44), Width = 200 };
+        this.labelControl4 = new LabelControl { Text = "来源", Location = new System.Drawing.Point(312, 47) };
+        this.comboBoxEdit3 = new ComboBoxEdit { Name = "comboBoxEdit3", Location = new System.Drawing.Point(382, 44), Width = 200 };
+        this.labelControl5 = new LabelControl { Text = "级别", Location = new System.Drawing.Point(12, 77) };
+        this.lookUpEdit1 = new LookUpEdit { Name = "lookUpEdit1", Location = new System.Drawing.Point(82, 74), Width = 200 };
+        this.labelControl6 = new LabelControl { Text = "状态", Location = new System.Drawing.Point(312, 77) };
+        this.lookUpEdit2 = new LookUpEdit { Name = "lookUpEdit2", Location = new System.Drawing.Point(382, 74), Width = 200 };
+        this.labelControl7 = new LabelControl { Text = "负责人", Location = new System.Drawing.Point(12, 107) };
+        this.lookUpEdit3 = new LookUpEdit { Name = "lookUpEdit3", Location = new System.Drawing.Point(82, 104), Width = 200 };
+        this.labelControl8 = new LabelControl { Text = "首次联系", Location = new System.Drawing.Point(312, 107) };
+        this.dateEdit1 = new DateEdit { Name = "dateEdit1", Location = new System.Drawing.Point(382, 104), Width = 200 };
+        this.labelControl9 = new LabelControl { Text = "电话", Location = new System.Drawing.Point(12, 137) };
+        this.textEdit4 = new TextEdit { Name = "textEdit4", Location = new System.Drawing.Point(82, 134), Width = 200 };
+        this.labelControl10 = new LabelControl { Text = "传真", Location = new System.Drawing.Point(312, 137) };
+        this.textEdit5 = new TextEdit { Name = "textEdit5", Location = new System.Drawing.Point(382, 134), Width = 200 };
+        this.labelControl11 = new LabelControl { Text = "邮箱", Location = new System.Drawing.Point(12, 167) };
+        this.textEdit6 = new TextEdit { Name = "textEdit6", Location = new System.Drawing.Point(82, 164), Width = 200 };
+        this.labelControl12 = new LabelControl { Text = "国家", Location = new System.Drawing.Point(312, 167) };
+        this.comboBoxEdit4 = new ComboBoxEdit { Name = "comboBoxEdit4", Location = new System.Drawing.Point(382, 164), Width = 200 };
+        this.labelControl13 = new LabelControl { Text = "网址", Location = new System.Drawing.Point(12, 197) };
+        this.textEdit2 = new TextEdit { Name = "textEdit2", Location = new System.Drawing.Point(82, 194), Width = 200 };
+        this.labelControl14 = new LabelControl { Text = "经营范围", Location = new System.Drawing.Point(312, 197) };
+        this.textEdit3 = new TextEdit { Name = "textEdit3", Location = new System.Drawing.Point(382, 194), Width = 200 };
+        this.labelControl15 = new LabelControl { Text = "备注", Location = new System.Drawing.Point(12, 227) };
+        this.memoEdit1 = new MemoEdit { Name = "memoEdit1", Location = new System.Drawing.Point(82, 224), Size = new System.Drawing.Size(500, 80) };
+        this.panelControl1 = new PanelControl { Dock = DockStyle.Bottom, Height = 40 };
+        this.MoreDropDown = new DropDownButton { Name = "MoreDropDown", Text = "更多", Location = new System.Drawing.Point(12, 8) };
+        this.simpleButton1 = new SimpleButton { Name = "simpleButton1", Text = "确定", Location = new System.Drawing.Point(420, 8) };
+        this.simpleButton2 = new SimpleButton { Name = "simpleButton2", Text = "取消", Location = new System.Drawing.Point(505, 8) };
+        this.comboBoxEdit1.Properties.Items.AddRange(new object[] { "潜在客户", "意向客户", "成交客户", "失效客户" });
+        this.comboBoxEdit2.Properties.Items.AddRange(new object[] { "制造业", "服务业", "批发零售", "IT", "金融", "其他" });
+        this.comboBoxEdit3.Properties.Items.AddRange(new object[] { "电话营销", "网络", "展会", "客户介绍", "其他" });
+        this.barManager1.Items.AddRange(new BarItem[] { this.barButtonItem1, this.barButtonItem2 });
+        this.popupMenu1.ItemLinks.AddRange(new BarItem[] { this.barButtonItem1, this.barButtonItem2 });
+        this.panelControl2.Controls.AddRange(new Control[] { this.labelControl1, this.textEdit1, this.labelControl2, this.comboBoxEdit1, this.labelControl3, this.comboBoxEdit2, this.labelControl4, this.comboBoxEdit3, this.labelControl5, this.lookUpEdit1, this.labelControl6, this.lookUpEdit2, this.labelControl7, this.lookUpEdit3, this.labelControl8, this.dateEdit1, this.labelControl9, this.textEdit4, this.labelControl10, this.textEdit5, this.labelControl11, this.textEdit6, this.labelControl12, this.comboBoxEdit4, this.labelControl13, this.textEdit2, this.labelControl14, this.textEdit3, this.labelControl15, this.memoEdit1 });
+        this.panelControl1.Controls.AddRange(new Control[] { this.MoreDropDown, this.simpleButton1, this.simpleButton2 });
+        this.textEdit1.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.comboBoxEdit1.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.comboBoxEdit2.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.comboBoxEdit3.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.lookUpEdit1.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.lookUpEdit2.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.lookUpEdit3.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.dateEdit1.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.textEdit4.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.textEdit5.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.textEdit6.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.comboBoxEdit4.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.textEdit2.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.textEdit3.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.memoEdit1.EditValueChanged += new System.EventHandler(this.OnEditValueChanged);
+        this.barButtonItem1.ItemClick += new ItemClickEventHandler(this.ContactRecordItemClick);
+        this.barButtonItem2.ItemClick += new ItemClickEventHandler(this.AddContactItemClick);
+        this.MoreDropDown.Click += new System.EventHandler(this.MoreDropDownClick);
+        this.simpleButton1.Click += new System.EventHandler(this.OkClick);
+        this.simpleButton2.Click += new System.EventHandler(this.CancelClick);
+        this.Text = "客户";
+        this.ClientSize = new System.Drawing.Size(600, 360);
+        this.Controls.Add(this.panelControl2);
+        this.Controls.Add(this.panelControl1);
+        this.AcceptButton = this.simpleButton1;
+        this.CancelButton = this.simpleButton2;
+    }
+}
