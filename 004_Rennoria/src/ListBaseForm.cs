@@ -240,8 +240,31 @@ public partial class ListBaseForm : FBaseM0, IToolbarForm, INotifier, IReceiver
             return;
         }
         OnBeforeAction(ref row);
-        bdsMaster.Remove(row);
+        if (!RemoveRow(row))
+        {
+            return;
+        }
         RaiseEntityChanged(row as IEntity, EntityOperation.Deleted);
+    }
+
+    /// <summary>
+    /// Takes the row out of the list; a form whose rows are stored deletes it there first and
+    /// returns false where that fails.
+    /// </summary>
+    protected virtual bool RemoveRow(object row)
+    {
+        bdsMaster.Remove(row);
+        return true;
+    }
+
+    /// <summary>
+    /// The hooks of a loaded list form run once its window is loaded.
+    /// </summary>
+    protected override void OnLoad(EventArgs e)
+    {
+        base.OnLoad(e);
+        OnInitialize();
+        OnAfterLoad();
     }
 
     /// <summary>

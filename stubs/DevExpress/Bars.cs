@@ -373,9 +373,41 @@ namespace DevExpress.XtraBars
         }
     }
 
+    /// <summary>An editor in a bar: a date editor shows as a date picker whose date is EditValue.</summary>
     public class BarEditItem : BarItem
     {
-        public object EditValue { get; set; }
+        private object editValue;
+
+        public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
+
+        public object EditValue
+        {
+            get { return editValue; }
+            set { editValue = value; Sync(); }
+        }
+
+        public event EventHandler EditValueChanged;
+
+        internal override ToolStripItem CreateView(bool menu)
+        {
+            if (!(Edit is DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)) return base.CreateView(menu);
+            DateTimePicker picker = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 110 };
+            picker.ValueChanged += (s, e) =>
+            {
+                if (Equals(editValue, picker.Value.Date)) return;
+                editValue = picker.Value.Date;
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            };
+            return new ToolStripControlHost(picker);
+        }
+
+        internal override void Sync(ToolStripItem v)
+        {
+            ToolStripControlHost host = v as ToolStripControlHost;
+            if (host == null) { base.Sync(v); return; }
+            host.Enabled = Enabled;
+            if (editValue is DateTime) ((DateTimePicker)host.Control).Value = (DateTime)editValue;
+        }
     }
 
     public class BarToolbarsListItem : BarItem { }

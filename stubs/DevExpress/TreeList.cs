@@ -28,7 +28,10 @@ namespace DevExpress.XtraTreeList
             tree.Click += (s, e) => OnClick(e);
             tree.DoubleClick += (s, e) => OnDoubleClick(e);
             tree.KeyDown += (s, e) => OnKeyDown(e);
+            tree.AfterSelect += (s, e) => FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(e.Node?.Tag as TreeListNode));
         }
+
+        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
 
         public TreeListColumnCollection Columns { get; private set; }
 
@@ -102,6 +105,11 @@ namespace DevExpress.XtraTreeList
             DevExpress.XtraGrid.Exporter.Write(path, cols.Select(c => c.Caption ?? c.FieldName).ToList(), rows, format);
         }
 
+        public void ExpandAll()
+        {
+            tree.ExpandAll();
+        }
+
         public void ExportToXls(string filePath) { Export(filePath, "xls"); }
 
         public void ExportToRtf(string filePath) { Export(filePath, "rtf"); }
@@ -114,6 +122,18 @@ namespace DevExpress.XtraTreeList
         }
     }
 
+}
+
+namespace DevExpress.XtraTreeList
+{
+    public class FocusedNodeChangedEventArgs : EventArgs
+    {
+        public FocusedNodeChangedEventArgs(TreeListNode node) { Node = node; }
+
+        public TreeListNode Node { get; private set; }
+    }
+
+    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 }
 
 namespace DevExpress.XtraTreeList.Columns

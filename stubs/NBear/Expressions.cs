@@ -104,6 +104,22 @@ namespace NBear.Common
             return Compare(left, " <= ", right);
         }
 
+        public static WhereClip operator <(PropertyItem left, object right)
+        {
+            return Compare(left, " < ", right);
+        }
+
+        public static WhereClip operator >(PropertyItem left, object right)
+        {
+            return Compare(left, " > ", right);
+        }
+
+        /// <summary>The column's text holds the value (LIKE, with the value's wildcards escaped).</summary>
+        public WhereClip Contains(string value)
+        {
+            return Compare(this, " LIKE ", "%" + value.Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_") + "%");
+        }
+
         public WhereClip In(object[] values)
         {
             var where = new WhereClip();

@@ -356,7 +356,8 @@ namespace NBear.Data
             var ec = EntityConfiguration.Of(e.GetType());
             int rows = e.IsAttached() ? Update(ec, e, c, t) : Insert(ec, e, c, t);
             e.MarkStored(this);
-            foreach (var p in ec.Properties.Where(p => p.IsList && p.IsContained && !p.IsReadOnly))
+            // A many-to-many list keeps its links even where it does not contain its items.
+            foreach (var p in ec.Properties.Where(p => p.IsList && (p.IsContained || p.QueryType == "ManyToManyQuery") && !p.IsReadOnly))
             {
                 var list = p.GetRelation(e) as IEntityList;
                 if (list == null) continue;
@@ -375,7 +376,7 @@ namespace NBear.Data
                         var q = p.ParseQueryWhere();
                         EntityConfiguration.Of(item.GetType()).Find(q[0]).SetValue(item, ec.Find(q[1]).GetValue(e));
                     }
-                    if (!item.IsAttached() || item.IsModified()) Save(item, saved, c, t);
+                    if (p.IsContained && (!item.IsAttached() || item.IsModified())) Save(item, saved, c, t);
                     if (link != null) LinkCommand("INSERT IGNORE INTO {0} ({1}, {2}) VALUES ({3}, {4})", link, ownerKey, item, c, t);
                 }
             }

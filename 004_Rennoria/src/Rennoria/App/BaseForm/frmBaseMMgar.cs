@@ -98,6 +98,33 @@ namespace Rennoria.App.BaseForm
             }
         }
 
+        /// <summary>
+        /// A new record is created by CreateObject where the opener gave none; the editors are
+        /// then filled from the record.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (isAdding && currentObject == null && createObject != null)
+            {
+                currentObject = createObject();
+            }
+            DoBindingFilling();
+        }
+
+        /// <summary>
+        /// The drop-down button's main part saves: the record is filled from the editors, and the
+        /// editor closes with OK once CommitEdit has stored it.
+        /// </summary>
+        private void MoreButton_Click(object sender, EventArgs e)
+        {
+            DoObjectFilling();
+            if (CommitEdit())
+            {
+                DialogResult = System.Windows.Forms.DialogResult.OK;
+            }
+        }
+
         #region To be overrided
         protected virtual void DoBindingFilling()
         {

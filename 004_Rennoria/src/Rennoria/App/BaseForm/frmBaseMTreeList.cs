@@ -66,6 +66,15 @@ namespace Rennoria.App.BaseForm
         }
 
         /// <summary>
+        /// The tree is filled once its window is loaded.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            ReloadData();
+        }
+
+        /// <summary>
         /// A hook called after data loads; it does nothing by default.
         /// </summary>
         protected virtual void OnDataLoaded()
@@ -257,8 +266,21 @@ namespace Rennoria.App.BaseForm
                 return;
             }
             object record = treeList.GetDataRecordByNode(node);
+            if (!RemoveRecord(record))
+            {
+                return;
+            }
             (node.ParentNode != null ? node.ParentNode.Nodes : treeList.Nodes).Remove(node);
             RaiseEntityChanged(record as IEntity, EntityOperation.Deleted);
+        }
+
+        /// <summary>
+        /// A form whose records are stored deletes the record there first, and returns false where
+        /// that fails.
+        /// </summary>
+        protected virtual bool RemoveRecord(object record)
+        {
+            return true;
         }
 
         private void ShowContextMenu(object sender, MouseEventArgs e)
