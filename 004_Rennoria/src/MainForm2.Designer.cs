@@ -79,9 +79,9 @@ partial class MainForm2
         this.navBarGroup6 = new NavBarGroup { Caption = "参数设置" };
         this.navBarItem24 = new NavBarItem { Caption = "首页" };
         this.navBarItem2 = new NavBarItem { Caption = "日程安排", Enabled = false };
-        this.navBarItem3 = new NavBarItem { Caption = "任务", Enabled = false };
-        this.navBarItem4 = new NavBarItem { Caption = "笔记", Enabled = false };
-        this.navBarItem5 = new NavBarItem { Caption = "备忘录", Enabled = false };
+        this.navBarItem3 = new NavBarItem { Caption = "任务" };
+        this.navBarItem4 = new NavBarItem { Caption = "笔记" };
+        this.navBarItem5 = new NavBarItem { Caption = "备忘录" };
         this.navBarItem6 = new NavBarItem { Caption = "人脉资源", Enabled = false };
         this.navBarItem17 = new NavBarItem { Caption = "客户管理", Enabled = false };
         this.navBarItem7 = new NavBarItem { Caption = "产品属性", Enabled = false };
@@ -142,6 +142,9 @@ partial class MainForm2
         this.navBarItem17.LinkClicked += new NavBarLinkEventHandler(this.navBarItem17_LinkClicked);
         this.navBarItem21.LinkClicked += new NavBarLinkEventHandler(this.navBarItem21_LinkClicked);
         this.navBarItem24.LinkClicked += new NavBarLinkEventHandler(this.navBarItem24_LinkClicked);
+        this.navBarItem3.LinkClicked += new NavBarLinkEventHandler(this.navBarItem3_LinkClicked);
+        this.navBarItem4.LinkClicked += new NavBarLinkEventHandler(this.navBarItem4_LinkClicked);
+        this.navBarItem5.LinkClicked += new NavBarLinkEventHandler(this.navBarItem5_LinkClicked);
         this.btnClose.Click += new System.EventHandler(this.OnRemoveAdsClick);
         this.notifyIcon1.MouseDoubleClick += new MouseEventHandler(this.OnRestoreActionClick);
         this.FormClosing += new FormClosingEventHandler(this.MainForm2_FormClosing);

@@ -303,6 +303,21 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         OpenCustomerManage();
     }
 
+    void navBarItem3_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("TaskTreeListForm", 0, null);
+    }
+
+    void navBarItem4_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("NoteForm", 0, null);
+    }
+
+    void navBarItem5_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("MemoListForm", 0, null);
+    }
+
     void OnRestoreActionClick(object sender, MouseEventArgs e)
     {
         RestoreDockedWindow();

@@ -67,4 +67,104 @@ internal sealed partial class MemoForm : frmBaseMMgar
     private void barButtonItem1_ItemClick(object sender, EventArgs e)
     {
     }
+
+    /// <summary>
+    /// The editors show the memo being edited; a new memo reminds today at the next full hour.
+    /// </summary>
+    protected override void DoBindingFilling()
+    {
+        Memo memo = ((IEditor)this).CurrentObject as Memo;
+        DateTime remind = DateTime.Today.AddHours(DateTime.Now.Hour + 1);
+        if (memo != null)
+        {
+            subjectEdit.Text = memo.Title;
+            contentEdit.HTML = memo.Content;
+            reminderCheck.Checked = memo.IsRemind;
+            recurrenceCheck.Checked = memo.IsRepeated;
+            if (memo.RemindDate.HasValue)
+            {
+                TimeSpan time;
+                remind = memo.RemindDate.Value.Date + (TimeSpan.TryParse(memo.RemindTime, out time) ? time : TimeSpan.Zero);
+            }
+        }
+        dateEdit.DateTime = remind.Date;
+        timeEdit.Time = remind;
+        recurrenceControl.StartDate = remind.Date;
+        recurrenceControl.BindRecurrenceInfo = memo == null ? null : memo.RecurrentInfo;
+    }
+
+    private void OnBusyChanged(bool busy)
+    {
+        UseWaitCursor = busy;
+        MoreButton.Enabled = !busy;
+    }
+
+    /// <summary>
+    /// Stores the memo the editors show. Its reminder is kept as the memo's notification rows:
+    /// one at the reminder's date and time, or, for a repeated memo, one on each day of the
+    /// recurrence (numbered by RecurrenceIndex).
+    /// </summary>
+    private void ModifyUI()
+    {
+        try
+        {
+            if (subjectEdit.Text.Trim().Length == 0)
+            {
+                ShowMsg(Rennoria.Components.MsgType.Exclamation, "主题不能为空。");
+                return;
+            }
+            IEditor editor = this;
+            IMemoService<IMemo> service = Rennoria.Common.ServiceFactory.Default.GetMemoService();
+            Memo memo = editor.IsAdding || editor.CurrentObject == null ? new Memo() : (Memo)editor.CurrentObject;
+            DateTime remind = dateEdit.DateTime.Date + timeEdit.Time.TimeOfDay;
+            memo.Title = subjectEdit.Text.Trim();
+            memo.Content = contentEdit.HTML;
+            memo.IsRemind = reminderCheck.Checked;
+            memo.RemindDate = memo.IsRemind ? remind.Date : (DateTime?)null;
+            memo.RemindTime = memo.IsRemind ? remind.ToString("HH:mm") : null;
+            memo.IsRepeated = recurrenceCheck.Checked;
+            recurrenceControl.StartDate = remind.Date;
+            memo.RecurrentInfo = memo.IsRepeated ? recurrenceControl.RecurrenceInfo : null;
+
+            if (!editor.IsAdding)
+            {
+                memo.LoadProperty("MemoNotifications", null, 0);
+            }
+            MemoNotificationArrayList notifications = memo.MemoNotifications ?? new MemoNotificationArrayList();
+            foreach (MemoNotification old in new System.Collections.Generic.List<MemoNotification>((System.Collections.Generic.IEnumerable<MemoNotification>)notifications))
+            {
+                notifications.Remove(old);
+            }
+            if (memo.IsRemind)
+            {
+                System.Collections.Generic.List<DateTime> days = memo.IsRepeated ? recurrenceControl.RemindDate : new System.Collections.Generic.List<DateTime> { remind.Date };
+                for (int i = 0; i < days.Count; i++)
+                {
+                    notifications.Add(new MemoNotification
+                    {
+                        EmployeeID = Rennoria.Common.ServiceFactory.Default.EmployeeID,
+                        Title = memo.Title,
+                        Memo = contentEdit.Text,
+                        Date = days[i] + remind.TimeOfDay,
+                        Time = remind,
+                        RecurrenceIndex = memo.IsRepeated ? i : (int?)null
+                    });
+                }
+            }
+            memo.MemoNotifications = notifications;
+
+            IVoidResult result = editor.IsAdding ? service.Add(memo) : service.Save(memo);
+            if (!result.Success)
+            {
+                ShowException(result.LastException);
+                return;
+            }
+            editor.CurrentObject = memo;
+            DialogResult = DialogResult.OK;
+        }
+        finally
+        {
+            OnBusyChanged(false);
+        }
+    }
 }

@@ -84,4 +84,53 @@ internal partial class MemoListForm : ListBaseForm
 
         InitializeDataBindings();
     }
+
+    /// <summary>
+    /// The date range starts as this month; the query button lists the memos created in it.
+    /// </summary>
+    private void InitializeDataBindings()
+    {
+        DateTime first = DateTime.Today.AddDays(1 - DateTime.Today.Day);
+        barEditItem1.EditValue = first;
+        barEditItem2.EditValue = first.AddMonths(1).AddDays(-1);
+        barButtonItem1.ItemClick += delegate { OnRefreshData(); };
+        OnRefreshData();
+    }
+
+    /// <summary>
+    /// Lists the memos created from the first date of the range to the end of the last one; notes,
+    /// which are stored as memos too, are listed by the notes screen instead.
+    /// </summary>
+    protected override void OnRefreshData()
+    {
+        DateTime from = Convert.ToDateTime(barEditItem1.EditValue).Date;
+        DateTime to = Convert.ToDateTime(barEditItem2.EditValue).Date.AddDays(1);
+        IEntityArrayResult<IMemo> result = memoService.Search(Memo._.DateCreated >= from && Memo._.DateCreated < to);
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+            return;
+        }
+        IArrayResult<object[]> notes = ServiceFactory.Default.GetNoteService().ListRawWithFields("Note.ID");
+        System.Collections.Generic.List<Guid> noteIds = new System.Collections.Generic.List<Guid>();
+        if (notes.Success)
+        {
+            foreach (object[] row in notes.Results)
+            {
+                noteIds.Add(new Guid(row[0].ToString()));
+            }
+        }
+        bdsMaster.DataSource = new System.Collections.Generic.List<IMemo>(System.Linq.Enumerable.Where(result.Results, m => !noteIds.Contains(m.ID)));
+    }
+
+    protected override bool RemoveRow(object row)
+    {
+        IVoidResult result = memoService.Delete((IMemo)row);
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+            return false;
+        }
+        return base.RemoveRow(row);
+    }
 }

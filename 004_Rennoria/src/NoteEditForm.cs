@@ -37,6 +37,8 @@ internal sealed partial class NoteEditForm : frmBaseMMgar
     /// </summary>
     INoteService<INote> noteService = ServiceFactory.Default.GetNoteService();
 
+    private List<NoteCategory> m_BelongCategories;
+
     #endregion
 
     #region 备忘录界面中的构造方法
@@ -47,7 +49,7 @@ internal sealed partial class NoteEditForm : frmBaseMMgar
     {
         // Custom layout runs before the buttons are moved so the fixed positions are not
         // overwritten.
-        InitialAutolayout();
+        InitializeComponent();
 
         // The More and Close buttons are placed 115 pixels apart, at x 390 and 505, on the button
         // panel.
@@ -106,5 +108,50 @@ internal sealed partial class NoteEditForm : frmBaseMMgar
     private static NoteCategory ToNoteCategory(INoteCategory category)
     {
         return (NoteCategory)category;
+    }
+
+    /// <summary>
+    /// The category list offers the categories the notes form gave; the editors show the note.
+    /// </summary>
+    protected override void DoBindingFilling()
+    {
+        lookUpEdit1.Properties.DisplayMember = "Name";
+        lookUpEdit1.Properties.ValueMember = "ID";
+        lookUpEdit1.Properties.DataSource = m_BelongCategories;
+        INote note = ((IEditor)this).CurrentObject as INote;
+        if (note != null)
+        {
+            textEdit1.Text = note.Title;
+            imageComboBoxEdit1.EditValue = note.Weather;
+            lookUpEdit1.EditValue = note.CategoryID;
+            richEditControl1.HTML = note.Content;
+        }
+    }
+
+    /// <summary>
+    /// Adds or saves the note; a note needs a title.
+    /// </summary>
+    protected override bool CommitEdit()
+    {
+        base.CommitEdit();
+        if (textEdit1.Text.Trim().Length == 0)
+        {
+            ShowMsg(Rennoria.Components.MsgType.Exclamation, "标题不能为空。");
+            return false;
+        }
+        IEditor editor = this;
+        Note note = editor.CurrentObject as Note ?? new Note();
+        note.Title = textEdit1.Text.Trim();
+        note.Weather = imageComboBoxEdit1.EditValue as string;
+        note.CategoryID = lookUpEdit1.EditValue as Guid?;
+        note.Content = richEditControl1.HTML;
+        IVoidResult result = editor.IsAdding ? noteService.Add(note) : noteService.Save(note);
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+            return false;
+        }
+        editor.CurrentObject = note;
+        return true;
     }
 }

@@ -93,6 +93,191 @@ internal sealed partial class NoteForm : FBaseM0, IToolbarForm
         LoadNotes();
     }
 
+    protected override void OnLoad(EventArgs e)
+    {
+        base.OnLoad(e);
+        ReloadData();
+    }
+
+    /// <summary>
+    /// The category tree: a first node for every note, then the account's categories; the
+    /// category that was selected stays selected.
+    /// </summary>
+    private void LoadCategories()
+    {
+        NoteCategory selected = SelectedCategory();
+        IEntityArrayResult<INoteCategory> result = ServiceFactory.Default.GetNoteCategoryService().List();
+        _categories = new List<NoteCategory>();
+        if (result.Success)
+        {
+            foreach (INoteCategory category in result.Results)
+            {
+                _categories.Add((NoteCategory)category);
+            }
+        }
+        List<NoteCategory> nodes = new List<NoteCategory> { new NoteCategory { ID = Guid.Empty, Name = "全部笔记" } };
+        nodes.AddRange(_categories);
+        _isLoading = true;
+        treeList1.DataSource = nodes;
+        foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in treeList1.Nodes)
+        {
+            if (((NoteCategory)treeList1.GetDataRecordByNode(node)).ID == (selected == null ? Guid.Empty : selected.ID))
+            {
+                treeList1.FocusedNode = node;
+            }
+        }
+        _isLoading = false;
+    }
+
+    private NoteCategory SelectedCategory()
+    {
+        return treeList1.FocusedNode == null ? null : (NoteCategory)treeList1.GetDataRecordByNode(treeList1.FocusedNode);
+    }
+
+    /// <summary>
+    /// Lists the notes of the selected category (on the category page) or of the selected day
+    /// (on the date page), whose title or content holds the search text, created on the search
+    /// date where one is given.
+    /// </summary>
+    private void LoadNotes()
+    {
+        NBear.Common.WhereClip where = NBear.Common.WhereClip.All;
+        NoteCategory category = SelectedCategory();
+        if (xtraTabControl1.SelectedTabPage == xtraTabPage1 && category != null && category.ID != Guid.Empty)
+        {
+            where = where && Note._.CategoryID == category.ID;
+        }
+        List<DateTime> days = new List<DateTime>();
+        if (xtraTabControl1.SelectedTabPage == xtraTabPage2)
+        {
+            days.Add(dateNavigator1.DateTime.Date);
+        }
+        if (dateEdit1.EditValue != null)
+        {
+            days.Add(dateEdit1.DateTime.Date);
+        }
+        foreach (DateTime day in days)
+        {
+            where = where && Note._.DateCreated >= day && Note._.DateCreated < day.AddDays(1);
+        }
+        string text = textEdit1.Text.Trim();
+        if (text.Length > 0)
+        {
+            where = where && (Note._.Title.Contains(text) || Note._.Content.Contains(text));
+        }
+        IEntityArrayResult<INote> result = _noteService.Search(where);
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+            return;
+        }
+        gridControl1.DataSource = new List<INote>(result.Results);
+    }
+
+    private void Filter_Changed(object sender, EventArgs e)
+    {
+        if (!_isLoading)
+        {
+            LoadNotes();
+        }
+    }
+
+    /// <summary>
+    /// Deletes the focused note once the user confirms.
+    /// </summary>
+    private void DeleteSelectedNotes()
+    {
+        INote note = gridView1.GetFocusedRow() as INote;
+        if (note == null || ShowMsg(MsgType.Question, "确定要删除笔记“" + note.Title + "”吗？") != DialogResult.Yes)
+        {
+            return;
+        }
+        IVoidResult result = _noteService.Delete(note);
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+        }
+        LoadNotes();
+    }
+
+    /// <summary>
+    /// Opens the note editor for a new note (in the selected category) or for the given one.
+    /// </summary>
+    private void EditNote(INote note)
+    {
+        NoteCategory category = SelectedCategory();
+        using (NoteEditForm form = new NoteEditForm())
+        {
+            form.SetCategories(_categories);
+            IEditor editor = form;
+            editor.IsAdding = note == null;
+            editor.CurrentObject = note ?? new Note { CategoryID = category == null || category.ID == Guid.Empty ? (Guid?)null : category.ID };
+            if (form.ShowDialog(this) == DialogResult.OK)
+            {
+                LoadNotes();
+            }
+        }
+    }
+
+    /// <summary>
+    /// New, rename and delete of a category: the first two open the category editor.
+    /// </summary>
+    private void categoryItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+    {
+        NoteCategory category = SelectedCategory();
+        bool adding = e.Item == barButtonItem1;
+        if (!adding && (category == null || category.ID == Guid.Empty))
+        {
+            return;
+        }
+        if (e.Item == barButtonItem3)
+        {
+            if (ShowMsg(MsgType.Question, "确定要删除分类“" + category.Name + "”吗？") != DialogResult.Yes)
+            {
+                return;
+            }
+            IVoidResult result = ServiceFactory.Default.GetNoteCategoryService().Delete(category);
+            if (!result.Success)
+            {
+                ShowException(result.LastException);
+            }
+            ReloadData();
+            return;
+        }
+        using (NoteCategoryForm form = new NoteCategoryForm())
+        {
+            IEditor editor = form;
+            editor.IsAdding = adding;
+            editor.CurrentObject = adding ? null : category;
+            if (form.ShowDialog(this) == DialogResult.OK)
+            {
+                ReloadData();
+            }
+        }
+    }
+
+    private void ShowPopupMenu(object sender, MouseEventArgs e)
+    {
+        if (e.Button == MouseButtons.Right)
+        {
+            popupMenu1.ShowPopup(Control.MousePosition);
+        }
+    }
+
+    void IToolbarForm.Create()
+    {
+        EditNote(null);
+    }
+
+    void IToolbarForm.Edit()
+    {
+        INote note = gridView1.GetFocusedRow() as INote;
+        if (note != null)
+        {
+            EditNote(note);
+        }
+    }
+
     #region IToolbarForm Members
 
     /// <summary>

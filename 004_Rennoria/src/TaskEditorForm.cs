@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Rennoria.Interfaces;
 using Rennoria.Common;
@@ -120,5 +121,265 @@ internal sealed partial class TaskEditorForm : frmBaseMMgar
     {
         ShowToolTip(e);
     }
+
+    /// <summary>
+    /// Adds the employee chosen in the list to the task's employees, or removes the focused one.
+    /// </summary>
+    private void EmployeeButton_Click(object sender, EventArgs e)
+    {
+        if (sender == simpleButton1)
+        {
+            Employee employee = _employees.Find(x => object.Equals(x.ID, lookUpEdit2.EditValue));
+            if (employee != null && !((List<Employee>)bindingSource1.DataSource).Exists(x => x.ID == employee.ID))
+            {
+                bindingSource1.Add(employee);
+            }
+        }
+        else if (bindingSource1.Current != null)
+        {
+            bindingSource1.RemoveCurrent();
+        }
+    }
+
+    /// <summary>
+    /// Attaches a file chosen by the user (kept where it is, by its path), or removes the
+    /// focused attachment.
+    /// </summary>
+    private void AttachmentButton_Click(object sender, EventArgs e)
+    {
+        if (sender == simpleButton4)
+        {
+            if (bindingSource2.Current != null)
+            {
+                bindingSource2.RemoveCurrent();
+            }
+            return;
+        }
+        using (OpenFileDialog dialog = new OpenFileDialog())
+        {
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                bindingSource2.Add(new CalendarAttachment { Name = System.IO.Path.GetFileName(dialog.FileName), Title = System.IO.Path.GetFileNameWithoutExtension(dialog.FileName), Extension = System.IO.Path.GetExtension(dialog.FileName), Url = dialog.FileName, DateCreated = DateTime.Now });
+            }
+        }
+    }
     #endregion
+
+    /// <summary>
+    /// The stand-in tool tip controller names no object under the cursor, so there is nothing
+    /// to show.
+    /// </summary>
+    private void ShowToolTip(DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventArgs e)
+    {
+    }
+
+    /// <summary>
+    /// The employees to choose from, and the tasks a task can be put under ("无" for none).
+    /// </summary>
+    private void LoadData()
+    {
+        _employees = new List<Employee>();
+        IEntityArrayResult<IEmployee> employees = ServiceFactory.Default.GetEmployeeService().List();
+        if (employees.Success)
+        {
+            foreach (IEmployee employee in employees.Results)
+            {
+                _employees.Add((Employee)employee);
+            }
+        }
+        _tasks.Add(new Task { ID = Guid.Empty, Title = "无" });
+        IEntityArrayResult<ITask> tasks = _taskService.List();
+        if (tasks.Success)
+        {
+            foreach (ITask task in tasks.Results)
+            {
+                _tasks.Add((Task)task);
+            }
+        }
+        lookUpEdit2.Properties.DisplayMember = "Name";
+        lookUpEdit2.Properties.ValueMember = "ID";
+        lookUpEdit2.Properties.DataSource = _employees;
+    }
+
+    /// <summary>
+    /// The editors show the task; a new task runs from the next full hour for an hour.
+    /// </summary>
+    protected override void DoBindingFilling()
+    {
+        Task task = ((IEditor)this).CurrentObject as Task;
+        _taskId = task == null || ((IEditor)this).IsAdding ? (Guid?)null : task.ID;
+        lookUpEdit1.Properties.DisplayMember = "Title";
+        lookUpEdit1.Properties.ValueMember = "ID";
+        lookUpEdit1.Properties.DataSource = _tasks.FindAll(t => t.ID != _taskId);
+        DateTime start = DateTime.Today.AddHours(DateTime.Now.Hour + 1), end = start.AddHours(1);
+        List<Employee> employees = new List<Employee>();
+        _calendarAttachments = new List<CalendarAttachment>();
+        comboBoxEdit1.SelectedIndex = 0;
+        comboBoxEdit2.SelectedIndex = 0;
+        lookUpEdit1.EditValue = Guid.Empty;
+        if (task != null)
+        {
+            textEdit1.Text = task.Title;
+            lookUpEdit1.EditValue = task.ParentID ?? Guid.Empty;
+            start = task.TimeStart ?? task.DateStart;
+            end = task.TimeEnd ?? task.DateEnd;
+            comboBoxEdit1.SelectedIndex = task.AheadMinutes.HasValue ? Math.Max(1, Array.IndexOf(s_AheadMinutes, task.AheadMinutes.Value)) : 0;
+            comboBoxEdit2.SelectedIndex = task.IsFinished ? 1 : 0;
+            spinEdit1.Value = task.FinishRate;
+            memoEdit1.Text = task.Memo;
+            memoEdit2.Text = task.Summary;
+            memoEdit3.Text = task.Goal;
+            memoEdit4.Text = task.Action;
+            memoEdit5.Text = task.Criterion;
+            memoEdit6.Text = task.Resource;
+            textEdit2.Text = task.Wish;
+            textEdit3.Text = task.GoalEffect;
+            checkEdit1.Checked = task.IsRepeated;
+            if (_taskId.HasValue)
+            {
+                task.LoadProperty("RelatedEmployees", null, 0);
+                task.LoadProperty("Attachments", null, 0);
+                if (task.RelatedEmployees != null)
+                {
+                    employees.AddRange((IEnumerable<Employee>)task.RelatedEmployees);
+                }
+                if (task.Attachments != null)
+                {
+                    _calendarAttachments.AddRange((IEnumerable<CalendarAttachment>)task.Attachments);
+                }
+            }
+        }
+        dateEdit1.DateTime = start.Date;
+        timeEdit1.Time = start;
+        dateEdit2.DateTime = end.Date;
+        timeEdit2.Time = end;
+        recurrenceControl1.StartDate = start.Date;
+        recurrenceControl1.BindRecurrenceInfo = task == null ? null : task.RecurrentInfo;
+        bindingSource1.DataSource = employees;
+        bindingSource2.DataSource = _calendarAttachments;
+    }
+
+    /// <summary>
+    /// The minutes ahead that the reminder choices stand for (the first is "no reminder").
+    /// </summary>
+    private static readonly int[] s_AheadMinutes = { -1, 0, 5, 15, 30, 60, 1440 };
+
+    /// <summary>
+    /// Stores the task with its employees and attachments; its reminder is kept as
+    /// notification rows of the task, the given minutes before its start (before each day's
+    /// start where it repeats). A finished task keeps the time it was finished.
+    /// </summary>
+    private void SaveTask(bool close)
+    {
+        if (textEdit1.Text.Trim().Length == 0)
+        {
+            ShowMsg(MsgType.Exclamation, "标题不能为空。");
+            return;
+        }
+        IEditor editor = this;
+        Task task = editor.IsAdding || editor.CurrentObject == null ? new Task() : (Task)editor.CurrentObject;
+        DateTime start = dateEdit1.DateTime.Date + timeEdit1.Time.TimeOfDay, end = dateEdit2.DateTime.Date + timeEdit2.Time.TimeOfDay;
+        Guid parent = lookUpEdit1.EditValue is Guid ? (Guid)lookUpEdit1.EditValue : Guid.Empty;
+        task.Title = textEdit1.Text.Trim();
+        task.ParentID = parent == Guid.Empty ? (Guid?)null : parent;
+        task.DateStart = start.Date;
+        task.TimeStart = start;
+        task.DateEnd = end.Date;
+        task.TimeEnd = end;
+        int ahead = s_AheadMinutes[Math.Max(0, comboBoxEdit1.SelectedIndex)];
+        task.AheadMinutes = ahead < 0 ? (int?)null : ahead;
+        task.DateNotify = ahead < 0 ? (DateTime?)null : start.AddMinutes(-ahead);
+        task.DateFinished = comboBoxEdit2.SelectedIndex == 1 ? task.DateFinished ?? DateTime.Now : (DateTime?)null;
+        task.IsFinished = comboBoxEdit2.SelectedIndex == 1;
+        task.FinishRate = (int)spinEdit1.Value;
+        task.Memo = memoEdit1.Text;
+        task.Summary = memoEdit2.Text;
+        task.Goal = memoEdit3.Text;
+        task.Action = memoEdit4.Text;
+        task.Criterion = memoEdit5.Text;
+        task.Resource = memoEdit6.Text;
+        task.Wish = textEdit2.Text;
+        task.GoalEffect = textEdit3.Text;
+        task.IsRepeated = checkEdit1.Checked;
+        recurrenceControl1.StartDate = start.Date;
+        task.RecurrentInfo = task.IsRepeated ? recurrenceControl1.RecurrenceInfo : null;
+
+        EmployeeArrayList related = task.RelatedEmployees ?? new EmployeeArrayList();
+        List<Employee> chosen = (List<Employee>)bindingSource1.DataSource;
+        foreach (Employee employee in new List<Employee>((IEnumerable<Employee>)related))
+        {
+            if (!chosen.Exists(x => x.ID == employee.ID))
+            {
+                related.Remove(employee);
+            }
+        }
+        foreach (Employee employee in chosen)
+        {
+            if (!((IEnumerable<Employee>)related).Any(x => x.ID == employee.ID))
+            {
+                related.Add(employee);
+            }
+        }
+        task.RelatedEmployees = related;
+        CalendarAttachmentArrayList attachments = task.Attachments ?? new CalendarAttachmentArrayList();
+        foreach (CalendarAttachment attachment in new List<CalendarAttachment>((IEnumerable<CalendarAttachment>)attachments))
+        {
+            if (!_calendarAttachments.Contains(attachment))
+            {
+                attachments.Remove(attachment);
+            }
+        }
+        foreach (CalendarAttachment attachment in _calendarAttachments)
+        {
+            if (!attachments.Contains(attachment))
+            {
+                attachments.Add(attachment);
+            }
+        }
+        task.Attachments = attachments;
+
+        IVoidResult result = editor.IsAdding ? _taskService.Add(task) : _taskService.Save(task);
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+            return;
+        }
+        SaveNotifications(task, start, ahead);
+        editor.CurrentObject = task;
+        if (close)
+        {
+            DialogResult = DialogResult.OK;
+        }
+    }
+
+    private void SaveNotifications(Task task, DateTime start, int ahead)
+    {
+        INotificationService<INotification> service = ServiceFactory.Default.GetNotificationService();
+        IEntityArrayResult<INotification> old = service.Search(Notification._.CalendarID == task.ID);
+        if (old.Success)
+        {
+            foreach (INotification notification in old.Results)
+            {
+                service.Delete(notification);
+            }
+        }
+        if (ahead < 0)
+        {
+            return;
+        }
+        List<DateTime> days = task.IsRepeated ? recurrenceControl1.RemindDate : new List<DateTime> { start.Date };
+        for (int i = 0; i < days.Count; i++)
+        {
+            service.Add(new Notification
+            {
+                CalendarID = task.ID,
+                Title = task.Title,
+                Memo = task.Memo,
+                Date = (days[i] + start.TimeOfDay).AddMinutes(-ahead),
+                Time = start,
+                AheadMinutes = ahead,
+                RecurrenceIndex = task.IsRepeated ? i : (int?)null
+            });
+        }
+    }
 }

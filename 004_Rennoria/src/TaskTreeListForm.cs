@@ -15,6 +15,7 @@ internal sealed partial class TaskTreeListForm : frmBaseMTreeList
     /// Obtained from the shared ServiceFactory default when the form is built.
     /// </summary>
     private ITaskService<ITask> taskService;
+    private List<Rennoria.Entities.Task> tasks;
     private IContainer components;
     private TreeListColumn treeListColumn1;
     private TreeListColumn treeListColumn2;
@@ -54,5 +55,41 @@ internal sealed partial class TaskTreeListForm : frmBaseMTreeList
 
     private void TaskTreeListForm_Load(object sender, EventArgs e)
     {
+    }
+
+    /// <summary>
+    /// The account's tasks, each under its parent task.
+    /// </summary>
+    protected override void ReloadData()
+    {
+        IEntityArrayResult<ITask> result = taskService.List();
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+            return;
+        }
+        tasks = new List<Rennoria.Entities.Task>();
+        foreach (ITask task in result.Results)
+        {
+            tasks.Add((Rennoria.Entities.Task)task);
+        }
+        treeList.DataSource = tasks;
+        treeList.ExpandAll();
+        OnDataLoaded();
+    }
+
+    protected override bool CanDelete()
+    {
+        return true;
+    }
+
+    protected override bool RemoveRecord(object record)
+    {
+        IVoidResult result = taskService.Delete((ITask)record);
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+        }
+        return result.Success;
     }
 }
