@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using System.Management;
 using System.Web;
@@ -55,8 +56,110 @@ internal sealed partial class CategoryGridForm : FBaseM0, IToolbarForm
     internal CategoryGridForm()
     {
         InitializeComponent();
+        LoadData();
     }
     #endregion
+
+    /// <summary>
+    /// The grid edits the defined properties in place.
+    /// </summary>
+    private void LoadData()
+    {
+        gridControl.DataSource = new BindingList<Property>(propertyService.List().Results.Cast<Property>().OrderBy(p => p.Name).ToList());
+    }
+
+    /// <summary>
+    /// A property is stored as soon as a cell of its row is changed; a new row is added then.
+    /// </summary>
+    private void gridView_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+    {
+        Property property = (Property)gridView.GetRow(e.RowHandle);
+        bool adding = property.ID == Guid.Empty;
+        if (adding)
+        {
+            property.ID = Guid.NewGuid();
+        }
+        Rennoria.Interfaces.ISingleResult<int> result = adding ? propertyService.Add(property) : propertyService.Save(property);
+        if (!result.Success)
+        {
+            if (adding)
+            {
+                property.ID = Guid.Empty;
+            }
+            ShowException(result.LastException);
+        }
+    }
+
+    private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        gridView.AddNewRow();
+        gridView.FocusedColumn = gridColumn1;
+        gridView.ShowEditor();
+    }
+
+    private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        gridView.FocusedColumn = gridColumn1;
+        gridView.ShowEditor();
+    }
+
+    private void barButtonRemove_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        Property property = gridView.GetFocusedRow() as Property;
+        if (property == null || ShowMsg(MsgType.Question, "确定要删除选中的记录吗？") != DialogResult.Yes)
+        {
+            return;
+        }
+        if (property.ID != Guid.Empty)
+        {
+            Rennoria.Interfaces.IVoidResult result = propertyService.Delete(property.ID);
+            if (!result.Success)
+            {
+                ShowException(result.LastException);
+            }
+        }
+        LoadData();
+    }
+
+    private void barButtonItem13_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        CopyGridview(gridView);
+    }
+
+    private void barButtonItem14_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        LoadData();
+    }
+
+    private void barButtonItem5_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        ExportGridview(gridView, ExportFormat.PDF);
+    }
+
+    private void barButtonItem6_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        ExportGridview(gridView, ExportFormat.RTF);
+    }
+
+    private void barButtonItem7_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        ExportGridview(gridView, ExportFormat.EXCEL);
+    }
+
+    private void gridControl_MouseUp(object sender, MouseEventArgs e)
+    {
+        if (e.Button == MouseButtons.Right)
+        {
+            popupMenu1.ShowPopup(Control.MousePosition);
+        }
+    }
+
+    /// <summary>
+    /// This version's menus hold no header item, so there is nothing to run.
+    /// </summary>
+    private void ExecuteHeaderItem()
+    {
+    }
 
     #region event handlers
 
@@ -126,12 +229,11 @@ internal sealed partial class CategoryGridForm : FBaseM0, IToolbarForm
 
     #region ToolbarForm's Functions
     /// <summary>
-    /// Auto-property getters with no setter here, so Creatable and Removable stay null (undecided)
-    /// unless assigned in the constructor.
+    /// Creatable and Removable give the base's value, null (undecided): the rights decide.
     /// </summary>
     protected override bool? Creatable
     {
-        get;
+        get { return base.Creatable; }
     }
     protected override bool? Editable
     {
@@ -139,7 +241,7 @@ internal sealed partial class CategoryGridForm : FBaseM0, IToolbarForm
     }
     protected override bool? Removable
     {
-        get;
+        get { return base.Removable; }
     }
     protected override bool? Copyable
     {

@@ -35,7 +35,7 @@ partial class MainForm2
         this.CRMSetting = new BarButtonItem { Caption = "系统设置", Visibility = BarItemVisibility.Never };
         this.barButtonItem2 = new BarButtonItem { Caption = "退出" };
         this.barButtonItem3 = new BarButtonItem { Caption = "客户管理", Enabled = false };
-        this.barButtonItem4 = new BarButtonItem { Caption = "产品管理", Enabled = false };
+        this.barButtonItem4 = new BarButtonItem { Caption = "产品管理" };
         this.barButtonItem5 = new BarButtonItem { Caption = "关于" };
         // module toolbar
         this.btnCreate = new BarButtonItem { Caption = "新建", Enabled = false };
@@ -84,9 +84,9 @@ partial class MainForm2
         this.navBarItem5 = new NavBarItem { Caption = "备忘录", Enabled = false };
         this.navBarItem6 = new NavBarItem { Caption = "人脉资源", Enabled = false };
         this.navBarItem17 = new NavBarItem { Caption = "客户管理", Enabled = false };
-        this.navBarItem7 = new NavBarItem { Caption = "产品属性", Enabled = false };
-        this.navBarItem8 = new NavBarItem { Caption = "产品分类", Enabled = false };
-        this.navBarItem1 = new NavBarItem { Caption = "产品管理", Enabled = false };
+        this.navBarItem7 = new NavBarItem { Caption = "产品属性" };
+        this.navBarItem8 = new NavBarItem { Caption = "产品分类" };
+        this.navBarItem1 = new NavBarItem { Caption = "产品管理" };
         this.navBarItem9 = new NavBarItem { Caption = "护眼设置", Enabled = false };
         this.navBarItem10 = new NavBarItem { Caption = "密码箱", Enabled = false };
         this.navBarItem11 = new NavBarItem { Caption = "数据备份", Enabled = false };
@@ -139,6 +139,8 @@ partial class MainForm2
             item.ItemClick += new ItemClickEventHandler(this.ModuleToolbar_ItemClick);
         }
         this.navBarItem1.LinkClicked += new NavBarLinkEventHandler(this.navBarItem1_LinkClicked);
+        this.navBarItem7.LinkClicked += new NavBarLinkEventHandler(this.navBarItem7_LinkClicked);
+        this.navBarItem8.LinkClicked += new NavBarLinkEventHandler(this.navBarItem8_LinkClicked);
         this.navBarItem17.LinkClicked += new NavBarLinkEventHandler(this.navBarItem17_LinkClicked);
         this.navBarItem21.LinkClicked += new NavBarLinkEventHandler(this.navBarItem21_LinkClicked);
         this.navBarItem24.LinkClicked += new NavBarLinkEventHandler(this.navBarItem24_LinkClicked);

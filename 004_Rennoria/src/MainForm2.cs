@@ -421,7 +421,20 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         OpenModule("HumanResourceCustomerForm", 0, null);
     }
 
+    /// <summary>
+    /// Products are entered in their editor tab; the category tree lists them for editing.
+    /// </summary>
     void OpenProductionManage()
+    {
+        OpenModule("ProductEditForm", 0, null);
+    }
+
+    void navBarItem7_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("CategoryGridForm", 0, null);
+    }
+
+    void navBarItem8_LinkClicked(object sender, NavBarLinkEventArgs e)
     {
         OpenModule("ProductCategoryForm", 0, null);
     }

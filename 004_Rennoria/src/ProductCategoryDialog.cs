@@ -26,6 +26,13 @@ internal sealed partial class ProductCategoryDialog : FBaseM0
     private DevExpress.XtraEditors.LabelControl lbCategoryCode;
 
     /// <summary>
+    /// The category being edited (null for a new one) and the parent a new one goes under (null
+    /// for a top-level category).
+    /// </summary>
+    private ProductCategory _category;
+    private ProductCategory _parentCategory;
+
+    /// <summary>
     /// Fetched once when each dialog is created; every save or load through this dialog uses that
     /// same service.
     /// </summary>
@@ -73,9 +80,50 @@ internal sealed partial class ProductCategoryDialog : FBaseM0
     }
 
     /// <summary>
-    /// Intentionally empty; calling it loads nothing.
+    /// Shows the edited category's name (empty for a new one) and its parent.
     /// </summary>
     private void LoadData()
     { 
+        txtCategoryName.Text = _category == null ? "" : _category.Name;
+        lbCategoryCode.Text = "上级分类：" + (_parentCategory == null ? "（无）" : _parentCategory.Name);
+    }
+
+    protected override void OnLoad(EventArgs e)
+    {
+        base.OnLoad(e);
+        LoadData();
+    }
+
+    private bool SaveCategory()
+    {
+        ProductCategory category = _category ?? new ProductCategory { ID = Guid.NewGuid(), ParentID = _parentCategory == null ? (Guid?)null : _parentCategory.ID, SortOrder = 50 };
+        category.Name = txtCategoryName.Text;
+        ISingleResult<int> result = _category == null ? ProductCategoryService.Add(category) : ProductCategoryService.Save(category);
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+        }
+        return result.Success;
+    }
+
+    private void okButton_Click(object sender, EventArgs e)
+    {
+        if (SaveCategory())
+        {
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+    }
+
+    /// <summary>
+    /// Saves and stays open for the next category under the same parent.
+    /// </summary>
+    private void btnAppend_Click(object sender, EventArgs e)
+    {
+        if (SaveCategory())
+        {
+            _category = null;
+            LoadData();
+        }
     }
 }

@@ -26,5 +26,10 @@ namespace Rennoria.Interfaces
         /// </summary>
         [Validatoin(ValidationMode.Client | ValidationMode.Identity | ValidationMode.HasData)]
         ISingleResult<Tuple<UploadResult, string>> UploadFile(string fileName, byte[] content);
+
+        /// <summary>
+        /// Stores an attachment of a derived kind (a product's Picture) with its file.
+        /// </summary>
+        ISingleResult<Guid> Add(T entity, byte[] bytes, Action<bool, decimal> onProgress);
     }
 }

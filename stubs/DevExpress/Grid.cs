@@ -42,6 +42,7 @@ namespace DevExpress.XtraGrid
             Size = new System.Drawing.Size(300, 200);
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) (MainView as ColumnView)?.OnRowDoubleClick(); };
             grid.CurrentCellChanged += (s, e) => (MainView as ColumnView)?.OnFocusChanged();
+            grid.CellValueChanged += (s, e) => { if (e.RowIndex >= 0) (MainView as ColumnView)?.OnCellValueChanged(e.RowIndex, grid.Columns[e.ColumnIndex]); };
             grid.DataError += (s, e) => (MainView as GridView)?.OnDataError(e);
             grid.DoubleClick += (s, e) => OnDoubleClick(e);
             grid.Click += (s, e) => OnClick(e);
@@ -417,6 +418,20 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRow(FocusedRowHandle);
         }
 
+        /// <summary>Starts editing the focused cell.</summary>
+        public void ShowEditor()
+        {
+            Grid?.BeginEdit(true);
+        }
+
+        /// <summary>Raised once a cell's new value is in its row.</summary>
+        public event CellValueChangedEventHandler CellValueChanged;
+
+        internal void OnCellValueChanged(int rowHandle, DataGridViewColumn column)
+        {
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column.Tag as GridColumn, Grid.Rows[rowHandle].Cells[column.Index].Value));
+        }
+
         public event EventHandler DoubleClick;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event RowAllowEventHandler BeforeLeaveRow;
@@ -491,6 +506,21 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
 
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object Value { get; private set; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
     public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
     public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
 

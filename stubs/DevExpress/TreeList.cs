@@ -85,6 +85,12 @@ namespace DevExpress.XtraTreeList
             set { tree.SelectedNode = value?.view; }
         }
 
+        /// <summary>The node at a point of the tree (null on its empty area).</summary>
+        public TreeListHitInfo CalcHitInfo(System.Drawing.Point pt)
+        {
+            return new TreeListHitInfo { Node = tree.GetNodeAt(pt)?.Tag as TreeListNode };
+        }
+
         private void Export(string path, string format)
         {
             List<TreeListColumn> cols = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
@@ -114,6 +120,10 @@ namespace DevExpress.XtraTreeList
         }
     }
 
+    public class TreeListHitInfo
+    {
+        public TreeListNode Node { get; internal set; }
+    }
 }
 
 namespace DevExpress.XtraTreeList.Columns
