@@ -86,6 +86,29 @@ namespace Rennoria.App.BaseForm
             }
         }
 
+        /// <summary>
+        /// Mono raises no Activated when a tab brings an MDI child to the front; the parent's
+        /// MdiChildActivate stands in for it.
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            Form parent = MdiParent;
+            if (parent != null)
+            {
+                parent.MdiChildActivate += MdiParent_MdiChildActivate;
+                FormClosed += delegate { parent.MdiChildActivate -= MdiParent_MdiChildActivate; };
+            }
+        }
+
+        void MdiParent_MdiChildActivate(object sender, System.EventArgs e)
+        {
+            if (MdiParent != null && MdiParent.ActiveMdiChild == this)
+            {
+                OnActivated(e);
+            }
+        }
+
         protected virtual void DoFormClosing(FormClosingEventArgs e)
         {
         }
