@@ -38,6 +38,7 @@ namespace DevExpress.XtraGrid
         public GridControl()
         {
             ViewCollection = new ViewRepositoryCollection(this);
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Controls.Add(grid);
             Size = new System.Drawing.Size(300, 200);
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) (MainView as ColumnView)?.OnRowDoubleClick(); };
@@ -87,7 +88,8 @@ namespace DevExpress.XtraGrid
         public override System.Drawing.Color BackColor
         {
             get { return base.BackColor; }
-            set { base.BackColor = value; grid.BackgroundColor = value; }
+            // A see-through colour shows the parent behind the grid's frame; the rows keep their own.
+            set { base.BackColor = value; if (value.A == 255) grid.BackgroundColor = value; }
         }
 
         private void DataSourceChanged(object sender, EventArgs e)
@@ -114,7 +116,10 @@ namespace DevExpress.XtraGrid
             foreach (GridColumn c in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
                 PropertyDescriptor p = props?.Find(c.FieldName ?? "", true);
-                DataGridViewColumn col = p != null && p.PropertyType == typeof(bool)
+                DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp = c.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit;
+                DataGridViewColumn col = lookUp != null
+                    ? new DataGridViewComboBoxColumn { DataSource = lookUp.DataSource, DisplayMember = lookUp.DisplayMember ?? "", ValueMember = lookUp.ValueMember ?? "" }
+                    : p != null && p.PropertyType == typeof(bool)
                     ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 col.DataPropertyName = c.FieldName;
                 col.HeaderText = c.Caption ?? c.FieldName;
@@ -247,6 +252,14 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; private set; }
 
         private string fieldName, caption;
+        private DevExpress.XtraEditors.Repository.RepositoryItem columnEdit;
+
+        /// <summary>The cell editor; a look-up edit shows as a drop-down of its DataSource.</summary>
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit
+        {
+            get { return columnEdit; }
+            set { columnEdit = value; Changed(); }
+        }
         private int visibleIndex = -1;
 
         public string FieldName
