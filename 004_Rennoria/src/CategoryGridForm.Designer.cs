@@ -28,7 +28,7 @@ partial class CategoryGridForm
         this.gridColumn1 = new GridColumn { FieldName = "Name", Caption = "属性名称", Visible = true };
         this.gridView = new RennoriaGridView();
         this.gridView.Columns.Add(this.gridColumn1);
-        this.gridControl = new RennoriaGridControl { Dock = DockStyle.Fill, MainView = this.gridView };
+        this.gridControl = new RennoriaGridControl { Name = "gridControl", Dock = DockStyle.Fill, MainView = this.gridView };
         this.simpleButton3 = new SimpleButton { Text = "关闭", Dock = DockStyle.Bottom };
 
         this.barButtonItem3.ItemClick += new ItemClickEventHandler(this.barButtonItem3_ItemClick);

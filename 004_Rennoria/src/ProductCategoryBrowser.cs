@@ -17,7 +17,7 @@ internal sealed class ProductCategoryBrowser : XtraForm
 
     internal ProductCategoryBrowser(IProductCategoryService<IProductCategory> service)
     {
-        SimpleButton ok = new SimpleButton { Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+        SimpleButton ok = new SimpleButton { Name = "ok", Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
         tree.Columns.Add(new TreeListColumn { FieldName = "Name", Caption = "产品分类", Visible = true });
         tree.DataSource = service.List().Results.Cast<ProductCategory>().OrderBy(c => c.SortOrder).ThenBy(c => c.Name).ToList();
         Expand(tree.Nodes);

@@ -8,10 +8,10 @@ partial class ProductCategoryDialog
     {
         this.lbCategoryCode = new LabelControl { Location = new Point(20, 20) };
         this.lbCategoryName = new LabelControl { Text = "分类名称：", Location = new Point(20, 52) };
-        this.txtCategoryName = new TextEdit { Location = new Point(100, 49), Width = 220 };
-        this.okButton = new SimpleButton { Text = "确定", Location = new Point(84, 100) };
+        this.txtCategoryName = new TextEdit { Name = "txtCategoryName", Location = new Point(100, 49), Width = 220 };
+        this.okButton = new SimpleButton { Name = "okButton", Text = "确定", Location = new Point(84, 100) };
         this.btnAppend = new SimpleButton { Text = "保存并新增", Location = new Point(164, 100), Width = 90 };
-        this.btnCancel = new SimpleButton { Text = "取消", Location = new Point(264, 100) };
+        this.btnCancel = new SimpleButton { Name = "btnCancel", Text = "取消", Location = new Point(264, 100) };
         this.okButton.Click += new System.EventHandler(this.okButton_Click);
         this.btnAppend.Click += new System.EventHandler(this.btnAppend_Click);
         this.btnCancel.Click += new System.EventHandler(this.OnFormClosed);

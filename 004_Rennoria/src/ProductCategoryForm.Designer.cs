@@ -25,7 +25,7 @@ partial class ProductCategoryForm
         this.barSubMenuExport.ItemLinks.AddRange(new BarItem[] { this.barBtnPdf, this.barBtnExcel, this.barBtnRtf, this.barBtnHtml });
         this.popupMenu1.ItemLinks.AddRange(new BarItem[] { this.barBtnCreate, this.barBtnEdit, this.barBtnRemove, this.barBtnCopy, this.barBtnRefresh, this.barSubMenuExport });
         this.colText = new TreeListColumn { FieldName = "Text", Caption = "产品分类", Visible = true };
-        this.TreeProductCategory = new RennoriaTreeList { Dock = DockStyle.Fill };
+        this.TreeProductCategory = new RennoriaTreeList { Name = "TreeProductCategory", Dock = DockStyle.Fill };
         this.TreeProductCategory.Columns.Add(this.colText);
 
         this.barBtnCreate.ItemClick += new ItemClickEventHandler(this.barBtnCreate_ItemClick);

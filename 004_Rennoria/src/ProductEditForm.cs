@@ -398,13 +398,19 @@ internal sealed partial class ProductEditForm : FBaseM0
         if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
         {
             pictureEdit1.EditValue = File.ReadAllBytes(openFileDialog1.FileName);
-            m_Changed = true;
         }
     }
 
     private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e)
     {
         pictureEdit1.EditValue = null;
+    }
+
+    /// <summary>
+    /// A picture chosen or cleared since the product was loaded is stored on saving.
+    /// </summary>
+    private void pictureEdit1_EditValueChanged(object sender, EventArgs e)
+    {
         m_Changed = true;
     }
 
