@@ -119,7 +119,8 @@ internal partial class ImportFileForm : FBase
         columnTable = sheet.Clone();
         using (ImportMappingForm mappingForm = new ImportMappingForm(columnTable.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray()))
         {
-            mappingForm.SetFields(GetFields().Select(p => new MappingFields { Key = p.Name, Name = p.Name }).ToList());
+            // The blank choice leaves a column out.
+            mappingForm.SetFields(new[] { new MappingFields { Key = "", Name = "" } }.Concat(GetFields().Select(p => new MappingFields { Key = p.Name, Name = p.Name })).ToList());
             if (mappingForm.ShowDialog(this) != DialogResult.OK)
             {
                 return;
@@ -172,6 +173,12 @@ internal partial class ImportFileForm : FBase
                 table.Rows.Add(SplitCsvLine(line).Take(table.Columns.Count).ToArray());
             }
             return table;
+        }
+        // Mono's OleDb throws on creation and again from the half-made connection's finalizer,
+        // which ends the process: it is not created where there is no Jet provider.
+        if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+        {
+            throw new PlatformNotSupportedException("读取 Excel 文件需要 Windows 的 OleDb 驱动，请将工作表另存为 CSV 文件后导入。");
         }
         using (OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + ";Extended Properties='Excel 8.0;HDR=Yes;IMEX=1'"))
         {
