@@ -38,10 +38,12 @@ namespace DevExpress.XtraGrid
         public GridControl()
         {
             ViewCollection = new ViewRepositoryCollection(this);
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Controls.Add(grid);
             Size = new System.Drawing.Size(300, 200);
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) (MainView as ColumnView)?.OnRowDoubleClick(); };
             grid.CurrentCellChanged += (s, e) => (MainView as ColumnView)?.OnFocusChanged();
+            grid.CellValueChanged += (s, e) => { if (e.RowIndex >= 0) (MainView as ColumnView)?.OnCellValueChanged(e.RowIndex, grid.Columns[e.ColumnIndex]); };
             grid.DataError += (s, e) => (MainView as GridView)?.OnDataError(e);
             grid.DoubleClick += (s, e) => OnDoubleClick(e);
             grid.Click += (s, e) => OnClick(e);
@@ -86,7 +88,8 @@ namespace DevExpress.XtraGrid
         public override System.Drawing.Color BackColor
         {
             get { return base.BackColor; }
-            set { base.BackColor = value; grid.BackgroundColor = value; }
+            // A see-through colour shows the parent behind the grid's frame; the rows keep their own.
+            set { base.BackColor = value; if (value.A == 255) grid.BackgroundColor = value; }
         }
 
         private void DataSourceChanged(object sender, EventArgs e)
@@ -113,7 +116,10 @@ namespace DevExpress.XtraGrid
             foreach (GridColumn c in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
                 PropertyDescriptor p = props?.Find(c.FieldName ?? "", true);
-                DataGridViewColumn col = p != null && p.PropertyType == typeof(bool)
+                DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp = c.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit;
+                DataGridViewColumn col = lookUp != null
+                    ? new DataGridViewComboBoxColumn { DataSource = lookUp.DataSource, DisplayMember = lookUp.DisplayMember ?? "", ValueMember = lookUp.ValueMember ?? "" }
+                    : p != null && p.PropertyType == typeof(bool)
                     ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 col.DataPropertyName = c.FieldName;
                 col.HeaderText = c.Caption ?? c.FieldName;
@@ -246,6 +252,14 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; private set; }
 
         private string fieldName, caption;
+        private DevExpress.XtraEditors.Repository.RepositoryItem columnEdit;
+
+        /// <summary>The cell editor; a look-up edit shows as a drop-down of its DataSource.</summary>
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit
+        {
+            get { return columnEdit; }
+            set { columnEdit = value; Changed(); }
+        }
         private int visibleIndex = -1;
 
         public string FieldName
@@ -417,6 +431,20 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRow(FocusedRowHandle);
         }
 
+        /// <summary>Starts editing the focused cell.</summary>
+        public void ShowEditor()
+        {
+            Grid?.BeginEdit(true);
+        }
+
+        /// <summary>Raised once a cell's new value is in its row.</summary>
+        public event CellValueChangedEventHandler CellValueChanged;
+
+        internal void OnCellValueChanged(int rowHandle, DataGridViewColumn column)
+        {
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column.Tag as GridColumn, Grid.Rows[rowHandle].Cells[column.Index].Value));
+        }
+
         public event EventHandler DoubleClick;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event RowAllowEventHandler BeforeLeaveRow;
@@ -491,6 +519,21 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
 
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object Value { get; private set; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
     public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
     public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
 
