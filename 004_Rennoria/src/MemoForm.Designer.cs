@@ -29,6 +29,7 @@ partial class MemoForm
         this.Controls.AddRange(new Control[] { this.subjectLabel, this.subjectEdit, this.reminderGroup, this.tabControl });
         this.MoreButton.Click += new System.EventHandler(this.NBtnSave_Click);
         this.Load += new System.EventHandler(this.fmCalenderNotify_Load);
+        this.dateEdit.EditValueChanged += new System.EventHandler(this.dateEdit_EditValueChanged);
         this.ClientSize = new Size(690, 455);
         this.Text = "备忘录";
     }

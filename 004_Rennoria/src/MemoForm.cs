@@ -93,6 +93,15 @@ internal sealed partial class MemoForm : frmBaseMMgar
         recurrenceControl.BindRecurrenceInfo = memo == null ? null : memo.RecurrentInfo;
     }
 
+    /// <summary>
+    /// The recurrence starts on the reminder's date.
+    /// </summary>
+    private void dateEdit_EditValueChanged(object sender, EventArgs e)
+    {
+        recurrenceControl.StartDate = dateEdit.DateTime.Date;
+        recurrenceControl.dtRangeStart.DateTime = dateEdit.DateTime.Date;
+    }
+
     private void OnBusyChanged(bool busy)
     {
         UseWaitCursor = busy;

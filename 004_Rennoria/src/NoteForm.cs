@@ -8,7 +8,7 @@ using Rennoria.Components;
 using Rennoria.Entities;
 using Rennoria.App.BaseForm;
 
-internal sealed partial class NoteForm : FBaseM0, IToolbarForm
+internal sealed partial class NoteForm : FBaseM0, IToolbarForm, INotifier
 {
     #region fields
     private INoteService<INote> _noteService = ServiceFactory.Default.GetNoteService();
@@ -197,6 +197,10 @@ internal sealed partial class NoteForm : FBaseM0, IToolbarForm
         {
             ShowException(result.LastException);
         }
+        else
+        {
+            RaiseEntityChanged(note, EntityOperation.Deleted);
+        }
         LoadNotes();
     }
 
@@ -215,6 +219,7 @@ internal sealed partial class NoteForm : FBaseM0, IToolbarForm
             if (form.ShowDialog(this) == DialogResult.OK)
             {
                 LoadNotes();
+                RaiseEntityChanged((INote)editor.CurrentObject, note == null ? EntityOperation.Inserted : EntityOperation.Updated);
             }
         }
     }
@@ -253,6 +258,26 @@ internal sealed partial class NoteForm : FBaseM0, IToolbarForm
             {
                 ReloadData();
             }
+        }
+    }
+
+    private EntityChanged _entityChanged;
+
+    /// <summary>
+    /// The main window passes a stored or deleted note on to the other tabs (the home page's
+    /// counts).
+    /// </summary>
+    event EntityChanged INotifier.EntityChanged
+    {
+        add { _entityChanged += value; }
+        remove { _entityChanged -= value; }
+    }
+
+    private void RaiseEntityChanged(INote note, EntityOperation operation)
+    {
+        if (_entityChanged != null)
+        {
+            _entityChanged(this, new EntityChangedEventArgs(note.GetType().Name, note, operation));
         }
     }
 

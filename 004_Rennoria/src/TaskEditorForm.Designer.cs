@@ -84,6 +84,7 @@ partial class TaskEditorForm
         this.xtraTabControl1.BringToFront();
         this.MoreButton.Click += new System.EventHandler(this.btnSave_Click);
         this.textEdit1.EditValueChanged += new System.EventHandler(this.Editor_Changed);
+        this.dateEdit1.EditValueChanged += new System.EventHandler(this.dateEdit1_EditValueChanged);
         this.toolTipController1.GetActiveObjectInfo += new DevExpress.Utils.ToolTipControllerGetActiveObjectInfoEventHandler(this.toolTipController_GetActiveObjectInfo);
         this.simpleButton1.Click += new System.EventHandler(this.EmployeeButton_Click);
         this.simpleButton2.Click += new System.EventHandler(this.EmployeeButton_Click);

@@ -166,6 +166,15 @@ internal sealed partial class TaskEditorForm : frmBaseMMgar
     #endregion
 
     /// <summary>
+    /// The recurrence starts on the task's start date.
+    /// </summary>
+    private void dateEdit1_EditValueChanged(object sender, EventArgs e)
+    {
+        recurrenceControl1.StartDate = dateEdit1.DateTime.Date;
+        recurrenceControl1.dtRangeStart.DateTime = dateEdit1.DateTime.Date;
+    }
+
+    /// <summary>
     /// The stand-in tool tip controller names no object under the cursor, so there is nothing
     /// to show.
     /// </summary>

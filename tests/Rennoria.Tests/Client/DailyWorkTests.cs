@@ -142,6 +142,113 @@ namespace Rennoria.Tests.Client
             Assert.Equal(0L, Scalar(db, "SELECT COUNT(*) FROM Notification"));
         }
 
+        static string[] Titles(NoteForm notes)
+        {
+            return ((System.Collections.Generic.List<INote>)((DevExpress.XtraGrid.GridControl)Dialogs.Find(notes, "gridControl1")).DataSource).Select(n => n.Title).OrderBy(t => t).ToArray();
+        }
+
+        [Fact]
+        public void Notes_KeepCategories_AndNotesAreAddedEditedDeletedAndFoundByCategoryDateAndText()
+        {
+            NoteForm notes = Open<NoteForm>("笔记");
+            TreeList categories = (TreeList)Dialogs.Find(notes, "treeList1");
+            Edit<NoteCategoryForm>(Field<DevExpress.XtraBars.BarButtonItem>(notes, "barButtonItem1").PerformClick, f => Dialogs.Find(f, "textEdit1").Text = "Work");
+            categories.FocusedNode = categories.Nodes[1];
+            Edit<NoteCategoryForm>(Field<DevExpress.XtraBars.BarButtonItem>(notes, "barButtonItem2").PerformClick, f => Dialogs.Find(f, "textEdit1").Text = "Office");
+            Assert.Equal(new object[] { "全部笔记", "Office" }, categories.Nodes.Select(n => n.GetValue("Name")));
+
+            // A note added with the category selected is in it; one added under 全部笔记 is in none.
+            Edit<NoteEditForm>(((IToolbarForm)notes).Create, f =>
+            {
+                Dialogs.Find(f, "textEdit1").Text = "Budget";
+                ((RichEditControl)Dialogs.Find(f, "richEditControl1")).HTML = "approved";
+            });
+            categories.FocusedNode = categories.Nodes[0];
+            Edit<NoteEditForm>(((IToolbarForm)notes).Create, f => Dialogs.Find(f, "textEdit1").Text = "Trip by train");
+            Assert.Equal(new[] { "Budget", "Trip by train" }, Titles(notes));
+            categories.FocusedNode = categories.Nodes[1];
+            Assert.Equal(new[] { "Budget" }, Titles(notes));
+
+            categories.FocusedNode = categories.Nodes[0];
+            Dialogs.Find(notes, "textEdit1").Text = "APPROVED";
+            ((Button)Dialogs.Find(notes, "simpleButton1")).PerformClick();
+            Assert.Equal(new[] { "Budget" }, Titles(notes));
+            Dialogs.Find(notes, "textEdit1").Text = "";
+            ((DevExpress.XtraTab.XtraTabControl)Dialogs.Find(notes, "xtraTabControl1")).SelectedTabPageIndex = 1;
+            ((DateNavigator)Dialogs.Find(notes, "dateNavigator1")).DateTime = DateTime.Today.AddDays(-1);
+            Assert.Empty(Titles(notes));
+            ((DateNavigator)Dialogs.Find(notes, "dateNavigator1")).DateTime = DateTime.Today;
+            Assert.Equal(new[] { "Budget", "Trip by train" }, Titles(notes));
+
+            DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)Dialogs.Find(notes, "gridControl1");
+            Field<DevExpress.XtraGrid.Views.Grid.GridView>(notes, "gridView1").FocusedRowHandle = ((System.Collections.Generic.List<INote>)grid.DataSource).FindIndex(n => n.Title == "Budget");
+            Edit<NoteEditForm>(((IToolbarForm)notes).Edit, f =>
+            {
+                Assert.Equal("approved", ((RichEditControl)Dialogs.Find(f, "richEditControl1")).HTML);
+                Dialogs.Find(f, "textEdit1").Text = "Budget 2027";
+            });
+            Assert.Equal(new[] { "Budget 2027", "Trip by train" }, Titles(notes));
+            Field<DevExpress.XtraGrid.Views.Grid.GridView>(notes, "gridView1").FocusedRowHandle = ((System.Collections.Generic.List<INote>)grid.DataSource).FindIndex(n => n.Title == "Budget 2027");
+            ConfirmDelete(notes);
+            Assert.Equal(new[] { "Trip by train" }, Titles(notes));
+            Assert.Equal("1", Field<LabelControl>(main.MdiChildren.OfType<HomeDashboardForm>().Single(), "labelControl10").Text);
+
+            ((DevExpress.XtraTab.XtraTabControl)Dialogs.Find(notes, "xtraTabControl1")).SelectedTabPageIndex = 0;
+            categories.FocusedNode = categories.Nodes[1];
+            Dialogs.Answer<MessageDlg, bool>("btnOk", () => { Field<DevExpress.XtraBars.BarButtonItem>(notes, "barButtonItem3").PerformClick(); return true; });
+            Assert.Equal(new object[] { "全部笔记" }, categories.Nodes.Select(n => n.GetValue("Name")));
+        }
+
+        [Fact]
+        public void Tasks_ATaskWithEmployeesTimesReminderAndRecurrence_AndItsSubTask_AreEditedCompletedAndDeleted()
+        {
+            TaskTreeListForm tasks = Open<TaskTreeListForm>("任务");
+            DateTime start = DateTime.Today.AddDays(2).AddHours(10);
+            Edit<TaskEditorForm>(((IToolbarForm)tasks).Create, f =>
+            {
+                Dialogs.Find(f, "textEdit1").Text = "Launch";
+                ((DateEdit)Dialogs.Find(f, "dateEdit1")).DateTime = start.Date;
+                ((TimeEdit)Dialogs.Find(f, "timeEdit1")).Time = start;
+                ((DateEdit)Dialogs.Find(f, "dateEdit2")).DateTime = start.Date;
+                ((TimeEdit)Dialogs.Find(f, "timeEdit2")).Time = start.AddHours(2);
+                ((LookUpEdit)Dialogs.Find(f, "lookUpEdit2")).EditValue = Admin;
+                ((Button)Dialogs.Find(f, "simpleButton1")).PerformClick();
+                ((ComboBoxEdit)Dialogs.Find(f, "comboBoxEdit1")).SelectedIndex = 2;
+                ((CheckEdit)Dialogs.Find(f, "checkEdit1")).Checked = true;
+                Control recurrence = Dialogs.Find(f, "recurrenceControl1");
+                ((RadioGroup)Dialogs.Find(recurrence, "rdRecurrenceRange")).EditValue = RecurrenceRange.OccurrenceCount;
+                ((SpinEdit)Dialogs.Find(recurrence, "spinEdit1")).Value = 2;
+            });
+            ITask launch = ServiceFactory.Default.GetTaskService().List().Results.Single();
+            Assert.Equal(new object[] { start, start.AddHours(2), 5, true }, new object[] { launch.TimeStart, launch.TimeEnd, launch.AheadMinutes, launch.IsRepeated });
+            Assert.Equal(Admin, Scalar(db, "SELECT EmployeeID FROM CalendarEmployee WHERE CalendarID = '" + launch.ID + "'"));
+            // The reminder: a notification of the task five minutes before each day's start.
+            Assert.Equal(new[] { start.AddMinutes(-5), start.AddDays(1).AddMinutes(-5) }, ServiceFactory.Default.GetNotificationService().List().Results.Where(n => n.CalendarID == launch.ID).Select(n => n.Date).OrderBy(d => d));
+
+            Edit<TaskEditorForm>(((IToolbarForm)tasks).Create, f =>
+            {
+                Dialogs.Find(f, "textEdit1").Text = "Plan";
+                ((LookUpEdit)Dialogs.Find(f, "lookUpEdit1")).EditValue = launch.ID;
+            });
+            TreeList tree = Field<TreeList>(tasks, "treeList");
+            Assert.Equal("Launch", Assert.Single(tree.Nodes).GetValue("Title"));
+            tree.FocusedNode = Assert.Single(tree.Nodes[0].Nodes);
+            Assert.Equal("Plan", tree.FocusedNode.GetValue("Title"));
+
+            Edit<TaskEditorForm>(((IToolbarForm)tasks).Edit, f =>
+            {
+                Assert.Equal(launch.ID, ((LookUpEdit)Dialogs.Find(f, "lookUpEdit1")).EditValue);
+                ((ComboBoxEdit)Dialogs.Find(f, "comboBoxEdit2")).SelectedIndex = 1;
+            });
+            ITask plan = ServiceFactory.Default.GetTaskService().List().Results.Single(t => t.Title == "Plan");
+            Assert.True(plan.IsFinished && plan.DateFinished.HasValue);
+            Assert.Equal(launch.ID, plan.ParentID);
+
+            tree.FocusedNode = tree.Nodes[0].Nodes[0];
+            ConfirmDelete(tasks);
+            Assert.Equal(new[] { "Launch" }, ServiceFactory.Default.GetTaskService().List().Results.Select(t => t.Title));
+        }
+
         [Fact]
         public void MemoList_ShowsTheMemosCreatedInItsDateRange_AndRefusesAMemoWithoutSubject()
         {
