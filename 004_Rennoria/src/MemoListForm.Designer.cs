@@ -13,6 +13,7 @@ partial class MemoListForm
         this.gridColumn4 = new GridColumn { Caption = "重复", FieldName = "IsRepeated", Visible = true };
         this.gridColumn5 = new GridColumn { Caption = "创建时间", FieldName = "DateCreated", Visible = true };
         this.gridView.Columns.AddRange(new GridColumn[] { this.gridColumn1, this.gridColumn2, this.gridColumn3, this.gridColumn4, this.gridColumn5 });
+        this.gridView.OptionsBehavior.Editable = false;
         this.repositoryItemDateEdit1 = new RepositoryItemDateEdit();
         this.repositoryItemDateEdit2 = new RepositoryItemDateEdit();
         this.barStaticItem1 = new BarStaticItem { Caption = "日期从" };

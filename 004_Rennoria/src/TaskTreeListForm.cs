@@ -83,13 +83,27 @@ internal sealed partial class TaskTreeListForm : frmBaseMTreeList
         return true;
     }
 
+    /// <summary>
+    /// Deletes the task and the notification rows of its reminder.
+    /// </summary>
     protected override bool RemoveRecord(object record)
     {
-        IVoidResult result = taskService.Delete((ITask)record);
+        ITask task = (ITask)record;
+        IVoidResult result = taskService.Delete(task);
         if (!result.Success)
         {
             ShowException(result.LastException);
+            return false;
         }
-        return result.Success;
+        INotificationService<INotification> notifications = ServiceFactory.Default.GetNotificationService();
+        IEntityArrayResult<INotification> reminders = notifications.Search(Rennoria.Entities.Notification._.CalendarID == task.ID);
+        if (reminders.Success)
+        {
+            foreach (INotification reminder in reminders.Results)
+            {
+                notifications.Delete(reminder);
+            }
+        }
+        return true;
     }
 }

@@ -247,6 +247,9 @@ namespace Rennoria.Tests.Client
             tree.FocusedNode = tree.Nodes[0].Nodes[0];
             ConfirmDelete(tasks);
             Assert.Equal(new[] { "Launch" }, ServiceFactory.Default.GetTaskService().List().Results.Select(t => t.Title));
+            tree.FocusedNode = tree.Nodes[0];
+            ConfirmDelete(tasks);
+            Assert.Equal(0L, Scalar(db, "SELECT (SELECT COUNT(*) FROM Calendar) + (SELECT COUNT(*) FROM Notification) + (SELECT COUNT(*) FROM CalendarEmployee)"));
         }
 
         [Fact]
