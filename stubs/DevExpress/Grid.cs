@@ -1,7 +1,7 @@
 // Replacement of DevExpress WinForms (XtraGrid): the vendor's library is not served by any registry.
 // Built on System.Windows.Forms: a GridControl hosts a DataGridView that shows the rows of its
 // DataSource in the visible columns of its MainView; the view keeps the focused row. Its exports write
-// the shown rows as plain tab-separated text (xls), an RTF list or a one-font PDF.
+// the shown rows as plain tab-separated text (xls), an RTF list or a PDF (Chinese in the viewer's STSong).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -176,17 +176,32 @@ namespace DevExpress.XtraGrid
                 File.WriteAllText(path, rtf.Append("}").ToString(), Encoding.ASCII);
                 return;
             }
-            // PDF: pages of 60 lines in a standard font; characters it lacks print as '?'.
-            List<string> objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
+            // PDF: pages of 60 lines; runs of ASCII in a standard font, other text in the viewers' own Chinese
+            // font (STSong-Light, not embedded) as UCS-2 codes; characters beyond UCS-2 print as '?'.
+            List<string> objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+                "<< /Type /Font /Subtype /Type0 /BaseFont /STSong-Light /Encoding /UniGB-UCS2-H /DescendantFonts [5 0 R] >>",
+                "<< /Type /Font /Subtype /CIDFontType0 /BaseFont /STSong-Light /CIDSystemInfo << /Registry (Adobe) /Ordering (GB1) /Supplement 2 >> /FontDescriptor 6 0 R /DW 1000 >>",
+                "<< /Type /FontDescriptor /FontName /STSong-Light /Flags 6 /FontBBox [-25 -254 1000 880] /ItalicAngle 0 /Ascent 880 /Descent -120 /CapHeight 880 /StemV 93 >>" };
             List<string> kids = new List<string>();
             for (int first = 0; first < lines.Count; first += 60)
             {
-                StringBuilder text = new StringBuilder("BT /F1 9 Tf 11 TL 30 810 Td ");
+                StringBuilder text = new StringBuilder("BT 11 TL 30 810 Td ");
                 foreach (string line in lines.Skip(first).Take(60))
-                    text.Append("(" + new string(line.Select(c => c == '\t' ? ' ' : c > 126 || c < 32 ? '?' : c).ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj T* ");
+                {
+                    string shown = new string(line.Select(c => c == '\t' ? ' ' : char.IsSurrogate(c) || c < 32 ? '?' : c).ToArray());
+                    for (int start = 0, end; start < shown.Length; start = end)
+                    {
+                        bool ascii = shown[start] < 127;
+                        for (end = start; end < shown.Length && shown[end] < 127 == ascii; end++) { }
+                        string run = shown.Substring(start, end - start);
+                        text.Append(ascii ? "/F1 9 Tf (" + run.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj "
+                            : "/F2 9 Tf <" + string.Concat(run.Select(c => ((int)c).ToString("X4"))) + "> Tj ");
+                    }
+                    text.Append("T* ");
+                }
                 text.Append("ET");
                 objects.Add("<< /Length " + text.Length + " >>\nstream\n" + text + "\nendstream");
-                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (objects.Count) + " 0 R >>");
+                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> >> /Contents " + (objects.Count) + " 0 R >>");
                 kids.Add(objects.Count + " 0 R");
             }
             objects[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kids) + "] /Count " + kids.Count + " >>";
