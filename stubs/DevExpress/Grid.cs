@@ -632,11 +632,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void ExportToPdf(string filePath) { Export(filePath, "pdf"); }
 
-        /// <summary>Copies the selected rows to the clipboard as tab-separated text.</summary>
+        /// <summary>Copies the selected rows to the clipboard as tab-separated text of the shown columns.</summary>
         public void CopyToClipboard()
         {
-            DataObject data = Grid?.GetClipboardContent();
-            if (data != null) Clipboard.SetDataObject(data);
+            // Mono's own clipboard content of the grid starts each row with an empty cell.
+            if (Grid == null || Grid.SelectedRows.Count == 0) return;
+            List<DataGridViewColumn> cols = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            Clipboard.SetText(string.Join("\r\n", Grid.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index)
+                .Select(r => string.Join("\t", cols.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue))))));
         }
 
         /// <summary>Commits the value being edited in a cell to the row.</summary>

@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using NBear.Data;
 using Rennoria.Common;
 using Rennoria.Components;
@@ -67,6 +69,33 @@ namespace Rennoria.Tests.Client
             Assert.Equal("成功导入 1 条记录，以下记录导入失败：\r\n第 2 行", message);
             Customer acme = Assert.Single(ServiceFactory.Default.CreateGateway().FindArray<Customer>(NBear.Common.WhereClip.All, NBear.Common.OrderByClip.Default));
             Assert.Equal(new object[] { "Acme", "acme.cn", 2, null, Admin }, new object[] { acme.Name, acme.Website, acme.Level, acme.Memo, acme.EmployeeID });
+        }
+
+        [Fact]
+        public void ListScreenExportAndCopy_WriteTheShownRowsToTheChosenFile_AndPutTheFocusedRowOnTheClipboard()
+        {
+            var properties = ServiceFactory.Default.GetPropertyService();
+            properties.Add(new Property { Name = "颜色" });
+            properties.Add(new Property { Name = "Size" });
+            MainForm2 main = MainForm2.GetInstance();
+            try
+            {
+                main.Show();
+                main.OpenModule("CategoryGridForm", 0, null);
+                // The export items of the module toolbar's 导出 pop-up, and its 复制 button.
+                Func<string, BarItem> item = name => (BarItem)typeof(MainForm2).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+
+                Dialogs.AnswerFileDialog(file + ".xls", () => item("barButtonItem22").PerformClick());
+                Assert.Equal(new[] { "属性名称", "Size", "颜色" }, File.ReadAllLines(file + ".xls", Encoding.Unicode));
+                Dialogs.AnswerFileDialog(file + ".pdf", () => item("barButtonItem20").PerformClick());
+                Assert.Contains("/F2 9 Tf <989C8272> Tj", File.ReadAllText(file + ".pdf"));
+                item("barButtonItem19").PerformClick();
+                Assert.Equal("Size", Clipboard.GetText());
+            }
+            finally
+            {
+                main.Dispose();
+            }
         }
 
         [Fact]

@@ -36,5 +36,26 @@ namespace Rennoria.Tests.Components
                 return show();
             }
         }
+
+        /// <summary>
+        /// Runs <paramref name="show"/> while a timer answers the file dialog it opens (Mono's own dialog
+        /// form) with <paramref name="path"/>, as typing the name and clicking Save or Open.
+        /// </summary>
+        internal static void AnswerFileDialog(string path, Action show)
+        {
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (form == null) return;
+                    timer.Stop();
+                    form.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    form.Controls.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                };
+                timer.Start();
+                show();
+            }
+        }
     }
 }
