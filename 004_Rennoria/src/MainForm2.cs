@@ -49,6 +49,7 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         // Init control panels
         SetGoodLocation<NotificationForm>(ref notificationForm, true);
         SetGoodLocation<HtmlViewForm>(ref htmlViewForm, true);
+        NotificationHelper.Start(this, ShowDueNotifications);
 
         if (homeDashboardForm == null || homeDashboardForm.IsDisposed)
         {
@@ -465,6 +466,17 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         notificationForm.Location = new Point(area.Right - notificationForm.Width, area.Bottom - notificationForm.Height);
         notificationForm.RefreshNotifications();
         notificationForm.Show();
+    }
+
+    /// <summary>
+    /// Due reminders open the panel, which lists them, with their sound, and the flashing window
+    /// above it; clicking that window opens the panel again.
+    /// </summary>
+    void ShowDueNotifications(INotification[] due)
+    {
+        ((INotifiable)this).Notify();
+        notificationForm.PlayNotificationSound(due[0].SoundPath);
+        splashForm.ShowNotifications(due, new Point(notificationForm.Left, notificationForm.Top - splashForm.Height), ((INotifiable)this).Notify);
     }
 
     /// <summary>

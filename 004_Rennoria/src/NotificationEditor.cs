@@ -3,6 +3,9 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using Rennoria.Components;
+using Rennoria.Common;
+using Rennoria.Entities;
+using Rennoria.Interfaces;
 
 /// <summary>
 /// 提醒
@@ -85,5 +88,84 @@ internal sealed partial class NotificationEditor : EntityEditForm2
     /// </summary>
     void TabControl_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
     {
+    }
+
+    /// <summary>
+    /// The reminder to edit; without one the editor adds a new reminder.
+    /// </summary>
+    internal void SetEntity(INotification notification)
+    {
+        m_Original = notification;
+    }
+
+    private void NotificationEditor_Load(object sender, EventArgs e)
+    {
+        INotification notification = m_Original as INotification;
+        DateTime date = notification == null ? DateTime.Today.AddHours(DateTime.Now.Hour).AddMinutes(DateTime.Now.Minute) : NotificationHelper.GetOccurrence(notification);
+        textEdit1.Text = notification == null ? "" : notification.Title;
+        dateEdit1.DateTime = date.Date;
+        timeEdit1.Time = date;
+        comboType.SelectedIndex = notification != null && notification.IsLunar ? 1 : 0;
+        comboBoxEdit1.SelectedIndex = notification == null ? 0 : notification.RecurrenceIndex ?? 0;
+        spinEdit1.Value = notification == null ? 0 : notification.AheadMinutes ?? 0;
+        memoEdit1.Text = notification == null ? "" : notification.Memo;
+        m_Initialized = true;
+    }
+
+    private void Editor_Changed(object sender, EventArgs e)
+    {
+        m_Modified |= m_Initialized;
+    }
+
+    /// <summary>
+    /// A lunar reminder is picked on the lunar calendar; the solar date follows it.
+    /// </summary>
+    private void comboType_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        bool lunar = comboType.SelectedIndex == 1;
+        if (lunar && dateEdit1.EditValue != null)
+        {
+            lunarCalendar1._LunarDate = dateEdit1.DateTime.Date;
+        }
+        lunarCalendar1.Visible = lunar;
+        dateEdit1.Visible = !lunar;
+        Editor_Changed(sender, e);
+    }
+
+    private void LunarCalendar_DateChanged(object sender, DateTime? date)
+    {
+        if (date != null)
+        {
+            dateEdit1.DateTime = date.Value;
+        }
+    }
+
+    /// <summary>
+    /// A changed reminder with a title is saved when the editor closes.
+    /// </summary>
+    private void NotificationEditor_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+    {
+        if (m_Modified && textEdit1.Text.Trim().Length > 0)
+        {
+            SaveNotification();
+        }
+    }
+
+    private void SaveNotification()
+    {
+        INotification notification = (INotification)m_Original ?? new Notification { ID = Guid.NewGuid() };
+        notification.Title = textEdit1.Text.Trim();
+        notification.IsLunar = comboType.SelectedIndex == 1;
+        notification.Date = dateEdit1.DateTime.Date + timeEdit1.Time.TimeOfDay;
+        notification.Time = timeEdit1.Time;
+        // Worked out again from the new date when it is next checked.
+        notification.RealDate = null;
+        notification.RecurrenceIndex = Math.Max(0, comboBoxEdit1.SelectedIndex);
+        notification.AheadMinutes = (int)spinEdit1.Value;
+        notification.Memo = memoEdit1.Text;
+        INotificationService<INotification> service = ServiceFactory.Default.GetNotificationService();
+        ISingleResult<int> result = m_Original == null ? service.Add(notification) : service.Save(notification);
+        m_Current = notification;
+        m_Modified = !result.Success;
     }
 }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Rennoria.App.BaseForm;
 using Rennoria.Common;
+using Rennoria.Components;
 using Rennoria.Interfaces;
 
 internal sealed partial class NotificationForm : FBase
@@ -32,6 +33,10 @@ internal sealed partial class NotificationForm : FBase
     /// Static, so one source address is shared by every notification form.
     /// </summary>
     private static Uri sourceUri;
+    /// <summary>
+    /// The reminder the buttons act on: the first due one, or the one clicked.
+    /// </summary>
+    private INotification current;
 
     /// <summary>
     /// Imports PlaySound from winmm.dll; flags are the PlaySound SND_* values.
@@ -45,9 +50,87 @@ internal sealed partial class NotificationForm : FBase
         scrollableControl.AutoScroll = true;
     }
 
+    /// <summary>
+    /// Closes the chosen reminder when it is due, and the panel when no other is due.
+    /// </summary>
     private void btnClose_Click(object sender, EventArgs e)
     {
+        if (current != null && NotificationHelper.GetAlertTime(current) <= DateTime.Now)
+        {
+            NotificationHelper.Dismiss(current, DateTime.Now);
+            LoadNotifications();
+            if (current != null && NotificationHelper.GetAlertTime(current) <= DateTime.Now)
+            {
+                return;
+            }
+        }
         Close();
+    }
+
+    /// <summary>
+    /// Shows the chosen reminder again after the chosen time, as its repeat allows.
+    /// </summary>
+    private void btnPostpone_Click(object sender, EventArgs e)
+    {
+        if (current == null)
+        {
+            return;
+        }
+        int minutes = (int)amountSpinEdit.Value * new[] { 1, 60, 1440 }[Math.Max(0, choiceComboBox.SelectedIndex)];
+        if (!NotificationHelper.Postpone(current, minutes, DateTime.Now))
+        {
+            MessageDlg.ShowMsg(MsgType.Exclamation, "推迟的时间不能晚于下一次提醒。");
+            return;
+        }
+        LoadNotifications();
+    }
+
+    /// <summary>
+    /// Plays the reminder's sound, or the system's; where winmm is missing there is none.
+    /// </summary>
+    internal void PlayNotificationSound(string soundPath)
+    {
+        try
+        {
+            // SND_ASYNC, with SND_FILENAME for a file or SND_ALIAS for the system sound.
+            if (string.IsNullOrEmpty(soundPath))
+            {
+                PlaySound("SystemNotification", IntPtr.Zero, 0x10001);
+            }
+            else
+            {
+                PlaySound(soundPath, IntPtr.Zero, 0x20001);
+            }
+        }
+        catch (DllNotFoundException)
+        {
+        }
+        catch (EntryPointNotFoundException)
+        {
+        }
+    }
+
+    private void Choose(INotification notification)
+    {
+        current = notification;
+        captionLabel.Text = notification == null ? "" : notification.Title;
+        hintLabel.Text = notification == null ? "" : string.Format("{0:yyyy-MM-dd HH:mm}  {1}", NotificationHelper.GetOccurrence(notification), notification.Memo);
+        amountSpinEdit.Value = notification == null || (notification.AheadMinutes ?? 0) <= 0 ? 5 : notification.AheadMinutes.Value;
+        choiceComboBox.SelectedIndex = 0;
+        primaryButton.Enabled = notification != null;
+    }
+
+    /// <summary>
+    /// Opens the reminder in its editor, and lists again what it saved.
+    /// </summary>
+    private void Open(INotification notification)
+    {
+        using (NotificationEditor editor = new NotificationEditor())
+        {
+            editor.SetEntity(notification);
+            editor.ShowDialog(this);
+        }
+        LoadNotifications();
     }
 
     internal static Uri GetSourceUri()
@@ -73,18 +156,27 @@ internal sealed partial class NotificationForm : FBase
     }
 
     /// <summary>
-    /// Lists the account's notifications by date, one line each.
+    /// Lists the account's notifications by the time each is next shown, one line each, the due
+    /// ones in bold; a click chooses one, a double click opens it.
     /// </summary>
     private void LoadNotifications()
     {
         IArrayResult<INotification> result = ServiceFactory.Default.GetNotificationService().List();
-        notifications = result.Success ? result.Results.OrderBy(n => n.Date).ToArray() : new INotification[0];
+        notifications = result.Success ? result.Results.OrderBy(n => NotificationHelper.GetAlertTime(n)).ToArray() : new INotification[0];
         notificationsLoaded = true;
         scrollableControl.Controls.Clear();
+        DateTime now = DateTime.Now;
         // Controls docked to the top stack upwards, so the latest is added first.
         for (int i = notifications.Length - 1; i >= 0; i--)
         {
-            scrollableControl.Controls.Add(new LabelControl { Dock = DockStyle.Top, Padding = new Padding(4), Text = string.Format("{0:yyyy-MM-dd HH:mm}  {1}", notifications[i].Date, notifications[i].Title) });
+            INotification notification = notifications[i];
+            bool due = NotificationHelper.GetAlertTime(notification) <= now;
+            LabelControl line = new LabelControl { AutoSize = false, Height = 22, Dock = DockStyle.Top, Padding = new Padding(4), Text = string.Format("{0:yyyy-MM-dd HH:mm}  {1}", NotificationHelper.GetAlertTime(notification), notification.Title) };
+            line.Font = new System.Drawing.Font(line.Font, due ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular);
+            line.Click += delegate { Choose(notification); };
+            line.DoubleClick += delegate { Open(notification); };
+            scrollableControl.Controls.Add(line);
         }
+        Choose(notifications.FirstOrDefault(n => NotificationHelper.GetAlertTime(n) <= now) ?? (current == null ? null : notifications.FirstOrDefault(n => n.ID == current.ID)));
     }
 }

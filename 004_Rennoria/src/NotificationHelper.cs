@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ServiceProcess;
 using System.Timers;
 using System.Windows.Forms;
@@ -35,5 +36,172 @@ static class NotificationHelper
         {
             _notifications.RemoveAll(n => n.CalendarID == id);
         }
+    }
+
+    private static System.Timers.Timer _timer;
+
+    /// <summary>
+    /// Reminders already shown in this run, by their alert time, so a pending one is not shown
+    /// again at every check; after a restart the pending ones are shown once more.
+    /// </summary>
+    private static readonly HashSet<string> _shown = new HashSet<string>();
+
+    private static readonly System.Globalization.ChineseLunisolarCalendar s_Lunar = new System.Globalization.ChineseLunisolarCalendar();
+
+    /// <summary>
+    /// Checks the account's reminders soon after the start and then every half minute, on the
+    /// owner's thread, and hands the newly due ones to show.
+    /// </summary>
+    internal static void Start(Form owner, Action<INotification[]> show)
+    {
+        Stop();
+        _timer = new System.Timers.Timer(1000) { SynchronizingObject = owner };
+        _timer.Elapsed += delegate
+        {
+            _timer.Interval = 30000;
+            Check(show, DateTime.Now);
+        };
+        owner.Disposed += delegate { Stop(); };
+        _timer.Start();
+    }
+
+    internal static void Stop()
+    {
+        if (_timer != null)
+        {
+            _timer.Dispose();
+            _timer = null;
+        }
+    }
+
+    internal static void Check(Action<INotification[]> show, DateTime now)
+    {
+        IEntityArrayResult<INotification> result = ServiceFactory.Default.GetNotificationService().List();
+        if (!result.Success)
+        {
+            return;
+        }
+        INotification[] due;
+        lock (_notifications)
+        {
+            _notifications.Clear();
+            _notifications.AddRange(result.Results);
+            due = GetDue(_notifications, now).Where(n => _shown.Add(n.ID + "|" + GetAlertTime(n).Ticks)).ToArray();
+        }
+        if (due.Length > 0)
+        {
+            show(due);
+        }
+    }
+
+    /// <summary>
+    /// The reminder's first occurrence: its date (the solar day, for a lunar one) at its time.
+    /// </summary>
+    internal static DateTime GetOccurrence(INotification notification)
+    {
+        return notification.Date.Date + (notification.Time ?? notification.Date).TimeOfDay;
+    }
+
+    /// <summary>
+    /// When the reminder is next shown: RealDate once worked out (postponed, or the next
+    /// occurrence), else its first occurrence less the minutes ahead.
+    /// </summary>
+    internal static DateTime GetAlertTime(INotification notification)
+    {
+        return notification.RealDate ?? GetOccurrence(notification).AddMinutes(-(notification.AheadMinutes ?? 0));
+    }
+
+    internal static IEnumerable<INotification> GetDue(IEnumerable<INotification> notifications, DateTime now)
+    {
+        return notifications.Where(n => GetAlertTime(n) <= now).OrderBy(n => GetAlertTime(n));
+    }
+
+    /// <summary>
+    /// The first occurrence after the given moment, by the repeat index (none, daily, weekly,
+    /// monthly, yearly); null when the reminder does not repeat. A lunar one repeats on its lunar
+    /// day and month, worked out to the solar date.
+    /// </summary>
+    internal static DateTime? GetNextOccurrence(INotification notification, DateTime after)
+    {
+        DateTime first = GetOccurrence(notification);
+        for (int i = 1; ; i++)
+        {
+            DateTime next;
+            switch (notification.RecurrenceIndex ?? 0)
+            {
+                case 1: next = first.AddDays(i); break;
+                case 2: next = first.AddDays(7 * i); break;
+                case 3: next = notification.IsLunar ? s_Lunar.AddMonths(first, i) : first.AddMonths(i); break;
+                case 4: next = notification.IsLunar ? AddLunarYears(first, i) : first.AddYears(i); break;
+                default: return null;
+            }
+            if (next > after)
+            {
+                return next;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The same lunar month and day some years on. The calendar numbers a leap month as a month of
+    /// its own, so the month number is taken without it and given again in the later year.
+    /// </summary>
+    private static DateTime AddLunarYears(DateTime date, int years)
+    {
+        int year = s_Lunar.GetYear(date), month = s_Lunar.GetMonth(date), leap = s_Lunar.GetLeapMonth(year);
+        if (leap > 0 && month >= leap)
+        {
+            month--;
+        }
+        year += years;
+        leap = s_Lunar.GetLeapMonth(year);
+        if (leap > 0 && month >= leap)
+        {
+            month++;
+        }
+        int day = Math.Min(s_Lunar.GetDayOfMonth(date), s_Lunar.GetDaysInMonth(year, month));
+        return s_Lunar.ToDateTime(year, month, day, 0, 0, 0, 0) + date.TimeOfDay;
+    }
+
+    /// <summary>
+    /// Shows the reminder again after the given minutes; a repeating one only before its next
+    /// occurrence is due, so it returns false for a later time.
+    /// </summary>
+    internal static bool Postpone(INotification notification, int minutes, DateTime now)
+    {
+        DateTime alert = now.AddMinutes(minutes);
+        int ahead = notification.AheadMinutes ?? 0;
+        DateTime? next = GetNextOccurrence(notification, now.AddMinutes(ahead));
+        if (next != null && alert >= next.Value.AddMinutes(-ahead))
+        {
+            return false;
+        }
+        return SetRealDate(notification, alert);
+    }
+
+    /// <summary>
+    /// A repeating reminder waits for its next occurrence; one that does not repeat is done and
+    /// its row deleted.
+    /// </summary>
+    internal static bool Dismiss(INotification notification, DateTime now)
+    {
+        int ahead = notification.AheadMinutes ?? 0;
+        DateTime? next = GetNextOccurrence(notification, now.AddMinutes(ahead));
+        if (next != null)
+        {
+            return SetRealDate(notification, next.Value.AddMinutes(-ahead));
+        }
+        bool done = ServiceFactory.Default.GetNotificationService().Delete(notification.ID).Success;
+        lock (_notifications)
+        {
+            _notifications.RemoveAll(n => n.ID == notification.ID);
+        }
+        return done;
+    }
+
+    private static bool SetRealDate(INotification notification, DateTime value)
+    {
+        notification.RealDate = value;
+        return ServiceFactory.Default.GetNotificationService().UpdateProperty("RealDate", value, notification.ID).Success;
     }
 }

@@ -14,6 +14,7 @@ internal sealed class NotificationRecord : IEntity, INotification, IEditableObje
     private IUser m_User;
     private Nullable<Guid> m_UserID;
     private Nullable<Guid> m_EmployeeID;
+    private IEmployee m_Employee;
     private ICalendar m_Calendar;
     private Nullable<Guid> m_CalendarID;
     private string m_Title;
@@ -61,6 +62,12 @@ internal sealed class NotificationRecord : IEntity, INotification, IEditableObje
     {
         get { return m_EmployeeID; }
         set { m_EmployeeID = value; }
+    }
+
+    IEmployee INotification.Employee
+    {
+        get { return m_Employee; }
+        set { m_Employee = value; }
     }
 
     ICalendar INotification.Calendar

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -7,6 +8,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Resources;
 using DevExpress.XtraEditors;
+using Rennoria.Interfaces;
 
 /// <summary>
 /// 闪烁提醒窗口
@@ -16,6 +18,7 @@ internal partial class SplashForm2 : Form
     Size originalSize = Size.Empty;
     Point originalLocation = Point.Empty;
     Action actionCloseFlicker = null;
+    Action actionOpen = null;
     /// <summary>
     /// Set by any move or resize of the window, so it records that the window has been placed or
     /// sized since it was created.
@@ -50,5 +53,47 @@ internal partial class SplashForm2 : Form
     private void frmRemainFlick_Move(object sender, EventArgs e)
     {
         isLoad = true;
+    }
+
+    /// <summary>
+    /// Shows the titles of the due reminders at the given place, flashing until it is clicked,
+    /// which runs open, or closed.
+    /// </summary>
+    internal void ShowNotifications(INotification[] due, Point location, Action open)
+    {
+        label1.Text = string.Join(Environment.NewLine, due.Select(n => n.Title).ToArray());
+        Location = location;
+        actionCloseFlicker = delegate
+        {
+            timer1.Stop();
+            panelControl1.BackColor = SystemColors.Control;
+            Hide();
+        };
+        actionOpen = open;
+        Show();
+        timer1.Start();
+    }
+
+    private void timer1_Tick(object sender, EventArgs e)
+    {
+        panelControl1.BackColor = panelControl1.BackColor == Color.Orange ? SystemColors.Control : Color.Orange;
+    }
+
+    private void frmRemainFlick_Click(object sender, EventArgs e)
+    {
+        actionCloseFlicker?.Invoke();
+        actionOpen?.Invoke();
+    }
+
+    /// <summary>
+    /// The main window keeps this one window, so closing only hides it.
+    /// </summary>
+    private void frmRemainFlick_FormClosing(object sender, FormClosingEventArgs e)
+    {
+        if (e.CloseReason == CloseReason.UserClosing)
+        {
+            e.Cancel = true;
+            actionCloseFlicker?.Invoke();
+        }
     }
 }

@@ -419,7 +419,10 @@ namespace DevExpress.XtraBars.ViewInfo { internal class NamespacePlaceholder { }
 
 namespace DevExpress.XtraBars.Alerter
 {
-    public class AlertFormClosingEventArgs : EventArgs { }
+    public class AlertFormClosingEventArgs : FormClosingEventArgs
+    {
+        public AlertFormClosingEventArgs() : base(CloseReason.None, false) { }
+    }
 
     public delegate void AlertFormClosingEventHandler(object sender, AlertFormClosingEventArgs e);
 
