@@ -111,7 +111,7 @@ internal sealed partial class MemoForm : frmBaseMMgar
     /// <summary>
     /// Stores the memo the editors show. Its reminder is kept as the memo's notification rows:
     /// one at the reminder's date and time, or, for a repeated memo, one on each day of the
-    /// recurrence (numbered by RecurrenceIndex).
+    /// recurrence (each a reminder of its own, which does not repeat).
     /// </summary>
     private void ModifyUI()
     {
@@ -155,8 +155,7 @@ internal sealed partial class MemoForm : frmBaseMMgar
                         Title = memo.Title,
                         Memo = contentEdit.Text,
                         Date = days[i] + remind.TimeOfDay,
-                        Time = remind,
-                        RecurrenceIndex = memo.IsRepeated ? i : (int?)null
+                        Time = remind
                     });
                 }
             }

@@ -275,8 +275,8 @@ internal sealed partial class TaskEditorForm : frmBaseMMgar
 
     /// <summary>
     /// Stores the task with its employees and attachments; its reminder is kept as
-    /// notification rows of the task, the given minutes before its start (before each day's
-    /// start where it repeats). A finished task keeps the time it was finished.
+    /// notification rows of the task, at its start (each day's start where it repeats) with the
+    /// minutes ahead. A finished task keeps the time it was finished.
     /// </summary>
     private void SaveTask(bool close)
     {
@@ -363,15 +363,8 @@ internal sealed partial class TaskEditorForm : frmBaseMMgar
 
     private void SaveNotifications(Task task, DateTime start, int ahead)
     {
+        NotificationHelper.DeleteAppointmentFromCalendarData(task.ID);
         INotificationService<INotification> service = ServiceFactory.Default.GetNotificationService();
-        IEntityArrayResult<INotification> old = service.Search(Notification._.CalendarID == task.ID);
-        if (old.Success)
-        {
-            foreach (INotification notification in old.Results)
-            {
-                service.Delete(notification);
-            }
-        }
         if (ahead < 0)
         {
             return;
@@ -384,10 +377,9 @@ internal sealed partial class TaskEditorForm : frmBaseMMgar
                 CalendarID = task.ID,
                 Title = task.Title,
                 Memo = task.Memo,
-                Date = (days[i] + start.TimeOfDay).AddMinutes(-ahead),
+                Date = days[i] + start.TimeOfDay,
                 Time = start,
-                AheadMinutes = ahead,
-                RecurrenceIndex = task.IsRepeated ? i : (int?)null
+                AheadMinutes = ahead
             });
         }
     }

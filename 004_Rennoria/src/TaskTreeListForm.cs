@@ -95,15 +95,7 @@ internal sealed partial class TaskTreeListForm : frmBaseMTreeList
             ShowException(result.LastException);
             return false;
         }
-        INotificationService<INotification> notifications = ServiceFactory.Default.GetNotificationService();
-        IEntityArrayResult<INotification> reminders = notifications.Search(Rennoria.Entities.Notification._.CalendarID == task.ID);
-        if (reminders.Success)
-        {
-            foreach (INotification reminder in reminders.Results)
-            {
-                notifications.Delete(reminder);
-            }
-        }
+        NotificationHelper.DeleteAppointmentFromCalendarData(task.ID);
         return true;
     }
 }

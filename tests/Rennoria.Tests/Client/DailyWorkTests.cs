@@ -118,7 +118,7 @@ namespace Rennoria.Tests.Client
             Assert.Equal("Ask about the order", Scalar(db, "SELECT Content FROM Memo"));
             // The reminder is a notification row of the account, which the notification panel lists.
             INotification notification = ServiceFactory.Default.GetNotificationService().List().Results.Single();
-            Assert.Equal(new object[] { "Call supplier", remind }, new object[] { notification.Title, notification.Date });
+            Assert.Equal(new object[] { "Call supplier", remind, remind }, new object[] { notification.Title, notification.Date, NotificationHelper.GetAlertTime(notification) });
             Assert.Equal(memo.ID, Scalar(db, "SELECT MemoID FROM MemoNotification"));
 
             // Repeating daily three times: one notification for each day, and the pattern reads back.
@@ -222,8 +222,10 @@ namespace Rennoria.Tests.Client
             ITask launch = ServiceFactory.Default.GetTaskService().List().Results.Single();
             Assert.Equal(new object[] { start, start.AddHours(2), 5, true }, new object[] { launch.TimeStart, launch.TimeEnd, launch.AheadMinutes, launch.IsRepeated });
             Assert.Equal(Admin, Scalar(db, "SELECT EmployeeID FROM CalendarEmployee WHERE CalendarID = '" + launch.ID + "'"));
-            // The reminder: a notification of the task five minutes before each day's start.
-            Assert.Equal(new[] { start.AddMinutes(-5), start.AddDays(1).AddMinutes(-5) }, ServiceFactory.Default.GetNotificationService().List().Results.Where(n => n.CalendarID == launch.ID).Select(n => n.Date).OrderBy(d => d));
+            // The reminder: a notification of the task at each day's start, shown five minutes ahead.
+            INotification[] reminders = ServiceFactory.Default.GetNotificationService().List().Results.Where(n => n.CalendarID == launch.ID).OrderBy(n => n.Date).ToArray();
+            Assert.Equal(new[] { start, start.AddDays(1) }, reminders.Select(n => n.Date));
+            Assert.Equal(start.AddMinutes(-5), NotificationHelper.GetAlertTime(reminders[0]));
 
             Edit<TaskEditorForm>(((IToolbarForm)tasks).Create, f =>
             {
