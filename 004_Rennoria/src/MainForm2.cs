@@ -49,6 +49,7 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         // Init control panels
         SetGoodLocation<NotificationForm>(ref notificationForm, true);
         SetGoodLocation<HtmlViewForm>(ref htmlViewForm, true);
+        NotificationHelper.Start(this, ShowDueNotifications);
 
         if (homeDashboardForm == null || homeDashboardForm.IsDisposed)
         {
@@ -313,6 +314,21 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         OpenModule("HumanResourceCustomerForm", 0, htb);
     }
 
+    void navBarItem3_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("TaskTreeListForm", 0, null);
+    }
+
+    void navBarItem4_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("NoteForm", 0, null);
+    }
+
+    void navBarItem5_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("MemoListForm", 0, null);
+    }
+
     void OnRestoreActionClick(object sender, MouseEventArgs e)
     {
         RestoreDockedWindow();
@@ -431,7 +447,20 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         OpenModule("HumanResourceCustomerForm", 0, null);
     }
 
+    /// <summary>
+    /// Products are entered in their editor tab; the category tree lists them for editing.
+    /// </summary>
     void OpenProductionManage()
+    {
+        OpenModule("ProductEditForm", 0, null);
+    }
+
+    void navBarItem7_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("CategoryGridForm", 0, null);
+    }
+
+    void navBarItem8_LinkClicked(object sender, NavBarLinkEventArgs e)
     {
         OpenModule("ProductCategoryForm", 0, null);
     }
@@ -475,6 +504,17 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         notificationForm.Location = new Point(area.Right - notificationForm.Width, area.Bottom - notificationForm.Height);
         notificationForm.RefreshNotifications();
         notificationForm.Show();
+    }
+
+    /// <summary>
+    /// Due reminders open the panel, which lists them, with their sound, and the flashing window
+    /// above it; clicking that window opens the panel again.
+    /// </summary>
+    void ShowDueNotifications(INotification[] due)
+    {
+        ((INotifiable)this).Notify();
+        notificationForm.PlayNotificationSound(due[0].SoundPath);
+        splashForm.ShowNotifications(due, new Point(notificationForm.Left, notificationForm.Top - splashForm.Height), ((INotifiable)this).Notify);
     }
 
     /// <summary>

@@ -28,9 +28,8 @@ namespace Rennoria.Interfaces
         ISingleResult<Tuple<UploadResult, string>> UploadFile(string fileName, byte[] content);
 
         /// <summary>
-        /// Stores the attachment (a picture too) with its file; the client's picture editor calls it.
+        /// Stores an attachment of a derived kind (a product's Picture) with its file.
         /// </summary>
-        [Validatoin]
-        ISingleResult<Guid> Add(IAttachment entity, byte[] bytes, Action<bool, decimal> onProgress);
+        ISingleResult<Guid> Add(T entity, byte[] bytes, Action<bool, decimal> onProgress);
     }
 }

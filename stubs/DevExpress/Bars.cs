@@ -373,10 +373,12 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>An editor in a bar: a text box whose text is EditValue.</summary>
+    /// <summary>An editor in a bar: a date editor shows as a date picker, a text editor as a text box, whose value is EditValue.</summary>
     public class BarEditItem : BarItem
     {
         private object editValue;
+
+        public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
 
         public object EditValue
         {
@@ -384,19 +386,39 @@ namespace DevExpress.XtraBars
             set { editValue = value; Sync(); }
         }
 
-        public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
+        public event EventHandler EditValueChanged;
 
         internal override ToolStripItem CreateView(bool menu)
         {
-            ToolStripTextBox box = new ToolStripTextBox { ToolTipText = Caption };
-            box.TextChanged += (s, e) => editValue = box.Text;
-            return box;
+            if (Edit is DevExpress.XtraEditors.Repository.RepositoryItemTextEdit && !(Edit is DevExpress.XtraEditors.Repository.RepositoryItemDateEdit))
+            {
+                ToolStripTextBox box = new ToolStripTextBox { ToolTipText = Caption };
+                box.TextChanged += (s, e) => editValue = box.Text;
+                return box;
+            }
+            if (!(Edit is DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)) return base.CreateView(menu);
+            DateTimePicker picker = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 110 };
+            picker.ValueChanged += (s, e) =>
+            {
+                if (Equals(editValue, picker.Value.Date)) return;
+                editValue = picker.Value.Date;
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            };
+            return new ToolStripControlHost(picker);
         }
 
         internal override void Sync(ToolStripItem v)
         {
-            v.Enabled = Enabled;
-            v.Text = System.Convert.ToString(editValue);
+            if (v is ToolStripTextBox)
+            {
+                v.Enabled = Enabled;
+                v.Text = System.Convert.ToString(editValue);
+                return;
+            }
+            ToolStripControlHost host = v as ToolStripControlHost;
+            if (host == null) { base.Sync(v); return; }
+            host.Enabled = Enabled;
+            if (editValue is DateTime) ((DateTimePicker)host.Control).Value = (DateTime)editValue;
         }
     }
 
@@ -441,7 +463,10 @@ namespace DevExpress.XtraBars.ViewInfo { internal class NamespacePlaceholder { }
 
 namespace DevExpress.XtraBars.Alerter
 {
-    public class AlertFormClosingEventArgs : EventArgs { }
+    public class AlertFormClosingEventArgs : FormClosingEventArgs
+    {
+        public AlertFormClosingEventArgs() : base(CloseReason.None, false) { }
+    }
 
     public delegate void AlertFormClosingEventHandler(object sender, AlertFormClosingEventArgs e);
 
