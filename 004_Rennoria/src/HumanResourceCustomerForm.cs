@@ -905,8 +905,25 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
     /// </summary>
     private void ContactRecordItemClick(object sender, ItemClickEventArgs e)
     {
-        SetFocusedGridView(gridView3);
-        EditEntity(true);
+        object master = gridView1.GetFocusedRow();
+        HumanResource humanResource = GetExportView() == gridView2 || IsContactList ? GetFocusedHumanResource() : null;
+        if (master == null)
+        {
+            return;
+        }
+        ContactRecord record = new ContactRecord { ContactDate = DateTime.Now, HumanResourceID = humanResource == null ? (Guid?)null : humanResource.ID };
+        record.CustomerID = master is Customer ? IdOf(master) : humanResource.CustomerID;
+        using (ContactRecordEditor editor = new ContactRecordEditor())
+        {
+            ((IEditor)editor).IsAdding = true;
+            ((IEditor)editor).CurrentObject = record;
+            if (editor.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+        }
+        ((IToolbarForm)this).RefreshData();
+        NotifyEntityChanged(record, EntityOperation.Inserted);
     }
 
     /// <summary>
