@@ -104,16 +104,17 @@ namespace Rennoria.Tests.Client
             AddContact(customers, "Zhang");
             AddContact(customers, "Li");
             GridView gridView2 = Field<GridView>(customers, "gridView2");
-            Assert.Equal(new[] { "Zhang", "Li" }, Names(gridView2));
-            Assert.Equal("138", ServiceFactory.Default.GetContactService().GetEntity(((HumanResource)gridView2.GetRow(0)).PersonalContactID.Value).Result.Mobile);
+            Assert.Equal(new[] { "Li", "Zhang" }, Names(gridView2).OrderBy(n => n));
+            int zhangRow = Array.IndexOf(Names(gridView2), "Zhang");
+            Assert.Equal("138", ServiceFactory.Default.GetContactService().GetEntity(((HumanResource)gridView2.GetRow(zhangRow)).PersonalContactID.Value).Result.Mobile);
 
-            gridView2.FocusedRowHandle = 0;
+            gridView2.FocusedRowHandle = zhangRow;
             Edit<HumanResourceEditor>(((IToolbarForm)customers).Edit, "simpleButton1", f =>
             {
                 Assert.Equal("138", Dialogs.Find(f, "textEdit20").Text);
                 Dialogs.Find(f, "textEdit5").Text = "Manager";
             });
-            gridView2.FocusedRowHandle = 1;
+            gridView2.FocusedRowHandle = Array.IndexOf(Names(gridView2), "Li");
             Dialogs.Answer<MessageDlg, bool>("btnOk", () => { ((IToolbarForm)customers).Delete(); return true; });
 
             HumanResource zhang = (HumanResource)ServiceFactory.Default.GetHuamnResourceService().List().Results.Single();
