@@ -570,7 +570,7 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
                 xtraTabControl1.TabPages.Add(page);
             }
         }
-        bindingSource1.DataSource = rows;
+        Rebind(bindingSource1, rows);
         viewSources[gridView1] = Rennoria.Interfaces.Tuple.Create((ICollection)rows, ListService);
         int index = rows.Cast<object>().Select(IdOf).ToList().IndexOf(IdOf(focused));
         if (index > 0)
@@ -658,6 +658,16 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
         return list;
     }
 
+    /// <summary>
+    /// Mono's grid throws when its list is swapped for a shorter one while a later row is
+    /// current, so the old list is let go first.
+    /// </summary>
+    private static void Rebind(BindingSource source, IList rows)
+    {
+        source.DataSource = null;
+        source.DataSource = rows;
+    }
+
     private void ShowTabRows(XtraTabPage page, IList rows)
     {
         if (page == xtraTabPage6)
@@ -680,7 +690,7 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
             return;
         }
         GridView view = new[] { gridView2, gridView3, gridView4, gridView5, gridView6, null, gridView7 }[index];
-        bindingSources[index == 6 ? 5 : index].DataSource = rows;
+        Rebind(bindingSources[index == 6 ? 5 : index], rows);
         IRemovableService service = index == 0 ? (IRemovableService)humanResourceService : index == 1 ? (IRemovableService)contactRecordService : null;
         viewSources[view] = Rennoria.Interfaces.Tuple.Create((ICollection)rows, service);
     }

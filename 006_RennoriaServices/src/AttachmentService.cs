@@ -31,9 +31,10 @@ namespace Rennoria.Services
         public static string[] ALLOWED_TYPES = new string[]{".doc", ".txt", ".rar", ".xls", ".pdf", ".zip", ".JPG", ".GIF", ".EMF", ".BMP", ".JPEG", ".PNG", ".WMF" };
 
         /// <summary>
-        /// 网关访问端口
+        /// 网关访问端口: the current factory's, as BaseEntityService takes it, since the factories share one
+        /// instance of each service and a login may switch the database
         /// </summary>
-        Gateway gate = ServiceFactory.Default.CreateGateway();
+        Gateway gate { get { return ServiceFactory.Default.CreateGateway(); } }
 
         /// <summary>
         /// 根据信息动态存入文件系统

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
+using System.Linq;
+using Rennoria.Common;
 using Rennoria.Entities;
+using Rennoria.Interfaces;
 
 namespace BraveTor.Controls
 {
@@ -82,6 +85,25 @@ namespace BraveTor.Controls
             m_Categories = LoadCategories();
         }
         #endregion
+
+        /// <summary>
+        /// The contact categories, as the last refresh loaded them.
+        /// </summary>
+        private static IEnumerable<HumanResourceCategory> m_Categories;
+
+        private static IEnumerable<HumanResourceCategory> LoadCategories()
+        {
+            IEntityArrayResult<IHumanResourceCategory> result = ServiceFactory.Default.GetHumanResourceCategoryService().List();
+            return result.Success ? result.Results.Cast<HumanResourceCategory>().ToList() : new List<HumanResourceCategory>();
+        }
+
+        /// <summary>
+        /// Opens the reminder editor on the focused entry.
+        /// </summary>
+        void HandleItemClick(object sender, ItemClickEventArgs e)
+        {
+            ShowEditForm(true);
+        }
 
         void ItemExpandAll(object sender, ItemClickEventArgs e)
         {
