@@ -224,4 +224,248 @@ internal sealed partial class AppointmentEditForm : FBase
         this.ShowToolTipInfo(e);
     }
     #endregion
+
+    #region editing
+    /// <summary>
+    /// Set by the calendar for a row that repeats by the lunar calendar; read back after saving.
+    /// </summary>
+    internal bool IsLunarYearly
+    {
+        get { return checkEdit1.Checked; }
+        set { checkEdit1.Checked = value; }
+    }
+
+    internal Appointment GetSavedAppointment()
+    {
+        return SaveAppointment;
+    }
+
+    internal List<Employee> GetMembers()
+    {
+        return m_listEmployee;
+    }
+
+    internal List<CalendarAttachment> GetFiles()
+    {
+        return m_listFile;
+    }
+
+    /// <summary>
+    /// Wires the buttons and editors whose handlers live in this part.
+    /// </summary>
+    private void __InterImplement()
+    {
+        m_NBtn.Click += (s, e) => ApplyAndClose();
+        simpleButton2.Click += (s, e) => ShowMemberMenu();
+        simpleButton3.Click += (s, e) => RemoveMember();
+        FileBtn.Click += (s, e) => AddFile();
+        m_GetFileBtn.Click += (s, e) => ShowFiles();
+        buttonEdit1.Click += (s, e) => EditRecurrence();
+        checkEdit2.CheckedChanged += (s, e) => ModifyUI();
+        spinEdit1.EditValueChanged += (s, e) => ModifyUI();
+        dateEdit1.EditValueChanged += (s, e) => ModifyUI();
+        timeEdit1.EditValueChanged += (s, e) => ModifyUI();
+    }
+
+    /// <summary>
+    /// Shows the appointment being edited; in view mode nothing can be changed.
+    /// </summary>
+    private void initInternCotrol()
+    {
+        Appointment copy = controller.EditedAppointmentCopy;
+        textEdit1.EditValue = copy.Subject;
+        textEdit2.EditValue = copy.Location;
+        memoEdit1.EditValue = copy.Description;
+        dateEdit1.DateTime = copy.Start.Date;
+        timeEdit1.Time = copy.Start;
+        dateEdit2.DateTime = copy.End.Date;
+        timeEdit2.Time = copy.End;
+        labelEdit.SelectedIndex = copy.LabelId;
+        statusEdit.SelectedIndex = copy.StatusId;
+        checkEdit2.Checked = copy.HasReminder;
+        spinEdit1.Value = (decimal)copy.Reminder.TimeBeforeStart.TotalMinutes;
+        bindingSourceMember.DataSource = m_listEmployee;
+        gridControl1.DataSource = bindingSourceMember;
+        bindingSourceFile.DataSource = m_listFile;
+        gridControl2.DataSource = bindingSourceFile;
+        if (kind == CalendarSettings.view)
+        {
+            foreach (BaseEdit edit in new BaseEdit[] { textEdit1, textEdit2, memoEdit1, dateEdit1, dateEdit2, timeEdit1, timeEdit2, labelEdit, statusEdit, checkEdit1, checkEdit2, spinEdit1 })
+            {
+                if (edit is TextEdit) ((TextEdit)edit).Properties.ReadOnly = true;
+                else if (edit is CheckEdit) ((CheckEdit)edit).Properties.ReadOnly = true;
+            }
+            buttonEdit1.Enabled = simpleButton2.Enabled = simpleButton3.Enabled = false;
+            Text = "查看日程";
+        }
+        ModifyUI();
+    }
+
+    /// <summary>
+    /// A new meeting starts with a memo outline.
+    /// </summary>
+    private void templete_Memo()
+    {
+        if (isMeeting && controller.IsNewAppointment && string.IsNullOrEmpty(memoEdit1.Text))
+        {
+            memoEdit1.EditValue = "议题：\r\n参加人员：";
+        }
+    }
+
+    private void templete_Subject()
+    {
+        if (isMeeting && controller.IsNewAppointment && string.IsNullOrEmpty(textEdit1.Text))
+        {
+            textEdit1.EditValue = "会议";
+        }
+    }
+
+    /// <summary>
+    /// Saving needs a subject; the reminder time follows the start and the minutes before it.
+    /// </summary>
+    private void ModifyUI()
+    {
+        m_NBtn.Enabled = !string.IsNullOrEmpty(textEdit1.Text.Trim());
+        spinEdit1.Enabled = timeEdit3.Enabled = checkEdit2.Checked;
+        if (dateEdit1.EditValue != null)
+        {
+            timeEdit3.Time = GetReminderTime();
+        }
+        Appointment copy = controller.EditedAppointmentCopy;
+        buttonEdit1.EditValue = copy.Type == AppointmentType.Pattern ? DescribeRecurrence(copy.RecurrenceInfo) : "不重复";
+    }
+
+    private void ShowToolTipInfo(ToolTipControllerGetActiveObjectInfoEventArgs e)
+    {
+        // The replacement's tool tips carry no object info, so there is nothing to add here.
+    }
+
+    internal DateTime GetReminderTime()
+    {
+        return dateEdit1.DateTime.Date + timeEdit1.Time.TimeOfDay - TimeSpan.FromMinutes((double)spinEdit1.Value);
+    }
+
+    private static string DescribeRecurrence(RecurrenceInfo info)
+    {
+        string[] kinds = { "每 {0} 天", "每 {0} 周", "每 {0} 个月", "每 {0} 年" };
+        return string.Format(kinds[(int)info.Type], info.Periodicity) + "，自 " + info.Start.ToString("yyyy-MM-dd");
+    }
+
+    private void EditRecurrence()
+    {
+        Appointment copy = controller.EditedAppointmentCopy;
+        ReadEditors(copy);
+        using (ChineseRecurrenceForm form = new ChineseRecurrenceForm(copy, FirstDayOfWeek.Monday, controller))
+        {
+            DialogResult result = form.ShowDialog(this);
+            if (result == DialogResult.OK || result == DialogResult.Abort)
+            {
+                dateEdit1.DateTime = copy.Start.Date;
+                timeEdit1.Time = copy.Start;
+                dateEdit2.DateTime = copy.End.Date;
+                timeEdit2.Time = copy.End;
+            }
+        }
+        ModifyUI();
+    }
+
+    private void ReadEditors(Appointment copy)
+    {
+        copy.Subject = textEdit1.Text.Trim();
+        copy.Location = textEdit2.Text;
+        copy.Description = memoEdit1.Text;
+        copy.Start = dateEdit1.DateTime.Date + timeEdit1.Time.TimeOfDay;
+        copy.End = dateEdit2.DateTime.Date + timeEdit2.Time.TimeOfDay;
+        copy.LabelId = Math.Max(0, labelEdit.SelectedIndex);
+        copy.StatusId = Math.Max(0, statusEdit.SelectedIndex);
+        copy.HasReminder = checkEdit2.Checked;
+        copy.Reminder.TimeBeforeStart = TimeSpan.FromMinutes((double)spinEdit1.Value);
+    }
+
+    /// <summary>
+    /// An end before the start is refused; otherwise the changes go to the appointment and the form
+    /// closes for the calendar to store it.
+    /// </summary>
+    private void ApplyAndClose()
+    {
+        Appointment copy = controller.EditedAppointmentCopy;
+        ReadEditors(copy);
+        if (copy.End < copy.Start)
+        {
+            ShowMsg(Rennoria.Components.MsgType.Exclamation, "结束时间不能早于开始时间。");
+            return;
+        }
+        if (copy.Type == AppointmentType.Pattern)
+        {
+            copy.RecurrenceInfo.Start = copy.Start.Date;
+        }
+        controller.ApplyChanges();
+        SaveAppointment = apt;
+        DialogResult = DialogResult.OK;
+    }
+
+    private void ShowMemberMenu()
+    {
+        ContextMenuStrip menu = simpleButton2.ContextMenuStrip;
+        menu.Items.Clear();
+        Rennoria.Interfaces.IEntityArrayResult<Rennoria.Interfaces.IEmployee> employees = Rennoria.Common.ServiceFactory.Default.GetEmployeeService().List();
+        foreach (Employee employee in (employees.Results ?? Enumerable.Empty<Rennoria.Interfaces.IEmployee>()).Cast<Employee>().Where(e => !m_listEmployee.Any(m => m.ID == e.ID)))
+        {
+            Employee chosen = employee;
+            menu.Items.Add(employee.Name, null, (s, e) =>
+            {
+                m_listEmployee.Add(chosen);
+                bindingSourceMember.ResetBindings(false);
+            });
+        }
+        menu.Show(simpleButton2, new System.Drawing.Point(0, simpleButton2.Height));
+    }
+
+    private void RemoveMember()
+    {
+        Employee member = gridView1.GetFocusedRow() as Employee;
+        if (member != null)
+        {
+            m_listEmployee.Remove(member);
+            bindingSourceMember.ResetBindings(false);
+        }
+    }
+
+    /// <summary>
+    /// The attachment editor gives a new attachment holding the local file's path; it is uploaded when
+    /// the appointment is stored.
+    /// </summary>
+    private void AddFile()
+    {
+        using (AttachmentEditorForm form = new AttachmentEditorForm())
+        {
+            Rennoria.Interfaces.IEditor editor = form;
+            editor.IsAdding = true;
+            editor.CreateObject = () => new CalendarAttachment();
+            if (form.ShowDialog(this) == DialogResult.OK)
+            {
+                m_listFile.Add((CalendarAttachment)editor.CurrentObject);
+                bindingSourceFile.ResetBindings(false);
+            }
+        }
+    }
+
+    private void ShowFiles()
+    {
+        CalendarAttachmentArrayList files = new CalendarAttachmentArrayList();
+        foreach (CalendarAttachment file in m_listFile)
+        {
+            files.Add(file);
+        }
+        using (AttachmentListForm form = new AttachmentListForm(textEdit1.Text + " 的附件", apt.Id is Guid ? (Guid)apt.Id : Guid.Empty, files))
+        {
+            form.ShowDialog(this);
+            if (kind != CalendarSettings.view)
+            {
+                m_listFile = form.GetAttachments();
+                bindingSourceFile.DataSource = m_listFile;
+            }
+        }
+    }
+    #endregion
 }

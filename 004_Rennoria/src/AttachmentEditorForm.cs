@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Rennoria.Interfaces;
 using Rennoria.App.BaseForm;
@@ -61,4 +62,37 @@ internal sealed partial class AttachmentEditorForm : FBaseMEditor, IEditor
         set { _createObject = value; }
     }
     #endregion
+
+    private void simpleButton1_Click(object sender, EventArgs e)
+    {
+        if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+        {
+            buttonEdit1.Text = openFileDialog1.FileName;
+        }
+    }
+
+    /// <summary>
+    /// The chosen file fills the attachment: its name and extension, its path as the Url (until it
+    /// is uploaded), and the title typed or else the file's name.
+    /// </summary>
+    private void simpleButton2_Click(object sender, EventArgs e)
+    {
+        _filePath = buttonEdit1.Text.Trim();
+        if (!File.Exists(_filePath))
+        {
+            ShowMsg(Rennoria.Components.MsgType.Exclamation, "请选择要添加的文件。");
+            return;
+        }
+        if (_isAdding || _currentObject == null)
+        {
+            _currentObject = _createObject();
+        }
+        IAttachment attachment = (IAttachment)_currentObject;
+        attachment.Name = textEdit2.Text.Trim().Length > 0 ? textEdit2.Text.Trim() : Path.GetFileName(_filePath);
+        attachment.Title = textEdit1.Text.Trim().Length > 0 ? textEdit1.Text.Trim() : Path.GetFileNameWithoutExtension(_filePath);
+        attachment.Extension = Path.GetExtension(_filePath);
+        attachment.Url = _filePath;
+        attachment.DateCreated = DateTime.Now;
+        DialogResult = DialogResult.OK;
+    }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -49,5 +50,68 @@ internal sealed partial class AttachmentListForm : FBase
         // depend on both.
         UpdateButtons();
         this.Text = title;
+    }
+
+    /// <summary>
+    /// The attachments left in the list.
+    /// </summary>
+    internal System.Collections.Generic.List<CalendarAttachment> GetAttachments()
+    {
+        return (System.Collections.Generic.List<CalendarAttachment>)bindingSource.DataSource;
+    }
+
+    private void UpdateButtons()
+    {
+        simpleButton1.Enabled = simpleButton2.Enabled = bindingSource.Count > 0;
+    }
+
+    /// <summary>
+    /// Opens the focused attachment: a file not yet uploaded from its path, a stored one from the
+    /// attachment service, through the login's cache folder.
+    /// </summary>
+    private void simpleButton1_Click(object sender, EventArgs e)
+    {
+        CalendarAttachment file = gridView1.GetFocusedRow() as CalendarAttachment;
+        if (file == null)
+        {
+            return;
+        }
+        string path = file.Url;
+        if (file.CalendarID != null)
+        {
+            Rennoria.Interfaces.IArrayResult<byte> content = Rennoria.Common.ServiceFactory.Default.GetAttachmentService().DownloadFile(new Guid(file.Url));
+            if (!content.Success)
+            {
+                ShowException(content.LastException);
+                return;
+            }
+            string folder = Path.Combine(Rennoria.Common.GlobalVar.LoginInfo.CachePath ?? Path.GetTempPath(), "Attachments");
+            Directory.CreateDirectory(folder);
+            path = Path.Combine(folder, file.Name);
+            File.WriteAllBytes(path, content.Results.ToArray());
+        }
+        OpenedFile = path;
+        try
+        {
+            System.Diagnostics.Process.Start(path);
+        }
+        catch (Exception ex)
+        {
+            ShowMsg(Rennoria.Components.MsgType.Info, "附件已保存到 " + path + "，无法直接打开：" + ex.Message);
+        }
+    }
+
+    /// <summary>
+    /// The path of the attachment last opened.
+    /// </summary>
+    internal string OpenedFile { get; private set; }
+
+    private void simpleButton2_Click(object sender, EventArgs e)
+    {
+        if (gridView1.GetFocusedRow() != null)
+        {
+            bindingSource.RemoveCurrent();
+        }
+        UpdateButtons();
     }
 }

@@ -78,7 +78,7 @@ partial class MainForm2
         this.navBarGroup5 = new NavBarGroup { Caption = "业务" };
         this.navBarGroup6 = new NavBarGroup { Caption = "参数设置" };
         this.navBarItem24 = new NavBarItem { Caption = "首页" };
-        this.navBarItem2 = new NavBarItem { Caption = "日程安排", Enabled = false };
+        this.navBarItem2 = new NavBarItem { Caption = "日程安排" };
         this.navBarItem3 = new NavBarItem { Caption = "任务", Enabled = false };
         this.navBarItem4 = new NavBarItem { Caption = "笔记", Enabled = false };
         this.navBarItem5 = new NavBarItem { Caption = "备忘录", Enabled = false };
@@ -139,6 +139,7 @@ partial class MainForm2
             item.ItemClick += new ItemClickEventHandler(this.ModuleToolbar_ItemClick);
         }
         this.navBarItem1.LinkClicked += new NavBarLinkEventHandler(this.navBarItem1_LinkClicked);
+        this.navBarItem2.LinkClicked += new NavBarLinkEventHandler(this.navBarItem2_LinkClicked);
         this.navBarItem17.LinkClicked += new NavBarLinkEventHandler(this.navBarItem17_LinkClicked);
         this.navBarItem21.LinkClicked += new NavBarLinkEventHandler(this.navBarItem21_LinkClicked);
         this.navBarItem24.LinkClicked += new NavBarLinkEventHandler(this.navBarItem24_LinkClicked);

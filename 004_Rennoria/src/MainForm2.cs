@@ -298,6 +298,11 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         OpenProductionManage();
     }
 
+    void navBarItem2_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("CalendarForm", 0, null);
+    }
+
     void navBarItem17_LinkClicked(object sender, NavBarLinkEventArgs e)
     {
         OpenCustomerManage();

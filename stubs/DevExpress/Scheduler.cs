@@ -13,6 +13,8 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using DevExpress.XtraEditors;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Rennoria.Tests")]
+
 namespace DevExpress.XtraScheduler
 {
     [Flags]
@@ -172,9 +174,79 @@ namespace DevExpress.XtraScheduler
         public string Description { get; set; }
         public string Location { get; set; }
         public bool AllDay { get; set; }
+        /// <summary>The key of the row the appointment is stored in.</summary>
+        public object Id { get; set; }
+        public int LabelId { get; set; }
+        public int StatusId { get; set; }
+        public bool HasReminder { get; set; }
+        public Reminder Reminder { get; private set; } = new Reminder();
+
+        /// <summary>A copy with its own recurrence; the storage it sits in is not copied.</summary>
+        internal Appointment Copy()
+        {
+            Appointment copy = (Appointment)MemberwiseClone();
+            copy.Reminder = new Reminder();
+            copy.CopyFrom(this);
+            return copy;
+        }
+
+        internal void CopyFrom(Appointment a)
+        {
+            type = a.type;
+            recurrenceInfo = null;
+            if (a.type == AppointmentType.Pattern) RecurrenceInfo.FromXml(a.RecurrenceInfo.ToXml());
+            Start = a.Start;
+            End = a.End;
+            Subject = a.Subject;
+            Description = a.Description;
+            Location = a.Location;
+            AllDay = a.AllDay;
+            Id = a.Id;
+            LabelId = a.LabelId;
+            StatusId = a.StatusId;
+            HasReminder = a.HasReminder;
+            Reminder.TimeBeforeStart = a.Reminder.TimeBeforeStart;
+        }
+    }
+
+    public class Reminder
+    {
+        public TimeSpan TimeBeforeStart { get; set; } = TimeSpan.FromMinutes(15);
+    }
+
+    public class Holiday
+    {
+        public Holiday(DateTime date, string displayName)
+        {
+            Date = date.Date;
+            DisplayName = displayName;
+        }
+
+        public DateTime Date { get; private set; }
+        public string DisplayName { get; private set; }
     }
 
     public class AppointmentBaseCollection : Collection<Appointment> { }
+
+    /// <summary>Works out the occurrences of a recurring appointment in an interval.</summary>
+    public class OccurrenceCalculator
+    {
+        private OccurrenceCalculator() { }
+
+        public static OccurrenceCalculator CreateInstance(RecurrenceInfo info)
+        {
+            return new OccurrenceCalculator();
+        }
+
+        public AppointmentBaseCollection CalcOccurrences(TimeInterval interval, Appointment pattern)
+        {
+            SchedulerStorage storage = new SchedulerStorage();
+            storage.Appointments.Add(pattern);
+            AppointmentBaseCollection result = new AppointmentBaseCollection();
+            foreach (Appointment a in storage.GetAppointments(interval.Start, interval.End)) result.Add(a);
+            return result;
+        }
+    }
 
     public class AppointmentStorage : AppointmentBaseCollection
     {
@@ -184,6 +256,9 @@ namespace DevExpress.XtraScheduler
         protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(this, EventArgs.Empty); }
         protected override void SetItem(int index, Appointment item) { base.SetItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
+
+        /// <summary>Redraws the views after an appointment in the storage has changed.</summary>
+        internal void Refresh() { Changed?.Invoke(this, EventArgs.Empty); }
     }
 
     public class SchedulerStorage : Component
@@ -218,34 +293,69 @@ namespace DevExpress.XtraScheduler
                 {
                     DateTime s = day + a.Start.TimeOfDay;
                     if (s < end && s + length >= start)
-                        result.Add(new Appointment(AppointmentType.Occurrence) { pattern = a, Start = s, End = s + length, Subject = a.Subject, Location = a.Location, Description = a.Description, AllDay = a.AllDay });
+                        result.Add(new Appointment(AppointmentType.Occurrence) { pattern = a, Start = s, End = s + length, Subject = a.Subject, Location = a.Location, Description = a.Description, AllDay = a.AllDay, Id = a.Id, LabelId = a.LabelId, StatusId = a.StatusId });
                 }
             }
             return result.OrderBy(a => a.Start).ToList();
         }
     }
 
-    /// <summary>Lists the week's appointments from Start; selected ones are SelectedAppointments.</summary>
+    public enum SchedulerViewType { Day, WorkWeek, Week, Month, Timeline }
+
+    public class TimeInterval
+    {
+        public TimeInterval(DateTime start, DateTime end)
+        {
+            Start = start;
+            End = end;
+        }
+
+        public DateTime Start { get; private set; }
+        public DateTime End { get; private set; }
+    }
+
+    /// <summary>
+    /// Draws the appointments (and occurrences) of the active day, week or month view; a tool strip
+    /// moves through the dates and switches the view. Clicking an appointment selects it, clicking a
+    /// day selects that day (SelectedInterval).
+    /// </summary>
     public class SchedulerControl : Control
     {
-        private readonly Label header = new Label { Dock = DockStyle.Top, Height = 22, TextAlign = ContentAlignment.MiddleLeft };
-        private readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false };
+        private readonly ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top };
+        private readonly ToolStripLabel caption = new ToolStripLabel();
+        private readonly Panel canvas = new Panel { Dock = DockStyle.Fill, BackColor = Color.White };
+        private readonly List<KeyValuePair<Rectangle, Appointment>> boxes = new List<KeyValuePair<Rectangle, Appointment>>();
+        private readonly List<KeyValuePair<Rectangle, DateTime>> cells = new List<KeyValuePair<Rectangle, DateTime>>();
+        private static readonly Color[] LabelColors = { Color.LightSteelBlue, Color.LightCoral, Color.LightSkyBlue, Color.LightGreen, Color.Khaki, Color.Orange, Color.Plum, Color.PaleTurquoise, Color.Pink, Color.Wheat, Color.LightSalmon };
         private SchedulerStorage storage;
         private DateTime start = DateTime.Today;
+        private SchedulerViewType view = SchedulerViewType.Week;
+        private Appointment selected;
+        private DateTime selectedDay = DateTime.Today;
 
         public SchedulerControl()
         {
-            list.Columns.Add("Date", 110);
-            list.Columns.Add("Time", 90);
-            list.Columns.Add("Subject", 220);
-            list.Columns.Add("Location", 120);
-            Controls.Add(list);
-            Controls.Add(header);
+            strip.Items.Add(new ToolStripButton("<", null, (s, e) => Step(-1)) { Name = "previous" });
+            strip.Items.Add(new ToolStripButton(">", null, (s, e) => Step(1)) { Name = "next" });
+            strip.Items.Add(new ToolStripButton("Today", null, (s, e) => GoToToday()) { Name = "today" });
+            strip.Items.Add(new ToolStripSeparator());
+            foreach (SchedulerViewType v in new[] { SchedulerViewType.Day, SchedulerViewType.Week, SchedulerViewType.Month })
+            {
+                SchedulerViewType type = v;
+                strip.Items.Add(new ToolStripButton(v.ToString(), null, (s, e) => ActiveViewType = type) { Name = v.ToString() });
+            }
+            strip.Items.Add(new ToolStripSeparator());
+            strip.Items.Add(caption);
+            typeof(Panel).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(canvas, true, null);
+            canvas.Paint += (s, e) => Draw(e.Graphics);
+            canvas.Resize += (s, e) => canvas.Invalidate();
+            canvas.MouseDown += (s, e) => Pick(e.Location);
+            canvas.MouseUp += (s, e) => OnMouseUp(e);
+            canvas.DoubleClick += (s, e) => OnDoubleClick(e);
+            Controls.Add(canvas);
+            Controls.Add(strip);
             Size = new Size(400, 300);
-            list.DoubleClick += (s, e) => OnDoubleClick(e);
-            list.MouseUp += (s, e) => OnMouseUp(e);
-            list.SelectedIndexChanged += (s, e) => SelectionChanged?.Invoke(this, EventArgs.Empty);
-            Fill();
+            Refill();
         }
 
         public SchedulerStorage Storage
@@ -257,15 +367,47 @@ namespace DevExpress.XtraScheduler
                 if (storage != null) storage.Appointments.Changed -= StorageChanged;
                 storage = value;
                 if (storage != null) storage.Appointments.Changed += StorageChanged;
-                Fill();
+                Refill();
             }
         }
 
-        /// <summary>The first day shown.</summary>
+        /// <summary>A day of the shown period; the view shows the day, week or month around it.</summary>
         public DateTime Start
         {
             get { return start; }
-            set { start = value.Date; Fill(); }
+            set { start = selectedDay = value.Date; Refill(); }
+        }
+
+        public SchedulerViewType ActiveViewType
+        {
+            get { return view; }
+            set { view = value; Refill(); }
+        }
+
+        /// <summary>The days shown by the active view.</summary>
+        public TimeInterval VisibleInterval
+        {
+            get
+            {
+                DateTime first;
+                switch (view)
+                {
+                    case SchedulerViewType.Day:
+                        return new TimeInterval(start, start.AddDays(1));
+                    case SchedulerViewType.Month:
+                        first = new DateTime(start.Year, start.Month, 1);
+                        return new TimeInterval(first, first.AddMonths(1));
+                    default:
+                        first = start.AddDays(-(((int)start.DayOfWeek + 6) % 7));
+                        return new TimeInterval(first, first.AddDays(view == SchedulerViewType.WorkWeek ? 5 : 7));
+                }
+            }
+        }
+
+        /// <summary>The day last clicked (or the first day shown).</summary>
+        public TimeInterval SelectedInterval
+        {
+            get { return new TimeInterval(selectedDay, selectedDay.AddDays(1)); }
         }
 
         public void GoToToday()
@@ -278,34 +420,116 @@ namespace DevExpress.XtraScheduler
             get
             {
                 AppointmentBaseCollection result = new AppointmentBaseCollection();
-                foreach (ListViewItem i in list.SelectedItems)
-                {
-                    Appointment a = (Appointment)i.Tag;
-                    result.Add(a.pattern ?? a);
-                }
+                if (selected != null) result.Add(selected.pattern ?? selected);
                 return result;
             }
         }
 
         public event EventHandler SelectionChanged;
 
-        private void StorageChanged(object sender, EventArgs e)
+        /// <summary>The appointments and occurrences now drawn, in order.</summary>
+        internal IEnumerable<Appointment> VisibleAppointments
         {
-            Fill();
+            get { return boxes.Select(b => b.Value).Distinct(); }
         }
 
-        private void Fill()
+        private void Step(int step)
         {
-            header.Text = start.ToString("D") + " - " + start.AddDays(6).ToString("D");
-            list.BeginUpdate();
-            list.Items.Clear();
-            if (storage != null)
-                foreach (Appointment a in storage.GetAppointments(start, start.AddDays(7)))
-                    list.Items.Add(new ListViewItem(new[]
-                    {
-                        a.Start.ToString("yyyy-MM-dd ddd"), a.AllDay ? "" : a.Start.ToString("HH:mm") + "-" + a.End.ToString("HH:mm"), a.Subject, a.Location
-                    }) { Tag = a });
-            list.EndUpdate();
+            Start = view == SchedulerViewType.Month ? start.AddMonths(step) : start.AddDays(step * (view == SchedulerViewType.Day ? 1 : 7));
+        }
+
+        private void StorageChanged(object sender, EventArgs e)
+        {
+            if (selected != null && !storage.Appointments.Contains(selected.pattern ?? selected)) selected = null;
+            Refill();
+        }
+
+        private void Refill()
+        {
+            TimeInterval shown = VisibleInterval;
+            caption.Text = shown.Start.ToString("D") + (view == SchedulerViewType.Day ? "" : " - " + shown.End.AddDays(-1).ToString("D"));
+            foreach (ToolStripItem item in strip.Items) if (item is ToolStripButton b && b.Name == view.ToString()) b.Checked = true; else if (item is ToolStripButton c) c.Checked = false;
+            Arrange(canvas.ClientSize);
+            canvas.Invalidate();
+        }
+
+        // Lays out the day cells of the view and the appointment boxes in them.
+        private void Arrange(Size size)
+        {
+            boxes.Clear();
+            cells.Clear();
+            TimeInterval shown = VisibleInterval;
+            List<DateTime> days = new List<DateTime>();
+            int columns;
+            if (view == SchedulerViewType.Month)
+            {
+                DateTime first = shown.Start.AddDays(-(((int)shown.Start.DayOfWeek + 6) % 7));
+                for (DateTime d = first; d < shown.End || days.Count % 7 != 0; d = d.AddDays(1)) days.Add(d);
+                columns = 7;
+            }
+            else
+            {
+                for (DateTime d = shown.Start; d < shown.End; d = d.AddDays(1)) days.Add(d);
+                columns = days.Count;
+            }
+            int rows = (days.Count + columns - 1) / columns;
+            int w = Math.Max(40, size.Width / columns), h = Math.Max(40, size.Height / Math.Max(1, rows));
+            List<Appointment> all = storage == null ? new List<Appointment>() : storage.GetAppointments(days[0], days[days.Count - 1].AddDays(1));
+            for (int i = 0; i < days.Count; i++)
+            {
+                Rectangle cell = new Rectangle(i % columns * w, i / columns * h, w - 1, h - 1);
+                cells.Add(new KeyValuePair<Rectangle, DateTime>(cell, days[i]));
+                int y = cell.Top + 20;
+                foreach (Appointment a in all.Where(a => a.Start.Date <= days[i] && (a.End > days[i] || a.Start.Date == days[i])))
+                {
+                    if (y + 18 > cell.Bottom) break;
+                    boxes.Add(new KeyValuePair<Rectangle, Appointment>(new Rectangle(cell.Left + 2, y, cell.Width - 4, 17), a));
+                    y += 19;
+                }
+            }
+        }
+
+        private void Draw(Graphics g)
+        {
+            Arrange(canvas.ClientSize);
+            TimeInterval shown = VisibleInterval;
+            foreach (KeyValuePair<Rectangle, DateTime> c in cells)
+            {
+                bool inPeriod = c.Value >= shown.Start && c.Value < shown.End;
+                using (Brush back = new SolidBrush(c.Value == selectedDay ? Color.FromArgb(230, 240, 255) : inPeriod ? Color.White : Color.WhiteSmoke))
+                    g.FillRectangle(back, c.Key);
+                g.DrawRectangle(Pens.Silver, c.Key);
+                string head = view == SchedulerViewType.Month ? c.Value.Day.ToString() : c.Value.ToString("MM-dd ddd");
+                g.DrawString(head, Font, c.Value == DateTime.Today ? Brushes.Red : Brushes.Black, c.Key.Left + 3, c.Key.Top + 3);
+            }
+            foreach (KeyValuePair<Rectangle, Appointment> b in boxes)
+            {
+                Appointment a = b.Value;
+                bool isSelected = selected != null && (a.pattern ?? a) == (selected.pattern ?? selected) && a.Start == selected.Start;
+                using (Brush back = new SolidBrush(LabelColors[Math.Abs(a.LabelId) % LabelColors.Length]))
+                    g.FillRectangle(back, b.Key);
+                g.DrawRectangle(isSelected ? Pens.Blue : Pens.Gray, b.Key);
+                string text = (a.AllDay ? "" : a.Start.ToString("HH:mm") + " ") + a.Subject + (string.IsNullOrEmpty(a.Location) ? "" : " (" + a.Location + ")");
+                g.DrawString(text, Font, Brushes.Black, new RectangleF(b.Key.Left + 2, b.Key.Top + 2, b.Key.Width - 4, b.Key.Height - 2));
+            }
+        }
+
+        private void Pick(Point p)
+        {
+            KeyValuePair<Rectangle, DateTime> cell = cells.FirstOrDefault(c => c.Key.Contains(p));
+            if (cell.Key != Rectangle.Empty) selectedDay = cell.Value;
+            selected = boxes.Where(b => b.Key.Contains(p)).Select(b => b.Value).FirstOrDefault();
+            canvas.Invalidate();
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Selects the first shown appointment or occurrence with this subject (what a click on it does).</summary>
+        internal bool Select(string subject)
+        {
+            KeyValuePair<Rectangle, Appointment> box = boxes.FirstOrDefault(b => b.Value.Subject == subject);
+            if (box.Value == null) return false;
+            Pick(new Point(box.Key.Left + 1, box.Key.Top + 1));
+            return true;
         }
     }
 
@@ -337,7 +561,7 @@ namespace DevExpress.XtraScheduler
         }
     }
 
-    public class HolidayBaseCollection { }
+    public class HolidayBaseCollection : Collection<Holiday> { }
 
     public class ResourceBaseCollection { }
 
@@ -354,12 +578,34 @@ namespace DevExpress.XtraScheduler.UI
         internal Appointment appointment;
     }
 
+    /// <summary>Edits a copy of the appointment; ApplyChanges writes it back and stores a new one.</summary>
     public class AppointmentFormController : AppointmentFormControllerBase
     {
         public AppointmentFormController(SchedulerControl control, Appointment apt)
         {
             this.control = control;
             appointment = apt;
+            EditedAppointmentCopy = apt.Copy();
+        }
+
+        public Appointment SourceAppointment { get { return appointment; } }
+
+        public Appointment EditedAppointmentCopy { get; private set; }
+
+        public bool IsNewAppointment
+        {
+            get { return control == null || control.Storage == null || !control.Storage.Appointments.Contains(appointment); }
+        }
+
+        public virtual void ApplyChanges()
+        {
+            bool isNew = IsNewAppointment;
+            appointment.CopyFrom(EditedAppointmentCopy);
+            if (control != null && control.Storage != null)
+            {
+                if (isNew) control.Storage.Appointments.Add(appointment);
+                else control.Storage.Appointments.Refresh();
+            }
         }
     }
 
@@ -610,9 +856,25 @@ namespace DevExpress.XtraScheduler.UI
 
     public class SchedulerTimeEdit : TimeEdit { }
 
-    public class AppointmentLabelEdit : ImageComboBoxEdit { }
+    /// <summary>The scheduler's labels (zh-CN names); the chosen index is the appointment's LabelId.</summary>
+    public class AppointmentLabelEdit : ImageComboBoxEdit
+    {
+        public AppointmentLabelEdit()
+        {
+            Properties.Items.AddRange(new object[] { "无", "重要", "商务", "个人", "休假", "必须出席", "需要出差", "需要准备", "生日", "纪念日", "电话" });
+            SelectedIndex = 0;
+        }
+    }
 
-    public class AppointmentStatusEdit : ImageComboBoxEdit { }
+    /// <summary>The scheduler's statuses (zh-CN names); the chosen index is the appointment's StatusId.</summary>
+    public class AppointmentStatusEdit : ImageComboBoxEdit
+    {
+        public AppointmentStatusEdit()
+        {
+            Properties.Items.AddRange(new object[] { "空闲", "暂定", "忙", "外出" });
+            SelectedIndex = 0;
+        }
+    }
 
     /// <summary>Edits the recurrence of a pattern appointment: its time, pattern and range.</summary>
     public class AppointmentRecurrenceForm : XtraForm
@@ -646,10 +908,10 @@ namespace DevExpress.XtraScheduler.UI
             lblDuration = Add(grpAptTime, new LabelControl(), 350, 24, 180);
 
             grpRecurrencePattern = new GroupControl { Text = "Recurrence pattern", Bounds = new Rectangle(8, 70, 544, 150) };
-            chkDaily = Add(grpRecurrencePattern, new CheckEdit { Text = "Daily" }, 10, 22, 90);
-            chkWeekly = Add(grpRecurrencePattern, new CheckEdit { Text = "Weekly" }, 10, 50, 90);
-            chkMonthly = Add(grpRecurrencePattern, new CheckEdit { Text = "Monthly" }, 10, 78, 90);
-            chkYearly = Add(grpRecurrencePattern, new CheckEdit { Text = "Yearly" }, 10, 106, 90);
+            chkDaily = Add(grpRecurrencePattern, new CheckEdit { Name = "chkDaily", Text = "Daily" }, 10, 22, 90);
+            chkWeekly = Add(grpRecurrencePattern, new CheckEdit { Name = "chkWeekly", Text = "Weekly" }, 10, 50, 90);
+            chkMonthly = Add(grpRecurrencePattern, new CheckEdit { Name = "chkMonthly", Text = "Monthly" }, 10, 78, 90);
+            chkYearly = Add(grpRecurrencePattern, new CheckEdit { Name = "chkYearly", Text = "Yearly" }, 10, 106, 90);
             dailyRecurrenceControl1 = Add(grpRecurrencePattern, new DailyRecurrenceControl(), 110, 20, 425);
             weeklyRecurrenceControl1 = Add(grpRecurrencePattern, new WeeklyRecurrenceControl(), 110, 20, 425);
             monthlyRecurrenceControl1 = Add(grpRecurrencePattern, new MonthlyRecurrenceControl(), 110, 20, 425);
@@ -658,17 +920,17 @@ namespace DevExpress.XtraScheduler.UI
             grpRecurrenceRange = new GroupControl { Text = "Range of recurrence", Bounds = new Rectangle(8, 226, 544, 140) };
             lblRangeStart = Add(grpRecurrenceRange, new LabelControl { Text = "Start:" }, 10, 26, 50);
             Add(grpRecurrenceRange, edtRangeStart, 60, 22, 120);
-            chkNoEndDate = Add(grpRecurrenceRange, new CheckEdit { Text = "No end date" }, 200, 22, 200);
-            chkEndAfterNumberOfOccurrences = Add(grpRecurrenceRange, new CheckEdit { Text = "End after:" }, 200, 50, 100);
+            chkNoEndDate = Add(grpRecurrenceRange, new CheckEdit { Name = "chkNoEndDate", Text = "No end date" }, 200, 22, 200);
+            chkEndAfterNumberOfOccurrences = Add(grpRecurrenceRange, new CheckEdit { Name = "chkEndAfterNumberOfOccurrences", Text = "End after:" }, 200, 50, 100);
             Add(grpRecurrenceRange, edtCount, 305, 50, 60);
             lblRangeOccurrencesCount = Add(grpRecurrenceRange, new LabelControl { Text = "occurrences" }, 370, 54, 100);
-            chkEndByDate = Add(grpRecurrenceRange, new CheckEdit { Text = "End by:" }, 200, 78, 100);
+            chkEndByDate = Add(grpRecurrenceRange, new CheckEdit { Name = "chkEndByDate", Text = "End by:" }, 200, 78, 100);
             Add(grpRecurrenceRange, edtRangeEnd, 305, 78, 120);
             edtCount.Spin.Minimum = 1;
 
-            btnOk = new SimpleButton { Text = "OK", Bounds = new Rectangle(204, 380, 100, 28) };
-            btnCancel = new SimpleButton { Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(312, 380, 100, 28) };
-            btnRemoveRecurrence = new SimpleButton { Text = "Remove Recurrence", Bounds = new Rectangle(420, 380, 132, 28) };
+            btnOk = new SimpleButton { Name = "btnOk", Text = "OK", Bounds = new Rectangle(204, 380, 100, 28) };
+            btnCancel = new SimpleButton { Name = "btnCancel", Text = "Cancel", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(312, 380, 100, 28) };
+            btnRemoveRecurrence = new SimpleButton { Name = "btnRemoveRecurrence", Text = "Remove Recurrence", Bounds = new Rectangle(420, 380, 132, 28) };
             Controls.AddRange(new Control[] { grpAptTime, grpRecurrencePattern, grpRecurrenceRange, btnOk, btnCancel, btnRemoveRecurrence });
             AcceptButton = btnOk;
             CancelButton = btnCancel;
