@@ -106,7 +106,6 @@ internal sealed partial class NotificationEditor : EntityEditForm2
         dateEdit1.DateTime = date.Date;
         timeEdit1.Time = date;
         comboType.SelectedIndex = notification != null && notification.IsLunar ? 1 : 0;
-        comboBoxEdit1.SelectedIndex = notification == null ? 0 : notification.RecurrenceIndex ?? 0;
         spinEdit1.Value = notification == null ? 0 : notification.AheadMinutes ?? 0;
         memoEdit1.Text = notification == null ? "" : notification.Memo;
         m_Initialized = true;
@@ -118,7 +117,8 @@ internal sealed partial class NotificationEditor : EntityEditForm2
     }
 
     /// <summary>
-    /// A lunar reminder is picked on the lunar calendar; the solar date follows it.
+    /// A lunar reminder, picked on the lunar calendar, comes back every year; the solar date
+    /// follows it.
     /// </summary>
     private void comboType_SelectedIndexChanged(object sender, EventArgs e)
     {
@@ -160,7 +160,6 @@ internal sealed partial class NotificationEditor : EntityEditForm2
         notification.Time = timeEdit1.Time;
         // Worked out again from the new date when it is next checked.
         notification.RealDate = null;
-        notification.RecurrenceIndex = Math.Max(0, comboBoxEdit1.SelectedIndex);
         notification.AheadMinutes = (int)spinEdit1.Value;
         notification.Memo = memoEdit1.Text;
         INotificationService<INotification> service = ServiceFactory.Default.GetNotificationService();

@@ -55,11 +55,11 @@ internal sealed partial class NotificationForm : FBase
     /// </summary>
     private void btnClose_Click(object sender, EventArgs e)
     {
-        if (current != null && NotificationHelper.GetAlertTime(current) <= DateTime.Now)
+        if (current != null && NotificationHelper.GetAlertTime(current, DateTime.Now) <= DateTime.Now)
         {
             NotificationHelper.Dismiss(current, DateTime.Now);
             LoadNotifications();
-            if (current != null && NotificationHelper.GetAlertTime(current) <= DateTime.Now)
+            if (current != null && NotificationHelper.GetAlertTime(current, DateTime.Now) <= DateTime.Now)
             {
                 return;
             }
@@ -68,7 +68,8 @@ internal sealed partial class NotificationForm : FBase
     }
 
     /// <summary>
-    /// Shows the chosen reminder again after the chosen time, as its repeat allows.
+    /// Shows the chosen reminder again after the chosen time; a yearly one only before its next
+    /// occurrence.
     /// </summary>
     private void btnPostpone_Click(object sender, EventArgs e)
     {
@@ -162,21 +163,21 @@ internal sealed partial class NotificationForm : FBase
     private void LoadNotifications()
     {
         IArrayResult<INotification> result = ServiceFactory.Default.GetNotificationService().List();
-        notifications = result.Success ? result.Results.OrderBy(n => NotificationHelper.GetAlertTime(n)).ToArray() : new INotification[0];
+        DateTime now = DateTime.Now;
+        notifications = result.Success ? result.Results.OrderBy(n => NotificationHelper.GetAlertTime(n, now)).ToArray() : new INotification[0];
         notificationsLoaded = true;
         scrollableControl.Controls.Clear();
-        DateTime now = DateTime.Now;
         // Controls docked to the top stack upwards, so the latest is added first.
         for (int i = notifications.Length - 1; i >= 0; i--)
         {
             INotification notification = notifications[i];
-            bool due = NotificationHelper.GetAlertTime(notification) <= now;
-            LabelControl line = new LabelControl { AutoSize = false, Height = 22, Dock = DockStyle.Top, Padding = new Padding(4), Text = string.Format("{0:yyyy-MM-dd HH:mm}  {1}", NotificationHelper.GetAlertTime(notification), notification.Title) };
+            bool due = NotificationHelper.GetAlertTime(notification, now) <= now;
+            LabelControl line = new LabelControl { AutoSize = false, Height = 22, Dock = DockStyle.Top, Padding = new Padding(4), Text = string.Format("{0:yyyy-MM-dd HH:mm}  {1}", NotificationHelper.GetAlertTime(notification, now), notification.Title) };
             line.Font = new System.Drawing.Font(line.Font, due ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular);
             line.Click += delegate { Choose(notification); };
             line.DoubleClick += delegate { Open(notification); };
             scrollableControl.Controls.Add(line);
         }
-        Choose(notifications.FirstOrDefault(n => NotificationHelper.GetAlertTime(n) <= now) ?? (current == null ? null : notifications.FirstOrDefault(n => n.ID == current.ID)));
+        Choose(notifications.FirstOrDefault(n => NotificationHelper.GetAlertTime(n, now) <= now) ?? (current == null ? null : notifications.FirstOrDefault(n => n.ID == current.ID)));
     }
 }

@@ -77,6 +77,7 @@ static class NotificationHelper
     internal static void Check(Action<INotification[]> show, DateTime now)
     {
         IEntityArrayResult<INotification> result = ServiceFactory.Default.GetNotificationService().List();
+        IEntityArrayResult<IBirthdayNotification> birthdays = ServiceFactory.Default.GetBirthdayNotificationService().List();
         if (!result.Success)
         {
             return;
@@ -84,9 +85,11 @@ static class NotificationHelper
         INotification[] due;
         lock (_notifications)
         {
+            _birthdays.Clear();
+            _birthdays.UnionWith(birthdays.Success ? birthdays.Results.Select(b => b.ID) : Enumerable.Empty<Guid>());
             _notifications.Clear();
             _notifications.AddRange(result.Results);
-            due = GetDue(_notifications, now).Where(n => _shown.Add(n.ID + "|" + GetAlertTime(n).Ticks)).ToArray();
+            due = GetDue(_notifications, now).Where(n => _shown.Add(n.ID + "|" + GetAlertTime(n, now).Ticks)).ToArray();
         }
         if (due.Length > 0)
         {
@@ -95,7 +98,25 @@ static class NotificationHelper
     }
 
     /// <summary>
-    /// The reminder's first occurrence: its date (the solar day, for a lunar one) at its time.
+    /// The contacts' birthdays among the reminders, as of the last check.
+    /// </summary>
+    private static readonly HashSet<Guid> _birthdays = new HashSet<Guid>();
+
+    /// <summary>
+    /// A lunar reminder and a contact's birthday come back every year. Other rows stand for one
+    /// occurrence each: a repeating memo or task has a row per occurrence, numbered by
+    /// RecurrenceIndex.
+    /// </summary>
+    internal static bool IsYearly(INotification notification)
+    {
+        lock (_notifications)
+        {
+            return notification.IsLunar || _birthdays.Contains(notification.ID);
+        }
+    }
+
+    /// <summary>
+    /// The reminder's occurrence: its date (the solar day, for a lunar one) at its time.
     /// </summary>
     internal static DateTime GetOccurrence(INotification notification)
     {
@@ -103,43 +124,42 @@ static class NotificationHelper
     }
 
     /// <summary>
-    /// When the reminder is next shown: RealDate once worked out (postponed, or the next
-    /// occurrence), else its first occurrence less the minutes ahead.
+    /// When the reminder is shown: RealDate once worked out (postponed, or the next year's
+    /// occurrence), else its occurrence (a yearly one's first from today on) less the minutes
+    /// ahead.
     /// </summary>
-    internal static DateTime GetAlertTime(INotification notification)
+    internal static DateTime GetAlertTime(INotification notification, DateTime now)
     {
-        return notification.RealDate ?? GetOccurrence(notification).AddMinutes(-(notification.AheadMinutes ?? 0));
+        if (notification.RealDate != null)
+        {
+            return notification.RealDate.Value;
+        }
+        DateTime occurrence = IsYearly(notification) ? GetNextOccurrence(notification, now.Date.AddTicks(-1)).Value : GetOccurrence(notification);
+        return occurrence.AddMinutes(-(notification.AheadMinutes ?? 0));
     }
 
     internal static IEnumerable<INotification> GetDue(IEnumerable<INotification> notifications, DateTime now)
     {
-        return notifications.Where(n => GetAlertTime(n) <= now).OrderBy(n => GetAlertTime(n));
+        return notifications.Where(n => GetAlertTime(n, now) <= now).OrderBy(n => GetAlertTime(n, now));
     }
 
     /// <summary>
-    /// The first occurrence after the given moment, by the repeat index (none, daily, weekly,
-    /// monthly, yearly); null when the reminder does not repeat. A lunar one repeats on its lunar
-    /// day and month, worked out to the solar date.
+    /// The first occurrence after the given moment; null for a reminder that is not yearly. A
+    /// lunar one comes on its lunar month and day, worked out to the solar date.
     /// </summary>
     internal static DateTime? GetNextOccurrence(INotification notification, DateTime after)
     {
-        DateTime first = GetOccurrence(notification);
-        for (int i = 1; ; i++)
+        if (!IsYearly(notification))
         {
-            DateTime next;
-            switch (notification.RecurrenceIndex ?? 0)
-            {
-                case 1: next = first.AddDays(i); break;
-                case 2: next = first.AddDays(7 * i); break;
-                case 3: next = notification.IsLunar ? s_Lunar.AddMonths(first, i) : first.AddMonths(i); break;
-                case 4: next = notification.IsLunar ? AddLunarYears(first, i) : first.AddYears(i); break;
-                default: return null;
-            }
-            if (next > after)
-            {
-                return next;
-            }
+            return null;
         }
+        DateTime first = GetOccurrence(notification);
+        DateTime next = first;
+        for (int i = 1; next <= after; i++)
+        {
+            next = notification.IsLunar ? AddLunarYears(first, i) : first.AddYears(i);
+        }
+        return next;
     }
 
     /// <summary>
@@ -164,7 +184,7 @@ static class NotificationHelper
     }
 
     /// <summary>
-    /// Shows the reminder again after the given minutes; a repeating one only before its next
+    /// Shows the reminder again after the given minutes; a yearly one only before its next
     /// occurrence is due, so it returns false for a later time.
     /// </summary>
     internal static bool Postpone(INotification notification, int minutes, DateTime now)
@@ -180,8 +200,7 @@ static class NotificationHelper
     }
 
     /// <summary>
-    /// A repeating reminder waits for its next occurrence; one that does not repeat is done and
-    /// its row deleted.
+    /// A yearly reminder waits for its next occurrence; any other is done and its row deleted.
     /// </summary>
     internal static bool Dismiss(INotification notification, DateTime now)
     {

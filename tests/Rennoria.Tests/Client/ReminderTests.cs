@@ -42,9 +42,9 @@ namespace Rennoria.Tests.Client
             db.Dispose();
         }
 
-        Notification Add(string title, DateTime date, int repeat = 0, int ahead = 0)
+        Notification Add(string title, DateTime date)
         {
-            Notification notification = new Notification { ID = Guid.NewGuid(), Title = title, Date = date, Time = date, RecurrenceIndex = repeat, AheadMinutes = ahead };
+            Notification notification = new Notification { ID = Guid.NewGuid(), Title = title, Date = date, Time = date };
             Assert.True(service.Add(notification).Success);
             return notification;
         }
@@ -58,7 +58,7 @@ namespace Rennoria.Tests.Client
         public void DueReminders_ReachThePanelAndTheFlashingWindow_AndArePostponedAndDismissed()
         {
             DateTime now = DateTime.Now;
-            Notification meeting = Add("周会", now.AddMinutes(-2), repeat: 2);
+            Notification meeting = Add("周会", now.AddMinutes(-2));
             Notification call = Add("回电话", now.AddMinutes(-1));
             Add("明天的事", now.AddDays(1));
             MainForm2 main = MainForm2.GetInstance();
@@ -101,13 +101,11 @@ namespace Rennoria.Tests.Client
                 ((ComboBoxEdit)Dialogs.Find(editor, "comboType")).SelectedIndex = 1;
                 ((LunarCalendar)Dialogs.Find(editor, "lunarCalendar1"))._LunarDate = new DateTime(2025, 10, 6);
                 ((TimeEdit)Dialogs.Find(editor, "timeEdit1")).Time = new DateTime(2025, 1, 1, 8, 0, 0);
-                ((ComboBoxEdit)Dialogs.Find(editor, "comboBoxEdit1")).SelectedIndex = 4;
                 editor.Close();
             }
             INotification saved = service.List().Results.Single();
             Assert.Equal(new DateTime(2025, 10, 6, 8, 0, 0), saved.Date);
             Assert.True(saved.IsLunar);
-            Assert.Equal(4, saved.RecurrenceIndex);
             Assert.Equal(Admin, saved.EmployeeID);
 
             using (NotificationEditor editor = new NotificationEditor())
@@ -148,26 +146,29 @@ namespace Rennoria.Tests.Client
         }
 
         [Fact]
-        public void NextOccurrence_OfALunarYearlyReminder_IsItsLunarDayInSolarDates_PastALeapMonth()
+        public void NextOccurrence_OfALunarReminder_IsItsLunarDayNextYearInSolarDates_PastALeapMonth()
         {
             // 2024-09-17 is the 15th of the 8th lunar month; 2025 has a leap 6th month.
-            Notification notification = new Notification { Date = new DateTime(2024, 9, 17, 8, 0, 0), IsLunar = true, RecurrenceIndex = 4 };
+            Notification notification = new Notification { Date = new DateTime(2024, 9, 17, 8, 0, 0), IsLunar = true };
             Assert.Equal(new DateTime(2025, 10, 6, 8, 0, 0), NotificationHelper.GetNextOccurrence(notification, new DateTime(2024, 9, 18)));
             notification.IsLunar = false;
-            Assert.Equal(new DateTime(2025, 9, 17, 8, 0, 0), NotificationHelper.GetNextOccurrence(notification, new DateTime(2024, 9, 18)));
-            notification.RecurrenceIndex = 0;
             Assert.Null(NotificationHelper.GetNextOccurrence(notification, new DateTime(2024, 9, 18)));
         }
 
         [Fact]
-        public void Postpone_EndsBeforeTheNextOccurrence_AndDismissWaitsForIt()
+        public void ABirthday_IsDueOnItsDayEveryYear_PostponedOnlyBeforeTheNext_AndDismissedUntilThen()
         {
             DateTime now = DateTime.Now;
-            Notification daily = Add("日报", now.AddMinutes(-5), repeat: 1, ahead: 10);
-            Assert.False(NotificationHelper.Postpone(daily, 24 * 60, now));
-            Assert.Null(Row(daily.ID).RealDate);
-            Assert.True(NotificationHelper.Dismiss(daily, now));
-            Assert.Equal(now.AddDays(1).AddMinutes(-15), Row(daily.ID).RealDate.Value, TimeSpan.FromSeconds(1));
+            BirthdayNotification birthday = new BirthdayNotification { ID = Guid.NewGuid(), Title = "张三生日", Date = now.AddMinutes(-5).AddYears(-30), Time = now.AddMinutes(-5) };
+            Assert.True(ServiceFactory.Default.GetBirthdayNotificationService().Add(birthday).Success);
+            INotification[] due = null;
+            NotificationHelper.Check(d => due = d, now);
+            Assert.Equal(birthday.ID, Assert.Single(due).ID);
+
+            Assert.False(NotificationHelper.Postpone(due[0], 366 * 24 * 60, now));
+            Assert.Null(Row(birthday.ID).RealDate);
+            Assert.True(NotificationHelper.Dismiss(due[0], now));
+            Assert.Equal(now.AddMinutes(-5).AddYears(1), Row(birthday.ID).RealDate.Value, TimeSpan.FromSeconds(1));
         }
     }
 }
