@@ -32,7 +32,7 @@ partial class MainForm2
         this.accountItem = new BarButtonItem { Caption = "当前用户" };
         this.logoutItem = new BarButtonItem { Caption = "切换用户" };
         this.barButtonItem1 = new BarButtonItem { Caption = "重新载入" };
-        this.CRMSetting = new BarButtonItem { Caption = "系统设置", Visibility = BarItemVisibility.Never };
+        this.CRMSetting = new BarButtonItem { Caption = "系统设置" };
         this.barButtonItem2 = new BarButtonItem { Caption = "退出" };
         this.barButtonItem3 = new BarButtonItem { Caption = "客户管理", Enabled = false };
         this.barButtonItem4 = new BarButtonItem { Caption = "产品管理", Enabled = false };
@@ -88,7 +88,7 @@ partial class MainForm2
         this.navBarItem8 = new NavBarItem { Caption = "产品分类", Enabled = false };
         this.navBarItem1 = new NavBarItem { Caption = "产品管理", Enabled = false };
         this.navBarItem9 = new NavBarItem { Caption = "护眼设置", Enabled = false };
-        this.navBarItem10 = new NavBarItem { Caption = "密码箱", Enabled = false };
+        this.navBarItem10 = new NavBarItem { Caption = "密码箱" };
         this.navBarItem11 = new NavBarItem { Caption = "数据备份", Enabled = false };
         this.navBarItem12 = new NavBarItem { Caption = "数据恢复", Enabled = false };
         this.navBarItem13 = new NavBarItem { Caption = "购买", Enabled = false };
@@ -97,10 +97,10 @@ partial class MainForm2
         this.navBarItem16 = new NavBarItem { Caption = "建议", Enabled = false };
         this.navBarItem18 = new NavBarItem { Caption = "加盟", Enabled = false };
         this.navBarItem19 = new NavBarItem { Caption = "自定义字段", Enabled = false };
-        this.navBarItem20 = new NavBarItem { Caption = "拜访曲线", Enabled = false };
+        this.navBarItem20 = new NavBarItem { Caption = "拜访曲线" };
         this.navBarItem21 = new NavBarItem { Caption = "切换用户" };
         this.navBarItem22 = new NavBarItem { Caption = "修改密码", Enabled = false };
-        this.navBarItem23 = new NavBarItem { Caption = "导航设置", Enabled = false };
+        this.navBarItem23 = new NavBarItem { Caption = "导航设置" };
         this.NavBar = new NavBarControl { Dock = DockStyle.Fill };
         this.NavBar.Items.AddRange(new NavBarItem[] {
             this.navBarItem24, this.navBarItem2, this.navBarItem3, this.navBarItem4, this.navBarItem5, this.navBarItem6, this.navBarItem17,
@@ -114,6 +114,13 @@ partial class MainForm2
         foreach (NavBarItem item in new[] { this.navBarItem13, this.navBarItem14, this.navBarItem15, this.navBarItem16, this.navBarItem18 }) this.navBarGroup5.ItemLinks.Add(item);
         foreach (NavBarItem item in new[] { this.navBarItem19, this.navBarItem20, this.navBarItem21, this.navBarItem22, this.navBarItem23 }) this.navBarGroup6.ItemLinks.Add(item);
         this.NavBar.Groups.AddRange(new NavBarGroup[] { this.navBarGroup1, this.navBarGroup2, this.navBarGroup3, this.navBarGroup4, this.navBarGroup5, this.navBarGroup6 });
+        // the names NavigationForm's presets and the navigation settings use
+        this.navBarGroup1.Name = "navGroupDailyWork"; this.navBarItem2.Name = "navItemSchedule"; this.navBarItem3.Name = "navItemTask"; this.navBarItem4.Name = "navItemNoteList"; this.navBarItem5.Name = "navItemMemoList";
+        this.navBarGroup2.Name = "navGroupHumanManagement"; this.navBarItem6.Name = "navItemHumansResources";
+        this.navBarGroup3.Name = "navGroupSalesManagement"; this.navBarItem17.Name = "navItemCustomer"; this.navBarItem7.Name = "navItemProductProperty"; this.navBarItem8.Name = "navItemProductCategoryList"; this.navBarItem1.Name = "navItemProductList";
+        this.navBarGroup4.Name = "navGroupToolBox"; this.navBarItem9.Name = "navItemEyeGuard"; this.navBarItem10.Name = "navItemPasswordBox"; this.navBarItem11.Name = "navItemDataBackUp"; this.navBarItem12.Name = "navItemDataRevert";
+        this.navBarGroup5.Name = "novGroupBusiness"; this.navBarItem13.Name = "navItemSale"; this.navBarItem14.Name = "navItemCustom"; this.navBarItem15.Name = "navItemSupport"; this.navBarItem16.Name = "navItemAdvise"; this.navBarItem18.Name = "navItemJoinMarketing";
+        this.navBarGroup6.Name = "navGroupParaSettings"; this.navBarItem19.Name = "navItemCustSelfFields"; this.navBarItem20.Name = "navItemVisitCurve"; this.navBarItem21.Name = "navItemSwitchUser"; this.navBarItem22.Name = "navItemModifyPassword"; this.navBarItem23.Name = "navItemCusNav";
         this.panel1 = new Panel { Dock = DockStyle.Left, Width = 180 };
         this.panel1.Controls.Add(this.NavBar);
         // the advertisement panel's close button
@@ -142,6 +149,9 @@ partial class MainForm2
         this.navBarItem17.LinkClicked += new NavBarLinkEventHandler(this.navBarItem17_LinkClicked);
         this.navBarItem21.LinkClicked += new NavBarLinkEventHandler(this.navBarItem21_LinkClicked);
         this.navBarItem24.LinkClicked += new NavBarLinkEventHandler(this.navBarItem24_LinkClicked);
+        this.navBarItem10.LinkClicked += new NavBarLinkEventHandler(this.navBarItem10_LinkClicked);
+        this.navBarItem20.LinkClicked += new NavBarLinkEventHandler(this.navBarItem20_LinkClicked);
+        this.navBarItem23.LinkClicked += new NavBarLinkEventHandler(this.navBarItem23_LinkClicked);
         this.btnClose.Click += new System.EventHandler(this.OnRemoveAdsClick);
         this.notifyIcon1.MouseDoubleClick += new MouseEventHandler(this.OnRestoreActionClick);
         this.FormClosing += new FormClosingEventHandler(this.MainForm2_FormClosing);

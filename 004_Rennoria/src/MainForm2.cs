@@ -327,6 +327,8 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
     {
         barStaticItem2.Caption = DateTime.Today.ToLongDateString();
         OpenHomePage();
+        ApplyNavigation(NavigationEditorForm.LoadNavigation());
+        AccountLockDialog.ApplySettings(this);
     }
 
     void OpenHomePage()
@@ -495,6 +497,54 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
     void navBarItem24_LinkClicked(object sender, NavBarLinkEventArgs e)
     {
         OpenHomePage();
+    }
+
+    void navBarItem10_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("PasswordBoxForm", 0, null);
+    }
+
+    void navBarItem20_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("VisitCurveForm", 0, null);
+    }
+
+    void navBarItem23_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        using (NavigationEditorForm editor = new NavigationEditorForm())
+        {
+            editor.ShowDialog(this);
+        }
+    }
+
+    /// <summary>
+    /// Opens a dialog of a module over the main window.
+    /// </summary>
+    internal static void ShowForm(Form form)
+    {
+        form.ShowDialog(GetInstance());
+    }
+
+    /// <summary>
+    /// Shows the groups and items the navigation settings check, by their names; with no settings
+    /// every one shows.
+    /// </summary>
+    internal void ApplyNavigation(NavigationInfo[] settings)
+    {
+        foreach (NavBarGroup group in NavBar.Groups)
+        {
+            group.Visible = IsChecked(settings, group.Name);
+            foreach (NavBarItemLink link in group.ItemLinks)
+            {
+                link.Item.Visible = IsChecked(settings, link.Item.Name);
+            }
+        }
+    }
+
+    static bool IsChecked(NavigationInfo[] settings, string name)
+    {
+        NavigationInfo info = settings == null || name == null ? null : Array.Find(settings, x => x.Key == name);
+        return info == null || info.Checked;
     }
 
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
@@ -49,5 +50,128 @@ internal sealed partial class NavigationEditorForm : XtraForm
     void ButtonReset_Click(object sender, EventArgs e)
     {
         FillTree(false);
+    }
+
+    void NavigationEditorForm_Load(object sender, EventArgs e)
+    {
+        FillTree(true);
+    }
+
+    /// <summary>
+    /// Fills the tree with the main window's groups and items: checked as the saved settings say
+    /// (every one where none are saved), or, on a reset, as the preset chosen in NavigationForm.
+    /// </summary>
+    void FillTree(bool fromSettings)
+    {
+        NavigationInfo[] checkedBy = fromSettings ? LoadNavigation(m_SettingService) : ChoosePreset();
+        if (!fromSettings && checkedBy == null)
+        {
+            return;
+        }
+        m_Navigations = new List<NavigationInfo>();
+        treeList1.Nodes.Clear();
+        foreach (DevExpress.XtraNavBar.NavBarGroup group in MainForm2.GetInstance().NavBar.Groups)
+        {
+            TreeListNode groupNode = AddNode(group.Name, group.Caption, null, checkedBy, fromSettings);
+            foreach (DevExpress.XtraNavBar.NavBarItemLink link in group.ItemLinks)
+            {
+                if (link.Item.Name != null)
+                {
+                    AddNode(link.Item.Name, link.Item.Caption, groupNode, checkedBy, fromSettings);
+                }
+            }
+            groupNode.Expanded = true;
+        }
+    }
+
+    TreeListNode AddNode(string key, string name, TreeListNode parent, NavigationInfo[] checkedBy, bool fromSettings)
+    {
+        NavigationInfo saved = checkedBy == null ? null : Array.Find(checkedBy, x => x.Key == key);
+        NavigationInfo info = new NavigationInfo { Key = key, Name = name, ParentKey = parent == null ? null : (string)parent.GetValue(treeListColumn2), Checked = fromSettings ? saved == null || saved.Checked : saved != null, Owner = m_Navigations };
+        m_Navigations.Add(info);
+        TreeListNode node = treeList1.AppendNode(new object[] { info.Name, info.Key }, parent);
+        node.Checked = info.Checked;
+        node.Tag = info;
+        return node;
+    }
+
+    static NavigationInfo[] ChoosePreset()
+    {
+        using (NavigationForm form = new NavigationForm())
+        {
+            return form.ShowDialog() == DialogResult.OK ? form.GetNavigationInfos().ToArray() : null;
+        }
+    }
+
+    /// <summary>
+    /// Saves the checks of the tree as the account's navigation settings, and the main window
+    /// follows them.
+    /// </summary>
+    void ButtonOK_Click(object sender, EventArgs e)
+    {
+        foreach (NavigationInfo info in m_Navigations)
+        {
+            info.Checked = FindNode(treeList1.Nodes, info).Checked;
+        }
+        IVoidResult result = SaveNavigation(m_SettingService, m_Navigations.ToArray());
+        if (!result.Success)
+        {
+            Rennoria.Components.ExceptionDlg.ShowExceptionMsg(result.LastException);
+            return;
+        }
+        MainForm2.GetInstance().ApplyNavigation(m_Navigations.ToArray());
+        DialogResult = DialogResult.OK;
+    }
+
+    static TreeListNode FindNode(IEnumerable<TreeListNode> nodes, NavigationInfo info)
+    {
+        foreach (TreeListNode node in nodes)
+        {
+            TreeListNode found = node.Tag == info ? node : FindNode(node.Nodes, info);
+            if (found != null)
+            {
+                return found;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// The upper and lower quarter of a node's row insert before or after it; the rest drops
+    /// inside it.
+    /// </summary>
+    DragInsertDirection GetInsertDirection(TreeListNode node, Point point)
+    {
+        Rectangle bounds = node.Bounds;
+        if (point.Y < bounds.Top + bounds.Height / 4)
+        {
+            return DragInsertDirection.Before;
+        }
+        return point.Y > bounds.Bottom - bounds.Height / 4 ? DragInsertDirection.After : DragInsertDirection.None;
+    }
+
+    /// <summary>
+    /// The account's settings row (keyed by the logged-in account) holds its navigation settings;
+    /// null when there are none.
+    /// </summary>
+    internal static NavigationInfo[] LoadNavigation()
+    {
+        return LoadNavigation(ServiceFactory.CreateOfficial().GetSettingService());
+    }
+
+    static NavigationInfo[] LoadNavigation(ISettingService<ISettings> service)
+    {
+        Guid? id = GlobalVar.LoginInfo.LoginEmployeeID ?? GlobalVar.LoginInfo.LoginUserID;
+        IEntitySingleResult<ISettings> settings = id == null ? null : service.GetEntity(id.Value);
+        return settings != null && settings.Success && settings.Result != null ? settings.Result.NavigationSettings : null;
+    }
+
+    internal static IVoidResult SaveNavigation(ISettingService<ISettings> service, NavigationInfo[] navigations)
+    {
+        Guid id = (GlobalVar.LoginInfo.LoginEmployeeID ?? GlobalVar.LoginInfo.LoginUserID).Value;
+        IEntitySingleResult<ISettings> found = service.GetEntity(id);
+        ISettings settings = found.Success && found.Result != null ? found.Result : new Rennoria.Entities.Settings { ID = id };
+        settings.NavigationSettings = navigations;
+        return found.Success && found.Result != null ? service.Save(settings) : service.Add(settings);
     }
 }

@@ -95,4 +95,35 @@ internal sealed partial class NavigationForm : XtraForm {
         // Any change in the value enables the button; it is never disabled again.
         this.cbeShowSchedule.Enabled = true;
     }
+
+    /// <summary>
+    /// The groups each preset shows, by the preset's value in the radio group.
+    /// </summary>
+    internal string[][] GetPresetGroups(int preset) {
+        switch (preset) {
+            case 1:
+                return new[] { _adminIds, _humanIds, _toolBoxIds, _businessIds, _privateIds };
+            case 2:
+                return new[] { _adminIds, _customerIds, _toolBoxIds, _businessIds, _privateIds };
+            default:
+                return new[] { _adminIds, _humanIds, _customerIds, _toolBoxIds, _businessIds, _privateIds };
+        }
+    }
+
+    /// <summary>
+    /// Lists the chosen preset's groups and items, each checked, the items under their group.
+    /// </summary>
+    private void cbeShowSchedule_Click(object sender, EventArgs e) {
+        _navigationInfos = new List<NavigationInfo>();
+        foreach (string[] ids in GetPresetGroups(Convert.ToInt32(radioGroup1.EditValue))) {
+            for (int i = 0; i < ids.Length; i++) {
+                _navigationInfos.Add(new NavigationInfo { Key = ids[i], ParentKey = i == 0 ? null : ids[0], Checked = true, Owner = _navigationInfos });
+            }
+        }
+        DialogResult = DialogResult.OK;
+    }
+
+    internal List<NavigationInfo> GetNavigationInfos() {
+        return _navigationInfos;
+    }
 }

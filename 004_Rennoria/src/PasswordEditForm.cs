@@ -85,4 +85,54 @@ internal sealed partial class PasswordEditForm : frmBaseMMgar {
         _preEnsureData = value;
     }
 
+    /// <summary>
+    /// The entry comes from the list (edit) or from the factory (new), and fills the editors.
+    /// </summary>
+    protected override void DoBindingFilling() {
+        IEditor editor = this;
+        _isNew = editor.IsAdding;
+        _inf = _isNew ? (_preEnsureData != null ? _preEnsureData() : new PasswordInfo { ID = Guid.NewGuid(), DateCreated = DateTime.Now }) : editor.CurrentObject as PasswordInfo;
+        editor.CurrentObject = _inf;
+        textEdit1.Text = _inf.Title;
+        textEdit2.Text = _inf.WebSite;
+        textEdit3.Text = _inf.Name;
+        textEdit4.Text = _inf.Account;
+        textEdit5.Text = _inf.Password;
+        memoEdit1.Text = _inf.Memo;
+        imageComboBoxEdit1.SelectedIndex = _inf.Important;
+        checkEdit1.Checked = _inf.ShowPassword;
+    }
+
+    protected override void DoObjectFilling() {
+        _inf.Title = textEdit1.Text.Trim();
+        _inf.WebSite = textEdit2.Text.Trim();
+        _inf.Name = textEdit3.Text.Trim();
+        _inf.Account = textEdit4.Text.Trim();
+        _inf.Password = textEdit5.Text;
+        _inf.Memo = memoEdit1.Text;
+        _inf.Important = Math.Max(0, imageComboBoxEdit1.SelectedIndex);
+        _inf.ShowPassword = checkEdit1.Checked;
+        if (!_isNew) {
+            _inf.DateModified = DateTime.Now;
+        }
+    }
+
+    /// <summary>
+    /// An entry needs its title; the list that opened the editor writes the file.
+    /// </summary>
+    protected override bool CommitEdit() {
+        if (string.IsNullOrEmpty(_inf.Title)) {
+            ShowMsg(Rennoria.Components.MsgType.Exclamation, "请输入标题。");
+            return false;
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// The password shows as typed only while 显示密码 is checked.
+    /// </summary>
+    void checkEdit1_CheckedChanged(object sender, EventArgs e) {
+        textEdit5.Properties.PasswordChar = checkEdit1.Checked ? '\0' : '*';
+    }
+
 }

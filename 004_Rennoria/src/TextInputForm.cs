@@ -24,4 +24,35 @@ internal sealed partial class TextInputForm : FBase
     {
         InitializeComponent();
     }
+
+    /// <summary>
+    /// Sets the title and up to four lines of explanation; a password is typed hidden.
+    /// </summary>
+    internal void SetPrompt(string title, bool password, params string[] lines)
+    {
+        lbTitle.Text = title;
+        LabelControl[] labels = { lbLine1, lbLine2, lbLine3, lbLine4 };
+        for (int i = 0; i < labels.Length; i++)
+        {
+            labels[i].Text = i < lines.Length ? lines[i] : "";
+        }
+        txtInput.Properties.PasswordChar = password ? '*' : '\0';
+    }
+
+    internal void SetInfo(string info)
+    {
+        lbInfo.Text = info;
+    }
+
+    internal string GetInput()
+    {
+        return _mms;
+    }
+
+    private void btnOK_Click(object sender, System.EventArgs e)
+    {
+        _mms = txtInput.Text;
+        txtInput.Text = "";
+        DialogResult = System.Windows.Forms.DialogResult.OK;
+    }
 }

@@ -122,4 +122,60 @@ internal sealed partial class VisitCurveForm : FBaseM0, IToolbarForm
     {
         Close();
     }
+
+    /// <summary>
+    /// The curve that no customer or contact owns is the one set here; the schema's defaults
+    /// (1, 3, 7, 12 and 15 days) stand until it is first saved.
+    /// </summary>
+    IVisitCurve m_VisitCurve;
+
+    void VisitCurveForm_Load(object sender, EventArgs e)
+    {
+        LoadData();
+    }
+
+    void LoadData()
+    {
+        IEntityArrayResult<IVisitCurve> curves = m_VisitCurveService.List();
+        if (!curves.Success)
+        {
+            ShowException(curves.LastException);
+            return;
+        }
+        m_VisitCurve = null;
+        foreach (IVisitCurve curve in curves.Results)
+        {
+            if (curve.CustomerID == null && ((Rennoria.Entities.VisitCurve)curve).HumanResourceID == null)
+            {
+                m_VisitCurve = curve;
+            }
+        }
+        IVisitCurve shown = m_VisitCurve ?? new Rennoria.Entities.VisitCurve { Second = 1, Third = 3, Fourth = 7, Fifth = 12, Last = 15 };
+        spinEdit1.Value = shown.Second;
+        spinEdit2.Value = shown.Third;
+        spinEdit3.Value = shown.Fourth;
+        spinEdit4.Value = shown.Fifth;
+        spinEdit5.Value = shown.Last;
+        memoEdit1.Text = shown.Memo;
+    }
+
+    void ButtonSave_Click(object sender, EventArgs e)
+    {
+        bool adding = m_VisitCurve == null;
+        IVisitCurve curve = m_VisitCurve ?? new Rennoria.Entities.VisitCurve { ID = Guid.NewGuid() };
+        curve.Second = (short)spinEdit1.Value;
+        curve.Third = (short)spinEdit2.Value;
+        curve.Fourth = (short)spinEdit3.Value;
+        curve.Fifth = (short)spinEdit4.Value;
+        curve.Last = (short)spinEdit5.Value;
+        curve.Memo = memoEdit1.Text;
+        ISingleResult<int> result = adding ? m_VisitCurveService.Add(curve) : m_VisitCurveService.Save(curve);
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+            return;
+        }
+        LoadData();
+        ShowMsg("拜访曲线已保存。");
+    }
 }

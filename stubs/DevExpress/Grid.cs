@@ -43,6 +43,7 @@ namespace DevExpress.XtraGrid
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) (MainView as ColumnView)?.OnRowDoubleClick(); };
             grid.CurrentCellChanged += (s, e) => (MainView as ColumnView)?.OnFocusChanged();
             grid.DataError += (s, e) => (MainView as GridView)?.OnDataError(e);
+            grid.CellFormatting += (s, e) => (MainView as ColumnView)?.OnCellFormatting(e);
             grid.DoubleClick += (s, e) => OnDoubleClick(e);
             grid.Click += (s, e) => OnClick(e);
             grid.MouseUp += (s, e) => OnMouseUp(e);
@@ -446,6 +447,19 @@ namespace DevExpress.XtraGrid.Views.Base
             CustomDrawEmptyForeground(this, new CustomDrawEventArgs(g, bounds));
         }
 
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+
+        /// <summary>A shown cell's text may be changed by CustomColumnDisplayText.</summary>
+        internal void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            GridColumn column = e.ColumnIndex >= 0 ? Grid.Columns[e.ColumnIndex].Tag as GridColumn : null;
+            if (CustomColumnDisplayText == null || column == null || e.RowIndex < 0) return;
+            CustomColumnDisplayTextEventArgs args = new CustomColumnDisplayTextEventArgs(column, e.RowIndex, e.Value, Convert.ToString(e.Value));
+            CustomColumnDisplayText(this, args);
+            e.Value = args.DisplayText;
+            e.FormattingApplied = true;
+        }
+
         internal void OnRowDoubleClick()
         {
             RaiseDoubleClick(EventArgs.Empty);
@@ -465,6 +479,24 @@ namespace DevExpress.XtraGrid.Views.Base
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
         }
     }
+
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, int listSourceRowIndex, object value, string displayText)
+        {
+            Column = column;
+            ListSourceRowIndex = listSourceRowIndex;
+            Value = value;
+            DisplayText = displayText;
+        }
+
+        public GridColumn Column { get; private set; }
+        public int ListSourceRowIndex { get; private set; }
+        public object Value { get; private set; }
+        public string DisplayText { get; set; }
+    }
+
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
     public class RowAllowEventArgs : EventArgs
     {

@@ -266,6 +266,8 @@ namespace DevExpress.XtraNavBar
 
         public NavLinkCollection ItemLinks { get; private set; }
 
+        public string Name { get; set; }
+
         public string Caption
         {
             get { return caption; }
@@ -328,6 +330,8 @@ namespace DevExpress.XtraNavBar
         internal readonly List<NavBarGroup> groups = new List<NavBarGroup>();
         private string caption;
         private bool visible = true, enabled = true;
+
+        public string Name { get; set; }
 
         public string Caption
         {

@@ -22,6 +22,7 @@ namespace DevExpress.XtraTreeList
         {
             Columns = new TreeListColumnCollection(this);
             Nodes = new TreeListNodes(this, null);
+            OptionsView.owner = this;
             Size = new System.Drawing.Size(200, 200);
             Controls.Add(tree);
             tree.MouseUp += (s, e) => OnMouseUp(e);
@@ -108,12 +109,38 @@ namespace DevExpress.XtraTreeList
 
         public void ExportToPdf(string filePath) { Export(filePath, "pdf"); }
 
+        /// <summary>Adds a node holding nodeData (an array of column values) under parentNode, or at the top.</summary>
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
+        {
+            TreeListNode node = new TreeListNode(this, nodeData);
+            (parentNode == null ? Nodes : parentNode.Nodes).Add(node);
+            return node;
+        }
+
+        public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
+
+        public class TreeListOptionsView
+        {
+            internal TreeList owner;
+
+            public bool ShowCheckBoxes
+            {
+                get { return owner.tree.CheckBoxes; }
+                set { owner.tree.CheckBoxes = value; }
+            }
+        }
+
         internal void RefreshTexts()
         {
             foreach (TreeListNode n in Nodes) n.RefreshText(true);
         }
     }
 
+}
+
+namespace DevExpress.XtraTreeList
+{
+    public enum DragInsertDirection { None, Before, After }
 }
 
 namespace DevExpress.XtraTreeList.Columns
@@ -203,6 +230,15 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get { return view.Parent?.Tag as TreeListNode; } }
 
         public object Tag { get; set; }
+
+        public bool Checked
+        {
+            get { return view.Checked; }
+            set { view.Checked = value; }
+        }
+
+        /// <summary>The node's row in the tree's client coordinates.</summary>
+        public System.Drawing.Rectangle Bounds { get { return view.Bounds; } }
 
         public bool Expanded
         {
