@@ -59,9 +59,7 @@ internal sealed partial class PasswordBoxForm : ListBaseForm {
         return typeof(PasswordEditForm);
     }
 
-    protected override void OnLoad(EventArgs e) {
-        base.OnLoad(e);
-        bdsMaster.ListChanged += bdsMaster_ListChanged;
+    protected override void OnInitialize() {
         LoadData();
     }
 
@@ -90,10 +88,10 @@ internal sealed partial class PasswordBoxForm : ListBaseForm {
         };
     }
 
-    void bdsMaster_ListChanged(object sender, ListChangedEventArgs e) {
-        if (e.ListChangedType == ListChangedType.ItemDeleted) {
-            SaveData();
-        }
+    protected override bool RemoveRow(object row) {
+        bdsMaster.Remove(row);
+        SaveData();
+        return true;
     }
 
     /// <summary>

@@ -29,7 +29,10 @@ namespace DevExpress.XtraTreeList
             tree.Click += (s, e) => OnClick(e);
             tree.DoubleClick += (s, e) => OnDoubleClick(e);
             tree.KeyDown += (s, e) => OnKeyDown(e);
+            tree.AfterSelect += (s, e) => FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(e.Node?.Tag as TreeListNode));
         }
+
+        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
 
         public TreeListColumnCollection Columns { get; private set; }
 
@@ -86,6 +89,12 @@ namespace DevExpress.XtraTreeList
             set { tree.SelectedNode = value?.view; }
         }
 
+        /// <summary>The node at a point of the tree (null on its empty area).</summary>
+        public TreeListHitInfo CalcHitInfo(System.Drawing.Point pt)
+        {
+            return new TreeListHitInfo { Node = tree.GetNodeAt(pt)?.Tag as TreeListNode };
+        }
+
         private void Export(string path, string format)
         {
             List<TreeListColumn> cols = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
@@ -101,6 +110,11 @@ namespace DevExpress.XtraTreeList
             };
             add(Nodes, "");
             DevExpress.XtraGrid.Exporter.Write(path, cols.Select(c => c.Caption ?? c.FieldName).ToList(), rows, format);
+        }
+
+        public void ExpandAll()
+        {
+            tree.ExpandAll();
         }
 
         public void ExportToXls(string filePath) { Export(filePath, "xls"); }
@@ -136,6 +150,22 @@ namespace DevExpress.XtraTreeList
         }
     }
 
+    public class TreeListHitInfo
+    {
+        public TreeListNode Node { get; internal set; }
+    }
+}
+
+namespace DevExpress.XtraTreeList
+{
+    public class FocusedNodeChangedEventArgs : EventArgs
+    {
+        public FocusedNodeChangedEventArgs(TreeListNode node) { Node = node; }
+
+        public TreeListNode Node { get; private set; }
+    }
+
+    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 }
 
 namespace DevExpress.XtraTreeList
