@@ -49,6 +49,7 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         // Init control panels
         SetGoodLocation<NotificationForm>(ref notificationForm, true);
         SetGoodLocation<HtmlViewForm>(ref htmlViewForm, true);
+        NotificationHelper.Start(this, ShowDueNotifications);
 
         if (homeDashboardForm == null || homeDashboardForm.IsDisposed)
         {
@@ -303,6 +304,16 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         OpenCustomerManage();
     }
 
+    /// <summary>
+    /// 人脉资源: the contacts workspace, a tab of its own beside the customers.
+    /// </summary>
+    void navBarItem6_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        KMMHashtable htb = new KMMHashtable();
+        htb.Add("HumanResource", true);
+        OpenModule("HumanResourceCustomerForm", 0, htb);
+    }
+
     void navBarItem3_LinkClicked(object sender, NavBarLinkEventArgs e)
     {
         OpenModule("TaskTreeListForm", 0, null);
@@ -495,6 +506,17 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         notificationForm.Location = new Point(area.Right - notificationForm.Width, area.Bottom - notificationForm.Height);
         notificationForm.RefreshNotifications();
         notificationForm.Show();
+    }
+
+    /// <summary>
+    /// Due reminders open the panel, which lists them, with their sound, and the flashing window
+    /// above it; clicking that window opens the panel again.
+    /// </summary>
+    void ShowDueNotifications(INotification[] due)
+    {
+        ((INotifiable)this).Notify();
+        notificationForm.PlayNotificationSound(due[0].SoundPath);
+        splashForm.ShowNotifications(due, new Point(notificationForm.Left, notificationForm.Top - splashForm.Height), ((INotifiable)this).Notify);
     }
 
     /// <summary>
