@@ -353,7 +353,12 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
     {
         barStaticItem2.Caption = DateTime.Today.ToLongDateString();
         OpenHomePage();
-        ApplyNavigation(NavigationEditorForm.LoadNavigation());
+        ISettings settings = NavigationEditorForm.LoadSettings(ServiceFactory.CreateOfficial().GetSettingService());
+        ApplyNavigation(settings == null ? null : settings.NavigationSettings);
+        if (settings != null && settings.OpenEventRoomWhenLogin == true)
+        {
+            ((INotifiable)this).Notify();
+        }
         AccountLockDialog.ApplySettings(this);
     }
 

@@ -63,7 +63,7 @@ internal sealed partial class NavigationEditorForm : XtraForm
     /// </summary>
     void FillTree(bool fromSettings)
     {
-        NavigationInfo[] checkedBy = fromSettings ? LoadNavigation(m_SettingService) : ChoosePreset();
+        NavigationInfo[] checkedBy = fromSettings ? LoadNavigation(m_SettingService) : ChoosePreset(this);
         if (!fromSettings && checkedBy == null)
         {
             return;
@@ -95,11 +95,11 @@ internal sealed partial class NavigationEditorForm : XtraForm
         return node;
     }
 
-    static NavigationInfo[] ChoosePreset()
+    static NavigationInfo[] ChoosePreset(IWin32Window owner)
     {
         using (NavigationForm form = new NavigationForm())
         {
-            return form.ShowDialog() == DialogResult.OK ? form.GetNavigationInfos().ToArray() : null;
+            return form.ShowDialog(owner) == DialogResult.OK ? form.GetNavigationInfos().ToArray() : null;
         }
     }
 
@@ -113,7 +113,7 @@ internal sealed partial class NavigationEditorForm : XtraForm
         {
             info.Checked = FindNode(treeList1.Nodes, info).Checked;
         }
-        IVoidResult result = SaveNavigation(m_SettingService, m_Navigations.ToArray());
+        IVoidResult result = StoreSettings(m_SettingService, x => x.NavigationSettings = m_Navigations.ToArray());
         if (!result.Success)
         {
             Rennoria.Components.ExceptionDlg.ShowExceptionMsg(result.LastException);
@@ -151,27 +151,31 @@ internal sealed partial class NavigationEditorForm : XtraForm
     }
 
     /// <summary>
-    /// The account's settings row (keyed by the logged-in account) holds its navigation settings;
-    /// null when there are none.
+    /// The account's settings row (keyed by the logged-in account), which holds its navigation
+    /// settings and options; null when it has none yet.
     /// </summary>
-    internal static NavigationInfo[] LoadNavigation()
+    internal static ISettings LoadSettings(ISettingService<ISettings> service)
     {
-        return LoadNavigation(ServiceFactory.CreateOfficial().GetSettingService());
+        Guid? id = GlobalVar.LoginInfo.LoginEmployeeID ?? GlobalVar.LoginInfo.LoginUserID;
+        IEntitySingleResult<ISettings> settings = id == null ? null : service.GetEntity(id.Value);
+        return settings != null && settings.Success ? settings.Result : null;
     }
 
     static NavigationInfo[] LoadNavigation(ISettingService<ISettings> service)
     {
-        Guid? id = GlobalVar.LoginInfo.LoginEmployeeID ?? GlobalVar.LoginInfo.LoginUserID;
-        IEntitySingleResult<ISettings> settings = id == null ? null : service.GetEntity(id.Value);
-        return settings != null && settings.Success && settings.Result != null ? settings.Result.NavigationSettings : null;
+        ISettings settings = LoadSettings(service);
+        return settings == null ? null : settings.NavigationSettings;
     }
 
-    internal static IVoidResult SaveNavigation(ISettingService<ISettings> service, NavigationInfo[] navigations)
+    /// <summary>
+    /// Changes the account's settings row, adding it the first time.
+    /// </summary>
+    internal static IVoidResult StoreSettings(ISettingService<ISettings> service, Action<ISettings> change)
     {
-        Guid id = (GlobalVar.LoginInfo.LoginEmployeeID ?? GlobalVar.LoginInfo.LoginUserID).Value;
-        IEntitySingleResult<ISettings> found = service.GetEntity(id);
-        ISettings settings = found.Success && found.Result != null ? found.Result : new Rennoria.Entities.Settings { ID = id };
-        settings.NavigationSettings = navigations;
-        return found.Success && found.Result != null ? service.Save(settings) : service.Add(settings);
+        ISettings settings = LoadSettings(service);
+        bool adding = settings == null;
+        settings = settings ?? new Rennoria.Entities.Settings { ID = (GlobalVar.LoginInfo.LoginEmployeeID ?? GlobalVar.LoginInfo.LoginUserID).Value };
+        change(settings);
+        return adding ? service.Add(settings) : service.Save(settings);
     }
 }

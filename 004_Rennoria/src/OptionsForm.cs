@@ -5,6 +5,7 @@ using DevExpress.XtraTab;
 using System.Windows.Forms;
 using Rennoria.App.BaseForm;
 using Rennoria.Common;
+using Rennoria.Interfaces;
 
 /// <summary>
 /// 选项设置
@@ -46,10 +47,56 @@ internal sealed partial class OptionsForm : EntityEditForm2 {
 
     private void btnUpdateNow_Click(object sender, EventArgs e) {
         // Opens the import form through MainForm.
-        MainForm.ShowForm(new FileImportForm());
+        MainForm2.ShowForm(new FileImportForm());
     }
 
     private void btnNotnow_Click(object sender, EventArgs e) {
-        MainForm.ShowForm(new AccountLockDialog());
+        MainForm2.ShowForm(new AccountLockDialog());
+    }
+
+    private ISettingService<ISettings> m_SettingService = ServiceFactory.Default.GetSettingService();
+
+    private void OptionsForm_Load(object sender, EventArgs e) {
+        ISettings settings = NavigationEditorForm.LoadSettings(m_SettingService);
+        checkEdit1.Checked = settings != null && settings.RunWhenStart == true;
+        checkEdit2.Checked = settings != null && settings.OpenEventRoomWhenLogin == true;
+    }
+
+    /// <summary>
+    /// Stores the options in the account's settings and applies them: the program is started with
+    /// the system (the current user's Run key, as the login window sets it); the reminder panel
+    /// opens after each login.
+    /// </summary>
+    private bool SaveOptions() {
+        IVoidResult result = NavigationEditorForm.StoreSettings(m_SettingService, x => {
+            x.RunWhenStart = checkEdit1.Checked;
+            x.OpenEventRoomWhenLogin = checkEdit2.Checked;
+        });
+        if (!result.Success) {
+            ShowException(result.LastException);
+            return false;
+        }
+        using (Microsoft.Win32.RegistryKey run = AppRuntime.GetRegistryKey(@"HKCU\Software\Microsoft\Windows\CurrentVersion\Run", true)) {
+            if (checkEdit1.Checked) {
+                run.SetValue("Rennoria", Application.ExecutablePath);
+            } else {
+                run.DeleteValue("Rennoria", false);
+            }
+        }
+        return true;
+    }
+
+    private void saveButton_Click(object sender, EventArgs e) {
+        if (SaveOptions()) {
+            Close();
+        }
+    }
+
+    private void applyButton_Click(object sender, EventArgs e) {
+        SaveOptions();
+    }
+
+    private void cancelButton_Click(object sender, EventArgs e) {
+        Close();
     }
 }

@@ -158,7 +158,7 @@ namespace Rennoria.Tests.Client
             main.Dispose();
             main = MainForm2.GetInstance();
             Assert.Equal(new[] { "日常工作", "销售管理", "工具箱", "业务", "参数设置" }, shown());
-            Assert.Contains("navItemCustomer", NavigationEditorForm.LoadNavigation().Where(n => n.Checked).Select(n => n.Key));
+            Assert.Contains("navItemCustomer", NavigationEditorForm.LoadSettings(ServiceFactory.Default.GetSettingService()).NavigationSettings.Where(n => n.Checked).Select(n => n.Key));
         }
 
         [Fact]
@@ -185,10 +185,29 @@ namespace Rennoria.Tests.Client
             Assert.Equal("当前用户：zhang", main.accountItem.Caption);
         }
 
+        Form OpenOptions()
+        {
+            main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Text == "系统设置").PerformClick();
+            Application.DoEvents();
+            return main.ActiveMdiChild;
+        }
+
+        [Fact]
+        public void Options_AreSavedToTheAccountsSettings_AndReadBack()
+        {
+            Form options = OpenOptions();
+            ((CheckEdit)Dialogs.Find(options, "checkEdit2")).Checked = true;
+            ((Button)Dialogs.Find(options, "saveButton")).PerformClick();
+            Assert.True(options.IsDisposed);
+            Assert.True(NavigationEditorForm.LoadSettings(ServiceFactory.Default.GetSettingService()).OpenEventRoomWhenLogin);
+            Assert.True(((CheckEdit)Dialogs.Find(OpenOptions(), "checkEdit2")).Checked);
+        }
+
         [Fact]
         public void AccountLock_IsSavedToTheAccountsIni_AndLocksTheMainWindowUntilThePasswordIsGiven()
         {
-            Dialogs.Answer<AccountLockDialog, bool>("simpleButton1", () => { MainForm2.ShowForm(new AccountLockDialog()); return true; }, f =>
+            Control link = Dialogs.Find(OpenOptions(), "labelControl2");
+            Dialogs.Answer<AccountLockDialog, bool>("simpleButton1", () => { typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty }); return true; }, f =>
             {
                 ((CheckEdit)Dialogs.Find(f, "checkEdit1")).Checked = true;
                 ((SpinEdit)Dialogs.Find(f, "spinEdit1")).Value = 1;
