@@ -26,4 +26,16 @@ internal static partial class FormAnchorRegistry {
         // null.
         UnregisterForm(sender as Form);
     }
+
+    /// <summary>
+    /// Drops every anchor of the form and stops its timer.
+    /// </summary>
+    internal static void UnregisterForm(Form form) {
+        foreach (int id in new List<int>(_AnchorCoreIdStorage.Keys)) {
+            if (_AnchorCoreIdStorage[id].Item1 == form) {
+                _AnchorCoreIdStorage[id].Item2.Dispose();
+                _AnchorCoreIdStorage.Remove(id);
+            }
+        }
+    }
 }
