@@ -83,13 +83,19 @@ internal sealed partial class TaskTreeListForm : frmBaseMTreeList
         return true;
     }
 
+    /// <summary>
+    /// Deletes the task and the notification rows of its reminder.
+    /// </summary>
     protected override bool RemoveRecord(object record)
     {
-        IVoidResult result = taskService.Delete((ITask)record);
+        ITask task = (ITask)record;
+        IVoidResult result = taskService.Delete(task);
         if (!result.Success)
         {
             ShowException(result.LastException);
+            return false;
         }
-        return result.Success;
+        NotificationHelper.DeleteAppointmentFromCalendarData(task.ID);
+        return true;
     }
 }

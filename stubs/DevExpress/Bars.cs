@@ -373,7 +373,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>An editor in a bar: a date editor shows as a date picker whose date is EditValue.</summary>
+    /// <summary>An editor in a bar: a date editor shows as a date picker, a text editor as a text box, whose value is EditValue.</summary>
     public class BarEditItem : BarItem
     {
         private object editValue;
@@ -390,6 +390,12 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateView(bool menu)
         {
+            if (Edit is DevExpress.XtraEditors.Repository.RepositoryItemTextEdit && !(Edit is DevExpress.XtraEditors.Repository.RepositoryItemDateEdit))
+            {
+                ToolStripTextBox box = new ToolStripTextBox { ToolTipText = Caption };
+                box.TextChanged += (s, e) => editValue = box.Text;
+                return box;
+            }
             if (!(Edit is DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)) return base.CreateView(menu);
             DateTimePicker picker = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 110 };
             picker.ValueChanged += (s, e) =>
@@ -403,6 +409,12 @@ namespace DevExpress.XtraBars
 
         internal override void Sync(ToolStripItem v)
         {
+            if (v is ToolStripTextBox)
+            {
+                v.Enabled = Enabled;
+                v.Text = System.Convert.ToString(editValue);
+                return;
+            }
             ToolStripControlHost host = v as ToolStripControlHost;
             if (host == null) { base.Sync(v); return; }
             host.Enabled = Enabled;
