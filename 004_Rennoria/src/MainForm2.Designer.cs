@@ -96,7 +96,7 @@ partial class MainForm2
         this.navBarItem15 = new NavBarItem { Caption = "技术支持", Enabled = false };
         this.navBarItem16 = new NavBarItem { Caption = "建议", Enabled = false };
         this.navBarItem18 = new NavBarItem { Caption = "加盟", Enabled = false };
-        this.navBarItem19 = new NavBarItem { Caption = "自定义字段", Enabled = false };
+        this.navBarItem19 = new NavBarItem { Caption = "自定义字段" };
         this.navBarItem20 = new NavBarItem { Caption = "拜访曲线", Enabled = false };
         this.navBarItem21 = new NavBarItem { Caption = "切换用户" };
         this.navBarItem22 = new NavBarItem { Caption = "修改密码", Enabled = false };
@@ -142,6 +142,7 @@ partial class MainForm2
         this.navBarItem17.LinkClicked += new NavBarLinkEventHandler(this.navBarItem17_LinkClicked);
         this.navBarItem21.LinkClicked += new NavBarLinkEventHandler(this.navBarItem21_LinkClicked);
         this.navBarItem24.LinkClicked += new NavBarLinkEventHandler(this.navBarItem24_LinkClicked);
+        this.navBarItem19.LinkClicked += new NavBarLinkEventHandler(this.navBarItem19_LinkClicked);
         this.btnClose.Click += new System.EventHandler(this.OnRemoveAdsClick);
         this.notifyIcon1.MouseDoubleClick += new MouseEventHandler(this.OnRestoreActionClick);
         this.FormClosing += new FormClosingEventHandler(this.MainForm2_FormClosing);

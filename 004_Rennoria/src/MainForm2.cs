@@ -497,6 +497,11 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         OpenHomePage();
     }
 
+    void navBarItem19_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("CustomFieldForm", 0, null);
+    }
+
     /// <summary>
     /// The module toolbar acts on the active tab.
     /// </summary>

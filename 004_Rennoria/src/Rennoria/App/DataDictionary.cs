@@ -1,4 +1,5 @@
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using Rennoria.Common;
 using NBear.IoC;
@@ -32,6 +33,55 @@ namespace Rennoria.App
         /// </summary>
         static DataSet ds = null;
         static object locker = new object();
+        #endregion
+
+        #region methods
+        void CreateDataDictionary()
+        {
+            lock (locker)
+            {
+                if (ds == null)
+                {
+                    ds = new DataSet("DataDictionary");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Each kind of entry in the files becomes a table of the DataSet (Code and Name columns).
+        /// </summary>
+        void InitDataDictionary()
+        {
+            lock (locker)
+            {
+                if (ds.Tables.Count > 0)
+                {
+                    return;
+                }
+                foreach (string path in new[] { dataDictionaryPath, areaDataPath })
+                {
+                    if (File.Exists(path))
+                    {
+                        ds.ReadXml(path);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The entries of one kind; an empty table when the files hold none.
+        /// </summary>
+        internal static DataTable GetItems(string category)
+        {
+            new DataDictionary();
+            DataTable table = ds.Tables[category];
+            if (table == null)
+            {
+                table = new DataTable(category);
+                table.Columns.Add("Name", typeof(string));
+            }
+            return table.Copy();
+        }
         #endregion
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Rennoria.App.BaseForm;
 using Rennoria.Common;
@@ -88,6 +90,74 @@ namespace Rennoria.App
             // it. Its text tells the user how to pick a product category and how to clear it.
             edtCategoryName.ToolTip = "(1)单击右边按钮或双击文本框选择产品分类。\r\n(2)按Del、Delete或Backspace键清空相关内容。";
 		}
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            OrderDataHelper.BindDictionary(edtSource, "BusinessSource");
+            OrderDataHelper.BindDictionary(edtStatus, "BusinessStatus");
+            OrderDataHelper.BindDictionary(edtProcess, "BusinessProcess");
+            OrderDataHelper.BindDictionary(edtImportant, "BusinessImportant");
+            OrderDataHelper.BindDictionary(edtResult, "BusinessResult");
+        }
+
+        /// <summary>
+        /// 确定：收集填写的条件，查询满足全部条件的业务。
+        /// </summary>
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            queryParameter = new Dictionary<string, object>();
+            foreach (Control edit in new Control[] { edtSource, edtCustomer, edtSalesman, edtBizDateFrom, edtBizDateTo, edtBizNoFrom, edtBizNoTo, edtStatus, edtProcess, edtImportant, edtResult, edtProductNoFrom, edtProductNoTo, edtProductName, edtCategoryName })
+            {
+                object value = ((DevExpress.XtraEditors.BaseEdit)edit).EditValue;
+                if (value != null && Convert.ToString(value) != "")
+                {
+                    queryParameter[edit.Name.Substring(3)] = value;
+                }
+            }
+            bool byProduct = new[] { "ProductNoFrom", "ProductNoTo", "ProductName", "CategoryName" }.Any(queryParameter.ContainsKey);
+            IProductCategoryService<IProductCategory> categoryService = ServiceFactory.Default.GetProductCategoryService();
+            Dictionary<Guid, string> categories = byProduct ? categoryService.List().Results.Cast<ProductCategory>().ToDictionary(c => c.ID, c => c.Name) : null;
+            results = businessService.List().Results.Cast<Business>().Where(b => Matches(b, queryParameter,
+                byProduct ? businessService.LoadArray<IBusinessDetail>(b.ID, "Details").Results.Cast<BusinessDetail>() : null, categories)).ToList();
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
+        }
+
+        /// <summary>
+        /// 业务是否满足全部条件；客户、业务员、产品名称和分类按包含比较，编号和日期按范围。
+        /// </summary>
+        internal static bool Matches(Business b, Dictionary<string, object> query, IEnumerable<BusinessDetail> details, Dictionary<Guid, string> categories)
+        {
+            Func<string, string> text = key => query.ContainsKey(key) ? Convert.ToString(query[key]) : null;
+            Func<string, string, bool> contains = (value, part) => part == null || (value ?? "").IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
+            Func<string, string, string, bool> between = (value, from, to) => (from == null || string.CompareOrdinal(value ?? "", from) >= 0) && (to == null || string.CompareOrdinal(value ?? "", to) <= 0);
+            if (!contains(b.Customer == null ? null : b.Customer.Name, text("Customer")) || !contains(b.Salesman == null ? null : b.Salesman.Name, text("Salesman")))
+            {
+                return false;
+            }
+            if (query.ContainsKey("BizDateFrom") && b.BizDate < Convert.ToDateTime(query["BizDateFrom"]).Date || query.ContainsKey("BizDateTo") && b.BizDate >= Convert.ToDateTime(query["BizDateTo"]).Date.AddDays(1))
+            {
+                return false;
+            }
+            if (!between(b.BizNo, text("BizNoFrom"), text("BizNoTo")))
+            {
+                return false;
+            }
+            if (text("Source") != null && b.Source != text("Source") || text("Process") != null && b.Process != text("Process") || text("Important") != null && b.Important != text("Important")
+                || text("Status") != null && Convert.ToString(b.Status) != text("Status") || text("Result") != null && Convert.ToString(b.Result) != text("Result"))
+            {
+                return false;
+            }
+            return details == null || details.Any(d => d.Product != null && between(d.Product.No, text("ProductNoFrom"), text("ProductNoTo")) && contains(d.Product.Name, text("ProductName"))
+                && contains(d.Product.CategoryID.HasValue && categories.ContainsKey(d.Product.CategoryID.Value) ? categories[d.Product.CategoryID.Value] : null, text("CategoryName")));
+        }
+
         #region 服务客户端
         /// <summary>
         /// Service client is created when the form is constructed, so each query window has its own

@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using Rennoria.App;
 using DevExpress.XtraEditors;
@@ -12,6 +14,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTab;
 using Rennoria.Lib.SystemLib;
 using Rennoria.Lib.SystemLib.Exceptions;
+using Rennoria.Components;
 
 namespace Rennoria.App
 {
@@ -60,6 +63,7 @@ namespace Rennoria.App
             // is initialized that way, so a caller editing an existing record must set the state
             // before showing the form.
             get { return this.CurrentMasterState == SysLib.MasterState.Add; }
+            set { this.CurrentMasterState = value ? SysLib.MasterState.Add : SysLib.MasterState.Edit; }
         }
 
         /// <summary>
@@ -128,12 +132,38 @@ namespace Rennoria.App
             btnEditEmpName.ToolTip = "(1)单击右边按钮或双击文本框选择业务员。\r\n(2)按Del、Delete或Backspace键清空相关内容。";
         }
 
+        /// <summary>
+        /// 添加明细：在产品查询中选择产品。
+        /// </summary>
         private void miN1_ItemClick(object sender, ItemClickEventArgs e)
         {
+            if (productQuery == null || productQuery.IsDisposed)
+            {
+                productQuery = new frmProductQuery();
+            }
+            if (productQuery.ShowDialog(this) != DialogResult.OK || productQuery.Results == null)
+            {
+                return;
+            }
+            IProductPropertyService<IProductProperty> propertyService = ServiceFactory.Default.GetProductPropertyService();
+            foreach (Product product in productQuery.Results)
+            {
+                BusinessDetail detail = new BusinessDetail { ID = Guid.NewGuid(), BusinessID = business.ID };
+                OrderDataHelper.FillDetail(detail, product, propertyService.Search(ProductProperty._.ProductID == product.ID).Results.Cast<ProductProperty>());
+                details.Add(detail);
+            }
         }
 
+        /// <summary>
+        /// 删除当前明细。
+        /// </summary>
         private void miN2_ItemClick(object sender, ItemClickEventArgs e)
         {
+            BusinessDetail detail = gvEdit.GetFocusedRow() as BusinessDetail;
+            if (detail != null)
+            {
+                details.Remove(detail);
+            }
         }
 
 
@@ -192,6 +222,175 @@ namespace Rennoria.App
         private void frmBusinessEdit_KeyDown(object sender, KeyEventArgs e)
         {
         }
+
+        #region 数据
+        private Customer customer;
+        private Employee salesman;
+        private BindingList<BusinessDetail> details;
+
+        private LabelControl[] CustomFieldLabels
+        {
+            get { return new[] { labelControl17, labelControl18, labelControl19, labelControl20, labelControl21 }; }
+        }
+
+        private TextEdit[] CustomFieldEdits
+        {
+            get { return new[] { textEdit4, textEdit5, textEdit6, textEdit7, textEdit8 }; }
+        }
+
+        /// <summary>
+        /// 显示当前业务：新增时由 CreateObject 创建，修改时读取其明细。
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (business == null)
+            {
+                business = createObject != null ? (Business)createObject() : new Business();
+            }
+            if (IsAdding && business.ID == Guid.Empty)
+            {
+                business.ID = Guid.NewGuid();
+            }
+            OrderDataHelper.BindDictionary(lookUpEdit1, "BusinessSource");
+            OrderDataHelper.BindDictionary(lookUpEdit2, "BusinessStatus");
+            OrderDataHelper.BindDictionary(lookUpEdit3, "BusinessProcess");
+            OrderDataHelper.BindDictionary(lookUpEdit4, "BusinessImportant");
+            OrderDataHelper.BindDictionary(lookUpEdit5, "BusinessResult");
+            customer = business.Customer ?? (business.CustomerID.HasValue ? (Customer)customerService.GetEntity(business.CustomerID.Value).Result : null);
+            salesman = business.Salesman ?? (business.SalesmanID.HasValue ? (Employee)employeeService.GetEntity(business.SalesmanID.Value).Result : null);
+            btnEditCustName.EditValue = customer == null ? null : customer.Name;
+            btnEditEmpName.EditValue = salesman == null ? null : salesman.Name;
+            textEdit1.EditValue = business.BizNo;
+            dateEdit1.EditValue = business.BizDate == DateTime.MinValue ? DateTime.Today : business.BizDate;
+            dateEdit2.EditValue = business.EndDate;
+            txtAmountPaid.EditValue = business.Amount;
+            textEdit2.EditValue = business.SuccessRate;
+            textEdit3.EditValue = business.TotalQuantity;
+            lookUpEdit1.EditValue = business.Source;
+            lookUpEdit2.EditValue = business.Status.HasValue ? business.Status.Value.ToString() : null;
+            lookUpEdit3.EditValue = business.Process;
+            lookUpEdit4.EditValue = business.Important;
+            lookUpEdit5.EditValue = business.Result.HasValue ? business.Result.Value.ToString() : null;
+            memoEdit1.EditValue = business.Memo;
+            memoEdit2.EditValue = business.ResultAnalyze;
+            OrderDataHelper.ShowCustomFields("Business", business, CustomFieldLabels, CustomFieldEdits);
+            business.Details = new BusinessDetailArrayList();
+            if (!IsAdding)
+            {
+                foreach (IBusinessDetail detail in businessService.LoadArray<IBusinessDetail>(business.ID, "Details").Results)
+                {
+                    BusinessDetail d = (BusinessDetail)detail;
+                    d.ProductNo = d.Product == null ? null : d.Product.No;
+                    d.ProductName = d.Product == null ? null : d.Product.Name;
+                    d.Amount = (double)OrderDataHelper.LineAmount(d);
+                    business.Details.Add(d);
+                }
+            }
+            details = new BindingList<BusinessDetail>(business.Details.Cast<BusinessDetail>().ToList());
+            details.ListChanged += (s, args) => { if (args.ListChangedType == ListChangedType.ItemAdded) business.Details.Add(details[args.NewIndex]); };
+            bsDetail.DataSource = details;
+        }
+
+        private void btnEditCustName_ButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            if (customerQuery == null || customerQuery.IsDisposed)
+            {
+                customerQuery = new frmCustomerQuery();
+            }
+            if (customerQuery.ShowDialog(this) == DialogResult.OK && customerQuery.Result != null)
+            {
+                customer = customerQuery.Result;
+                btnEditCustName.EditValue = customer.Name;
+            }
+        }
+
+        private void btnEditEmpName_ButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            if (employeeQuery == null || employeeQuery.IsDisposed)
+            {
+                employeeQuery = new frmEmployeeQuery();
+            }
+            if (employeeQuery.ShowDialog(this) == DialogResult.OK && employeeQuery.Result != null)
+            {
+                salesman = employeeQuery.Result;
+                btnEditEmpName.EditValue = salesman.Name;
+            }
+        }
+
+        private void btnEditEmpName_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
+            {
+                salesman = null;
+                btnEditEmpName.EditValue = null;
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// 保存：没有客户、编号或日期的业务不保存。
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            gvEdit.PostEditor();
+            if (customer == null)
+            {
+                ShowMsg(MsgType.Exclamation, "请选择客户。");
+                return;
+            }
+            if (string.IsNullOrEmpty(textEdit1.Text) || dateEdit1.EditValue == null)
+            {
+                ShowMsg(MsgType.Exclamation, "请输入业务编号和业务日期。");
+                return;
+            }
+            if (BeforeSave != null && !BeforeSave(this, EventArgs.Empty))
+            {
+                return;
+            }
+            business.CustomerID = customer.ID;
+            business.Customer = customer;
+            business.SalesmanID = salesman == null ? (Guid?)null : salesman.ID;
+            business.Salesman = salesman;
+            business.BizNo = textEdit1.Text;
+            business.BizDate = dateEdit1.DateTime;
+            business.EndDate = dateEdit2.EditValue == null ? (DateTime?)null : dateEdit2.DateTime;
+            business.Amount = OrderDataHelper.ToDecimal(txtAmountPaid.EditValue);
+            business.SuccessRate = OrderDataHelper.ToDecimal(textEdit2.EditValue);
+            business.TotalQuantity = OrderDataHelper.ToDecimal(textEdit3.EditValue);
+            business.Source = (string)lookUpEdit1.EditValue;
+            business.Status = OrderDataHelper.ToCode(lookUpEdit2.EditValue);
+            business.Process = (string)lookUpEdit3.EditValue;
+            business.Important = (string)lookUpEdit4.EditValue;
+            business.Result = OrderDataHelper.ToCode(lookUpEdit5.EditValue);
+            business.Memo = memoEdit1.Text;
+            business.ResultAnalyze = memoEdit2.Text;
+            OrderDataHelper.ReadCustomFields(business, CustomFieldEdits);
+            foreach (BusinessDetail detail in business.Details.Cast<BusinessDetail>().ToList())
+            {
+                if (!details.Contains(detail))
+                {
+                    business.Details.Remove(detail);
+                }
+            }
+            try
+            {
+                IVoidResult result = IsAdding ? (IVoidResult)businessService.Add(business) : businessService.Save(business);
+                if (!result.Success)
+                {
+                    ShowException(result.LastException);
+                    return;
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowException(ex);
+                return;
+            }
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+        #endregion
 
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.SimpleButton btnSave;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using Rennoria.Entities;
@@ -18,6 +19,8 @@ using Rennoria.Lib.SystemLib.Exceptions;
 using Rennoria.EntityAdapter;
 using Rennoria.Lib.SystemLib;
 using NBear.IoC;
+using DevExpress.XtraGrid.Views.Base;
+using Rennoria.Components;
 
 namespace Rennoria.App
 {
@@ -243,6 +246,175 @@ namespace Rennoria.App
 
         #endregion
         #region private method
+        private void gvCategory_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        {
+            FilterBusinessByIndex();
+        }
+
+        private void gvBusiness_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        {
+            FilterDetailByIndex();
+        }
+
+        /// <summary>
+        /// 高级查询：结果为满足条件的业务。
+        /// </summary>
+        private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (businessQuery == null || businessQuery.IsDisposed)
+            {
+                businessQuery = new frmBusinessAdvancedQuery();
+            }
+            if (businessQuery.ShowDialog(this) == DialogResult.OK && businessQuery.Results != null)
+            {
+                ShowBusinesses(businessQuery.Results.Where(b => autoSelect.Any(a => a.ID == b.ID)));
+            }
+        }
+
+        #region 数据
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            tblBusinessType = DataDictionary.GetItems("BusinessStatus");
+            DataTable categories = tblBusinessType.Clone();
+            categories.Rows.Add(categories.Columns.Cast<DataColumn>().Select(c => c.ColumnName == "Name" ? (object)"全部业务" : DBNull.Value).ToArray());
+            foreach (DataRow row in tblBusinessType.Rows)
+            {
+                categories.ImportRow(row);
+            }
+            gcCategory.DataSource = categories;
+            LoadBusinesses();
+        }
+
+        /// <summary>
+        /// 读取业务；订单也是业务，但不在此列出。
+        /// </summary>
+        private void LoadBusinesses()
+        {
+            HashSet<Guid> orders = new HashSet<Guid>(orderService.List().Results.Select(o => ((Order)o).ID));
+            autoSelect = businessService.List().Results.Cast<Business>().Where(b => !orders.Contains(b.ID)).ToList();
+            ShowBusinesses(autoSelect);
+        }
+
+        private void ShowBusinesses(IEnumerable<Business> items)
+        {
+            bsBusiness.DataSource = OrderDataHelper.BusinessTable(items);
+            FilterBusinessByIndex();
+        }
+
+        private Guid? FocusedID(GridView view)
+        {
+            DataRowView row = view.GetFocusedRow() as DataRowView;
+            return row == null ? (Guid?)null : (Guid)row["ID"];
+        }
+
+        /// <summary>
+        /// 按左边的分类（业务状态）和快速索引（业务日期）过滤业务。
+        /// </summary>
+        private void FilterBusinessByIndex()
+        {
+            List<string> filters = new List<string>();
+            DataRowView category = gvCategory.GetFocusedRow() as DataRowView;
+            if (category != null && category.Row.Table.Columns.Contains("Code") && !(category["Code"] is DBNull))
+            {
+                filters.Add("Status = " + Convert.ToInt32(category["Code"]));
+            }
+            DateTime today = DateTime.Today;
+            DateTime?[] starts = { null, today, today.AddDays(-(((int)today.DayOfWeek + 6) % 7)), new DateTime(today.Year, today.Month, 1), new DateTime(today.Year, 1, 1) };
+            int index = cbNoIndex.SelectedIndex;
+            if (index > 0 && index < starts.Length)
+            {
+                filters.Add("BizDate >= #" + starts[index].Value.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#");
+            }
+            bsBusiness.Filter = string.Join(" AND ", filters);
+            FilterDetailByIndex();
+        }
+
+        /// <summary>
+        /// 明细表显示当前业务的明细。
+        /// </summary>
+        private void FilterDetailByIndex()
+        {
+            Guid? id = FocusedID(gvBusiness);
+            bsDetail.DataSource = OrderDataHelper.DetailTable(id.HasValue ? businessService.LoadArray<IBusinessDetail>(id.Value, "Details").Results.Cast<BusinessDetail>() : new BusinessDetail[0]);
+        }
+
+        private void CreateBusiness()
+        {
+            using (frmBusinessEdit editor = new frmBusinessEdit())
+            {
+                editor.IsAdding = true;
+                editor.CreateObject = () => new Business { BizDate = DateTime.Today };
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    LoadBusinesses();
+                }
+            }
+        }
+
+        private void EditBusiness()
+        {
+            Guid? id = FocusedID(gvBusiness);
+            if (!id.HasValue)
+            {
+                return;
+            }
+            using (frmBusinessEdit editor = new frmBusinessEdit())
+            {
+                editor.IsAdding = false;
+                editor.CurrentObject = businessService.GetEntity(id.Value).Result;
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    LoadBusinesses();
+                }
+            }
+        }
+
+        private void DeleteBusiness()
+        {
+            Guid? id = FocusedID(gvBusiness);
+            if (!id.HasValue || ShowMsg(MsgType.Question, "确定要删除当前业务吗？") != DialogResult.Yes)
+            {
+                return;
+            }
+            IVoidResult result = businessService.Delete(id.Value);
+            if (!result.Success)
+            {
+                ShowException(result.LastException);
+            }
+            LoadBusinesses();
+        }
+
+        /// <summary>
+        /// 显示当前明细的产品属性。
+        /// </summary>
+        private void ShowDetail()
+        {
+            Guid? id = FocusedID(gvDetail);
+            if (!id.HasValue)
+            {
+                return;
+            }
+            List<string> lines = new List<string>();
+            foreach (IBusinessProperty property in businessDetailService.LoadArray<IBusinessProperty>(id.Value, "Properties").Results)
+            {
+                Property definition = (Property)propertyService.GetEntity(property.PropertyID).Result;
+                lines.Add((definition == null ? "" : definition.Name) + "：" + property.Value);
+            }
+            ShowMsg(lines.Count == 0 ? "该明细没有产品属性。" : string.Join("\r\n", lines));
+        }
+
+        void IToolbarForm.Export(ExportFormat format)
+        {
+            ExportGridview(gvBusiness, format);
+        }
+
+        void IToolbarForm.RefreshData()
+        {
+            LoadBusinesses();
+        }
+        #endregion
+
         private static Business AdapterBusinessA(IBusiness e)
         {
             // The cast throws InvalidCastException when the IBusiness is not a Business instance;

@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Data.SqlClient;
 using DevExpress.XtraTreeList.Columns;
 using System.Data;
+using System.Linq;
 
 namespace Rennoria.App
 {
@@ -64,6 +65,9 @@ namespace Rennoria.App
         private bool isQueryShow = true;
         private bool isExecuteMouseClick = true;
 
+        private Customer result;
+        private System.Collections.Generic.List<Customer> customers;
+
         private Rennoria.Interfaces.ICustomerService<Rennoria.Interfaces.ICustomer> customerService = ServiceFactory.Default.GetCustomerService();
 
         public frmCustomerQuery()
@@ -102,6 +106,61 @@ namespace Rennoria.App
         private void grvCustomerList_DoubleClick(object sender, EventArgs e)
         {
             btnSelected.PerformClick();
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            DataTable fields = new DataTable();
+            fields.Columns.Add("Field");
+            fields.Columns.Add("Caption");
+            fields.Rows.Add("Name", "客户名称");
+            fields.Rows.Add("Industry", "行业");
+            fields.Rows.Add("Type", "类型");
+            fields.Rows.Add("Source", "来源");
+            fields.Rows.Add("BusinessScope", "经营范围");
+            edtFieldName.Properties.DisplayMember = "Caption";
+            edtFieldName.Properties.ValueMember = "Field";
+            edtFieldName.Properties.DataSource = fields;
+            edtFieldName.EditValue = "Name";
+            edtOperator.SelectedIndex = 0;
+            btnRefresh.PerformClick();
+        }
+
+        /// <summary>
+        /// 刷新：重新读取全部客户。
+        /// </summary>
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            customers = customerService.List().Results.Cast<Customer>().ToList();
+            grcCustomerList.DataSource = customers;
+        }
+
+        /// <summary>
+        /// 查询：所选字段包含（或等于）输入的值的客户。
+        /// </summary>
+        private void btnQuery_Click(object sender, EventArgs e)
+        {
+            string field = Convert.ToString(edtFieldName.EditValue);
+            string value = edtFieldTextValue.Text;
+            bool equal = edtOperator.SelectedIndex == 1;
+            grcCustomerList.DataSource = customers.Where(c => Matches(Convert.ToString(typeof(Customer).GetProperty(field).GetValue(c, null)), value, equal)).ToList();
+        }
+
+        internal static bool Matches(string text, string value, bool equal)
+        {
+            text = text ?? "";
+            return equal ? text == value : text.IndexOf(value ?? "", StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+
+        private void btnSelected_Click(object sender, EventArgs e)
+        {
+            result = grvCustomerList.GetFocusedRow() as Customer;
+            if (result != null)
+            {
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
         }
     }
 }

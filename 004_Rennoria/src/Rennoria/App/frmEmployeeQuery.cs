@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -80,6 +81,57 @@ namespace Rennoria.App
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
+        private System.Collections.Generic.List<Employee> employees;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            System.Data.DataTable fields = new System.Data.DataTable();
+            fields.Columns.Add("Field");
+            fields.Columns.Add("Caption");
+            fields.Rows.Add("Name", "姓名");
+            fields.Rows.Add("Account", "账号");
+            edtFieldName.Properties.DisplayMember = "Caption";
+            edtFieldName.Properties.ValueMember = "Field";
+            edtFieldName.Properties.DataSource = fields;
+            edtFieldName.EditValue = "Name";
+            edtOperator.SelectedIndex = 0;
+            bdsDepartment.DataSource = departmentService.List().Results.Cast<Department>().ToList();
+            trlDepartment.DataSource = bdsDepartment;
+            btnRefresh.PerformClick();
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            employees = employeeService.List().Results.Cast<Employee>().ToList();
+            grcEmployeeList.DataSource = employees;
+        }
+
+        /// <summary>
+        /// 选中部门时列出其员工。
+        /// </summary>
+        private void trlDepartment_Click(object sender, EventArgs e)
+        {
+            Department department = trlDepartment.GetDataRecordByNode(trlDepartment.FocusedNode) as Department;
+            grcEmployeeList.DataSource = department == null ? employees : employees.Where(emp => emp.Departments != null && emp.Departments.Cast<Department>().Any(d => d.ID == department.ID)).ToList();
+        }
+
+        private void btnQuery_Click(object sender, EventArgs e)
+        {
+            string field = Convert.ToString(edtFieldName.EditValue);
+            grcEmployeeList.DataSource = employees.Where(emp => frmCustomerQuery.Matches(Convert.ToString(typeof(Employee).GetProperty(field).GetValue(emp, null)), edtFieldValue.Text, edtOperator.SelectedIndex == 1)).ToList();
+        }
+
+        private void btnSelected_Click(object sender, EventArgs e)
+        {
+            result = grvEmployeeList.GetFocusedRow() as Employee;
+            if (result != null)
+            {
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+        }
+
         private void grvEmployeeList_DoubleClick(Object sender, EventArgs e)
         {
             // Double-click goes through the select button, so choosing by mouse follows the same

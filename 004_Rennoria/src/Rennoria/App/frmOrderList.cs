@@ -20,6 +20,8 @@ using System.IO;
 using DevExpress.XtraScheduler;
 using Rennoria.Components;
 using DevExpress.XtraBars.ViewInfo;
+using System.Linq;
+using DevExpress.XtraGrid.Views.Base;
 
 namespace Rennoria.App
 {
@@ -281,7 +283,128 @@ namespace Rennoria.App
         #endregion
         #region bdeCurrency.CurrentItemChanged
         private void bdeCurrency_CurrentItemChanged(object sender, EventArgs e)
-        {}
+        {
+            RefreshOrderDetail();
+        }
+        #endregion
+        #region 数据
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            LoadOrders();
+        }
+
+        private void LoadOrders()
+        {
+            results = orderService.List().Results.Cast<Order>().ToList();
+            bdsOrder.DataSource = OrderDataHelper.OrderTable(results);
+            FilterOrders();
+            RefreshOrderDetail();
+        }
+
+        private Guid? FocusedID(GridView view)
+        {
+            DataRowView row = view.GetFocusedRow() as DataRowView;
+            return row == null ? (Guid?)null : (Guid)row["ID"];
+        }
+
+        /// <summary>
+        /// 按订单状态过滤订单（第一项为全部）。
+        /// </summary>
+        private void FilterOrders()
+        {
+            int index = comboBoxEdit1.SelectedIndex;
+            bdsOrder.Filter = index > 0 ? "Status = " + (index - 1) : null;
+        }
+
+        /// <summary>
+        /// 明细表显示当前订单的产品明细。
+        /// </summary>
+        private void RefreshOrderDetail()
+        {
+            Guid? id = FocusedID(grvOrder);
+            dtbDetail = OrderDataHelper.DetailTable(id.HasValue ? orderService.LoadArray<IOrderDetail>(id.Value, "OrderDetails").Results.Cast<BusinessDetail>() : new BusinessDetail[0]);
+            bdsOrderDetail.DataSource = dtbDetail;
+        }
+
+        private void CreateStep2()
+        {
+            using (frmOrderEdit editor = new frmOrderEdit())
+            {
+                IEditor e = editor;
+                e.IsAdding = true;
+                e.CreateObject = () => new Order { OrderDate = DateTime.Today, BizDate = DateTime.Today };
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    LoadOrders();
+                }
+            }
+        }
+
+        private void EditStep2()
+        {
+            Guid? id = FocusedID(grvOrder);
+            if (!id.HasValue)
+            {
+                return;
+            }
+            using (frmOrderEdit editor = new frmOrderEdit())
+            {
+                IEditor e = editor;
+                e.IsAdding = false;
+                e.CurrentObject = orderService.GetEntity(id.Value).Result;
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    LoadOrders();
+                }
+            }
+        }
+
+        private void DeleteStep2()
+        {
+            Guid? id = FocusedID(grvOrder);
+            if (!id.HasValue || ShowMsg(MsgType.Question, "确定要删除当前订单吗？") != DialogResult.Yes)
+            {
+                return;
+            }
+            IOrderProductPropertyService<IOrderProductProperty> propertyService = ServiceFactory.Default.GetOrderProductPropertyService();
+            foreach (IOrderDetail detail in orderService.LoadArray<IOrderDetail>(id.Value, "OrderDetails").Results)
+            {
+                foreach (IOrderProductProperty property in propertyService.List().Results.Where(p => p.OrderDetailID == detail.ID))
+                {
+                    propertyService.Delete(property);
+                }
+            }
+            IVoidResult result = orderService.Delete(id.Value);
+            if (!result.Success)
+            {
+                ShowException(result.LastException);
+            }
+            LoadOrders();
+        }
+
+        private void CopySure(GridView view)
+        {
+            CopyGridview(view);
+        }
+
+        /// <summary>
+        /// 双击产品明细时修改它所在的订单。
+        /// </summary>
+        private void EditOrderDetail()
+        {
+            EditStep2();
+        }
+
+        void IToolbarForm.Export(ExportFormat format)
+        {
+            ExportGridview(grvOrder, format);
+        }
+
+        void IToolbarForm.RefreshData()
+        {
+            LoadOrders();
+        }
         #endregion
         #region 综合查询
         private void btnExecuteQuery_ItemClick(object sender, ItemClickEventArgs e)

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Rennoria.App.BaseForm;
@@ -62,6 +64,9 @@ internal partial class CustomFieldForm : FBaseM0, IToolbarForm
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
     private TreeList treeList1;
     private TreeListColumn treeListColumn1;
+    private List<CustomField> customFields;
+    private System.ComponentModel.BindingList<Rennoria.App.TempFieldData> fields;
+    private Rennoria.Interfaces.ICustomFieldService<Rennoria.Interfaces.ICustomField> customFieldService = ServiceFactory.Default.GetCustomFieldService();
 
     internal CustomFieldForm()
     {
@@ -91,6 +96,7 @@ internal partial class CustomFieldForm : FBaseM0, IToolbarForm
 
     void IToolbarForm.Export(ExportFormat format)
     {
+        ExportGridview(gridView1, format);
     }
 
     /// <summary>
@@ -164,6 +170,86 @@ internal partial class CustomFieldForm : FBaseM0, IToolbarForm
         {
             return true;
         }
+    }
+    #endregion
+
+    #region 数据
+    /// <summary>
+    /// 带自定义字段的实体（表名、显示名、字段数）。
+    /// </summary>
+    private static readonly object[][] tables = { new object[] { "Business", "业务", 5 }, new object[] { "Order", "订单", 5 }, new object[] { "HumanResource", "人脉资源", 12 } };
+
+    protected override void OnLoad(EventArgs e)
+    {
+        base.OnLoad(e);
+        DataTable nodes = new DataTable();
+        nodes.Columns.Add("ID");
+        nodes.Columns.Add("ParentID");
+        nodes.Columns.Add("Name");
+        foreach (object[] table in tables)
+        {
+            nodes.Rows.Add(table[0], null, table[1]);
+        }
+        treeList1.DataSource = nodes;
+        LoadData();
+    }
+
+    /// <summary>
+    /// 读取已保存的自定义字段，显示当前实体的字段。
+    /// </summary>
+    private void LoadData()
+    {
+        customFields = customFieldService.List().Results.Cast<CustomField>().ToList();
+        ShowFields();
+    }
+
+    private string CurrentTable
+    {
+        get
+        {
+            DataRowView node = treeList1.GetDataRecordByNode(treeList1.FocusedNode) as DataRowView;
+            return node == null ? (string)tables[0][0] : (string)node["ID"];
+        }
+    }
+
+    private void ShowFields()
+    {
+        object[] table = tables.First(t => (string)t[0] == CurrentTable);
+        CustomField field = customFields.FirstOrDefault(f => f.TableName == CurrentTable);
+        fields = new System.ComponentModel.BindingList<Rennoria.App.TempFieldData>();
+        for (int i = 1; i <= (int)table[2]; i++)
+        {
+            Rennoria.Interfaces.CustomFieldData[] named = field == null || field.Data == null ? new Rennoria.Interfaces.CustomFieldData[0] : fieldSort(field).Where(d => d.Index == i).ToArray();
+            fields.Add(new Rennoria.App.TempFieldData { Index = i.ToString(), DisplayName = named.Length > 0 ? named[0].DisplayName : "" });
+        }
+        gridControl1.DataSource = fields;
+        labelControl1.Text = table[1] + "：填写字段名称后，在编辑窗口中显示并填写该字段。";
+    }
+
+    private void treeList1_Click(object sender, EventArgs e)
+    {
+        ShowFields();
+    }
+
+    /// <summary>
+    /// 保存当前实体的字段名称；名称为空的字段不显示。
+    /// </summary>
+    private void simpleButton1_Click(object sender, EventArgs e)
+    {
+        gridView1.PostEditor();
+        CustomField field = customFields.FirstOrDefault(f => f.TableName == CurrentTable);
+        bool adding = field == null;
+        if (adding)
+        {
+            field = new CustomField { ID = Guid.NewGuid(), TableName = CurrentTable };
+        }
+        field.Data = fields.Where(f => !string.IsNullOrEmpty(f.DisplayName)).Select(f => new Rennoria.Interfaces.CustomFieldData { Index = int.Parse(f.Index), DisplayName = f.DisplayName }).ToArray();
+        Rennoria.Interfaces.IVoidResult result = adding ? (Rennoria.Interfaces.IVoidResult)customFieldService.Add(field) : customFieldService.Save(field);
+        if (!result.Success)
+        {
+            ShowException(result.LastException);
+        }
+        LoadData();
     }
     #endregion
 

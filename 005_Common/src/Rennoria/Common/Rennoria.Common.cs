@@ -352,6 +352,14 @@ namespace Rennoria.Common
             return this.GetService<IOrderDetailService<IOrderDetail>>();
         }
 
+        /// <summary>
+        /// The properties of an order's product lines, which the order editor saves with the lines.
+        /// </summary>
+        public IOrderProductPropertyService<IOrderProductProperty> GetOrderProductPropertyService()
+        {
+            return this.GetService<IOrderProductPropertyService<IOrderProductProperty>>();
+        }
+
         public IBusinessPropertyService<IBusinessProperty> GetBusinessPropertyService()
         {
             return this.GetService<IBusinessPropertyService<IBusinessProperty>>();
