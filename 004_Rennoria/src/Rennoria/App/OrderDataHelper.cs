@@ -48,7 +48,7 @@ namespace Rennoria.App
             detail.Properties = new BusinessPropertyArrayList();
             foreach (ProductProperty p in properties ?? Enumerable.Empty<ProductProperty>())
             {
-                detail.Properties.Add(new BusinessProperty { ID = Guid.NewGuid(), PropertyID = p.PropertyID, Value = p.Value });
+                detail.Properties.Add(new BusinessProperty { PropertyID = p.PropertyID, Value = p.Value });
             }
         }
 

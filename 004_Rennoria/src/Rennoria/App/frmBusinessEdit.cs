@@ -148,7 +148,7 @@ namespace Rennoria.App
             IProductPropertyService<IProductProperty> propertyService = ServiceFactory.Default.GetProductPropertyService();
             foreach (Product product in productQuery.Results)
             {
-                BusinessDetail detail = new BusinessDetail { ID = Guid.NewGuid(), BusinessID = business.ID };
+                BusinessDetail detail = new BusinessDetail();
                 OrderDataHelper.FillDetail(detail, product, propertyService.Search(ProductProperty._.ProductID == product.ID).Results.Cast<ProductProperty>());
                 details.Add(detail);
             }
@@ -247,10 +247,6 @@ namespace Rennoria.App
             if (business == null)
             {
                 business = createObject != null ? (Business)createObject() : new Business();
-            }
-            if (IsAdding && business.ID == Guid.Empty)
-            {
-                business.ID = Guid.NewGuid();
             }
             OrderDataHelper.BindDictionary(lookUpEdit1, "BusinessSource");
             OrderDataHelper.BindDictionary(lookUpEdit2, "BusinessStatus");

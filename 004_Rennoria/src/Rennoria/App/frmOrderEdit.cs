@@ -158,7 +158,7 @@ namespace Rennoria.App
             IProductPropertyService<IProductProperty> propertyService = ServiceFactory.Default.GetProductPropertyService();
             foreach (Product product in productQuery.Results)
             {
-                OrderDetail detail = new OrderDetail { ID = Guid.NewGuid(), OrderID = order.ID };
+                OrderDetail detail = new OrderDetail();
                 OrderDataHelper.FillDetail(detail, product, propertyService.Search(ProductProperty._.ProductID == product.ID).Results.Cast<ProductProperty>());
                 details.Add(detail);
             }
@@ -259,10 +259,6 @@ namespace Rennoria.App
             if (order == null)
             {
                 order = createObject != null ? (Order)createObject() : new Order();
-            }
-            if (IsAdding && order.ID == Guid.Empty)
-            {
-                order.ID = Guid.NewGuid();
             }
             OrderDataHelper.BindEnum<OrderStatus>(lookUpEdit1);
             OrderDataHelper.BindEnum<MoneyStatus>(lookUpEdit2);
@@ -482,7 +478,7 @@ namespace Rennoria.App
                     detail.OrderProperties = new OrderProductPropertyArrayList();
                     foreach (BusinessProperty p in detail.Properties ?? new BusinessPropertyArrayList())
                     {
-                        OrderProductProperty property = new OrderProductProperty { ID = Guid.NewGuid(), OrderDetailID = detail.ID, PropertyID = p.PropertyID, Value = p.Value };
+                        OrderProductProperty property = new OrderProductProperty { OrderDetailID = detail.ID, PropertyID = p.PropertyID, Value = p.Value };
                         propertyService.Add(property);
                         detail.OrderProperties.Add(property);
                     }
