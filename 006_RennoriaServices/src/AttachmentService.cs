@@ -33,7 +33,9 @@ namespace Rennoria.Services
         /// <summary>
         /// 网关访问端口
         /// </summary>
-        Gateway gate = ServiceFactory.Default.CreateGateway();
+        // Read on each use, as BaseEntityService's gateway is: the factory pools one instance of each
+        // service for every factory, so a gateway kept from the first one would serve its database.
+        Gateway gate { get { return ServiceFactory.Default.CreateGateway(); } }
 
         /// <summary>
         /// 根据信息动态存入文件系统
