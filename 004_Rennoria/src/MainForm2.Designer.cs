@@ -96,13 +96,8 @@ partial class MainForm2
         this.navBarItem15 = new NavBarItem { Caption = "技术支持", Enabled = false };
         this.navBarItem16 = new NavBarItem { Caption = "建议", Enabled = false };
         this.navBarItem18 = new NavBarItem { Caption = "加盟", Enabled = false };
-<<<<<<< HEAD
         this.navBarItem19 = new NavBarItem { Caption = "自定义字段" };
-        this.navBarItem20 = new NavBarItem { Caption = "拜访曲线", Enabled = false };
-=======
-        this.navBarItem19 = new NavBarItem { Caption = "自定义字段", Enabled = false };
         this.navBarItem20 = new NavBarItem { Caption = "拜访曲线" };
->>>>>>> main
         this.navBarItem21 = new NavBarItem { Caption = "切换用户" };
         this.navBarItem22 = new NavBarItem { Caption = "修改密码", Enabled = false };
         this.navBarItem23 = new NavBarItem { Caption = "导航设置" };

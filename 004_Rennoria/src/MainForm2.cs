@@ -549,11 +549,11 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         OpenHomePage();
     }
 
-<<<<<<< HEAD
     void navBarItem19_LinkClicked(object sender, NavBarLinkEventArgs e)
     {
         OpenModule("CustomFieldForm", 0, null);
-=======
+    }
+
     void navBarItem10_LinkClicked(object sender, NavBarLinkEventArgs e)
     {
         OpenModule("PasswordBoxForm", 0, null);
@@ -600,7 +600,6 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
     {
         NavigationInfo info = settings == null || name == null ? null : Array.Find(settings, x => x.Key == name);
         return info == null || info.Checked;
->>>>>>> main
     }
 
     /// <summary>
