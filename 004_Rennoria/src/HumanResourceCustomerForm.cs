@@ -681,7 +681,13 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
         }
         GridView view = new[] { gridView2, gridView3, gridView4, gridView5, gridView6, null, gridView7 }[index];
         bindingSources[index == 6 ? 5 : index].DataSource = rows;
-        IRemovableService service = index == 0 ? (IRemovableService)humanResourceService : index == 1 ? (IRemovableService)contactRecordService : null;
+        if (index == 2)
+        {
+            // An order is a deal too: the deals tab leaves the customer's orders out.
+            rows = rows.Cast<Business>().Where(b => !(b is Order) && ServiceFactory.Default.GetOrderService().GetEntity(b.ID).Result == null).ToList();
+        }
+        IRemovableService service = index == 0 ? (IRemovableService)humanResourceService : index == 1 ? (IRemovableService)contactRecordService
+            : index == 2 ? ServiceFactory.Default.GetBusinessService() : index == 3 ? (IRemovableService)ServiceFactory.Default.GetOrderService() : null;
         viewSources[view] = Rennoria.Interfaces.Tuple.Create((ICollection)rows, service);
     }
 
@@ -787,6 +793,12 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
             }
             editor = new HumanResourceEditor();
             entity = humanResource;
+        }
+        else if ((view == gridView4 || view == gridView5) && master is Customer)
+        {
+            entity = adding ? (view == gridView5 ? new Order { CustomerID = IdOf(master) } : new Business { CustomerID = IdOf(master) })
+                : view == gridView5 ? (IEntity)ServiceFactory.Default.GetOrderService().GetEntity(IdOf(row)).Result : ServiceFactory.Default.GetBusinessService().GetEntity(IdOf(row)).Result;
+            editor = view == gridView5 ? (Form)new Rennoria.App.frmOrderEdit() : new Rennoria.App.frmBusinessEdit();
         }
         else if (view == gridView1)
         {

@@ -41,11 +41,6 @@ namespace Rennoria.Tests.Client
             db.Dispose();
         }
 
-        static void Pick<TQuery>(Form editor, string buttonEdit, Action<TQuery> check = null) where TQuery : Form
-        {
-            Dialogs.Answer<TQuery, bool>("btnSelected", () => { ((ButtonEdit)Dialogs.Find(editor, buttonEdit)).PerformClick(); return true; }, check);
-        }
-
         /// <summary>Adds the products through the product query, ticking them all.</summary>
         static void AddProducts(Form editor)
         {
@@ -58,43 +53,68 @@ namespace Rennoria.Tests.Client
             return Assert.Single(result.Results);
         }
 
-        [Fact]
-        public void Deal_IsAddedForACustomerWithSalesmanAndProducts_EditedAndDeleted_FromTheDealList()
+        /// <summary>The customer workspace, as the main window opens it, with the given related tab in use.</summary>
+        static HumanResourceCustomerForm Workspace(string tab, out DataGridView rows)
         {
-            using (frmBusinessList list = new frmBusinessList())
+            HumanResourceCustomerForm workspace = new HumanResourceCustomerForm();
+            workspace.Show();
+            DevExpress.XtraTab.XtraTabControl tabs = Descendants(workspace).OfType<DevExpress.XtraTab.XtraTabControl>().Single();
+            DevExpress.XtraTab.XtraTabPage page = tabs.TabPages.Single(p => p.Text == tab);
+            tabs.SelectedTabPage = page;
+            DevExpress.XtraGrid.GridControl grid = page.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single();
+            workspace.SetFocusedGridView((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView);
+            rows = (DataGridView)grid.Controls[0];
+            return workspace;
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        [Fact]
+        public void Deal_IsAddedForTheCustomerWithSalesmanAndProducts_EditedAndDeleted_FromTheCustomersDealsTab()
+        {
+            DataGridView deals;
+            using (HumanResourceCustomerForm workspace = Workspace("商机", out deals))
             {
-                list.Show();
-                Dialogs.Answer<frmBusinessEdit, bool>("btnSave", () => { ((IToolbarForm)list).Create(); return true; }, f =>
+                Dialogs.Answer<frmBusinessEdit, bool>("btnSave", () => { ((IToolbarForm)workspace).Create(); return true; }, f =>
                 {
+                    Assert.Equal("华东贸易", Dialogs.Find(f, "btnEditCustName").Text);
                     Dialogs.Find(f, "textEdit1").Text = "B-001";
-                    Pick<frmCustomerQuery>(f, "btnEditCustName");
-                    Pick<frmEmployeeQuery>(f, "btnEditEmpName");
+                    Dialogs.Answer<frmEmployeeQuery, bool>("btnClose", () => { ((ButtonEdit)Dialogs.Find(f, "btnEditEmpName")).PerformClick(); return true; },
+                        q => DoubleClick((DataGridView)Dialogs.Find(q, "grcEmployeeList").Controls[0]));
                     AddProducts(f);
                 });
                 Business deal = (Business)Only(ServiceFactory.Default.GetBusinessService().List());
                 Assert.Equal(new object[] { "B-001", customer.ID, new Guid("a0000000-0000-0000-0000-000000000001") }, new object[] { deal.BizNo, deal.CustomerID, deal.SalesmanID });
                 Assert.Equal(new[] { "P-01", "P-02" }, ServiceFactory.Default.GetBusinessService().LoadArray<IBusinessDetail>(deal.ID, "Details").Results.Select(d => ((BusinessDetail)d).Product.No).OrderBy(n => n));
-                Assert.Equal("华东贸易", ((DataGridView)Dialogs.Find(list, "gcBusiness").Controls[0]).Rows[0].Cells[2].Value);
+                Assert.Equal("B-001", deals.Rows[0].Cells[0].Value);
 
-                Dialogs.Answer<frmBusinessEdit, bool>("btnSave", () => { ((IToolbarForm)list).Edit(); return true; }, f => Dialogs.Find(f, "textEdit1").Text = "B-002");
+                Dialogs.Answer<frmBusinessEdit, bool>("btnSave", () => { ((IToolbarForm)workspace).Edit(); return true; }, f => Dialogs.Find(f, "textEdit1").Text = "B-002");
                 Assert.Equal("B-002", ((Business)Only(ServiceFactory.Default.GetBusinessService().List())).BizNo);
 
-                Dialogs.Answer<MessageDlg, bool>("btnOk", () => { ((IToolbarForm)list).Delete(); return true; });
+                Dialogs.Answer<MessageDlg, bool>("btnOk", () => { ((IToolbarForm)workspace).Delete(); return true; });
                 Assert.Empty(ServiceFactory.Default.GetBusinessService().List().Results);
                 Assert.Empty(ServiceFactory.Default.GetBusinessDetailService().List().Results);
             }
         }
 
-        [Fact]
-        public void Order_IsAddedWithTwoProductLinesAmountsAndStatuses_EditedAndDeleted_FromTheOrderList()
+        /// <summary>A double-click on the grid's first row, as the user gives it.</summary>
+        static void DoubleClick(DataGridView grid)
         {
-            using (frmOrderList list = new frmOrderList())
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+        }
+
+        [Fact]
+        public void Order_IsAddedWithTwoProductLinesAmountsAndStatuses_EditedAndDeleted_FromTheCustomersOrdersTab_AndIsNoDeal()
+        {
+            DataGridView orders;
+            using (HumanResourceCustomerForm workspace = Workspace("订单", out orders))
             {
-                list.Show();
-                Dialogs.Answer<frmOrderEdit, bool>("btnSave", () => { ((IToolbarForm)list).Create(); return true; }, f =>
+                Dialogs.Answer<frmOrderEdit, bool>("btnSave", () => { ((IToolbarForm)workspace).Create(); return true; }, f =>
                 {
                     Dialogs.Find(f, "textEdit1").Text = "SO-001";
-                    Pick<frmCustomerQuery>(f, "btnEditCustName");
                     AddProducts(f);
                     ((LookUpEdit)Dialogs.Find(f, "lookUpEdit2")).EditValue = (int)MoneyStatus.PartlyReceived;
                     ((LookUpEdit)Dialogs.Find(f, "lookUpEdit3")).EditValue = (int)InvoiceStatus.Invoiced;
@@ -104,14 +124,54 @@ namespace Rennoria.Tests.Client
                 Assert.Equal(new object[] { "SO-001", customer.ID, 1350m, 350m, 1000m, MoneyStatus.PartlyReceived, InvoiceStatus.Invoiced },
                     new object[] { order.OrderNo, order.CustomerID, order.Amount, order.ReceivedMoney, order.NotReceivedMoney, order.MoneyStatus, order.InvoiceStatus });
                 Assert.Equal(2, ServiceFactory.Default.GetOrderService().LoadArray<IOrderDetail>(order.ID, "OrderDetails").Results.Count());
-                Assert.Equal("部分收款", ((DataGridView)Dialogs.Find(list, "grcOrder").Controls[0]).Rows[0].Cells[8].Value);
+                Assert.Equal("SO-001", orders.Rows[0].Cells[0].Value);
 
-                Dialogs.Answer<frmOrderEdit, bool>("btnSave", () => { ((IToolbarForm)list).Edit(); return true; }, f => ((LookUpEdit)Dialogs.Find(f, "lookUpEdit1")).EditValue = (int)OrderStatus.Finished);
-                Assert.Equal("已完成", ((Order)Only(ServiceFactory.Default.GetOrderService().List())).OrderStatusText);
+                Dialogs.Answer<frmOrderEdit, bool>("btnSave", () => { ((IToolbarForm)workspace).Edit(); return true; }, f => ((LookUpEdit)Dialogs.Find(f, "lookUpEdit1")).EditValue = (int)OrderStatus.Finished);
+                order = (Order)Only(ServiceFactory.Default.GetOrderService().List());
+                Assert.Equal(new[] { "已完成", "部分收款", "已开票" }, new[] { order.OrderStatusText, order.MoneyStatusText, order.InvoiceStatusText });
 
-                Dialogs.Answer<MessageDlg, bool>("btnOk", () => { ((IToolbarForm)list).Delete(); return true; });
+                DataGridView deals;
+                using (HumanResourceCustomerForm dealsTab = Workspace("商机", out deals))
+                {
+                    Assert.Equal(0, deals.Rows.Count);
+                }
+
+                Dialogs.Answer<MessageDlg, bool>("btnOk", () => { ((IToolbarForm)workspace).Delete(); return true; });
                 Assert.Empty(ServiceFactory.Default.GetOrderService().List().Results);
                 Assert.Empty(ServiceFactory.Default.GetOrderDetailService().List().Results);
+            }
+        }
+
+        [Fact]
+        public void DealEditor_RefusesADealWithNoCustomer()
+        {
+            using (frmBusinessEdit editor = new frmBusinessEdit())
+            {
+                ((IEditor)editor).IsAdding = true;
+                ((IEditor)editor).CurrentObject = new Business();
+                editor.Show();
+                Dialogs.Find(editor, "textEdit1").Text = "B-009";
+                string message = null;
+                Dialogs.Answer<MessageDlg, bool>("btnOk", () => { ((Button)Dialogs.Find(editor, "btnSave")).PerformClick(); return true; }, m => message = Dialogs.Find(m, "memoEdit1").Text);
+                Assert.Equal("请选择客户。", message);
+                Assert.Empty(ServiceFactory.Default.GetBusinessService().List().Results);
+            }
+        }
+
+        [Fact]
+        public void AdvancedQuery_FindsTheDealsOfACustomerAndSalesman()
+        {
+            IBusinessService<IBusiness> deals = ServiceFactory.Default.GetBusinessService();
+            Guid admin = new Guid("a0000000-0000-0000-0000-000000000001");
+            deals.Add(new Business { BizNo = "B-1", BizDate = DateTime.Today, CustomerID = customer.ID, SalesmanID = admin });
+            deals.Add(new Business { BizNo = "B-2", BizDate = DateTime.Today, CustomerID = customer.ID });
+            using (frmBusinessAdvancedQuery query = new frmBusinessAdvancedQuery())
+            {
+                query.Show();
+                Dialogs.Find(query, "edtCustomer").Text = "华东";
+                Dialogs.Find(query, "edtSalesman").Text = "管理员";
+                ((Button)Dialogs.Find(query, "btnOK")).PerformClick();
+                Assert.Equal("B-1", Assert.Single(query.Results).BizNo);
             }
         }
 
@@ -125,16 +185,15 @@ namespace Rennoria.Tests.Client
                 grid.Rows[1].Cells[1].Value = "合同号";
                 ((Button)Dialogs.Find(form, "simpleButton1")).PerformClick();
             }
-            using (frmBusinessList list = new frmBusinessList())
+            DataGridView deals;
+            using (HumanResourceCustomerForm workspace = Workspace("商机", out deals))
             {
-                list.Show();
-                Dialogs.Answer<frmBusinessEdit, bool>("btnSave", () => { ((IToolbarForm)list).Create(); return true; }, f =>
+                Dialogs.Answer<frmBusinessEdit, bool>("btnSave", () => { ((IToolbarForm)workspace).Create(); return true; }, f =>
                 {
                     Assert.False(Dialogs.Find(f, "textEdit4").Visible);
                     Assert.Contains(Dialogs.Find(f, "textEdit5").Parent.Controls.OfType<LabelControl>(), l => l.Visible && l.Text == "合同号");
                     Dialogs.Find(f, "textEdit1").Text = "B-003";
                     Dialogs.Find(f, "textEdit5").Text = "HT-9";
-                    Pick<frmCustomerQuery>(f, "btnEditCustName");
                 });
             }
             Assert.Equal("HT-9", ((Business)Only(ServiceFactory.Default.GetBusinessService().List())).CustomField2);
