@@ -554,6 +554,11 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         OpenHomePage();
     }
 
+    void navBarItem19_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("CustomFieldForm", 0, null);
+    }
+
     void navBarItem10_LinkClicked(object sender, NavBarLinkEventArgs e)
     {
         OpenModule("PasswordBoxForm", 0, null);
