@@ -128,6 +128,11 @@ static class NotificationHelper
     /// occurrence), else its occurrence (a yearly one's first from today on) less the minutes
     /// ahead.
     /// </summary>
+    internal static DateTime GetAlertTime(INotification notification)
+    {
+        return GetAlertTime(notification, DateTime.Now);
+    }
+
     internal static DateTime GetAlertTime(INotification notification, DateTime now)
     {
         if (notification.RealDate != null)
