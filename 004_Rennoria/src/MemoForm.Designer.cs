@@ -8,6 +8,7 @@ partial class MemoForm
     private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
+        this.ClientSize = new Size(690, 455);
         this.subjectLabel = new LabelControl { Text = "主题：", Location = new Point(12, 15) };
         this.subjectEdit = new TextEdit { Name = "subjectEdit", Location = new Point(60, 12), Size = new Size(615, 21), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
         this.reminderCheck = new CheckEdit { Name = "reminderCheck", Text = "提醒", Location = new Point(10, 22), Size = new Size(70, 21) };
@@ -30,7 +31,6 @@ partial class MemoForm
         this.MoreButton.Click += new System.EventHandler(this.NBtnSave_Click);
         this.Load += new System.EventHandler(this.fmCalenderNotify_Load);
         this.dateEdit.EditValueChanged += new System.EventHandler(this.dateEdit_EditValueChanged);
-        this.ClientSize = new Size(690, 455);
         this.Text = "备忘录";
     }
 }
