@@ -118,7 +118,7 @@ namespace Rennoria.Tests.Client
             Assert.Equal("Ask about the order", Scalar(db, "SELECT Content FROM Memo"));
             // The reminder is a notification row of the account, which the notification panel lists.
             INotification notification = ServiceFactory.Default.GetNotificationService().List().Results.Single();
-            Assert.Equal(new object[] { "Call supplier", remind, remind }, new object[] { notification.Title, notification.Date, NotificationHelper.GetAlertTime(notification) });
+            Assert.Equal(new object[] { "Call supplier", remind, remind }, new object[] { notification.Title, notification.Date, NotificationHelper.GetAlertTime(notification, DateTime.Now) });
             Assert.Equal(memo.ID, Scalar(db, "SELECT MemoID FROM MemoNotification"));
 
             // Repeating daily three times: one notification for each day, and the pattern reads back.
@@ -225,7 +225,7 @@ namespace Rennoria.Tests.Client
             // The reminder: a notification of the task at each day's start, shown five minutes ahead.
             INotification[] reminders = ServiceFactory.Default.GetNotificationService().List().Results.Where(n => n.CalendarID == launch.ID).OrderBy(n => n.Date).ToArray();
             Assert.Equal(new[] { start, start.AddDays(1) }, reminders.Select(n => n.Date));
-            Assert.Equal(start.AddMinutes(-5), NotificationHelper.GetAlertTime(reminders[0]));
+            Assert.Equal(start.AddMinutes(-5), NotificationHelper.GetAlertTime(reminders[0], DateTime.Now));
 
             Edit<TaskEditorForm>(((IToolbarForm)tasks).Create, f =>
             {
