@@ -23,7 +23,12 @@ partial class NotificationEditor
         this.memoEdit1 = new MemoEdit { Name = "memoEdit1", Location = new Point(90, 162), Size = new Size(280, 90) };
         this.panelControl1 = new PanelControl { Dock = DockStyle.Fill };
         this.panelControl1.Controls.AddRange(new Control[] { this.labelControl1, this.textEdit1, this.labelControl2, this.comboType, this.labelControl3, this.dateEdit1, this.lunarCalendar1, this.labelControl4, this.timeEdit1, this.labelControl5, this.spinEdit1, this.labelControl6, this.memoEdit1 });
+        this.linkLabel1 = new System.Windows.Forms.LinkLabel { Name = "linkLabel1", Text = "保存", Location = new Point(335, 7), AutoSize = true };
+        this.panel1 = new System.Windows.Forms.Panel { Dock = DockStyle.Bottom, Height = 28 };
+        this.panel1.Controls.Add(this.linkLabel1);
         this.Controls.Add(this.panelControl1);
+        this.Controls.Add(this.panel1);
+        this.linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
         this.textEdit1.EditValueChanged += new System.EventHandler(this.Editor_Changed);
         this.comboType.SelectedIndexChanged += new System.EventHandler(this.comboType_SelectedIndexChanged);
         this.dateEdit1.EditValueChanged += new System.EventHandler(this.Editor_Changed);
@@ -32,7 +37,7 @@ partial class NotificationEditor
         this.memoEdit1.EditValueChanged += new System.EventHandler(this.Editor_Changed);
         this.Load += new System.EventHandler(this.NotificationEditor_Load);
         this.FormClosing += new FormClosingEventHandler(this.NotificationEditor_FormClosing);
-        this.ClientSize = new Size(390, 270);
+        this.ClientSize = new Size(390, 295);
         this.FormBorderStyle = FormBorderStyle.FixedDialog;
         this.StartPosition = FormStartPosition.CenterScreen;
         this.MaximizeBox = false;

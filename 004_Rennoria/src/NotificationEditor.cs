@@ -151,6 +151,14 @@ internal sealed partial class NotificationEditor : EntityEditForm2
         }
     }
 
+    /// <summary>
+    /// Saving is done on closing, so the link only closes the editor.
+    /// </summary>
+    private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+    {
+        Close();
+    }
+
     private void SaveNotification()
     {
         INotification notification = (INotification)m_Original ?? new Notification { ID = Guid.NewGuid() };
