@@ -11,6 +11,15 @@ namespace Rennoria.Tests.Components
 
     internal static class Dialogs
     {
+        /// <summary>Clicks the enabled navigation item with that caption, as a person does.</summary>
+        internal static void Navigate(DevExpress.XtraNavBar.NavBarControl bar, string caption)
+        {
+            var link = bar.Groups.SelectMany(g => g.ItemLinks).Single(l => l.Item.Caption == caption);
+            Assert.True(link.Item.Enabled);
+            typeof(DevExpress.XtraNavBar.NavBarItem).GetMethod("RaiseLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(link.Item, new object[] { new DevExpress.XtraNavBar.NavBarLinkEventArgs(link) });
+        }
+
         internal static Control Find(Control parent, string name)
         {
             return parent.Controls.Find(name, true).Single();
