@@ -49,6 +49,7 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         // Init control panels
         SetGoodLocation<NotificationForm>(ref notificationForm, true);
         SetGoodLocation<HtmlViewForm>(ref htmlViewForm, true);
+        NotificationHelper.Start(this, ShowDueNotifications);
 
         if (homeDashboardForm == null || homeDashboardForm.IsDisposed)
         {
@@ -303,6 +304,31 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
         OpenCustomerManage();
     }
 
+    /// <summary>
+    /// 人脉资源: the contacts workspace, a tab of its own beside the customers.
+    /// </summary>
+    void navBarItem6_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        KMMHashtable htb = new KMMHashtable();
+        htb.Add("HumanResource", true);
+        OpenModule("HumanResourceCustomerForm", 0, htb);
+    }
+
+    void navBarItem3_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("TaskTreeListForm", 0, null);
+    }
+
+    void navBarItem4_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("NoteForm", 0, null);
+    }
+
+    void navBarItem5_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("MemoListForm", 0, null);
+    }
+
     void OnRestoreActionClick(object sender, MouseEventArgs e)
     {
         RestoreDockedWindow();
@@ -327,6 +353,13 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
     {
         barStaticItem2.Caption = DateTime.Today.ToLongDateString();
         OpenHomePage();
+        ISettings settings = NavigationEditorForm.LoadSettings(ServiceFactory.CreateOfficial().GetSettingService());
+        ApplyNavigation(settings == null ? null : settings.NavigationSettings);
+        if (settings != null && settings.OpenEventRoomWhenLogin == true)
+        {
+            ((INotifiable)this).Notify();
+        }
+        AccountLockDialog.ApplySettings(this);
     }
 
     void OpenHomePage()
@@ -481,6 +514,17 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
     }
 
     /// <summary>
+    /// Due reminders open the panel, which lists them, with their sound, and the flashing window
+    /// above it; clicking that window opens the panel again.
+    /// </summary>
+    void ShowDueNotifications(INotification[] due)
+    {
+        ((INotifiable)this).Notify();
+        notificationForm.PlayNotificationSound(due[0].SoundPath);
+        splashForm.ShowNotifications(due, new Point(notificationForm.Left, notificationForm.Top - splashForm.Height), ((INotifiable)this).Notify);
+    }
+
+    /// <summary>
     /// Switches the account: a new login builds the desktop again for it.
     /// </summary>
     void SwitchUser()
@@ -508,6 +552,59 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
     void navBarItem24_LinkClicked(object sender, NavBarLinkEventArgs e)
     {
         OpenHomePage();
+    }
+
+    void navBarItem19_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("CustomFieldForm", 0, null);
+    }
+
+    void navBarItem10_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("PasswordBoxForm", 0, null);
+    }
+
+    void navBarItem20_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        OpenModule("VisitCurveForm", 0, null);
+    }
+
+    void navBarItem23_LinkClicked(object sender, NavBarLinkEventArgs e)
+    {
+        using (NavigationEditorForm editor = new NavigationEditorForm())
+        {
+            editor.ShowDialog(this);
+        }
+    }
+
+    /// <summary>
+    /// Opens a dialog of a module over the main window.
+    /// </summary>
+    internal static void ShowForm(Form form)
+    {
+        form.ShowDialog(GetInstance());
+    }
+
+    /// <summary>
+    /// Shows the groups and items the navigation settings check, by their names; with no settings
+    /// every one shows.
+    /// </summary>
+    internal void ApplyNavigation(NavigationInfo[] settings)
+    {
+        foreach (NavBarGroup group in NavBar.Groups)
+        {
+            group.Visible = IsChecked(settings, group.Name);
+            foreach (NavBarItemLink link in group.ItemLinks)
+            {
+                link.Item.Visible = IsChecked(settings, link.Item.Name);
+            }
+        }
+    }
+
+    static bool IsChecked(NavigationInfo[] settings, string name)
+    {
+        NavigationInfo info = settings == null || name == null ? null : Array.Find(settings, x => x.Key == name);
+        return info == null || info.Checked;
     }
 
     /// <summary>

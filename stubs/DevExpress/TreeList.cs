@@ -22,13 +22,17 @@ namespace DevExpress.XtraTreeList
         {
             Columns = new TreeListColumnCollection(this);
             Nodes = new TreeListNodes(this, null);
+            OptionsView.owner = this;
             Size = new System.Drawing.Size(200, 200);
             Controls.Add(tree);
             tree.MouseUp += (s, e) => OnMouseUp(e);
             tree.Click += (s, e) => OnClick(e);
             tree.DoubleClick += (s, e) => OnDoubleClick(e);
             tree.KeyDown += (s, e) => OnKeyDown(e);
+            tree.AfterSelect += (s, e) => FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(e.Node?.Tag as TreeListNode));
         }
+
+        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
 
         public TreeListColumnCollection Columns { get; private set; }
 
@@ -108,11 +112,37 @@ namespace DevExpress.XtraTreeList
             DevExpress.XtraGrid.Exporter.Write(path, cols.Select(c => c.Caption ?? c.FieldName).ToList(), rows, format);
         }
 
+        public void ExpandAll()
+        {
+            tree.ExpandAll();
+        }
+
         public void ExportToXls(string filePath) { Export(filePath, "xls"); }
 
         public void ExportToRtf(string filePath) { Export(filePath, "rtf"); }
 
         public void ExportToPdf(string filePath) { Export(filePath, "pdf"); }
+
+        /// <summary>Adds a node holding nodeData (an array of column values) under parentNode, or at the top.</summary>
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
+        {
+            TreeListNode node = new TreeListNode(this, nodeData);
+            (parentNode == null ? Nodes : parentNode.Nodes).Add(node);
+            return node;
+        }
+
+        public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
+
+        public class TreeListOptionsView
+        {
+            internal TreeList owner;
+
+            public bool ShowCheckBoxes
+            {
+                get { return owner.tree.CheckBoxes; }
+                set { owner.tree.CheckBoxes = value; }
+            }
+        }
 
         internal void RefreshTexts()
         {
@@ -124,6 +154,23 @@ namespace DevExpress.XtraTreeList
     {
         public TreeListNode Node { get; internal set; }
     }
+}
+
+namespace DevExpress.XtraTreeList
+{
+    public class FocusedNodeChangedEventArgs : EventArgs
+    {
+        public FocusedNodeChangedEventArgs(TreeListNode node) { Node = node; }
+
+        public TreeListNode Node { get; private set; }
+    }
+
+    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+}
+
+namespace DevExpress.XtraTreeList
+{
+    public enum DragInsertDirection { None, Before, After }
 }
 
 namespace DevExpress.XtraTreeList.Columns
@@ -213,6 +260,15 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get { return view.Parent?.Tag as TreeListNode; } }
 
         public object Tag { get; set; }
+
+        public bool Checked
+        {
+            get { return view.Checked; }
+            set { view.Checked = value; }
+        }
+
+        /// <summary>The node's row in the tree's client coordinates.</summary>
+        public System.Drawing.Rectangle Bounds { get { return view.Bounds; } }
 
         public bool Expanded
         {
