@@ -32,10 +32,12 @@ namespace Rennoria.Services
             // current user, then reloads so the caller gets the new record.
             if (ret.Success && ret.Results.Count() == 0 && propertyName == "VisitCurves")
             {
+                VisitCurve preset = VisitCurveService.Preset(gateway);
                 gateway.Save<VisitCurve>(new VisitCurve()
                 {
                     CustomerID = key,
-                    UserID = this.ValidatedKey
+                    UserID = this.ValidatedKey,
+                    Second = preset.Second, Third = preset.Third, Fourth = preset.Fourth, Fifth = preset.Fifth, Last = preset.Last
                 });
 
                 return base.LoadArray<T1>(key, propertyName);

@@ -36,10 +36,12 @@ namespace Rennoria.Services
             // this employee and the current user.
             if (ret.Success && ret.Results.Count() == 0 && propertyName == "VisitCurves")
             {
+                VisitCurve preset = VisitCurveService.Preset(gateway);
                 gateway.Save<VisitCurve>(new VisitCurve()
                 {
                     HumanResourceID = key,
-                    UserID = this.ValidatedKey
+                    UserID = this.ValidatedKey,
+                    Second = preset.Second, Third = preset.Third, Fourth = preset.Fourth, Fifth = preset.Fifth, Last = preset.Last
                 });
 
                 // Reloads after the save so the result includes the new curve; a second call finds

@@ -132,7 +132,7 @@ namespace Rennoria.Tests.Client
         }
 
         [Fact]
-        public void VisitCurve_IsSavedAndReadBack()
+        public void VisitCurve_IsSavedAndReadBack_AndANewCustomersCurveStartsFromIt()
         {
             Click("拜访曲线");
             Form form = main.ActiveMdiChild;
@@ -144,6 +144,12 @@ namespace Rennoria.Tests.Client
             Assert.Equal(new short[] { 2, 3, 7, 12, 30 }, new[] { curve.Second, curve.Third, curve.Fourth, curve.Fifth, curve.Last });
             ((IToolbarForm)form).RefreshData();
             Assert.Equal(30m, ((SpinEdit)Dialogs.Find(form, "spinEdit5")).Value);
+
+            // A new customer's curve starts from the one set here.
+            Rennoria.Entities.Customer customer = new Rennoria.Entities.Customer { ID = Guid.NewGuid(), Name = "Acme" };
+            Assert.True(ServiceFactory.Default.GetCustomerService().Add(customer).Success);
+            Rennoria.Entities.VisitCurve seeded = ServiceFactory.Default.GetCustomerService().LoadArray<Rennoria.Entities.VisitCurve>(customer.ID, "VisitCurves").Results.Single();
+            Assert.Equal(new short[] { 2, 3, 7, 12, 30 }, new[] { seeded.Second, seeded.Third, seeded.Fourth, seeded.Fifth, seeded.Last });
         }
 
         [Fact]
