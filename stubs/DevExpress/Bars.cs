@@ -373,9 +373,53 @@ namespace DevExpress.XtraBars
         }
     }
 
+    /// <summary>An editor in a bar: a date editor shows as a date picker, a text editor as a text box, whose value is EditValue.</summary>
     public class BarEditItem : BarItem
     {
-        public object EditValue { get; set; }
+        private object editValue;
+
+        public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
+
+        public object EditValue
+        {
+            get { return editValue; }
+            set { editValue = value; Sync(); }
+        }
+
+        public event EventHandler EditValueChanged;
+
+        internal override ToolStripItem CreateView(bool menu)
+        {
+            if (Edit is DevExpress.XtraEditors.Repository.RepositoryItemTextEdit && !(Edit is DevExpress.XtraEditors.Repository.RepositoryItemDateEdit))
+            {
+                ToolStripTextBox box = new ToolStripTextBox { ToolTipText = Caption };
+                box.TextChanged += (s, e) => editValue = box.Text;
+                return box;
+            }
+            if (!(Edit is DevExpress.XtraEditors.Repository.RepositoryItemDateEdit)) return base.CreateView(menu);
+            DateTimePicker picker = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 110 };
+            picker.ValueChanged += (s, e) =>
+            {
+                if (Equals(editValue, picker.Value.Date)) return;
+                editValue = picker.Value.Date;
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            };
+            return new ToolStripControlHost(picker);
+        }
+
+        internal override void Sync(ToolStripItem v)
+        {
+            if (v is ToolStripTextBox)
+            {
+                v.Enabled = Enabled;
+                v.Text = System.Convert.ToString(editValue);
+                return;
+            }
+            ToolStripControlHost host = v as ToolStripControlHost;
+            if (host == null) { base.Sync(v); return; }
+            host.Enabled = Enabled;
+            if (editValue is DateTime) ((DateTimePicker)host.Control).Value = (DateTime)editValue;
+        }
     }
 
     public class BarToolbarsListItem : BarItem { }
@@ -419,7 +463,10 @@ namespace DevExpress.XtraBars.ViewInfo { internal class NamespacePlaceholder { }
 
 namespace DevExpress.XtraBars.Alerter
 {
-    public class AlertFormClosingEventArgs : EventArgs { }
+    public class AlertFormClosingEventArgs : FormClosingEventArgs
+    {
+        public AlertFormClosingEventArgs() : base(CloseReason.None, false) { }
+    }
 
     public delegate void AlertFormClosingEventHandler(object sender, AlertFormClosingEventArgs e);
 

@@ -1,7 +1,7 @@
 // Replacement of DevExpress WinForms (XtraGrid): the vendor's library is not served by any registry.
 // Built on System.Windows.Forms: a GridControl hosts a DataGridView that shows the rows of its
 // DataSource in the visible columns of its MainView; the view keeps the focused row. Its exports write
-// the shown rows as plain tab-separated text (xls), an RTF list or a one-font PDF.
+// the shown rows as plain tab-separated text (xls), an RTF list or a PDF (Chinese in the viewer's STSong).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -38,11 +38,14 @@ namespace DevExpress.XtraGrid
         public GridControl()
         {
             ViewCollection = new ViewRepositoryCollection(this);
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             Controls.Add(grid);
             Size = new System.Drawing.Size(300, 200);
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) (MainView as ColumnView)?.OnRowDoubleClick(); };
             grid.CurrentCellChanged += (s, e) => (MainView as ColumnView)?.OnFocusChanged();
+            grid.CellValueChanged += (s, e) => { if (e.RowIndex >= 0) (MainView as ColumnView)?.OnCellValueChanged(e.RowIndex, grid.Columns[e.ColumnIndex]); };
             grid.DataError += (s, e) => (MainView as GridView)?.OnDataError(e);
+            grid.CellFormatting += (s, e) => (MainView as ColumnView)?.OnCellFormatting(e);
             grid.DoubleClick += (s, e) => OnDoubleClick(e);
             grid.Click += (s, e) => OnClick(e);
             grid.MouseUp += (s, e) => OnMouseUp(e);
@@ -86,7 +89,8 @@ namespace DevExpress.XtraGrid
         public override System.Drawing.Color BackColor
         {
             get { return base.BackColor; }
-            set { base.BackColor = value; grid.BackgroundColor = value; }
+            // A see-through colour shows the parent behind the grid's frame; the rows keep their own.
+            set { base.BackColor = value; if (value.A == 255) grid.BackgroundColor = value; }
         }
 
         private void DataSourceChanged(object sender, EventArgs e)
@@ -113,7 +117,10 @@ namespace DevExpress.XtraGrid
             foreach (GridColumn c in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
                 PropertyDescriptor p = props?.Find(c.FieldName ?? "", true);
-                DataGridViewColumn col = p != null && p.PropertyType == typeof(bool)
+                DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUp = c.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit;
+                DataGridViewColumn col = lookUp != null
+                    ? new DataGridViewComboBoxColumn { DataSource = lookUp.DataSource, DisplayMember = lookUp.DisplayMember ?? "", ValueMember = lookUp.ValueMember ?? "" }
+                    : p != null && p.PropertyType == typeof(bool)
                     ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 col.DataPropertyName = c.FieldName;
                 col.HeaderText = c.Caption ?? c.FieldName;
@@ -171,17 +178,32 @@ namespace DevExpress.XtraGrid
                 File.WriteAllText(path, rtf.Append("}").ToString(), Encoding.ASCII);
                 return;
             }
-            // PDF: pages of 60 lines in a standard font; characters it lacks print as '?'.
-            List<string> objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
+            // PDF: pages of 60 lines; runs of ASCII in a standard font, other text in the viewers' own Chinese
+            // font (STSong-Light, not embedded) as UCS-2 codes; characters beyond UCS-2 print as '?'.
+            List<string> objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>",
+                "<< /Type /Font /Subtype /Type0 /BaseFont /STSong-Light /Encoding /UniGB-UCS2-H /DescendantFonts [5 0 R] >>",
+                "<< /Type /Font /Subtype /CIDFontType0 /BaseFont /STSong-Light /CIDSystemInfo << /Registry (Adobe) /Ordering (GB1) /Supplement 2 >> /FontDescriptor 6 0 R /DW 1000 >>",
+                "<< /Type /FontDescriptor /FontName /STSong-Light /Flags 6 /FontBBox [-25 -254 1000 880] /ItalicAngle 0 /Ascent 880 /Descent -120 /CapHeight 880 /StemV 93 >>" };
             List<string> kids = new List<string>();
             for (int first = 0; first < lines.Count; first += 60)
             {
-                StringBuilder text = new StringBuilder("BT /F1 9 Tf 11 TL 30 810 Td ");
+                StringBuilder text = new StringBuilder("BT 11 TL 30 810 Td ");
                 foreach (string line in lines.Skip(first).Take(60))
-                    text.Append("(" + new string(line.Select(c => c == '\t' ? ' ' : c > 126 || c < 32 ? '?' : c).ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj T* ");
+                {
+                    string shown = new string(line.Select(c => c == '\t' ? ' ' : char.IsSurrogate(c) || c < 32 ? '?' : c).ToArray());
+                    for (int start = 0, end; start < shown.Length; start = end)
+                    {
+                        bool ascii = shown[start] < 127;
+                        for (end = start; end < shown.Length && shown[end] < 127 == ascii; end++) { }
+                        string run = shown.Substring(start, end - start);
+                        text.Append(ascii ? "/F1 9 Tf (" + run.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj "
+                            : "/F2 9 Tf <" + string.Concat(run.Select(c => ((int)c).ToString("X4"))) + "> Tj ");
+                    }
+                    text.Append("T* ");
+                }
                 text.Append("ET");
                 objects.Add("<< /Length " + text.Length + " >>\nstream\n" + text + "\nendstream");
-                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (objects.Count) + " 0 R >>");
+                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> >> /Contents " + (objects.Count) + " 0 R >>");
                 kids.Add(objects.Count + " 0 R");
             }
             objects[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kids) + "] /Count " + kids.Count + " >>";
@@ -246,6 +268,14 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; private set; }
 
         private string fieldName, caption;
+        private DevExpress.XtraEditors.Repository.RepositoryItem columnEdit;
+
+        /// <summary>The cell editor; a look-up edit shows as a drop-down of its DataSource.</summary>
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit
+        {
+            get { return columnEdit; }
+            set { columnEdit = value; Changed(); }
+        }
         private int visibleIndex = -1;
 
         public string FieldName
@@ -417,6 +447,20 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRow(FocusedRowHandle);
         }
 
+        /// <summary>Starts editing the focused cell.</summary>
+        public void ShowEditor()
+        {
+            Grid?.BeginEdit(true);
+        }
+
+        /// <summary>Raised once a cell's new value is in its row.</summary>
+        public event CellValueChangedEventHandler CellValueChanged;
+
+        internal void OnCellValueChanged(int rowHandle, DataGridViewColumn column)
+        {
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column.Tag as GridColumn, Grid.Rows[rowHandle].Cells[column.Index].Value));
+        }
+
         public event EventHandler DoubleClick;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event RowAllowEventHandler BeforeLeaveRow;
@@ -446,6 +490,19 @@ namespace DevExpress.XtraGrid.Views.Base
             CustomDrawEmptyForeground(this, new CustomDrawEventArgs(g, bounds));
         }
 
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+
+        /// <summary>A shown cell's text may be changed by CustomColumnDisplayText.</summary>
+        internal void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            GridColumn column = e.ColumnIndex >= 0 ? Grid.Columns[e.ColumnIndex].Tag as GridColumn : null;
+            if (CustomColumnDisplayText == null || column == null || e.RowIndex < 0) return;
+            CustomColumnDisplayTextEventArgs args = new CustomColumnDisplayTextEventArgs(column, e.RowIndex, e.Value, Convert.ToString(e.Value));
+            CustomColumnDisplayText(this, args);
+            e.Value = args.DisplayText;
+            e.FormattingApplied = true;
+        }
+
         internal void OnRowDoubleClick()
         {
             RaiseDoubleClick(EventArgs.Empty);
@@ -465,6 +522,24 @@ namespace DevExpress.XtraGrid.Views.Base
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
         }
     }
+
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, int listSourceRowIndex, object value, string displayText)
+        {
+            Column = column;
+            ListSourceRowIndex = listSourceRowIndex;
+            Value = value;
+            DisplayText = displayText;
+        }
+
+        public GridColumn Column { get; private set; }
+        public int ListSourceRowIndex { get; private set; }
+        public object Value { get; private set; }
+        public string DisplayText { get; set; }
+    }
+
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
     public class RowAllowEventArgs : EventArgs
     {
@@ -491,6 +566,21 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
 
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object Value { get; private set; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
     public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
     public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
 
@@ -574,11 +664,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void ExportToPdf(string filePath) { Export(filePath, "pdf"); }
 
-        /// <summary>Copies the selected rows to the clipboard as tab-separated text.</summary>
+        /// <summary>Copies the selected rows to the clipboard as tab-separated text of the shown columns.</summary>
         public void CopyToClipboard()
         {
-            DataObject data = Grid?.GetClipboardContent();
-            if (data != null) Clipboard.SetDataObject(data);
+            // Mono's own clipboard content of the grid starts each row with an empty cell.
+            if (Grid == null || Grid.SelectedRows.Count == 0) return;
+            List<DataGridViewColumn> cols = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            Clipboard.SetText(string.Join("\r\n", Grid.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index)
+                .Select(r => string.Join("\t", cols.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue))))));
         }
 
         /// <summary>Commits the value being edited in a cell to the row.</summary>
