@@ -143,7 +143,7 @@ namespace Rennoria.Tests.Client
         }
 
         [Fact]
-        public void DealEditor_RefusesADealWithNoCustomer()
+        public void DealEditor_RefusesADealWithNoCustomer_UntilOneIsPickedByQuery()
         {
             using (frmBusinessEdit editor = new frmBusinessEdit())
             {
@@ -155,6 +155,15 @@ namespace Rennoria.Tests.Client
                 Dialogs.Answer<MessageDlg, bool>("btnOk", () => { ((Button)Dialogs.Find(editor, "btnSave")).PerformClick(); return true; }, m => message = Dialogs.Find(m, "memoEdit1").Text);
                 Assert.Equal("请选择客户。", message);
                 Assert.Empty(ServiceFactory.Default.GetBusinessService().List().Results);
+
+                Dialogs.Answer<frmCustomerQuery, bool>("btnClose", () => { ((ButtonEdit)Dialogs.Find(editor, "btnEditCustName")).PerformClick(); return true; }, q =>
+                {
+                    Dialogs.Find(q, "edtFieldTextValue").Text = "华东";
+                    ((Button)Dialogs.Find(q, "btnQuery")).PerformClick();
+                    DoubleClick((DataGridView)Dialogs.Find(q, "grcCustomerList").Controls[0]);
+                });
+                ((Button)Dialogs.Find(editor, "btnSave")).PerformClick();
+                Assert.Equal(customer.ID, ((Business)Only(ServiceFactory.Default.GetBusinessService().List())).CustomerID);
             }
         }
 

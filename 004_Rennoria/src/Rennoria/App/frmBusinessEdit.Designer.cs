@@ -12,6 +12,8 @@ namespace Rennoria.App
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            // the size first, so the anchored page and buttons keep their places
+            this.ClientSize = new Size(640, 515);
             this.bsDetail = new BindingSource(this.components);
             this.tcEdit = new XtraTabControl { Location = new Point(0, 0), Size = new Size(640, 470), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
             this.tpMaster = new XtraTabPage { Text = "业务信息" };
@@ -136,7 +138,6 @@ namespace Rennoria.App
 
             this.Controls.AddRange(new Control[] { this.tcEdit, this.btnSave, this.btnCancel });
             this.AcceptButton = this.btnSave;
-            this.ClientSize = new Size(640, 515);
             this.Text = "业务";
         }
     }

@@ -52,11 +52,11 @@ namespace Rennoria.App
             this.gvDetail.Columns.AddRange(new[] { gridColumn14, gridColumn15, gridColumn16, gridColumn17, gridColumn18, gridColumn19, gridColumn20, gridColumn21, gridColumn22, gridColumn23 });
             this.gvDetail.OptionsBehavior.Editable = false;
             this.gcDetail = new RennoriaGridControl { Name = "gcDetail", Dock = DockStyle.Fill, MainView = this.gvDetail, DataSource = this.bsDetail };
-            this.splitContainerControl2 = new SplitContainerControl { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 280 };
+            this.splitContainerControl2 = new SplitContainerControl { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, Size = new System.Drawing.Size(740, 560), SplitterDistance = 280 };
             this.splitContainerControl2.Panel1.Controls.Add(this.gcBusiness);
             this.splitContainerControl2.Panel1.Controls.Add(this.cbNoIndex);
             this.splitContainerControl2.Panel2.Controls.Add(this.gcDetail);
-            this.splitContainerControl1 = new SplitContainerControl { Dock = DockStyle.Fill, SplitterDistance = 160 };
+            this.splitContainerControl1 = new SplitContainerControl { Dock = DockStyle.Fill, Size = new System.Drawing.Size(900, 560), FixedPanel = FixedPanel.Panel1, SplitterDistance = 160 };
             this.splitContainerControl1.Panel1.Controls.Add(this.gcCategory);
             this.splitContainerControl1.Panel2.Controls.Add(this.splitContainerControl2);
             this.Controls.Add(this.splitContainerControl1);

@@ -33,7 +33,7 @@ namespace Rennoria.App
             this.grvEmployeeList.Columns.Add(this.colEmployeeName);
             this.grvEmployeeList.OptionsBehavior.Editable = false;
             this.grcEmployeeList = new GridControl { Name = "grcEmployeeList", Dock = DockStyle.Fill, MainView = this.grvEmployeeList };
-            this.spcMain = new SplitContainerControl { Dock = DockStyle.Fill, SplitterDistance = 160 };
+            this.spcMain = new SplitContainerControl { Dock = DockStyle.Fill, Size = new System.Drawing.Size(900, 560), FixedPanel = FixedPanel.Panel1, SplitterDistance = 160 };
             this.spcMain.Panel1.Controls.Add(this.trlDepartment);
             this.spcMain.Panel2.Controls.Add(this.grcEmployeeList);
             // buttons at the bottom

@@ -224,6 +224,7 @@ namespace Rennoria.App
             // Commits a value still being typed in a detail grid cell when the user changes tab,
             // so it is not lost from the detail rows.
             gvEdit.PostEditor();
+            ShowTotal();
         }
 
         private void frmOrderEdit_KeyDown(object sender, KeyEventArgs e)
@@ -321,9 +322,10 @@ namespace Rennoria.App
             {
                 d.Amount = (double)OrderDataHelper.LineAmount(d);
             }
-            decimal total = OrderDataHelper.Total(details);
+            decimal total = decimal.Round(OrderDataHelper.Total(details), 2);
             txtTotalAmount.EditValue = total;
             txtBillAmountPaid.EditValue = total - (OrderDataHelper.ToDecimal(txtAdvance.EditValue) ?? 0m);
+            bsDetail.ResetBindings(false);
         }
 
         private void btnEditCustName_ButtonClick(object sender, ButtonPressedEventArgs e)

@@ -46,7 +46,7 @@ namespace Rennoria.App
             this.grvOrderDetail.Columns.AddRange(new[] { gridColumn6, gridColumn7, gridColumn8, gridColumn9, gridColumn10, gridColumn11, gridColumn12, gridColumn13, gridColumn14, gridColumn15 });
             this.grvOrderDetail.OptionsBehavior.Editable = false;
             this.grcOrderDetail = new RennoriaGridControl { Name = "grcOrderDetail", Dock = DockStyle.Fill, MainView = this.grvOrderDetail, DataSource = this.bdsOrderDetail };
-            this.splitContainerMain = new SplitContainerControl { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 300 };
+            this.splitContainerMain = new SplitContainerControl { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, Size = new System.Drawing.Size(740, 560), SplitterDistance = 300 };
             this.splitContainerMain.Panel1.Controls.Add(this.grcOrder);
             this.splitContainerMain.Panel1.Controls.Add(this.comboBoxEdit1);
             this.splitContainerMain.Panel2.Controls.Add(this.grcOrderDetail);

@@ -38,7 +38,7 @@ namespace Rennoria.App
             this.grvProductList.Columns.AddRange(new[] { colChecked, colProductNo, colProductName, colProductModel, colProductUnit, colRetailPrice, colProductDescription });
             foreach (GridColumn column in new[] { colProductNo, colProductName, colProductModel, colProductUnit, colRetailPrice, colProductDescription }) column.OptionsColumn.AllowEdit = false;
             this.grcProductList = new Rennoria.Components.RennoriaGridControl { Name = "grcProductList", Dock = DockStyle.Fill, MainView = this.grvProductList };
-            this.spcMain = new SplitContainerControl { Dock = DockStyle.Fill, SplitterDistance = 160 };
+            this.spcMain = new SplitContainerControl { Dock = DockStyle.Fill, Size = new System.Drawing.Size(900, 560), FixedPanel = FixedPanel.Panel1, SplitterDistance = 160 };
             this.spcMain.Panel1.Controls.Add(this.trlProductCategory);
             this.spcMain.Panel2.Controls.Add(this.grcProductList);
             // buttons at the bottom

@@ -24,7 +24,7 @@ partial class CustomFieldForm
         this.gridControl1 = new GridControl { Name = "gridControl1", Dock = DockStyle.Fill, MainView = this.gridView1 };
         this.labelControl1 = new LabelControl { Dock = DockStyle.Top, Padding = new Padding(4) };
         this.simpleButton1 = new SimpleButton { Name = "simpleButton1", Text = "保存", Dock = DockStyle.Bottom };
-        this.splitContainerControl1 = new SplitContainerControl { Dock = DockStyle.Fill, SplitterDistance = 180 };
+        this.splitContainerControl1 = new SplitContainerControl { Dock = DockStyle.Fill, Size = new System.Drawing.Size(900, 560), FixedPanel = FixedPanel.Panel1, SplitterDistance = 180 };
         this.splitContainerControl1.Panel1.Controls.Add(this.treeList1);
         this.splitContainerControl1.Panel2.Controls.Add(this.gridControl1);
         this.splitContainerControl1.Panel2.Controls.Add(this.labelControl1);
