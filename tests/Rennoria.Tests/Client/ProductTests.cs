@@ -158,6 +158,8 @@ namespace Rennoria.Tests.Client
 
             form.Activate();
             Application.DoEvents();
+            list.FocusedNode = Node(list.Nodes, "手机");
+            Assert.Equal("该分类下还有子分类或产品，不能删除。", Message(() => Toolbar("删除")));
             list.FocusedNode = Node(list.Nodes, "星光");
             Message(() => Toolbar("删除"));
             Assert.Empty(All<Product>());
