@@ -191,6 +191,10 @@ internal partial class CalendarForm : FBaseM0, IToolbarForm
 
     private void barButtonItem10_ItemClick(object sender, ItemClickEventArgs e)
     {
+        using (SchedulerPrintForm form = new SchedulerPrintForm(schedulerMain))
+        {
+            form.ShowDialog(this);
+        }
     }
 
     /// <summary>

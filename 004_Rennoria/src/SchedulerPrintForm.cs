@@ -139,4 +139,53 @@ public sealed partial class SchedulerPrintForm : XtraForm
 		// current storage state.
 		this.BuildReport();
 	}
+
+	/// <summary>
+	/// The print range starts as the scheduler's shown days, and the preview shows at once.
+	/// </summary>
+	protected override void OnLoad(EventArgs e)
+	{
+		base.OnLoad(e);
+		((TimeRangePanel)this.optionsControl).SetInterval(this.schedulerControl.VisibleInterval);
+		this.BuildReport();
+	}
+
+	/// <summary>
+	/// The report of the scheduler's view, over the days and hours of the range panel.
+	/// </summary>
+	private void BuildReport()
+	{
+		TimeRangePanel range = (TimeRangePanel)this.optionsControl;
+		TimeInterval interval = range.GetInterval();
+		switch (this.schedulerControl.ActiveViewType)
+		{
+			case SchedulerViewType.Day:
+				DayViewReport day = new DayViewReport();
+				day.SetVisibleDayCount(Math.Max(1, (interval.End - interval.Start).Days));
+				day.SetTimeScale(TimeSpan.FromMinutes(30));
+				day.SetVisibleTime(range.GetVisibleTime());
+				this.report = day;
+				break;
+			case SchedulerViewType.WorkWeek:
+				WeekScheduleReport workWeek = new WeekScheduleReport();
+				workWeek.SetVisibleWeekDays(WeekDays.WorkDays);
+				this.report = workWeek;
+				break;
+			case SchedulerViewType.Month:
+				SchedulerReport month = new SchedulerReport();
+				month.SetExactlyOneMonth(true);
+				this.report = month;
+				break;
+			case SchedulerViewType.Timeline:
+				this.report = new TimelineReport();
+				break;
+			default:
+				this.report = new WeekReport();
+				break;
+		}
+		this.printAdapter.TimeInterval = interval;
+		this.report.SchedulerAdapter = this.printAdapter;
+		this.report.CreateDocument();
+		this.printControl1.PrintingSystem = this.report.PrintingSystem;
+	}
 }

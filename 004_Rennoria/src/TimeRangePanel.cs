@@ -28,4 +28,23 @@ public sealed partial class TimeRangePanel : RecurrenceUserControlBase
     protected DateEdit startDateEdit;
     protected DateEdit endDateEdit;
     protected LabelControl rangeLabel;
+
+    internal void SetInterval(TimeInterval interval)
+    {
+        startDateEdit.DateTime = interval.Start.Date;
+        endDateEdit.DateTime = interval.End.AddDays(-1).Date;
+    }
+
+    /// <summary>
+    /// The days from the start date through the end date.
+    /// </summary>
+    internal TimeInterval GetInterval()
+    {
+        return new TimeInterval(startDateEdit.DateTime.Date, endDateEdit.DateTime.Date.AddDays(1));
+    }
+
+    internal TimeOfDayInterval GetVisibleTime()
+    {
+        return new TimeOfDayInterval(startTimeEdit.Time.TimeOfDay, endTimeEdit.Time.TimeOfDay);
+    }
 }

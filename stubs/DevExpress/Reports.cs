@@ -1,6 +1,7 @@
 // Replacement of DevExpress WinForms (XtraReports, XtraPrinting, XtraScheduler.Reporting): the vendor's
 // library is not served by any registry. A plain stand-in: the report, print preview and export types
-// hold the settings the project gives them and render nothing.
+// hold the settings the project gives them; a scheduler report's document is a plain list of the
+// appointments in its adapter's interval, which the print control shows as text.
 using System;
 using System.ComponentModel;
 using DevExpress.XtraScheduler;
@@ -11,7 +12,21 @@ namespace DevExpress.XtraReports.UI
 
     public class DetailBand : XRControl { }
 
-    public class XtraReport : Component { }
+    public class XtraReport : Component
+    {
+        public DevExpress.XtraPrinting.PrintingSystem PrintingSystem { get; } = new DevExpress.XtraPrinting.PrintingSystem();
+
+        public void CreateDocument()
+        {
+            PrintingSystem.Lines.Clear();
+            PrintingSystem.Lines.AddRange(CreateLines());
+        }
+
+        internal virtual System.Collections.Generic.IEnumerable<string> CreateLines()
+        {
+            yield break;
+        }
+    }
 }
 
 namespace DevExpress.XtraScheduler.Reporting
@@ -19,9 +34,26 @@ namespace DevExpress.XtraScheduler.Reporting
     public class XtraSchedulerReport : DevExpress.XtraReports.UI.XtraReport
     {
         public XtraSchedulerReport() { }
+
+        public SchedulerPrintAdapter SchedulerAdapter { get; set; }
+
+        internal override System.Collections.Generic.IEnumerable<string> CreateLines()
+        {
+            TimeInterval interval = SchedulerAdapter?.TimeInterval;
+            if (interval == null) yield break;
+            yield return GetType().Name + "  " + interval.Start.ToString("yyyy-MM-dd") + " - " + interval.End.AddDays(-1).ToString("yyyy-MM-dd");
+            SchedulerStorage storage = (SchedulerAdapter as SchedulerStoragePrintAdapter)?.SchedulerStorage;
+            if (storage == null) yield break;
+            foreach (Appointment a in storage.GetAppointments(interval.Start, interval.End))
+                yield return a.Start.ToString("yyyy-MM-dd ddd") + "  " + (a.AllDay ? "" : a.Start.ToString("HH:mm") + "-" + a.End.ToString("HH:mm") + "  ") + a.Subject + (string.IsNullOrEmpty(a.Location) ? "" : " (" + a.Location + ")");
+        }
     }
 
-    public class SchedulerPrintAdapter : Component { }
+    public class SchedulerPrintAdapter : Component
+    {
+        /// <summary>The days printed.</summary>
+        public TimeInterval TimeInterval { get; set; }
+    }
 
     public class SchedulerStoragePrintAdapter : SchedulerPrintAdapter
     {
@@ -92,13 +124,37 @@ namespace DevExpress.XtraScheduler.Reporting
 
 namespace DevExpress.XtraPrinting
 {
-    public class PrintingSystem : Component { }
+    public class PrintingSystem : Component
+    {
+        /// <summary>The document: one line of text each.</summary>
+        internal System.Collections.Generic.List<string> Lines { get; } = new System.Collections.Generic.List<string>();
+    }
 }
 
 namespace DevExpress.XtraPrinting.Control
 {
     // Inside DevExpress.XtraPrinting.*, a bare "Control" means this namespace.
-    public class PrintControl : System.Windows.Forms.Control { }
+    /// <summary>Shows its printing system's document as text.</summary>
+    public class PrintControl : System.Windows.Forms.Control
+    {
+        private readonly System.Windows.Forms.TextBox page = new System.Windows.Forms.TextBox { Multiline = true, ReadOnly = true, ScrollBars = System.Windows.Forms.ScrollBars.Both, Dock = System.Windows.Forms.DockStyle.Fill, BackColor = System.Drawing.Color.White };
+        private PrintingSystem printingSystem;
+
+        public PrintControl()
+        {
+            Controls.Add(page);
+        }
+
+        public PrintingSystem PrintingSystem
+        {
+            get { return printingSystem; }
+            set
+            {
+                printingSystem = value;
+                page.Text = value == null ? "" : string.Join(System.Environment.NewLine, value.Lines);
+            }
+        }
+    }
 }
 
 namespace DevExpress.XtraPrinting.Preview

@@ -565,7 +565,19 @@ namespace DevExpress.XtraScheduler
 
     public class ResourceBaseCollection { }
 
-    public class TimeOfDayInterval { }
+    public class TimeOfDayInterval
+    {
+        public TimeOfDayInterval() : this(TimeSpan.Zero, TimeSpan.FromDays(1)) { }
+
+        public TimeOfDayInterval(TimeSpan start, TimeSpan end)
+        {
+            Start = start;
+            End = end;
+        }
+
+        public TimeSpan Start { get; private set; }
+        public TimeSpan End { get; private set; }
+    }
 
     public class TimeScaleCollection { }
 }

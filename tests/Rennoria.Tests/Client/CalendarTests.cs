@@ -120,6 +120,41 @@ namespace Rennoria.Tests.Client
             SchedulerControl scheduler = Scheduler(OpenCalendar());
             scheduler.Start = stored.DateStart.AddDays(14);
             Assert.Contains(scheduler.VisibleAppointments, a => a.Subject == "周会" && a.Start == stored.DateStart.AddDays(14));
+
+            // 附件列表 removes the attachment; saving drops its row.
+            Assert.True(scheduler.Select("周会"));
+            Dialogs.Answer<AppointmentEditForm, bool>("m_NBtn", () => { DoubleClick(scheduler); return true; }, f =>
+                Dialogs.Answer<AttachmentListForm, bool>("simpleButton3", () => { ((Button)Dialogs.Find(f, "m_GetFileBtn")).PerformClick(); return true; },
+                    l => ((Button)Dialogs.Find(l, "simpleButton2")).PerformClick()));
+            Assert.Empty(ServiceFactory.Default.GetCalendarAttachmentService().List().Results);
+        }
+
+        [Fact]
+        public void Print_PreviewsTheChosenViewOverItsDays()
+        {
+            CalendarForm calendar = OpenCalendar();
+            Create("月会");
+            Scheduler(calendar).ActiveViewType = SchedulerViewType.Month;
+            string page = null;
+            ToolStripItem print = Descendants(calendar).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Text == "打印");
+            Dialogs.Answer<SchedulerPrintForm, bool>("previewButton", () => { print.PerformClick(); return true; }, f =>
+            {
+                page = Dialogs.Find(f, "printControl1").Controls[0].Text;
+                f.Close();
+            });
+            DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Assert.StartsWith("SchedulerReport  " + first.ToString("yyyy-MM-dd") + " - " + first.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd"), page);
+            Assert.Contains("09:00-10:00  月会", page);
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        static void DoubleClick(SchedulerControl scheduler)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(scheduler, new object[] { EventArgs.Empty });
         }
 
         static readonly Guid a0000000 = new Guid("a0000000-0000-0000-0000-000000000001");
@@ -139,7 +174,7 @@ namespace Rennoria.Tests.Client
             Assert.Contains(scheduler.VisibleAppointments, a => a.Subject == "拜年" && a.Start.Date == new DateTime(2027, 2, 6));
 
             Assert.True(scheduler.Select("拜年"));
-            Dialogs.Answer<AppointmentEditForm, bool>("m_NBtn", () => { Click(scheduler); scheduler.GetType().GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(scheduler, new object[] { EventArgs.Empty }); return true; },
+            Dialogs.Answer<AppointmentEditForm, bool>("m_NBtn", () => { DoubleClick(scheduler); return true; },
                 f => Dialogs.Find(f, "textEdit1").Text = "过年");
             Assert.Equal("过年", ServiceFactory.Default.GetCalendarService().List().Results.Single().Title);
             Assert.Contains(scheduler.VisibleAppointments, a => a.Subject == "过年");
