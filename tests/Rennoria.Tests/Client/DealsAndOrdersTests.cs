@@ -25,6 +25,7 @@ namespace Rennoria.Tests.Client
     {
         readonly TestDatabase db = new TestDatabase();
         readonly Customer customer = new Customer { ID = Guid.NewGuid(), Name = "华东贸易" };
+        readonly Product printer = new Product { ID = Guid.NewGuid(), No = "P-01", Name = "打印机", Price = 1200m };
 
         public DealsAndOrdersTests()
         {
@@ -32,7 +33,7 @@ namespace Rennoria.Tests.Client
             GlobalVar.AppInfo = new ApplicationInfo { AppStartupPath = AppDomain.CurrentDomain.BaseDirectory, DataStorePath = Path.Combine(Path.GetTempPath(), db.Name) };
             ServiceFactory.SetDefault(ServiceFactory.CreateLocal(DatabaseType.MySql, db.ConnectionString));
             ServiceFactory.Default.GetCustomerService().Add(customer);
-            ServiceFactory.Default.GetProductService().Add(new Product { ID = Guid.NewGuid(), No = "P-01", Name = "打印机", Price = 1200m });
+            ServiceFactory.Default.GetProductService().Add(printer);
             ServiceFactory.Default.GetProductService().Add(new Product { ID = Guid.NewGuid(), No = "P-02", Name = "硒鼓", Price = 150m });
         }
 
@@ -109,6 +110,9 @@ namespace Rennoria.Tests.Client
         [Fact]
         public void Order_IsAddedWithTwoProductLinesAmountsAndStatuses_EditedAndDeleted_FromTheCustomersOrdersTab_AndIsNoDeal()
         {
+            Property colour = new Property { ID = Guid.NewGuid(), Name = "颜色" };
+            ServiceFactory.Default.GetPropertyService().Add(colour);
+            ServiceFactory.Default.GetProductPropertyService().Add(new ProductProperty { ProductID = printer.ID, PropertyID = colour.ID, Value = "黑" });
             DataGridView orders;
             using (HumanResourceCustomerForm workspace = Workspace("订单", out orders))
             {
@@ -124,6 +128,7 @@ namespace Rennoria.Tests.Client
                 Assert.Equal(new object[] { "SO-001", customer.ID, 1350m, 350m, 1000m, MoneyStatus.PartlyReceived, InvoiceStatus.Invoiced },
                     new object[] { order.OrderNo, order.CustomerID, order.Amount, order.ReceivedMoney, order.NotReceivedMoney, order.MoneyStatus, order.InvoiceStatus });
                 Assert.Equal(2, ServiceFactory.Default.GetOrderService().LoadArray<IOrderDetail>(order.ID, "OrderDetails").Results.Count());
+                Assert.Equal("黑", ((OrderProductProperty)Only(ServiceFactory.Default.GetOrderProductPropertyService().List())).Value);
                 Assert.Equal("SO-001", orders.Rows[0].Cells[0].Value);
 
                 Dialogs.Answer<frmOrderEdit, bool>("btnSave", () => { ((IToolbarForm)workspace).Edit(); return true; }, f => ((LookUpEdit)Dialogs.Find(f, "lookUpEdit1")).EditValue = (int)OrderStatus.Finished);
@@ -139,6 +144,29 @@ namespace Rennoria.Tests.Client
                 Dialogs.Answer<MessageDlg, bool>("btnOk", () => { ((IToolbarForm)workspace).Delete(); return true; });
                 Assert.Empty(ServiceFactory.Default.GetOrderService().List().Results);
                 Assert.Empty(ServiceFactory.Default.GetOrderDetailService().List().Results);
+            }
+        }
+
+        [Fact]
+        public void DealAndOrderLists_ShowTheirRows_ByTheirFilters_AndTheDealListLeavesOrdersOut()
+        {
+            ServiceFactory.Default.GetBusinessService().Add(new Business { BizNo = "B-1", BizDate = DateTime.Today.AddYears(-1), CustomerID = customer.ID, Status = 1 });
+            ServiceFactory.Default.GetOrderService().Add(new Order { OrderNo = "SO-1", BizNo = "SO-1", BizDate = DateTime.Today, OrderDate = DateTime.Today, CustomerID = customer.ID, Status = (int)OrderStatus.Executing });
+            using (frmBusinessList deals = new frmBusinessList())
+            {
+                deals.Show();
+                DataGridView rows = (DataGridView)Dialogs.Find(deals, "gcBusiness").Controls[0];
+                Assert.Equal("B-1", Assert.Single(rows.Rows.Cast<DataGridViewRow>()).Cells[0].Value);
+                ((ComboBoxEdit)Dialogs.Find(deals, "cbNoIndex")).SelectedIndex = 4;
+                Assert.Equal(0, rows.Rows.Count);
+            }
+            using (frmOrderList orders = new frmOrderList())
+            {
+                orders.Show();
+                DataGridView rows = (DataGridView)Dialogs.Find(orders, "grcOrder").Controls[0];
+                Assert.Equal("执行中", Assert.Single(rows.Rows.Cast<DataGridViewRow>()).Cells[7].Value);
+                ((ComboBoxEdit)Dialogs.Find(orders, "comboBoxEdit1")).SelectedIndex = 1 + (int)OrderStatus.Finished;
+                Assert.Equal(0, rows.Rows.Count);
             }
         }
 
