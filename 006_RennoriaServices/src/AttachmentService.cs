@@ -31,9 +31,10 @@ namespace Rennoria.Services
         public static string[] ALLOWED_TYPES = new string[]{".doc", ".txt", ".rar", ".xls", ".pdf", ".zip", ".JPG", ".GIF", ".EMF", ".BMP", ".JPEG", ".PNG", ".WMF" };
 
         /// <summary>
-        /// 网关访问端口: the current factory's, as BaseEntityService takes it, since the factories share one
-        /// instance of each service and a login may switch the database
+        /// 网关访问端口
         /// </summary>
+        // Read on each use, as BaseEntityService's gateway is: the factory pools one instance of each
+        // service for every factory, so a gateway kept from the first one would serve its database.
         Gateway gate { get { return ServiceFactory.Default.CreateGateway(); } }
 
         /// <summary>
