@@ -260,7 +260,7 @@ internal sealed partial class AppointmentEditForm : FBase
         simpleButton3.Click += (s, e) => RemoveMember();
         FileBtn.Click += (s, e) => AddFile();
         m_GetFileBtn.Click += (s, e) => ShowFiles();
-        buttonEdit1.Click += (s, e) => EditRecurrence();
+        buttonEdit1.ButtonClick += (s, e) => EditRecurrence();
         checkEdit2.CheckedChanged += (s, e) => ModifyUI();
         spinEdit1.EditValueChanged += (s, e) => ModifyUI();
         dateEdit1.EditValueChanged += (s, e) => ModifyUI();

@@ -18,6 +18,7 @@ partial class AttachmentEditorForm
         this.simpleButton3 = new SimpleButton { Name = "simpleButton3", Text = "取消", DialogResult = DialogResult.Cancel, Bounds = new Rectangle(315, 108, 85, 26) };
         this.openFileDialog1 = new OpenFileDialog { Title = "选择附件" };
         this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+        this.buttonEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.simpleButton1_Click);
         this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
         this.Controls.AddRange(new Control[] { this.labelControl1, this.textEdit1, this.labelControl2, this.buttonEdit1, this.simpleButton1, this.labelControl3, this.textEdit2, this.simpleButton2, this.simpleButton3 });
         this.CancelButton = this.simpleButton3;

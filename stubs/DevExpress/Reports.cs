@@ -143,6 +143,8 @@ namespace DevExpress.XtraPrinting.Control
         public PrintControl()
         {
             Controls.Add(page);
+            // Mono gives a new text box handle the height last set on the box itself, not the docked one: lay out again.
+            page.HandleCreated += (s, e) => BeginInvoke((System.Action)PerformLayout);
         }
 
         public PrintingSystem PrintingSystem

@@ -330,6 +330,7 @@ namespace DevExpress.XtraScheduler
         private SchedulerStorage storage;
         private DateTime start = DateTime.Today;
         private SchedulerViewType view = SchedulerViewType.Week;
+        private static readonly StringFormat NoWrap = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
         private Appointment selected;
         private DateTime selectedDay = DateTime.Today;
 
@@ -510,7 +511,7 @@ namespace DevExpress.XtraScheduler
                     g.FillRectangle(back, b.Key);
                 g.DrawRectangle(isSelected ? Pens.Blue : Pens.Gray, b.Key);
                 string text = (a.AllDay ? "" : a.Start.ToString("HH:mm") + " ") + a.Subject + (string.IsNullOrEmpty(a.Location) ? "" : " (" + a.Location + ")");
-                g.DrawString(text, Font, Brushes.Black, new RectangleF(b.Key.Left + 2, b.Key.Top + 2, b.Key.Width - 4, b.Key.Height - 2));
+                g.DrawString(text, Font, Brushes.Black, new RectangleF(b.Key.Left + 2, b.Key.Top + 2, b.Key.Width - 4, b.Key.Height - 2), NoWrap);
             }
         }
 

@@ -99,7 +99,7 @@ namespace Rennoria.Tests.Client
                 ((Button)Dialogs.Find(f, "simpleButton2")).ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "系统管理员").PerformClick();
                 Dialogs.Answer<AttachmentEditorForm, bool>("simpleButton2", () => { ((Button)Dialogs.Find(f, "FileBtn")).PerformClick(); return true; },
                     a => Dialogs.Find(a, "buttonEdit1").Text = file);
-                Dialogs.Answer<ChineseRecurrenceForm, bool>("btnOk", () => { Click(Dialogs.Find(f, "buttonEdit1")); return true; },
+                Dialogs.Answer<ChineseRecurrenceForm, bool>("btnOk", () => { ((ButtonEdit)Dialogs.Find(f, "buttonEdit1")).PerformClick(); return true; },
                     r =>
                     {
                         ((CheckEdit)Dialogs.Find(r, "chkWeekly")).Checked = true;
@@ -147,6 +147,23 @@ namespace Rennoria.Tests.Client
             Assert.Contains("09:00-10:00  月会", page);
         }
 
+        [Fact]
+        public void BirthdaysAndHolidays_AreCached_AndShownAsAllDayEntries()
+        {
+            // Born on the 8th day of the 12th lunar month (2026-01-26 solar).
+            Assert.True(ServiceFactory.Default.GetHuamnResourceService().Add(new HumanResource { ID = Guid.NewGuid(), Name = "张三", Birthday = new DateTime(2026, 1, 26), BirtLunisolarCalendar = "1" }).Success);
+            SchedulerControl scheduler = Scheduler(OpenCalendar());
+            Assert.True(File.Exists(BirthdayHelper.FileName.Replace('\\', Path.DirectorySeparatorChar)));
+            scheduler.Start = new DateTime(DateTime.Today.Year + 1, 1, 1);
+            scheduler.ActiveViewType = SchedulerViewType.Month;
+            Assert.Contains(scheduler.VisibleAppointments, a => a.Subject == "元旦" && a.AllDay && a.Start == scheduler.Start);
+            // 腊八 falls in January: the shown one is the 8th day of the 12th lunar month.
+            var lunar = new System.Globalization.ChineseLunisolarCalendar();
+            Appointment birthday = scheduler.VisibleAppointments.First(a => a.Subject == "张三 生日");
+            Assert.Equal(8, lunar.GetDayOfMonth(birthday.Start));
+            Assert.Equal(lunar.GetMonthsInYear(lunar.GetYear(birthday.Start)), lunar.GetMonth(birthday.Start));
+        }
+
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
@@ -158,11 +175,6 @@ namespace Rennoria.Tests.Client
         }
 
         static readonly Guid a0000000 = new Guid("a0000000-0000-0000-0000-000000000001");
-
-        static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-        }
 
         [Fact]
         public void LunarYearlyAppointment_ShowsOnTheSameLunarDateNextYear_ThenIsEditedAndDeleted()
