@@ -12,7 +12,7 @@ partial class CustomerCardForm
         this.groupControl1 = new GroupControl { Text = "客户名称", Dock = DockStyle.Top, Height = 50 };
         this.textEdit1 = new TextEdit { Name = "textEdit1", Location = new System.Drawing.Point(10, 20), Width = 250 };
         this.simpleButton3 = new SimpleButton { Name = "simpleButton3", Text = "查找", Location = new System.Drawing.Point(270, 18) };
-        this.gridView1 = new GridView();
+        this.gridView1 = new GridView { OptionsBehavior = { Editable = false } };
         this.gridControl1 = new RennoriaGridControl { Name = "gridControl1", Dock = DockStyle.Fill, MainView = this.gridView1 };
         this.gridColumn1 = new GridColumn { FieldName = "Name", Caption = "客户名称", Visible = true };
         this.gridColumn2 = new GridColumn { FieldName = "Type", Caption = "类型", Visible = true };

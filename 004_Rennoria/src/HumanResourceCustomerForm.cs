@@ -479,6 +479,10 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
             };
         }
         LoadCategories();
+        if (Params != null && Params.ContainsKey("HumanResource"))
+        {
+            Text = "人脉资源";
+        }
         comboBoxEdit1.SelectedIndex = Params != null && Params.ContainsKey("HumanResource") ? 1 : 0;
     }
 

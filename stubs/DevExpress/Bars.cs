@@ -392,7 +392,7 @@ namespace DevExpress.XtraBars
         {
             if (Edit is DevExpress.XtraEditors.Repository.RepositoryItemTextEdit && !(Edit is DevExpress.XtraEditors.Repository.RepositoryItemDateEdit))
             {
-                ToolStripTextBox box = new ToolStripTextBox { ToolTipText = Caption };
+                ToolStripTextBox box = new ToolStripTextBox { ToolTipText = Caption, AutoSize = false, Width = 120 };
                 box.TextChanged += (s, e) => editValue = box.Text;
                 return box;
             }

@@ -114,6 +114,7 @@ namespace Rennoria.Tests.Client
                 Assert.Equal("138", Dialogs.Find(f, "textEdit20").Text);
                 Dialogs.Find(f, "textEdit5").Text = "Manager";
             });
+            Assert.Equal("Manager", ((HumanResource)gridView2.GetRow(Array.IndexOf(Names(gridView2), "Zhang"))).Position);
             gridView2.FocusedRowHandle = Array.IndexOf(Names(gridView2), "Li");
             Dialogs.Answer<MessageDlg, bool>("btnOk", () => { ((IToolbarForm)customers).Delete(); return true; });
 
