@@ -370,8 +370,9 @@ internal partial class CalendarForm : FBaseM0, IToolbarForm
     }
 
     /// <summary>
-    /// Writes the appointment to its Calendar row, the dates it falls on to CalendarDetail rows, its
-    /// attendees to CalendarEmployee rows and its new attachments (uploaded) to CalendarAttachment rows.
+    /// Writes the appointment to its Calendar row, the dates it falls on to CalendarDetail rows (and, with
+    /// a reminder, CalendarNotification rows), its attendees to CalendarEmployee rows and its new
+    /// attachments (uploaded) to CalendarAttachment rows.
     /// </summary>
     internal void SaveCalendar(ICalendar calendar, Appointment apt, bool lunarYearly, List<Employee> members, List<CalendarAttachment> files)
     {
@@ -413,9 +414,16 @@ internal partial class CalendarForm : FBaseM0, IToolbarForm
         {
             detailService.Delete(old.ID);
         }
+        // The reminders are the calendar's notification rows, one a day it falls on.
+        DeleteAppointmentFromCalendarData(calendar.ID);
+        ICalendarNotificationService<ICalendarNotification> notificationService = ServiceFactory.Default.GetCalendarNotificationService();
         foreach (DateTime day in GetOccurrenceDates(apt, lunarYearly))
         {
             detailService.Add(new CalendarDetail { ID = Guid.NewGuid(), CalendarID = calendar.ID, EmployeeID = calendar.EmployeeID, Title = calendar.Title, Date = day, Memo = calendar.Memo });
+            if (apt.HasReminder)
+            {
+                notificationService.Add(new CalendarNotification { ID = Guid.NewGuid(), EmployeeID = calendar.EmployeeID, CalendarID = calendar.ID, Title = calendar.Title, Memo = calendar.Memo, Date = day, Time = day, AheadMinutes = calendar.AheadMinutes });
+            }
         }
 
         ICalendarEmployeeService<ICalendarEmployee> linkService = ServiceFactory.Default.GetCalendarEmployeeService();

@@ -1,6 +1,6 @@
 // Replacement of DevExpress WinForms (XtraScheduler): the vendor's library is not served by any registry.
 // Built on System.Windows.Forms: SchedulerStorage holds appointments with their recurrence,
-// SchedulerControl lists the appointments (and recurring occurrences) of the week from Start,
+// SchedulerControl draws the appointments (and recurring occurrences) of a day, week or month,
 // DateNavigator is a MonthCalendar, and the recurrence controls and dialog edit a RecurrenceInfo.
 using System;
 using System.Collections.Generic;
@@ -376,7 +376,12 @@ namespace DevExpress.XtraScheduler
         public DateTime Start
         {
             get { return start; }
-            set { start = selectedDay = value.Date; Refill(); }
+            set
+            {
+                start = selectedDay = value.Date;
+                Refill();
+                VisibleIntervalChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
 
         public SchedulerViewType ActiveViewType
@@ -427,6 +432,8 @@ namespace DevExpress.XtraScheduler
         }
 
         public event EventHandler SelectionChanged;
+
+        public event EventHandler VisibleIntervalChanged;
 
         /// <summary>The appointments and occurrences now drawn, in order.</summary>
         internal IEnumerable<Appointment> VisibleAppointments
@@ -544,7 +551,24 @@ namespace DevExpress.XtraScheduler
             Font = new Font(Font.FontFamily, 8f);
         }
 
-        public SchedulerControl SchedulerControl { get; set; }
+        private SchedulerControl schedulerControl;
+
+        /// <summary>The scheduler moved to the picked date; its own moves are shown here.</summary>
+        public SchedulerControl SchedulerControl
+        {
+            get { return schedulerControl; }
+            set
+            {
+                if (schedulerControl != null) schedulerControl.VisibleIntervalChanged -= SchedulerMoved;
+                schedulerControl = value;
+                if (schedulerControl != null) schedulerControl.VisibleIntervalChanged += SchedulerMoved;
+            }
+        }
+
+        private void SchedulerMoved(object sender, EventArgs e)
+        {
+            if (SelectionStart != schedulerControl.Start) SetDate(schedulerControl.Start);
+        }
 
         public DateTime DateTime
         {

@@ -181,7 +181,15 @@ namespace Rennoria.Tests.Client
         {
             SchedulerControl scheduler = Scheduler(OpenCalendar());
             scheduler.Start = new DateTime(2026, 2, 17);
-            Create("拜年", f => ((CheckEdit)Dialogs.Find(f, "checkEdit1")).Checked = true);
+            Create("拜年", f =>
+            {
+                ((CheckEdit)Dialogs.Find(f, "checkEdit1")).Checked = true;
+                ((CheckEdit)Dialogs.Find(f, "checkEdit2")).Checked = true;
+                ((SpinEdit)Dialogs.Find(f, "spinEdit1")).Value = 30;
+            });
+            // A reminder row for each day it falls on, 30 minutes ahead.
+            Assert.Equal(ServiceFactory.Default.GetCalendarDetailService().List().Results.Select(d => d.Date).OrderBy(d => d),
+                ServiceFactory.Default.GetCalendarNotificationService().List().Results.Where(n => n.AheadMinutes == 30).Select(n => n.Date).OrderBy(d => d));
             scheduler.Start = new DateTime(2027, 2, 6);
             Assert.Contains(scheduler.VisibleAppointments, a => a.Subject == "拜年" && a.Start.Date == new DateTime(2027, 2, 6));
 
@@ -195,6 +203,7 @@ namespace Rennoria.Tests.Client
             Dialogs.Answer<MessageDlg, bool>("btnOk", () => { Toolbar("删除"); return true; });
             Assert.Empty(ServiceFactory.Default.GetCalendarService().List().Results);
             Assert.Empty(ServiceFactory.Default.GetCalendarDetailService().List().Results);
+            Assert.Empty(ServiceFactory.Default.GetCalendarNotificationService().List().Results);
             Assert.DoesNotContain(scheduler.VisibleAppointments, a => a.Subject == "过年");
         }
 
