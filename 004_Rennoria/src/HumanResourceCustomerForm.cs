@@ -570,7 +570,7 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
                 xtraTabControl1.TabPages.Add(page);
             }
         }
-        bindingSource1.DataSource = rows;
+        Rebind(bindingSource1, rows);
         viewSources[gridView1] = Rennoria.Interfaces.Tuple.Create((ICollection)rows, ListService);
         int index = rows.Cast<object>().Select(IdOf).ToList().IndexOf(IdOf(focused));
         if (index > 0)
@@ -658,6 +658,16 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
         return list;
     }
 
+    /// <summary>
+    /// Mono's grid throws when its list is swapped for a shorter one while a later row is
+    /// current, so the old list is let go first.
+    /// </summary>
+    private static void Rebind(BindingSource source, IList rows)
+    {
+        source.DataSource = null;
+        source.DataSource = rows;
+    }
+
     private void ShowTabRows(XtraTabPage page, IList rows)
     {
         if (page == xtraTabPage6)
@@ -680,12 +690,12 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
             return;
         }
         GridView view = new[] { gridView2, gridView3, gridView4, gridView5, gridView6, null, gridView7 }[index];
-        bindingSources[index == 6 ? 5 : index].DataSource = rows;
         if (index == 2)
         {
             // An order is a deal too: the deals tab leaves the customer's orders out.
             rows = rows.Cast<Business>().Where(b => !(b is Order) && ServiceFactory.Default.GetOrderService().GetEntity(b.ID).Result == null).ToList();
         }
+        Rebind(bindingSources[index == 6 ? 5 : index], rows);
         IRemovableService service = index == 0 ? (IRemovableService)humanResourceService : index == 1 ? (IRemovableService)contactRecordService
             : index == 2 ? ServiceFactory.Default.GetBusinessService() : index == 3 ? (IRemovableService)ServiceFactory.Default.GetOrderService() : null;
         viewSources[view] = Rennoria.Interfaces.Tuple.Create((ICollection)rows, service);
@@ -917,8 +927,25 @@ internal sealed partial class HumanResourceCustomerForm : FBaseM0, IToolbarForm,
     /// </summary>
     private void ContactRecordItemClick(object sender, ItemClickEventArgs e)
     {
-        SetFocusedGridView(gridView3);
-        EditEntity(true);
+        object master = gridView1.GetFocusedRow();
+        HumanResource humanResource = GetExportView() == gridView2 || IsContactList ? GetFocusedHumanResource() : null;
+        if (master == null)
+        {
+            return;
+        }
+        ContactRecord record = new ContactRecord { ContactDate = DateTime.Now, HumanResourceID = humanResource == null ? (Guid?)null : humanResource.ID };
+        record.CustomerID = master is Customer ? IdOf(master) : humanResource.CustomerID;
+        using (ContactRecordEditor editor = new ContactRecordEditor())
+        {
+            ((IEditor)editor).IsAdding = true;
+            ((IEditor)editor).CurrentObject = record;
+            if (editor.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+        }
+        ((IToolbarForm)this).RefreshData();
+        NotifyEntityChanged(record, EntityOperation.Inserted);
     }
 
     /// <summary>
