@@ -38,6 +38,7 @@ partial class HumanResourceCustomerForm
         this.barButtonItem11 = new BarButtonItem { Caption = "复制" };
         this.bindingSource1 = new BindingSource(this.components);
         this.panelControl1 = new PanelControl { Dock = DockStyle.Top, Height = 34 };
+        this.plSearch = this.panelControl1;
         this.labelControl1 = new LabelControl { Text = "类别", Location = new System.Drawing.Point(8, 9) };
         this.comboBoxEdit1 = new ComboBoxEdit { Location = new System.Drawing.Point(48, 6), Width = 200 };
         this.splitContainerControl1 = new SplitContainerControl { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 260 };

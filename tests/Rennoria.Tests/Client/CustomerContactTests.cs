@@ -155,6 +155,22 @@ namespace Rennoria.Tests.Client
         }
 
         [Fact]
+        public void SelectCustomer_PicksOneOnTheCustomerCards_AndFocusesIt()
+        {
+            HumanResourceCustomerForm customers = Open("客户管理");
+            AddCustomer(customers, "Acme");
+            AddCustomer(customers, "Beta");
+            Field<GridView>(customers, "gridView1").FocusedRowHandle = Array.IndexOf(Names(Field<GridView>(customers, "gridView1")), "Acme");
+            Edit<CustomerCardForm>(() => Field<DevExpress.XtraBars.BarButtonItem>(customers, "barButtonItem14").PerformClick(), "simpleButton1", f =>
+            {
+                Dialogs.Find(f, "textEdit1").Text = "Bet";
+                ((Button)Dialogs.Find(f, "simpleButton3")).PerformClick();
+                Assert.Equal(new[] { "Beta" }, Names(Field<GridView>(f, "gridView1")));
+            });
+            Assert.Equal("Beta", ((Customer)Field<GridView>(customers, "gridView1").GetFocusedRow()).Name);
+        }
+
+        [Fact]
         public void DeletingACustomer_DeletesItsContacts()
         {
             HumanResourceCustomerForm customers = Open("客户管理");
@@ -182,6 +198,9 @@ namespace Rennoria.Tests.Client
                 ((ComboBoxEdit)Dialogs.Find(f, "comBycontactType")).SelectedIndex = 0;
                 Dialogs.Find(f, "txtMemo").Text = "Called about the offer";
             });
+            // The records tab loads for the focused customer when it is shown.
+            Field<DevExpress.XtraTab.XtraTabControl>(customers, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(customers, "xtraTabPage2");
+            Assert.Equal(new[] { "Called about the offer" }, Enumerable.Range(0, Field<GridView>(customers, "gridView3").RowCount).Select(i => ((ContactRecord)Field<GridView>(customers, "gridView3").GetRow(i)).Content));
             IContactRecord record = ServiceFactory.Default.GetContactRecordService().List().Results.Single();
             Assert.Equal(new object[] { "电话", "Called about the offer", ((HumanResource)gridView2.GetRow(0)).ID }, new object[] { record.Type, record.Content, record.HumanResourceID });
 
