@@ -30,11 +30,8 @@ namespace Rennoria.Tests.Client
 
         public DailyWorkTests()
         {
-            TestDatabase.Execute(db.ConnectionString, File.ReadAllText(TestDatabase.DataFile("Rennoria.MySql.Seed.sql")));
-            GlobalVar.AppInfo = new ApplicationInfo { AppStartupPath = AppDomain.CurrentDomain.BaseDirectory, DataStorePath = Path.Combine(Path.GetTempPath(), db.Name) };
-            ServiceFactory.SetDefault(ServiceFactory.CreateLocal(DatabaseType.MySql, db.ConnectionString));
+            db.StartClient();
             ServiceFactory.Default.EmployeeID = Admin;
-            AppRuntime.IsReady = true;
             main = MainForm2.GetInstance();
             main.Show();
         }

@@ -29,9 +29,7 @@ namespace Rennoria.Tests.Client
 
         public DealsAndOrdersTests()
         {
-            TestDatabase.Execute(db.ConnectionString, File.ReadAllText(TestDatabase.DataFile("Rennoria.MySql.Seed.sql")));
-            GlobalVar.AppInfo = new ApplicationInfo { AppStartupPath = AppDomain.CurrentDomain.BaseDirectory, DataStorePath = Path.Combine(Path.GetTempPath(), db.Name) };
-            ServiceFactory.SetDefault(ServiceFactory.CreateLocal(DatabaseType.MySql, db.ConnectionString));
+            db.StartClient();
             ServiceFactory.Default.GetCustomerService().Add(customer);
             ServiceFactory.Default.GetProductService().Add(printer);
             ServiceFactory.Default.GetProductService().Add(new Product { ID = Guid.NewGuid(), No = "P-02", Name = "硒鼓", Price = 150m });

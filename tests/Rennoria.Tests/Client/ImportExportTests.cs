@@ -28,11 +28,8 @@ namespace Rennoria.Tests.Client
 
         public ImportExportTests()
         {
-            TestDatabase.Execute(db.ConnectionString, File.ReadAllText(TestDatabase.DataFile("Rennoria.MySql.Seed.sql")));
-            GlobalVar.AppInfo = new ApplicationInfo { AppStartupPath = AppDomain.CurrentDomain.BaseDirectory, DataStorePath = Path.Combine(Path.GetTempPath(), db.Name) };
-            ServiceFactory.SetDefault(ServiceFactory.CreateLocal(DatabaseType.MySql, db.ConnectionString));
+            db.StartClient();
             ServiceFactory.Default.SetEmployeeID(Admin);
-            AppRuntime.IsReady = true;
             file = Path.Combine(Path.GetTempPath(), db.Name);
         }
 

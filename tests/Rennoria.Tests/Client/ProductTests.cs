@@ -30,10 +30,7 @@ namespace Rennoria.Tests.Client
 
         public ProductTests()
         {
-            TestDatabase.Execute(db.ConnectionString, File.ReadAllText(TestDatabase.DataFile("Rennoria.MySql.Seed.sql")));
-            GlobalVar.AppInfo = new ApplicationInfo { AppStartupPath = AppDomain.CurrentDomain.BaseDirectory, DataStorePath = Path.Combine(Path.GetTempPath(), db.Name) };
-            ServiceFactory.SetDefault(ServiceFactory.CreateLocal(DatabaseType.MySql, db.ConnectionString));
-            AppRuntime.IsReady = true;
+            db.StartClient();
             AttachmentService.ATTACHMENT_STORE_PATH = Path.Combine(Path.GetTempPath(), db.Name);
             using (SplashAdForm login = new SplashAdForm())
             {

@@ -28,12 +28,9 @@ namespace Rennoria.Tests.Client
 
         public ReminderTests()
         {
-            TestDatabase.Execute(db.ConnectionString, File.ReadAllText(TestDatabase.DataFile("Rennoria.MySql.Seed.sql")));
-            GlobalVar.AppInfo = new ApplicationInfo { AppStartupPath = AppDomain.CurrentDomain.BaseDirectory, DataStorePath = Path.Combine(Path.GetTempPath(), db.Name) };
-            ServiceFactory.SetDefault(ServiceFactory.CreateLocal(DatabaseType.MySql, db.ConnectionString));
+            db.StartClient();
             ServiceFactory.Default.SetEmployeeID(Admin);
             GlobalVar.LoginInfo = new SysLoginInfo { LoginEmployeeID = Admin };
-            AppRuntime.IsReady = true;
             service = ServiceFactory.Default.GetNotificationService();
         }
 

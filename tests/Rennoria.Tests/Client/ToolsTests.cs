@@ -31,15 +31,12 @@ namespace Rennoria.Tests.Client
 
         public ToolsTests()
         {
-            TestDatabase.Execute(db.ConnectionString, File.ReadAllText(TestDatabase.DataFile("Rennoria.MySql.Seed.sql")));
+            db.StartClient();
             TestDatabase.Execute(db.ConnectionString, "INSERT INTO Employee (ID, Name, Account, Password, IsEnabled, OnBusiness, Overtime, ManagedType) VALUES ('b0000000-0000-0000-0000-000000000002', 'Zhang', 'zhang', 'zhang', 1, 0, 0, 0)");
             folder = Path.Combine(Path.GetTempPath(), db.Name);
             Directory.CreateDirectory(folder);
-            GlobalVar.AppInfo = new ApplicationInfo { AppStartupPath = AppDomain.CurrentDomain.BaseDirectory, DataStorePath = folder };
             GlobalVar.LoginInfo = new SysLoginInfo { LoginEmployeeID = Admin, UserDataPath = folder, PassWordBoxPath = folder };
-            ServiceFactory.SetDefault(ServiceFactory.CreateLocal(DatabaseType.MySql, db.ConnectionString));
             ServiceFactory.Default.EmployeeID = Admin;
-            AppRuntime.IsReady = true;
             main = MainForm2.GetInstance();
             main.Show();
         }

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using MySqlConnector;
+using NBear.Data;
+using Rennoria.Common;
 
 // Mono's class loader has crashed the test host when tests load types on several threads at once.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -25,6 +27,18 @@ namespace Rennoria.Tests.Support
         public string Name { get; }
 
         public string ConnectionString { get; }
+
+        /// <summary>
+        /// Seeds the first account and points the client's settings and services at this database, as
+        /// the client's start does.
+        /// </summary>
+        public void StartClient()
+        {
+            Execute(ConnectionString, File.ReadAllText(DataFile("Rennoria.MySql.Seed.sql")));
+            GlobalVar.AppInfo = new ApplicationInfo { AppStartupPath = AppDomain.CurrentDomain.BaseDirectory, DataStorePath = Path.Combine(Path.GetTempPath(), Name) };
+            ServiceFactory.SetDefault(ServiceFactory.CreateLocal(DatabaseType.MySql, ConnectionString));
+            AppRuntime.IsReady = true;
+        }
 
         public void Dispose()
         {
