@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Rennoria.App.BaseForm;
@@ -58,5 +59,36 @@ internal sealed partial class FileImportForm : FBase
     private void btnClose_Click(object sender, EventArgs e)
     {
         Close();
+    }
+
+    /// <summary>
+    /// Picks the sheet to import.
+    /// </summary>
+    private void btnBrowse_Click(object sender, EventArgs e)
+    {
+        if (openFileDialog.ShowDialog(this) == DialogResult.OK)
+        {
+            selectedFilePath = openFileDialog.FileName;
+            selectedFileType = Path.GetExtension(selectedFilePath);
+            labelControl3.Text = selectedFilePath;
+        }
+    }
+
+    /// <summary>
+    /// Hands the picked file on to the import of the chosen data, which maps its columns and adds
+    /// its rows.
+    /// </summary>
+    private void btnImport_Click(object sender, EventArgs e)
+    {
+        if (selectedFilePath == null)
+        {
+            ShowMsg("请选择要导入的文件。");
+            return;
+        }
+        using (ImportFileForm import = new ImportFileForm(comboBoxEdit1.SelectedIndex))
+        {
+            import.SetFilePath(selectedFilePath);
+            import.ShowDialog(this);
+        }
     }
 }

@@ -72,7 +72,7 @@ internal partial class ImportFileForm : FBase
     /// <summary>
     /// The targets in the order of editFormCode, as its comment lists them.
     /// </summary>
-    static readonly string[] FormNames = { "客户信息", "联系人信息", "产品信息", "询价单主单", "订单主单", "出货记录单主单", "询价单细单", "订单细单", "出货记录单细单" };
+    internal static readonly string[] FormNames = { "客户信息", "联系人信息", "产品信息", "询价单主单", "订单主单", "出货记录单主单", "询价单细单", "订单细单", "出货记录单细单" };
 
     /// <summary>
     /// Fields that the service stamps on every new row (key, owner, creation date) are not offered.

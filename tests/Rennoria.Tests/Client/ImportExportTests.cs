@@ -45,22 +45,21 @@ namespace Rennoria.Tests.Client
             // Name and Level start mapped by their names; 网址 is mapped by hand. Beta's Level is empty.
             File.WriteAllText(file + ".csv", "Name,网址,Level,备注\r\nAcme,acme.cn,2,x\r\n\"Beta, Ltd\",beta.cn,,y\r\n", Encoding.UTF8);
             string message = null;
-            using (ImportFileForm form = new ImportFileForm(0))
+            // The options screen's 文件导入 opens FileImportForm, which hands the picked file on.
+            using (FileImportForm form = new FileImportForm())
             {
                 form.Show();
-                Assert.Equal("客户信息", Dialogs.Find(form, "labelControl3").Text);
-                form.SetFilePath(file + ".csv");
-                Dialogs.Answer<MessageDlg, bool>("btnOk", () => Dialogs.Answer<ImportMappingForm, bool>("btnOK", () =>
+                Dialogs.AnswerFileDialog(file + ".csv", () => ((Button)Dialogs.Find(form, "btnBrowse")).PerformClick());
+                Dialogs.Answer<MessageDlg, bool>("btnOk", () => Dialogs.Answer<ImportMappingForm, bool>("btnOK", () => Dialogs.Answer<ImportFileForm, bool>("btnImport", () =>
                 {
                     ((Button)Dialogs.Find(form, "btnImport")).PerformClick();
                     return true;
-                }, mapping =>
+                }, import => Assert.Equal("客户信息", Dialogs.Find(import, "labelControl3").Text)), mapping =>
                 {
                     DataGridView grid = Dialogs.Find(mapping, "gridControl1").Controls.OfType<DataGridView>().Single();
                     Assert.Equal(new object[] { "Name", null, "Level", null }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
                     grid.Rows[1].Cells[1].Value = "Website";
                 }), dlg => message = Dialogs.Find(dlg, "memoEdit1").Text);
-                Assert.Equal(DialogResult.OK, form.DialogResult);
             }
 
             Assert.Equal("成功导入 1 条记录，以下记录导入失败：\r\n第 2 行", message);
