@@ -1,7 +1,8 @@
 // Replacement of DevExpress WinForms (XtraReports, XtraPrinting, XtraScheduler.Reporting): the vendor's
 // library is not served by any registry. A plain stand-in: the report, print preview and export types
 // hold the settings the project gives them; a scheduler report's document is a plain list of the
-// appointments in its adapter's interval, which the print control shows as text.
+// appointments in its adapter's interval, which the print control shows as text and the printing system prints
+// through System.Drawing.Printing.
 using System;
 using System.ComponentModel;
 using DevExpress.XtraScheduler;
@@ -128,7 +129,27 @@ namespace DevExpress.XtraPrinting
     {
         /// <summary>The document: one line of text each.</summary>
         internal System.Collections.Generic.List<string> Lines { get; } = new System.Collections.Generic.List<string>();
+
+        /// <summary>Prints the document's lines on the default printer, page after page.</summary>
+        public void Print()
+        {
+            using (System.Drawing.Printing.PrintDocument document = new System.Drawing.Printing.PrintDocument())
+            using (System.Drawing.Font font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.FontFamily, 10))
+            {
+                int next = 0;
+                document.PrintPage += (s, e) =>
+                {
+                    float y = e.MarginBounds.Top, height = font.GetHeight(e.Graphics);
+                    for (; next < Lines.Count && y + height <= e.MarginBounds.Bottom; next++, y += height)
+                        e.Graphics.DrawString(Lines[next], font, System.Drawing.Brushes.Black, e.MarginBounds.Left, y);
+                    e.HasMorePages = next < Lines.Count;
+                };
+                document.Print();
+            }
+        }
     }
+
+    public enum PrintingSystemCommand { None, PrintDirect, ClosePreview }
 }
 
 namespace DevExpress.XtraPrinting.Control
@@ -161,11 +182,30 @@ namespace DevExpress.XtraPrinting.Control
 
 namespace DevExpress.XtraPrinting.Preview
 {
-    public class PrintBarManager : DevExpress.XtraBars.BarManager { }
+    public class PrintBarManager : DevExpress.XtraBars.BarManager
+    {
+        /// <summary>The preview whose printing system the bar's commands act on.</summary>
+        public DevExpress.XtraPrinting.Control.PrintControl PrintControl { get; set; }
+    }
 
     public class PreviewBar : DevExpress.XtraBars.Bar { }
 
-    public class PrintPreviewBarItem : DevExpress.XtraBars.BarButtonItem { }
+    public class PrintPreviewBarItem : DevExpress.XtraBars.BarButtonItem
+    {
+        public PrintingSystemCommand Command { get; set; }
+
+        internal override void OnClick()
+        {
+            base.OnClick();
+            DevExpress.XtraPrinting.Control.PrintControl control = (Manager as PrintBarManager)?.PrintControl;
+            if (control == null) return;
+            if (Command == PrintingSystemCommand.ClosePreview) control.FindForm()?.Close();
+            else if (Command == PrintingSystemCommand.PrintDirect)
+                // No printer, or one that fails, is told in a message; the preview stays.
+                try { control.PrintingSystem?.Print(); }
+                catch (Exception e) { System.Windows.Forms.MessageBox.Show(control.FindForm(), e.Message, Caption); }
+        }
+    }
 
     public class PrintPreviewBarCheckItem : DevExpress.XtraBars.BarCheckItem { }
 
