@@ -145,6 +145,22 @@ namespace Rennoria.Tests.Client
         }
 
         [Fact]
+        public void PreviewBar_Close_ReturnsToTheSchedule()
+        {
+            CalendarForm calendar = OpenCalendar();
+            ToolStripItem print = Descendants(calendar).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Text == "打印");
+            bool closed = false;
+            Dialogs.Answer<SchedulerPrintForm, bool>("previewButton", () => { print.PerformClick(); return true; }, f =>
+            {
+                f.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "关闭").PerformClick();
+                closed = !f.Visible;
+                if (!closed) f.Close();
+            });
+            Assert.True(closed);
+            Assert.Same(calendar, main.ActiveMdiChild);
+        }
+
+        [Fact]
         public void BirthdaysAndHolidays_AreCached_AndShownAsAllDayEntries()
         {
             // Born on the 8th day of the 12th lunar month (2026-01-26 solar).
