@@ -25,6 +25,8 @@ namespace DevExpress.XtraTreeList
             OptionsView.owner = this;
             Size = new System.Drawing.Size(200, 200);
             Controls.Add(tree);
+            // The node under the mouse is focused on mouse down, so a Click handler sees the clicked node.
+            tree.MouseDown += (s, e) => tree.SelectedNode = tree.GetNodeAt(e.Location) ?? tree.SelectedNode;
             tree.MouseUp += (s, e) => OnMouseUp(e);
             tree.Click += (s, e) => OnClick(e);
             tree.DoubleClick += (s, e) => OnDoubleClick(e);

@@ -233,5 +233,32 @@ namespace Rennoria.Tests.Client
             }
             Assert.Equal("HT-9", ((Business)Only(ServiceFactory.Default.GetBusinessService().List())).CustomField2);
         }
+
+        [Fact]
+        public void CustomField_OneClickOnAnEntity_ShowsAndSavesThatEntitysOwnFields()
+        {
+            using (CustomFieldForm form = new CustomFieldForm())
+            {
+                form.Show();
+                TreeView tree = (TreeView)Dialogs.Find(form, "treeList1").Controls[0];
+                DataGridView grid = (DataGridView)Dialogs.Find(form, "gridControl1").Controls[0];
+                Action<TreeNode> click = node =>
+                {
+                    System.Drawing.Rectangle at = node.Bounds;
+                    MouseEventArgs down = new MouseEventArgs(MouseButtons.Left, 1, at.X + 2, at.Y + at.Height / 2, 0);
+                    typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { down });
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { EventArgs.Empty });
+                };
+                click(tree.Nodes[1]);
+                Assert.Single(Descendants(form).OfType<LabelControl>(), l => l.Text.StartsWith("订单："));
+                click(tree.Nodes[2]);
+                Assert.Equal(12, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                grid.Rows[0].Cells[1].Value = "籍贯";
+                ((Button)Dialogs.Find(form, "simpleButton1")).PerformClick();
+            }
+            CustomField saved = (CustomField)Assert.Single(ServiceFactory.Default.GetCustomFieldService().List().Results);
+            Assert.Equal("HumanResource", saved.TableName);
+            Assert.Equal("籍贯", Assert.Single(saved.Data).DisplayName);
+        }
     }
 }
