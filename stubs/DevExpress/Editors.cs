@@ -126,7 +126,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A text box with a "..." button on its right that raises ButtonClick.</summary>
     public class ButtonEdit : TextEdit
     {
-        public ButtonEdit()
+        public ButtonEdit() : base(new TextBox(), new RepositoryItemButtonEdit())
         {
             Button button = new Button { Text = "...", Dock = DockStyle.Right, Width = 24 };
             button.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs());
@@ -134,6 +134,8 @@ namespace DevExpress.XtraEditors
         }
 
         internal ButtonEdit(Control c, RepositoryItem p) : base(c, p) { }
+
+        public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)props; } }
 
         public event ButtonPressedEventHandler ButtonClick;
 
@@ -293,11 +295,17 @@ namespace DevExpress.XtraEditors
         public decimal Value
         {
             get { return Spin.Value; }
-            set { Spin.Value = value; }
+            set { SetEditValue(value); }
         }
 
         internal override object GetEditValue() { return Spin.Value; }
-        internal override void SetEditValue(object value) { Spin.Value = value == null || value is DBNull ? 0 : Convert.ToDecimal(value); }
+        // The box shows the value set, even when typed text left the held value unchanged.
+        internal override void SetEditValue(object value)
+        {
+            decimal number = value == null || value is DBNull ? 0 : Convert.ToDecimal(value);
+            Spin.Value = number;
+            Spin.Text = number.ToString();
+        }
         internal override void ApplyReadOnly(bool value) { Spin.ReadOnly = value; }
     }
 
@@ -532,6 +540,18 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
+    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    {
+        private TextEditStyles textEditStyle;
+
+        /// <summary>Other than Standard, the box takes no typed text: only the button changes it.</summary>
+        public TextEditStyles TextEditStyle
+        {
+            get { return textEditStyle; }
+            set { textEditStyle = value; if (owner?.inner is TextBox box) box.ReadOnly = value != TextEditStyles.Standard; }
+        }
+    }
+
     public class RepositoryItemComboBox : RepositoryItemTextEdit
     {
         private readonly ComboBoxItemCollection items = new ComboBoxItemCollection();
@@ -611,6 +631,8 @@ namespace DevExpress.XtraEditors.Repository
 namespace DevExpress.XtraEditors.Controls
 {
     public enum ExceptionMode { Default, DisplayError, ThrowException, NoAction, Ignore }
+
+    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
     /// <summary>Combo box items, mirrored into the editor's drop-down list.</summary>
     public class ComboBoxItemCollection : CollectionBase

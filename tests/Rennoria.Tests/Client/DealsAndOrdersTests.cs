@@ -188,6 +188,16 @@ namespace Rennoria.Tests.Client
                     ((Button)Dialogs.Find(q, "btnQuery")).PerformClick();
                     DoubleClick((DataGridView)Dialogs.Find(q, "grcCustomerList").Controls[0]);
                 });
+
+                // The box shows only what the picker chose: typing and clearing leave it as it is.
+                TextBox box = Dialogs.Find(editor, "btnEditCustName").Controls.OfType<TextBox>().Single();
+                box.SelectAll();
+                foreach (char key in "\b某公司")
+                {
+                    object[] typed = { Message.Create(box.Handle, 0x0102 /* WM_CHAR */, (IntPtr)key, IntPtr.Zero) };
+                    typeof(TextBox).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, typed);
+                }
+                Assert.Equal("华东贸易", box.Text);
                 ((Button)Dialogs.Find(editor, "btnSave")).PerformClick();
                 Assert.Equal(customer.ID, ((Business)Only(ServiceFactory.Default.GetBusinessService().List())).CustomerID);
             }

@@ -139,8 +139,11 @@ namespace Rennoria.Tests.Client
             Dialogs.Answer<MessageDlg, bool>("btnOk", () => { ((Button)Dialogs.Find(form, "simpleButton1")).PerformClick(); return true; });
             IVisitCurve curve = ServiceFactory.Default.GetVisitCurveService().List().Results.Single();
             Assert.Equal(new short[] { 2, 3, 7, 12, 30 }, new[] { curve.Second, curve.Third, curve.Fourth, curve.Fifth, curve.Last });
+            TextBox second = Dialogs.Find(form, "spinEdit2").Controls.OfType<NumericUpDown>().Single().Controls.OfType<TextBox>().Single();
+            second.Text = "9"; // typed, not saved: the refresh shows the stored day again
             ((IToolbarForm)form).RefreshData();
             Assert.Equal(30m, ((SpinEdit)Dialogs.Find(form, "spinEdit5")).Value);
+            Assert.Equal("3", second.Text);
 
             // A new customer's curve starts from the one set here.
             Rennoria.Entities.Customer customer = new Rennoria.Entities.Customer { ID = Guid.NewGuid(), Name = "Acme" };
