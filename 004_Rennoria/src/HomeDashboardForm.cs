@@ -157,16 +157,19 @@ internal sealed partial class HomeDashboardForm : FBaseM0, IBarContainer, IToolb
         AddCount(doc, "客户", factory.GetCustomerService().ListRawWithFields("Customer.ID"));
         AddCount(doc, "人脉", factory.GetHuamnResourceService().ListRawWithFields("HumanResource.ID"));
         AddCount(doc, "任务", factory.GetTaskService().ListRawWithFields("Task.ID"));
-        AddCount(doc, "备忘", factory.GetMemoService().ListRawWithFields("Memo.ID"));
-        AddCount(doc, "笔记", factory.GetNoteService().ListRawWithFields("Note.ID"));
+        IArrayResult<object[]> notes = factory.GetNoteService().ListRawWithFields("Note.ID");
+        // Notes are Memo rows too: the memos are counted without them, as the memo list shows them.
+        AddCount(doc, "备忘", factory.GetMemoService().ListRawWithFields("Memo.ID"), notes);
+        AddCount(doc, "笔记", notes);
         return doc;
     }
 
-    private static void AddCount(XmlDocument doc, string caption, IArrayResult<object[]> rows)
+    private static void AddCount(XmlDocument doc, string caption, IArrayResult<object[]> rows, IArrayResult<object[]> leftOut = null)
     {
         XmlElement item = doc.CreateElement("item");
         item.SetAttribute("caption", caption);
-        item.SetAttribute("count", rows.Success ? rows.Results.Count().ToString() : "-");
+        bool read = rows.Success && (leftOut == null || leftOut.Success);
+        item.SetAttribute("count", read ? rows.Results.Count(r => leftOut == null || !leftOut.Results.Any(n => Equals(n[0], r[0]))).ToString() : "-");
         doc.DocumentElement.AppendChild(item);
     }
 

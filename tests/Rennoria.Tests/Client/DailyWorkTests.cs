@@ -186,9 +186,12 @@ namespace Rennoria.Tests.Client
             });
             Assert.Equal(new[] { "Budget 2027", "Trip by train" }, Titles(notes));
             Field<DevExpress.XtraGrid.Views.Grid.GridView>(notes, "gridView1").FocusedRowHandle = ((System.Collections.Generic.List<INote>)grid.DataSource).FindIndex(n => n.Title == "Budget 2027");
+            ServiceFactory.Default.GetMemoService().Add(new Rennoria.Entities.Memo { ID = Guid.NewGuid(), Title = "Call back" });
             ConfirmDelete(notes);
             Assert.Equal(new[] { "Trip by train" }, Titles(notes));
-            Assert.Equal("1", Field<LabelControl>(main.MdiChildren.OfType<HomeDashboardForm>().Single(), "labelControl10").Text);
+            // The home page counts the memo and the note once each: a note is no memo there.
+            HomeDashboardForm home = main.MdiChildren.OfType<HomeDashboardForm>().Single();
+            Assert.Equal(new[] { "1", "1" }, new[] { Field<LabelControl>(home, "labelControl8").Text, Field<LabelControl>(home, "labelControl10").Text });
 
             ((DevExpress.XtraTab.XtraTabControl)Dialogs.Find(notes, "xtraTabControl1")).SelectedTabPageIndex = 0;
             categories.FocusedNode = categories.Nodes[1];
