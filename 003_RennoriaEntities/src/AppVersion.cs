@@ -131,7 +131,8 @@ namespace Rennoria.Entities
 			// The configuration marks this as a compound unit stored in one ntext column, so the
 			// whole array is held as a single value. This property can be set directly, unlike the
 			// other members of this class.
-			get;set;
+			get { return this._UpdatedFiles == null ? null : (Rennoria.Interfaces.UpdateInfo[])SerializationManager.Deserialize(typeof(Rennoria.Interfaces.UpdateInfo[]), this._UpdatedFiles); }
+			set { this._UpdatedFiles = value == null ? null : SerializationManager.Serialize(value); }
 		}
 
 		/// <summary>
