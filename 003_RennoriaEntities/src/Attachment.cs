@@ -111,7 +111,15 @@ namespace Rennoria.Entities
 		///	Get or set the value of User property
 		/// </summary>
 		[XmlIgnore]
-		public User User{get;set;}
+		public User User
+		{
+			get { return this._User; }
+			set
+			{
+				this._User = value;
+				this._User_ID = value == null ? (System.Nullable<System.Guid>)null : value.ID;
+			}
+		}
 
 		/// <summary>
 		///	Get the value of Name property
@@ -177,7 +185,7 @@ namespace Rennoria.Entities
 		{
 			// The configuration maps Orders as a read-only, lazy foreign-key query on Order rows
 			// whose Agreement equals this ID. XmlIgnore keeps it out of XML output.
-			get;
+			get { return this._Orders; }
 		}
 	#endregion
 
