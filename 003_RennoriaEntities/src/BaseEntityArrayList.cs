@@ -146,12 +146,19 @@ namespace Rennoria.Entities
         }
 
         /// <summary>
-        /// The reader is scanned to the end. Every "Data" element found is appended, so reading
+        /// The reader is scanned to the end of the current element. Every "Data" element found is appended, so reading
         /// into a non-empty list adds to its contents.
         /// </summary>
         public void ReadXml(System.Xml.XmlReader reader)
         {
-            do
+            reader.MoveToContent();
+            if (reader.IsEmptyElement)
+            {
+                reader.Read();
+                return;
+            }
+            int depth = reader.Depth;
+            while (reader.Read() && reader.Depth > depth)
             {
                 if (reader.NodeType == System.Xml.XmlNodeType.Element)
                 {
@@ -170,7 +177,11 @@ namespace Rennoria.Entities
                         }
                     }
                 }
-            } while (reader.Read());
+            }
+            if (reader.NodeType == System.Xml.XmlNodeType.EndElement)
+            {
+                reader.Read();
+            }
         }
 
         /// <summary>
