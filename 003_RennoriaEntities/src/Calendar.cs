@@ -174,6 +174,10 @@ namespace Rennoria.Entities
 			this._IsAllDay = (bool)SqlDataTypeConverter.Convert("False", typeof(bool));
 			// A new entry gets type 0 unless it is changed.
 			this._Type = (int)SqlDataTypeConverter.Convert(0, typeof(int));
+			this.Details = new CalendarDetailArrayList();
+			this.Attachments = new CalendarAttachmentArrayList();
+			this.RelatedEmployees = new EmployeeArrayList();
+			this.Notifications = new NotificationArrayList();
 			
 			#endregion
 			
@@ -199,6 +203,7 @@ namespace Rennoria.Entities
 				// A non-null value updates both the object and its key together.
 				if (value == null)
 				{
+					this._Employee = null;
 					this._Employee_ID = null;
 				}
 				else
@@ -236,6 +241,7 @@ namespace Rennoria.Entities
 			{	
 				if (value == null)
 				{
+					this._User = null;
 					this._User_ID = null;
 				}
 				else
@@ -259,7 +265,7 @@ namespace Rennoria.Entities
 		}
 		
 		/// <summary>
-		/// These collections have no initialiser, so they are null until assigned or loaded. The
+		/// These collections start as empty lists set in the constructor. The
 		/// New_* methods and the ICalendar setters call Add or AddRange on them directly.
 		/// </summary>
 		[XmlIgnore()]
