@@ -98,6 +98,7 @@ namespace Rennoria.Entities
 				// A non-null value stores both the object and its key.
 				if (value == null)
 				{
+					this._Department = null;
 					this._Department_ID = null;
 				}
 				else
@@ -132,6 +133,7 @@ namespace Rennoria.Entities
 			{	
 				if (value == null)
 				{
+					this._Employee = null;
 					this._Employee_ID = null;
 				}
 				else
@@ -166,6 +168,7 @@ namespace Rennoria.Entities
 			{	
 				if (value == null)
 				{
+					this._Calendar = null;
 					this._Calendar_ID = null;
 				}
 				else
