@@ -273,8 +273,8 @@ namespace Rennoria.Entities
         [System.Xml.Serialization.XmlIgnore]
         public User User
         {
-            get;
-            set;
+            get { return this._User; }
+            set { this._User = value; }
         }
       
         // Raw AddressID column value. It is kept apart from the Address object, as with UserID.
@@ -286,8 +286,8 @@ namespace Rennoria.Entities
      
         public Address Address
         {
-            get;
-            set;
+            get { return this._Address; }
+            set { this._Address = value; }
         }
       
         // Raw ContactID column value. It is kept apart from the Contact object, as with UserID.
@@ -299,8 +299,8 @@ namespace Rennoria.Entities
      
         public Contact Contact
         {
-            get;
-            set;
+            get { return this._Contact; }
+            set { this._Contact = value; }
         }
       
         // Raw EmployeeID column value. It is kept apart from the Employee object, as with UserID.
@@ -314,8 +314,8 @@ namespace Rennoria.Entities
         [System.Xml.Serialization.XmlIgnore]
         public Employee Employee
         {
-            get;
-            set;
+            get { return this._Employee; }
+            set { this._Employee = value; }
         }
       
         // Required in the database (isNotNull) and at most 127 characters.
@@ -407,57 +407,57 @@ namespace Rennoria.Entities
         [System.Xml.Serialization.XmlIgnore]
         public BusinessArrayList Businesses
         {
-            get;
-            set;
+            get { return this._Businesses; }
+            set { this._Businesses = value; }
         }
      
         [System.Xml.Serialization.XmlIgnore]
         public OrderArrayList Orders
         {
-            get;
-            set;
+            get { return this._Orders; }
+            set { this._Orders = value; }
         }
      
         [System.Xml.Serialization.XmlIgnore]
         public ContactRecordArrayList ContactRecords
         {
-            get;
-            set;
+            get { return this._ContactRecords; }
+            set { this._ContactRecords = value; }
         }
      
         [System.Xml.Serialization.XmlIgnore]
         public DocumentArrayList Documents
         {
-            get;
-            set;
+            get { return this._Documents; }
+            set { this._Documents = value; }
         }
      
         [System.Xml.Serialization.XmlIgnore]
         public HumanResourceArrayList HumanResources
         {
-            get;
-            set;
+            get { return this._HumanResources; }
+            set { this._HumanResources = value; }
         }
      
         [System.Xml.Serialization.XmlIgnore]
         public ServiceRecordArrayList ServiceRecords
         {
-            get;
-            set;
+            get { return this._ServiceRecords; }
+            set { this._ServiceRecords = value; }
         }
      
         [System.Xml.Serialization.XmlIgnore]
         public VisitCurveArrayList VisitCurves
         {
-            get;
-            set;
+            get { return this._VisitCurves; }
+            set { this._VisitCurves = value; }
         }
      
         [System.Xml.Serialization.XmlIgnore]
         public CustomerNotificationArrayList CustomerNotifications
         {
-            get;
-            set;
+            get { return this._CustomerNotifications; }
+            set { this._CustomerNotifications = value; }
         }
       
         #endregion
