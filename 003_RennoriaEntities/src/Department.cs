@@ -140,9 +140,7 @@ namespace Rennoria.Entities
         
         #region IDepartment Members
 
-        // The setter appends to the current list rather than replacing it, so it throws
-        // NullReferenceException while ChildDepartments is null, and repeated assignment
-        // duplicates entries.
+        // The setter replaces the current list with a new one holding the given entries.
         IEntityArrayList<IDepartment> IDepartment.ChildDepartments
         {
             get
@@ -151,11 +149,12 @@ namespace Rennoria.Entities
             }
             set
             {
+                ChildDepartments = new DepartmentArrayList();
                 ChildDepartments.AddRange(value);
             }
         }
 
-        // Append semantics as above; Employees must be non-null before setting.
+        // The setter appends to the current list; Employees must be non-null before setting.
         IEntityArrayList<IEmployee> IDepartment.Employees
         {
             get
@@ -168,7 +167,7 @@ namespace Rennoria.Entities
             }
         }
 
-        // Append semantics as above; Notices must be non-null before setting.
+        // The setter appends to the current list; Notices must be non-null before setting.
         IEntityArrayList<INotice> IDepartment.Notices
         {
             get
