@@ -29,7 +29,11 @@ namespace Rennoria.Entities
         // Excluded from XML like the mapping's isSerializationIgnore, so serializing the row does
         // not load the employee.
         [XmlIgnore]
-        public Employee Employee { get; set; }
+        public Employee Employee
+        {
+            get { return _Employee; }
+            set { _Employee = value; }
+        }
         // Setting through the interface casts to Employee and throws for other IEmployee
         // implementations; null passes.
         IEmployee IEmployeePhoneCall.Employee
