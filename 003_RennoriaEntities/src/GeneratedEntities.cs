@@ -599,7 +599,15 @@ namespace Rennoria.Entities
 		{
 			// XmlIgnore keeps the related Customer out of XML output. The key itself is still
 			// available through CustomerID.
-			get; set;	
+			get
+			{
+				return _Customer;
+			}
+			set
+			{
+				_Customer = value;
+				_Customer_ID = value == null ? (System.Nullable<System.Guid>)null : value.ID;
+			}
 		}
 
 		// Normal Property
