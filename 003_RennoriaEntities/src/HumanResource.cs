@@ -2403,10 +2403,10 @@ namespace Rennoria.Entities
 			}
 			set
 			{
-			    // Assigning through the interface hands the items to Extension.AddRange with the
-			    // current ContactRecords list as the target. The list reference held by the class
-			    // property is never replaced here, and a getter and setter pair on the interface
-			    // does not round-trip a new list object.
+			    // Assigning through the interface sets ContactRecords to a new list and hands the
+			    // items to Extension.AddRange with that list as the target. The class property then
+			    // holds that new list, not the list object that was passed in.
+			    this.ContactRecords = new ContactRecordArrayList();
 			    Extension.AddRange<ContactRecord>(this.ContactRecords, value);
 			}
 		}
@@ -2419,8 +2419,9 @@ namespace Rennoria.Entities
 			}
 			set
 			{
-			    // Pictures follows the same rule as ContactRecords: interface assignment goes
-			    // through Extension.AddRange on the existing list instead of swapping the list.
+			    // Pictures follows the same rule as ContactRecords: interface assignment sets a new
+			    // list and fills it through Extension.AddRange.
+			    this.Pictures = new PictureArrayList();
 			    Extension.AddRange<Picture>(this.Pictures, value);
 			}
 		}
