@@ -36,12 +36,12 @@ namespace Rennoria.Entities
 		{
 		}
 
-		// Backing field kept alongside the HumanResource property. The public property is an
-		// auto-property, so reads and writes of HumanResource do not pass through this field.
+		// Backing field for the HumanResource property; reads and writes of HumanResource pass
+		// through this field.
 		protected HumanResource _HumanResource ;
 
-        // Reads the stored foreign key value, not the loaded object. It stays null until the key
-        // is filled, even when the HumanResource reference is set. The configuration maps this
+        // Reads the stored foreign key value, not the loaded object. Setting the HumanResource
+        // reference fills it from that object's ID. The configuration maps this
         // relation to the HumanResourceID column as a nullable uniqueidentifier, yet marks it as
         // not null, so saving needs a key present.
         public System.Nullable<Guid> HumanResourceID
@@ -54,7 +54,15 @@ namespace Rennoria.Entities
         /// </summary>
 
 		[XmlIgnore]
-        public HumanResource HumanResource {get; set;}
+        public HumanResource HumanResource
+        {
+            get { return this._HumanResource; }
+            set
+            {
+                this._HumanResource = value;
+                this._HumanResource_ID = value == null ? (System.Nullable<Guid>)null : value.ID;
+            }
+        }
         // Holds the raw HumanResourceID column value that backs the HumanResourceID property.
         protected System.Nullable<Guid> _HumanResource_ID ;
 
