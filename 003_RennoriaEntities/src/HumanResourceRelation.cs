@@ -87,6 +87,8 @@ namespace Rennoria.Entities
 		    public __Columns(string aliasName)
 		    {
 		        this.aliasName = aliasName;
+		        _SourceID = new PropertyItem("SourceID", "Rennoria.Entities.HumanResourceRelation", aliasName);
+		        _TargetID = new PropertyItem("TargetID", "Rennoria.Entities.HumanResourceRelation", aliasName);
 		    }
 			public PropertyItem SourceID { get { return _SourceID; } }
 

@@ -65,6 +65,12 @@ namespace NBear.Common
             EntityTypeName = entityTypeName;
         }
 
+        public PropertyItem(string propertyName, string entityTypeName, string aliasName)
+            : this(propertyName, entityTypeName)
+        {
+            TableAliasName = aliasName;
+        }
+
         public PropertyItem(string propertyName, EntityConfiguration ec)
             : this(propertyName, ec.Name)
         {
