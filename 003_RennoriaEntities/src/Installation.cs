@@ -222,6 +222,18 @@ namespace Rennoria.Entities
 		    public __Columns(string aliasName)
 		    {
 		        this.aliasName = aliasName;
+		        _ID = new PropertyItem("ID", "Rennoria.Entities.Installation", aliasName);
+		        _Index = new PropertyItem("Index", "Rennoria.Entities.Installation", aliasName);
+		        _UIN = new PropertyItem("UIN", "Rennoria.Entities.Installation", aliasName);
+		        _From = new PropertyItem("From", "Rennoria.Entities.Installation", aliasName);
+		        _IP = new PropertyItem("IP", "Rennoria.Entities.Installation", aliasName);
+		        _Key = new PropertyItem("Key", "Rennoria.Entities.Installation", aliasName);
+		        _DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.Installation", aliasName);
+		        _DateInstalled = new PropertyItem("DateInstalled", "Rennoria.Entities.Installation", aliasName);
+		        _DateUninstalled = new PropertyItem("DateUninstalled", "Rennoria.Entities.Installation", aliasName);
+		        _UninstallReason = new PropertyItem("UninstallReason", "Rennoria.Entities.Installation", aliasName);
+		        _UninstallSuggestion = new PropertyItem("UninstallSuggestion", "Rennoria.Entities.Installation", aliasName);
+		        _Memo = new PropertyItem("Memo", "Rennoria.Entities.Installation", aliasName);
 		    }
 			/// <summary>
 			/// Mapping Database Column Name:ID
