@@ -73,10 +73,18 @@ namespace Rennoria.Entities
         }
 
         // Ignored by XmlSerializer so that serializing a note does not pull in the lazily loaded
-        // category. The auto-property is separate from the _Category and _Category_ID fields, so
-        // setting it does not change CategoryID.
+        // category. The property is backed by the _Category field, and setting it also updates
+        // CategoryID.
         [XmlIgnore]
-        public Rennoria.Entities.NoteCategory Category { get; set; }
+        public Rennoria.Entities.NoteCategory Category
+        {
+            get { return _Category; }
+            set
+            {
+                _Category = value;
+                _Category_ID = value == null ? (System.Nullable<System.Guid>)null : value.ID;
+            }
+        }
 
         #endregion Public Properties
 
