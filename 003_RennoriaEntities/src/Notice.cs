@@ -122,13 +122,13 @@ namespace Rennoria.Entities
             return new Notice.__Columns(aliasName);
         }
 
-        // The interface setter appends with AddRange and does not replace the list. It also needs
-        // RelatedDepartments to be non-null already, or it throws NullReferenceException.
+        // The interface setter replaces the list with a new one filled from the given values.
         IEntityArrayList<IDepartment> INotice.RelatedDepartments{
             get{
                 return RelatedDepartments;
             }
             set{
+                RelatedDepartments = new DepartmentArrayList();
                 RelatedDepartments.AddRange(value);
             }
         }
@@ -177,6 +177,12 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                this._ID = new NBear.Common.PropertyItem("ID", "Rennoria.Entities.Notice", aliasName);
+                this._Title = new NBear.Common.PropertyItem("Title", "Rennoria.Entities.Notice", aliasName);
+                this._Content = new NBear.Common.PropertyItem("Content", "Rennoria.Entities.Notice", aliasName);
+                this._DateCreated = new NBear.Common.PropertyItem("DateCreated", "Rennoria.Entities.Notice", aliasName);
+                this._DateModified = new NBear.Common.PropertyItem("DateModified", "Rennoria.Entities.Notice", aliasName);
+                this._Type = new NBear.Common.PropertyItem("Type", "Rennoria.Entities.Notice", aliasName);
             }
 
             public NBear.Common.PropertyItem ID
