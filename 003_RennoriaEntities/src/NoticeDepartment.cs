@@ -94,12 +94,12 @@ namespace Rennoria.Entities
             protected PropertyItem _DepartmentID = new PropertyItem("DepartmentID", "Rennoria.Entities.NoticeDepartment");
             public PropertyItem DepartmentID
             {
-                get { return _DepartmentID; }
+                get { return aliasName == null ? _DepartmentID : new PropertyItem("DepartmentID", "Rennoria.Entities.NoticeDepartment", aliasName); }
             }
             protected PropertyItem _NoticeID = new PropertyItem("NoticeID", "Rennoria.Entities.NoticeDepartment");
             public PropertyItem NoticeID
             {
-                get { return _NoticeID; }
+                get { return aliasName == null ? _NoticeID : new PropertyItem("NoticeID", "Rennoria.Entities.NoticeDepartment", aliasName); }
             }
 
         }
