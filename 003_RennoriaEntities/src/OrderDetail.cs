@@ -117,9 +117,13 @@ namespace Rennoria.Entities
 
 		//OneToManyEntityList:ContainedCollection
 		protected OrderProductPropertyArrayList _OrderProperties;
-		// The setter stores into an auto-property, not into _OrderProperties; the field and the
-		// property hold separate values.
-		public OrderProductPropertyArrayList OrderProperties { get; set; }
+		// The property reads and writes _OrderProperties; the field and the property hold the
+		// same value.
+		public OrderProductPropertyArrayList OrderProperties
+		{
+		    get { return _OrderProperties; }
+		    set { _OrderProperties = value; }
+		}
 
 		//String:MappingColumn
 		protected System.Guid _OrderProductPropertyID;  
