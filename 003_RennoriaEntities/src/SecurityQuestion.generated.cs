@@ -79,7 +79,16 @@ namespace Rennoria.Entities
         /// The related entity value.
         /// </summary>
         [XmlIgnore()]
-        public User User { get; set; }
+        public User User
+        {
+            get {
+                return _User;
+            }
+            set {
+                _User = value;
+                _User_ID = value == null ? (Guid?)null : value.ID;
+            }
+        }
 
 		public string Question
 		{
