@@ -94,7 +94,17 @@ namespace Rennoria.Entities
         ///
         /// </summary>
         [XmlIgnore()]
-        public Rennoria.Entities.Customer Customer { get; set; }
+        public Rennoria.Entities.Customer Customer
+		{
+			get
+			{
+				return this._Customer;
+			}
+			set
+			{
+				this._Customer = value;
+			}
+		}
 
 		/// <summary>
         ///Customer (FK for Lazy Loading)
