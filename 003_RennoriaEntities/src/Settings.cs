@@ -141,9 +141,18 @@ namespace Rennoria.Entities
         //public Rennoria.Interfaces.NavigationInfo[] NavigationSettings
         protected string _NavigationSettings;
         // The mapping marks NavigationSettings as a compound unit stored in an ntext column, so
-        // the array is held as text in _NavigationSettings; the auto-property here has its own
-        // storage.
-        public NavigationInfo[] NavigationSettings { get; set; }
+        // the array is held as text in _NavigationSettings and converted on each access.
+        public NavigationInfo[] NavigationSettings
+        {
+            get
+            {
+                return string.IsNullOrEmpty(_NavigationSettings) ? null : (NavigationInfo[])SerializationManager.Deserialize(typeof(NavigationInfo[]), _NavigationSettings);
+            }
+            set
+            {
+                _NavigationSettings = value == null ? null : SerializationManager.Serialize(value);
+            }
+        }
 
         //public System.Nullable<System.Guid> ValidationCode
         protected System.Nullable<System.Guid> _ValidationCode;
@@ -164,7 +173,17 @@ namespace Rennoria.Entities
         protected string _OtherSettings;
         // OtherSettings is also a compound unit in ntext; keys and values must survive conversion
         // to text to round-trip.
-        public NameValueCollection OtherSettings { get; set; }
+        public NameValueCollection OtherSettings
+        {
+            get
+            {
+                return string.IsNullOrEmpty(_OtherSettings) ? null : (NameValueCollection)SerializationManager.Deserialize(typeof(NameValueCollection), _OtherSettings);
+            }
+            set
+            {
+                _OtherSettings = value == null ? null : SerializationManager.Serialize(value);
+            }
+        }
 
         #endregion
 
