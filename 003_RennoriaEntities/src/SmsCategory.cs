@@ -162,9 +162,8 @@ namespace Rennoria.Entities
         }
 
         #region Explicit members for interface
-        // The setter appends with AddRange rather than replacing the list. It throws if
-        // ChildCategories is still null, and assigning the same list twice adds its items twice.
-        IEntityArrayList<ISmsCategory> ISmsCategory.ChildCategories { get { return ChildCategories; } set { ChildCategories.AddRange(value); } }
+        // The setter replaces the list with a new one holding the items of the assigned list.
+        IEntityArrayList<ISmsCategory> ISmsCategory.ChildCategories { get { return ChildCategories; } set { ChildCategories = new SmsCategoryArrayList(); if (value != null) ChildCategories.AddRange(value); } }
         // The cast throws InvalidCastException for any IUser that is not a User. Null passes
         // through.
         IUser ISmsCategory.User { get { return User; } set { User = (User)value; } }
