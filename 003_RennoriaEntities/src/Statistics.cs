@@ -274,6 +274,18 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.Statistics", aliasName);
+                _No = new PropertyItem("No", "Rennoria.Entities.Statistics", aliasName);
+                _IP = new PropertyItem("IP", "Rennoria.Entities.Statistics", aliasName);
+                _Location = new PropertyItem("Location", "Rennoria.Entities.Statistics", aliasName);
+                _DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.Statistics", aliasName);
+                _OsVersion = new PropertyItem("OsVersion", "Rennoria.Entities.Statistics", aliasName);
+                _UserAgent = new PropertyItem("UserAgent", "Rennoria.Entities.Statistics", aliasName);
+                _Position = new PropertyItem("Position", "Rennoria.Entities.Statistics", aliasName);
+                _Langauge = new PropertyItem("Langauge", "Rennoria.Entities.Statistics", aliasName);
+                _TimeZone = new PropertyItem("TimeZone", "Rennoria.Entities.Statistics", aliasName);
+                _ScreenColor = new PropertyItem("ScreenColor", "Rennoria.Entities.Statistics", aliasName);
+                _ScreenSize = new PropertyItem("ScreenSize", "Rennoria.Entities.Statistics", aliasName);
             }
 
             public PropertyItem ID
