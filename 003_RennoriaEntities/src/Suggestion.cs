@@ -169,12 +169,17 @@ namespace Rennoria.Entities
             }
 
             /// <summary>
-            /// The alias is only stored here; the PropertyItem fields are built without it,
-            /// whatever alias is passed.
+            /// The alias is stored here and passed to each PropertyItem field.
             /// </summary>
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", typeof(Rennoria.Entities.Suggestion).FullName, aliasName);
+                _Module = new PropertyItem("Module", typeof(Rennoria.Entities.Suggestion).FullName, aliasName);
+                _Title = new PropertyItem("Title", typeof(Rennoria.Entities.Suggestion).FullName, aliasName);
+                _Content = new PropertyItem("Content", typeof(Rennoria.Entities.Suggestion).FullName, aliasName);
+                _UserID = new PropertyItem("UserID", typeof(Rennoria.Entities.Suggestion).FullName, aliasName);
+                _DateCreated = new PropertyItem("DateCreated", typeof(Rennoria.Entities.Suggestion).FullName, aliasName);
             }
             #region IColumns Members
 
