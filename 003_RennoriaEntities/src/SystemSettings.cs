@@ -98,11 +98,13 @@ namespace Rennoria.Entities
             }
 
             /// <summary>
-            /// The alias is stored but not passed to the Name and Value items.
+            /// The alias is stored and passed to the Name and Value items.
             /// </summary>
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                this._Name = new PropertyItem("Name", typeof(Rennoria.Entities.SystemSettings).FullName, aliasName);
+                this._Value = new PropertyItem("Value", typeof(Rennoria.Entities.SystemSettings).FullName, aliasName);
             }
             #region IColumns Members
 
