@@ -406,8 +406,9 @@ namespace Rennoria.Entities
             }
             set
             {
-                // Setting through the interface appends to the existing list instead of replacing
-                // it, and throws if ChildTasks is still null.
+                // Setting through the interface replaces the existing list with a new one holding
+                // the given items.
+                this.ChildTasks = new TaskArrayList();
                 this.ChildTasks.AddRange<Task>(value);
             }
         }
