@@ -91,7 +91,17 @@ namespace Rennoria.Entities
         ///
         /// </summary>
         [XmlIgnore()]
-        public Rennoria.Entities.User User { get; set; }
+        public Rennoria.Entities.User User
+		{
+			get
+			{
+				return this._User;
+			}
+			set
+			{
+				this._User = value;
+			}
+		}
 
 		/// <summary>
         ///User (FK for Lazy Loading)
@@ -116,7 +126,17 @@ namespace Rennoria.Entities
         ///
         /// </summary>
         [XmlIgnore()]
-        public Rennoria.Entities.Customer Customer { get; set; }
+        public Rennoria.Entities.Customer Customer
+		{
+			get
+			{
+				return this._Customer;
+			}
+			set
+			{
+				this._Customer = value;
+			}
+		}
 
 		/// <summary>
         ///Customer (FK for Lazy Loading)
@@ -139,7 +159,17 @@ namespace Rennoria.Entities
         ///
         /// </summary>
         [XmlIgnore()]
-        public Rennoria.Entities.HumanResource HumanResource { get; set; }
+        public Rennoria.Entities.HumanResource HumanResource
+		{
+			get
+			{
+				return this._HumanResource;
+			}
+			set
+			{
+				this._HumanResource = value;
+			}
+		}
 
 		/// <summary>
         ///HumanResource (FK for Lazy Loading)
