@@ -184,6 +184,8 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
                             };
                         }
                         (child as INotifier).EntityChanged += specSubscriber;
+                        INotifier hooked = (INotifier)(object)child;
+                        t.FormClosed += delegate { hooked.EntityChanged -= specSubscriber; };
                     }
                 }
             }
