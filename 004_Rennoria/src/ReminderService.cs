@@ -24,6 +24,8 @@ internal sealed class ReminderService : ServiceBase {
     private string _DataPath;
 
     public ReminderService() {
+        InitializeComponent();
+
         // Falls back to the program folder when no data path is set. This writes the value into
         // the shared global, so other readers see it as well.
         if (string.IsNullOrEmpty(GlobalVar.AppInfo.DataStorePath))
