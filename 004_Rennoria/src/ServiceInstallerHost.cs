@@ -5,7 +5,7 @@ using Rennoria.Common;
 using Rennoria.Entities;
 
 [RunInstaller(true)]
-internal partial class ServiceInstallerHost : Installer
+public partial class ServiceInstallerHost : Installer
 {
     private System.ComponentModel.IContainer components;
     private ServiceProcessInstaller serviceProcessInstaller1;
@@ -15,7 +15,7 @@ internal partial class ServiceInstallerHost : Installer
     /// RunInstaller makes the installer tool create this class; the designer sets up the service
     /// and process installers.
     /// </summary>
-    internal ServiceInstallerHost()
+    public ServiceInstallerHost()
     {
         InitializeComponent();
     }
