@@ -19,7 +19,7 @@ namespace Rennoria.Common
             var constructor = data.Constructor;
             // The constructor arguments are captured once here and reused for every instance that
             // Create builds.
-            var arguments = data.ConstructorArguments.Select(t => t.Value).ToArray();
+            var arguments = data.ConstructorArguments.Select(GetArgumentValue).ToArray();
             _Constructor = () => constructor.Invoke(arguments);
             _PropertiesBinders = new List<Action<object>>();
             this.Data = data;
@@ -29,7 +29,7 @@ namespace Rennoria.Common
             foreach (var item in data.NamedArguments)
             {
                 var p = (PropertyInfo)item.MemberInfo;
-                var value = item.TypedValue.Value;
+                var value = GetArgumentValue(item.TypedValue);
                 _PropertiesBinders.Add(t => p.SetValue(t, value, null));
             }
         }
@@ -40,6 +40,23 @@ namespace Rennoria.Common
         }
 
         public CustomAttributeData Data { get; private set; }
+
+        private static object GetArgumentValue(CustomAttributeTypedArgument argument)
+        {
+            var items = argument.Value as IList<CustomAttributeTypedArgument>;
+            if (items == null)
+            {
+                return argument.Value;
+            }
+
+            var array = Array.CreateInstance(argument.ArgumentType.GetElementType(), items.Count);
+            for (int i = 0; i < items.Count; i++)
+            {
+                array.SetValue(GetArgumentValue(items[i]), i);
+            }
+
+            return array;
+        }
 
         /// <summary>
         /// With the parameterless constructor nothing is set, so calling Create on that instance
