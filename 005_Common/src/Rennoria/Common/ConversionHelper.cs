@@ -68,9 +68,9 @@ namespace Rennoria.Common
                 try
                 {
                     var srcVal = pi.GetValue(src, null);
-                    if (pi.PropertyType != newPi.PropertyType)
+                    if (pi.PropertyType != newPi.PropertyType && srcVal != null)
                     {
-                        srcVal = Convert.ChangeType(srcVal, newPi.PropertyType);
+                        srcVal = Convert.ChangeType(srcVal, Nullable.GetUnderlyingType(newPi.PropertyType) ?? newPi.PropertyType);
                     }
 
                     newPi.SetValue(target, srcVal, null);
@@ -99,17 +99,23 @@ namespace Rennoria.Common
                 return src as TTarget;
             }
 
-            // The key uses only the short type name, so two interfaces with the same name in
-            // different namespaces would share one converter.
-            var key = string.Format("Convert{0}", typeof(TInterface).Name);
+            // The key uses the full type name, so interfaces with the same name in different
+            // namespaces get their own converters.
+            var key = string.Format("Convert{0}", typeof(TInterface).FullName);
 
-            if (!cache.ContainsKey(key))
+            ConvertDelegate<TInterface> convert;
+            lock (cache)
             {
-                cache[key] = CreateConvert<TInterface>(key);
+                if (!cache.ContainsKey(key))
+                {
+                    cache[key] = CreateConvert<TInterface>(key);
+                }
+
+                convert = cache[key] as ConvertDelegate<TInterface>;
             }
 
             TInterface target = new TTarget();
-            (cache[key] as ConvertDelegate<TInterface>)(src, ref target);
+            convert(src, ref target);
 
             return target as TTarget;
         }
