@@ -207,6 +207,18 @@ namespace Rennoria.Common
 
             private ListSortDescriptionCollection _listSortDescriptionCollection;
 
+            ListChangedEventHandler _listChangedHandlers;
+            BindingList<TItemType> _hookedList;
+
+            void OnViewListChanged(object sender, ListChangedEventArgs e)
+            {
+                var handlers = _listChangedHandlers;
+                if (handlers != null)
+                {
+                    handlers(sender, e);
+                }
+            }
+
             /// <summary>
             /// These delegates are static per closed generic type and are filled lazily, so all
             /// lists of one item type share them.
@@ -360,8 +372,8 @@ namespace Rennoria.Common
 
             BindingList<TItemType> GetFilteredBindingList()
             {
-                // The view is rebuilt only after Filter is set or an item is removed or cleared;
-                // AddHandler and InsertHandler do not reset it.
+                // The view is rebuilt only after Filter is set or an item is added, inserted,
+                // removed or cleared.
                 if (_filteredList == null)
                 {
                     if (!string.IsNullOrEmpty(this.Filter))
@@ -376,6 +388,15 @@ namespace Rennoria.Common
                         // With no filter the view is the full list itself.
                         _filteredList = _bindingList;
                     }
+                }
+                if (_hookedList != _filteredList)
+                {
+                    if (_hookedList != null)
+                    {
+                        _hookedList.ListChanged -= OnViewListChanged;
+                    }
+                    _filteredList.ListChanged += OnViewListChanged;
+                    _hookedList = _filteredList;
                 }
                 return _filteredList;
             }
@@ -501,9 +522,8 @@ namespace Rennoria.Common
                 // ChangeType throws when the text cannot be converted, for example "abc" to int.
                 var v = Convert.ChangeType(value, itemType);
                 var r = Comparer.Default.Compare(ps, v);
-                // Only an exact -1 counts as less; this relies on the compare returning -1, 0 or 1
-                // rather than any negative or positive number.
-                return r == -1;
+                // Any negative compare result counts as less.
+                return r < 0;
             }
 
             static bool LessThanAndEqualsFilterHandler(TItemType currentCustomer, string propertyName, object value)
@@ -518,7 +538,7 @@ namespace Rennoria.Common
 
                 var v = Convert.ChangeType(value, itemType);
                 var r = Comparer.Default.Compare(ps, v);
-                return r == -1 || r == 0;
+                return r <= 0;
             }
 
             static bool GreatThanFilterHandler(TItemType currentCustomer, string propertyName, object value)
@@ -533,7 +553,7 @@ namespace Rennoria.Common
 
                 var v = Convert.ChangeType(value, itemType);
                 var r = Comparer.Default.Compare(ps, v);
-                return r == 1;
+                return r > 0;
             }
 
             static bool GreatThanAndEqualsFilterHandler(TItemType currentCustomer, string propertyName, object value)
@@ -548,7 +568,7 @@ namespace Rennoria.Common
 
                 var v = Convert.ChangeType(value, itemType);
                 var r = Comparer.Default.Compare(ps, v);
-                return r == 1 || r == 0;
+                return r >= 0;
             }
 
             string _filterString;
@@ -565,6 +585,12 @@ namespace Rennoria.Common
                     // Setting the filter drops the cached view, so the next read rebuilds it with
                     // the new expression.
                     _filteredList = null;
+                    var handlers = _listChangedHandlers;
+                    if (handlers != null)
+                    {
+                        GetFilteredBindingList();
+                        handlers(this, new ListChangedEventArgs(ListChangedType.Reset, -1));
+                    }
                 }
             }
 
@@ -644,10 +670,10 @@ namespace Rennoria.Common
 
             public event ListChangedEventHandler ListChanged
             {
-                // Handlers attach to whichever view exists now; after the filter changes and a new
-                // view is built, they stay on the old one.
-                add { ((IBindingList)GetFilteredBindingList()).ListChanged += value; }
-                remove { ((IBindingList)GetFilteredBindingList()).ListChanged -= value; }
+                // Handlers are kept here and receive the events of whichever view is current; a
+                // filter change raises a reset.
+                add { _listChangedHandlers += value; GetFilteredBindingList(); }
+                remove { _listChangedHandlers -= value; }
             }
 
             public void RemoveIndex(PropertyDescriptor property)
@@ -881,7 +907,9 @@ namespace Rennoria.Common
                         OnAddCallbackHandler(PropertyName, value);
                     }
 
-                    return list.Add(value);
+                    list.Add(value);
+                    _filteredList = null;
+                    return IndexOf(value);
                 }
                 return 0;
             }
@@ -897,6 +925,7 @@ namespace Rennoria.Common
                     }
 
                     list.Insert(index, value);
+                    _filteredList = null;
                 }
             }
 
