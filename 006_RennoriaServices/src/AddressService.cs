@@ -13,7 +13,7 @@ namespace Rennoria.Services
     /// <summary>
     /// IAddress服务的实现。
     /// </summary>
-    public class AddressService : BaseEntityService<IAddress, Address>, IAddressService<IAddress>
+    public partial class AddressService : BaseEntityService<IAddress, Address>, IAddressService<IAddress>
     {    
         /// <summary>
         /// Returns WhereClip.All, so addresses get no per-user filter from this override.
