@@ -76,7 +76,17 @@ namespace Rennoria.Services
                                orderby new Version(Path.GetFileNameWithoutExtension(f))
                                select f;
 
-            versionFiles.Each(f => UpdateDbScripts(File.ReadAllText(f), new Version(Path.GetFileNameWithoutExtension(f))));
+            try
+            {
+                versionFiles.Each(f => UpdateDbScripts(File.ReadAllText(f), new Version(Path.GetFileNameWithoutExtension(f))));
+            }
+            catch (Exception)
+            {
+                // The failed script's error is logged; the version stays at the last script that
+                // worked, so the next start tries the failed one again.
+                BaseEntityService<TInterface, TEntity>._updated = true;
+                return;
+            }
             lock (_lock)
             {
                 gateway.Update<SystemSettings>(new PropertyItem[] { SystemSettings._.Value },
@@ -145,6 +155,7 @@ namespace Rennoria.Services
                     catch
                     {
                     }
+                    throw;
                 }
                 finally
                 {
@@ -364,7 +375,7 @@ namespace Rennoria.Services
                 {
                     //将共享进行转换
                     SharedObject[] sharedObjs = gateway.From<SharedObject>().Where(SharedObject._.EntityName == typeof(TEntity).Name &&
-                        (SharedObject._.To == ServiceFactory.Default.EmployeeID.Value)).ToArray<SharedObject>();
+                        (SharedObject._.To == ServiceFactory.Default.EmployeeID)).ToArray<SharedObject>();
 
                     if (sharedObjs != null && sharedObjs.Count() > 0)
                     {
@@ -427,7 +438,7 @@ namespace Rennoria.Services
                     })));
 
 
-                using (DbTransaction trans = BeginTransaction())
+                DbTransaction trans = BeginTransaction();
                 {
                     try
                     {
@@ -465,7 +476,7 @@ namespace Rennoria.Services
                     object p = ConversionHelper.GetProperty(modifiedEntity1, "EmployeeID");
                     if (p != null)
                     {
-                        if ((Guid)p != ServiceFactory.Default.EmployeeID.Value)
+                        if ((Guid)p != ServiceFactory.Default.EmployeeID)
                         {
                             throw new ServerSideException(true, "共享" + this.DisplayName + "不能编辑");
                         }
@@ -500,7 +511,7 @@ namespace Rennoria.Services
                         SetConditon(modifiedEntity1);
                     })));
 
-                using (DbTransaction trans = BeginTransaction())
+                DbTransaction trans = BeginTransaction();
                 {
                     try
                     {
@@ -554,7 +565,7 @@ namespace Rennoria.Services
 
                     if (p1 != null)
                     {
-                        if ((Guid)p1 != ServiceFactory.Default.EmployeeID.Value)
+                        if ((Guid)p1 != ServiceFactory.Default.EmployeeID)
                         {
                             throw new Rennoria.Interfaces.ServerSideException(true, "共享" + this.DisplayName + "不能删除");
                         }
@@ -567,7 +578,7 @@ namespace Rennoria.Services
 
                     if (p2 != null)
                     {
-                        if ((Guid)p2 != ServiceFactory.Default.EmployeeID.Value)
+                        if ((Guid)p2 != ServiceFactory.Default.EmployeeID)
                         {
                             throw new UnauthorizedAccessException("不能删除对象。");
                         }
@@ -583,7 +594,7 @@ namespace Rennoria.Services
                     }
                 }));
 
-                using (DbTransaction trans = BeginTransaction())
+                DbTransaction trans = BeginTransaction();
                 {
                     try
                     {
@@ -691,7 +702,11 @@ namespace Rennoria.Services
                     //属性是关联实体
                 {
                     //需要重新加载一次,将集合也加载出来,否则该集合会是null.
-                    relatedEntity = gateway.Find<TEntity>(key);
+                    relatedEntity = gateway.From<TEntity>().Where(AppendPkCondition(key)).ToFirst<TEntity>();
+                    if (relatedEntity == null)
+                    {
+                        return default(T1);
+                    }
 
                     //必须解除与Gateway的关联,否则下次调用时将尝试在数据库中匹配这个实体的值,然后返回错误的实体
                     T1 property = (T1)ConversionHelper.GetProperty<TEntity>(relatedEntity, propertyName);
@@ -711,7 +726,7 @@ namespace Rennoria.Services
                     PropertyInfo pkp = fi.FieldType.GetProperty("ID", BindingFlags.Public | BindingFlags.Instance);
                     PropertyItem pkCondition = (PropertyItem)pkp.GetValue(userConditionObj, null);
 
-                    return (T1)this.gateway.FindScalar<TEntity>(pkCondition == key, OrderByClip.Default, new PropertyItem(propertyName));
+                    return (T1)this.gateway.FindScalar<TEntity>((pkCondition == key) && this.UserCondition, OrderByClip.Default, new PropertyItem(propertyName));
                 }
             });
         }
@@ -720,9 +735,11 @@ namespace Rennoria.Services
         {
             return Castor.CastEntityArray<T1>(delegate
             {
-                TEntity relatedEntity = new TEntity();
-                relatedEntity.SetPrimaryKeyValues(key);
-                gateway.Attach(relatedEntity);
+                TEntity relatedEntity = gateway.From<TEntity>().Where(AppendPkCondition(key)).ToFirst<TEntity>();
+                if (relatedEntity == null)
+                {
+                    return new T1[0];
+                }
                 return (IEnumerable<T1>)ConversionHelper.GetProperty<TEntity>(relatedEntity, propertyName);
             });
         }
@@ -869,7 +886,7 @@ namespace Rennoria.Services
 
                     if (item.State == EntityState.Modified)
                     {
-                        gateway.Attach((TEntity)item.Entity);
+                        gateway.Attach(entity);
                         gateway.Save(entity); return;
                     }
                     });
@@ -1230,7 +1247,7 @@ namespace Rennoria.Services
                 {
                     pk = et.MappingName + ".ID";
                 }
-                using (DbTransaction t = this.BeginTransaction())
+                DbTransaction t = this.BeginTransaction();
                 {
                     try
                     {
@@ -1300,7 +1317,7 @@ namespace Rennoria.Services
             return Castor.Cast(delegate
             {
 
-                using (DbTransaction t = this.BeginTransaction())
+                DbTransaction t = this.BeginTransaction();
                 {
                     try
                     {
@@ -1309,7 +1326,7 @@ namespace Rennoria.Services
                         {
                             this.gateway.Delete<SharedObject>(SharedObject._.ItemID == k &&
                            (SharedObject._.From == ServiceFactory.Default.EmployeeID.Value) &&
-                           (SharedObject._.To == to));
+                           (SharedObject._.To == to), t);
 
                             var obj = gateway.Find<TEntity>(k); //Use find instead of From, to avoid permition verification.
                             var t1 = (string)ConversionHelper.GetProperty(obj, "Title");
@@ -1475,7 +1492,7 @@ namespace Rennoria.Services
         {
             return Castor.Cast(delegate
             {
-                using (DbTransaction tran = this.BeginTransaction())
+                DbTransaction tran = this.BeginTransaction();
                 {
                     try
                     {
