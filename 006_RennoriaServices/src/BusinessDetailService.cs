@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// IBusinessDetail服务的实现。
     /// </summary>
-    public class BusinessDetailService : BaseEntityService<IBusinessDetail, BusinessDetail>, IBusinessDetailService<IBusinessDetail>
+    public partial class BusinessDetailService : BaseEntityService<IBusinessDetail, BusinessDetail>, IBusinessDetailService<IBusinessDetail>
     {
         protected override WhereClip UserCondition
         {
