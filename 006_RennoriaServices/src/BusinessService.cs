@@ -13,7 +13,7 @@ namespace Rennoria.Services
     /// <summary>
     /// IBusiness服务的实现。
     /// </summary>
-    public class BusinessService : BaseEntityService<IBusiness, Business>, IBusinessService<IBusiness>
+    public partial class BusinessService : BaseEntityService<IBusiness, Business>, IBusinessService<IBusiness>
     {
         /// <summary>
         /// Names the column holding the owning user; deals are treated as owned by the Salesman
