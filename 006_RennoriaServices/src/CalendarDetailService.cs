@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// ICalendarDetail服务的实现。
     /// </summary>
-    public class CalendarDetailService : BaseEntityService<ICalendarDetail, CalendarDetail>, ICalendarDetailService<ICalendarDetail>
+    public partial class CalendarDetailService : BaseEntityService<ICalendarDetail, CalendarDetail>, ICalendarDetailService<ICalendarDetail>
     {        
     }
 }
