@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// ICalendar服务的实现。
     /// </summary>
-    public class CalendarService : BaseEntityService<ICalendar, Calendar>, ICalendarService<ICalendar>
+    public partial class CalendarService : BaseEntityService<ICalendar, Calendar>, ICalendarService<ICalendar>
     {
         /// <summary>
         /// Display label used by the base service, for example in its messages.
