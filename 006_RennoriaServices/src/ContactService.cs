@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// IContact服务的实现。
     /// </summary>
-    public class ContactService : BaseEntityService<IContact, Contact>, IContactService<IContact>
+    public partial class ContactService : BaseEntityService<IContact, Contact>, IContactService<IContact>
     {        
     }
 }
