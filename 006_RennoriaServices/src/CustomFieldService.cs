@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// ICustomField服务的实现。
     /// </summary>
-    public class CustomFieldService : BaseEntityService<ICustomField, CustomField>, ICustomFieldService<ICustomField>
+    public partial class CustomFieldService : BaseEntityService<ICustomField, CustomField>, ICustomFieldService<ICustomField>
     {
     }
 }
