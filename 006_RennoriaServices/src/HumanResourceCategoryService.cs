@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// IHumanResourceCategory服务的实现。
     /// </summary>
-    public class HumanResourceCategoryService : BaseEntityService<IHumanResourceCategory, HumanResourceCategory>, IHumanResourceCategoryService<IHumanResourceCategory>
+    public partial class HumanResourceCategoryService : BaseEntityService<IHumanResourceCategory, HumanResourceCategory>, IHumanResourceCategoryService<IHumanResourceCategory>
     {
     }
 }
