@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// All storage and query behaviour for human resource notifications comes from
     /// BaseEntityService with no overrides.
     /// </summary>
-    public class HumanResourceNotificationService : BaseEntityService<IHumanResourceNotification, HumanResourceNotification>,
+    public partial class HumanResourceNotificationService : BaseEntityService<IHumanResourceNotification, HumanResourceNotification>,
         IHumanResourceNotificationService<IHumanResourceNotification>
     {
 
