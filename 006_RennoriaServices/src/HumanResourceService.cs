@@ -17,7 +17,7 @@ namespace Rennoria.Services
     /// <summary>
     /// IHumanResource服务的实现。
     /// </summary>
-    public class HumanResourceService : BaseEntityService<IHumanResource, HumanResource>, IHumanResourceService<IHumanResource>
+    public partial class HumanResourceService : BaseEntityService<IHumanResource, HumanResource>, IHumanResourceService<IHumanResource>
     {
         public HumanResourceService() { }
         /// <summary>
