@@ -10,7 +10,7 @@ using NBear.IoC.Remoting;
 
 namespace Rennoria.Services
 {
-    public class MemoService : BaseEntityService<IMemo, Memo>,
+    public partial class MemoService : BaseEntityService<IMemo, Memo>,
         IMemoService<IMemo>
     {
         /// <summary>
