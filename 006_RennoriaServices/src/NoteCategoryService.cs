@@ -15,7 +15,7 @@ namespace Rennoria.Services
     /// Note categories are stored through BaseEntityService; queried categories also get their
     /// related data filled in.
     /// </summary>
-    public class NoteCategoryService : BaseEntityService<INoteCategory, NoteCategory>,
+    public partial class NoteCategoryService : BaseEntityService<INoteCategory, NoteCategory>,
         INoteCategoryService<INoteCategory>
     {
         /// <summary>
