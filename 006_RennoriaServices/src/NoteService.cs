@@ -14,7 +14,7 @@ namespace Rennoria.Services
     /// Work notes are handled as memos: load and list results have their memo content cleared,
     /// while queries fill in related data.
     /// </summary>
-    public class NoteService : BaseEntityService<INote, Note>,
+    public partial class NoteService : BaseEntityService<INote, Note>,
         INoteService<INote>
     {
         /// <summary>
