@@ -11,7 +11,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Notifications rely fully on the inherited BaseEntityService behaviour.
     /// </summary>
-    public class NotificationService : BaseEntityService<INotification, Notification>,
+    public partial class NotificationService : BaseEntityService<INotification, Notification>,
         INotificationService<INotification>
     {
         
