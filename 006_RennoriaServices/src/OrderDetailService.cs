@@ -14,7 +14,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Order lines are read and written through BaseEntityService with no per-user filter.
     /// </summary>
-    public class OrderDetailService : BaseEntityService<IOrderDetail, OrderDetail>,
+    public partial class OrderDetailService : BaseEntityService<IOrderDetail, OrderDetail>,
         IOrderDetailService<IOrderDetail>
     {
         protected override WhereClip UserCondition
