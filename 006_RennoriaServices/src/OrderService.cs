@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// 订单的服务类
     /// </summary>
-    public class OrderService : BaseEntityService<IOrder, Order>, IOrderService<IOrder>
+    public partial class OrderService : BaseEntityService<IOrder, Order>, IOrderService<IOrder>
     {
         #region 属性替代事件
 
