@@ -14,7 +14,7 @@ namespace Rennoria.Services
     /// Products are stored through BaseEntityService and have their queries reloaded after each
     /// query.
     /// </summary>
-    public class ProductService : BaseEntityService<IProduct, Product>,
+    public partial class ProductService : BaseEntityService<IProduct, Product>,
         IProductService<IProduct>
     {
         protected override Action<Product> AfterQueryAction
