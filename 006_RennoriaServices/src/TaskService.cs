@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Goals are stored through BaseEntityService, and queried goals carry their related data.
     /// </summary>
-    public class TaskService : BaseEntityService<ITask, Task>,
+    public partial class TaskService : BaseEntityService<ITask, Task>,
         ITaskService<ITask>
     {
         public override string DisplayName
