@@ -175,7 +175,9 @@ namespace Rennoria.Interfaces
         {
             var t = typeof(T);
             if (!t.IsEnum) throw new ArgumentException("T");
-            var info = t.GetField(Enum.GetName(t, value));
+            var name = Enum.GetName(t, value);
+            if (name == null) return value.ToString();
+            var info = t.GetField(name);
             var att = info.GetCustomAttributes(typeof(EnumDescription), true);
             if (att.Length > 0)
             {
