@@ -31,15 +31,16 @@ namespace Rennoria.Interfaces
         /// <param name="reader">The reader.</param>
         public void ReadXml(XmlReader reader)
         {
-            while (reader.Read())
+            reader.MoveToContent();
+            if (reader.IsEmptyElement)
+            {
+                reader.Read();
+                return;
+            }
+            int depth = reader.Depth;
+            while (reader.Read() && reader.Depth > depth)
             {
                 if (reader.IsEmptyElement) continue;
-                if (reader.LocalName == this.GetType().Name) continue;
-                if (reader.NodeType == XmlNodeType.EndElement &&
-                    reader.Name == this.GetType().Name)
-                {
-                    break;
-                }
 
                 if (reader.NodeType == XmlNodeType.Element)
                 {
@@ -48,6 +49,8 @@ namespace Rennoria.Interfaces
                     #endregion
                 }
             }
+            // Past this result's own end element, where the caller goes on reading.
+            reader.Read();
         }
         #region ReadProperty
         protected virtual void ReadProperty(XmlReader reader)
