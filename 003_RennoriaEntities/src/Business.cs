@@ -424,12 +424,11 @@ namespace Rennoria.Entities
 			return new __Columns(aliasName);
 		}
 
-		// Setting through the interface appends the given items to the current Details list with
-		// AddRange; it does not replace the list, so assigning twice accumulates entries.
-		IEntityArrayList<IBusinessDetail> IBusiness.Details { get { return Details; } set { if (Details == null) Details = new BusinessDetailArrayList(); Extension.AddRange<BusinessDetail>(Details, value); } }
-		// As with Details, the interface setter adds the items to the current ContactRecords list
-		// rather than swapping in a new one.
-		IEntityArrayList<IContactRecord> IBusiness.ContactRecords { get { return ContactRecords; } set { if (ContactRecords == null) ContactRecords = new ContactRecordArrayList(); Extension.AddRange<ContactRecord>(ContactRecords, value); } }
+		// Setting through the interface replaces the Details list with a new one holding the given
+		// items.
+		IEntityArrayList<IBusinessDetail> IBusiness.Details { get { return Details; } set { Details = new BusinessDetailArrayList(); Extension.AddRange<BusinessDetail>(Details, value); } }
+		// As with Details, the interface setter swaps in a new ContactRecords list.
+		IEntityArrayList<IContactRecord> IBusiness.ContactRecords { get { return ContactRecords; } set { ContactRecords = new ContactRecordArrayList(); Extension.AddRange<ContactRecord>(ContactRecords, value); } }
 		// The cast accepts null but throws InvalidCastException for any IUser that is not a User,
 		// because the mapping only knows the concrete entity type.
 		IUser IBusiness.User { get { return this.User; } set { this.User = (User)value; } }

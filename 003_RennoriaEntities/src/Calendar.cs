@@ -266,7 +266,7 @@ namespace Rennoria.Entities
 		
 		/// <summary>
 		/// These collections start as empty lists set in the constructor. The
-		/// New_* methods and the ICalendar setters call Add or AddRange on them directly.
+		/// New_* methods call Add on them directly; the ICalendar setters replace them.
 		/// </summary>
 		[XmlIgnore()]
         public CalendarDetailArrayList Details
@@ -1104,8 +1104,8 @@ namespace Rennoria.Entities
 		  }
 		  set
 		  {
-			  // The setter appends to the existing list instead of replacing it. Assigning twice
-			  // therefore accumulates items.
+			  // The setter replaces the list with a new one holding the given items.
+			  Details = new CalendarDetailArrayList();
 			  Details.AddRange(value);
 		  }
 		}
@@ -1118,6 +1118,7 @@ namespace Rennoria.Entities
 		  }
 		  set
 		  {
+			  Attachments = new CalendarAttachmentArrayList();
 			  Attachments.AddRange(value);
 		  }
 		}
@@ -1130,6 +1131,7 @@ namespace Rennoria.Entities
 		  }
 		  set
 		  {
+			  RelatedEmployees = new EmployeeArrayList();
 			  RelatedEmployees.AddRange(value);
 		  }
 		}

@@ -489,11 +489,10 @@ namespace Rennoria.Entities
             {
                 return this.Businesses;
             }
-            // Appends to the current list rather than replacing it. Businesses must already hold a
-            // list, or this throws NullReferenceException. Assigning the same items twice adds
-            // them twice.
+            // Replaces the current list with a new one holding the given items.
             set
             {
+                this.Businesses = new BusinessArrayList();
                 this.Businesses.AddRange(value);
             }
         }
@@ -504,10 +503,10 @@ namespace Rennoria.Entities
             {
                 return this.ContactRecords;
             }
-            // Appends, as with Businesses. ContactRecords must already hold a list, and repeated
-            // assignment duplicates entries.
+            // Replaces the list, as with Businesses.
             set
             {
+                this.ContactRecords = new ContactRecordArrayList();
                 this.ContactRecords.AddRange(value);
             }
         }
@@ -518,9 +517,10 @@ namespace Rennoria.Entities
             {
                 return this.Documents;
             }
-            // Appends, as with Businesses. Documents must already hold a list.
+            // Replaces the list, as with Businesses.
             set
             {
+                this.Documents = new DocumentArrayList();
                 this.Documents.AddRange(value);
             }
         }
@@ -531,9 +531,10 @@ namespace Rennoria.Entities
             {
                 return this.HumanResources;
             }
-            // Appends, as with Businesses. HumanResources must already hold a list.
+            // Replaces the list, as with Businesses.
             set
             {
+                this.HumanResources = new HumanResourceArrayList();
                 this.HumanResources.AddRange(value);
             }
         }
@@ -544,9 +545,10 @@ namespace Rennoria.Entities
             {
                 return this.ServiceRecords;
             }
-            // Appends, as with Businesses. ServiceRecords must already hold a list.
+            // Replaces the list, as with Businesses.
             set
             {
+                this.ServiceRecords = new ServiceRecordArrayList();
                 this.ServiceRecords.AddRange(value);
             }
         }
@@ -557,9 +559,10 @@ namespace Rennoria.Entities
             {
                 return this.VisitCurves;
             }
-            // Appends, as with Businesses. VisitCurves must already hold a list.
+            // Replaces the list, as with Businesses.
             set
             {
+                this.VisitCurves = new VisitCurveArrayList();
                 this.VisitCurves.AddRange(value);
             }
         }
@@ -635,10 +638,10 @@ namespace Rennoria.Entities
             {
                 return this.Orders;
             }
-            // Appends to the existing Orders list, which must not be null. Repeated assignment
-            // duplicates entries.
+            // Replaces the Orders list with a new one holding the given items.
             set
             {
+                this.Orders = new OrderArrayList();
                 this.Orders.AddRange(value);
             }
         }

@@ -140,7 +140,7 @@ namespace Rennoria.Entities
         
         #region IDepartment Members
 
-        // The setter replaces the current list with a new one holding the given entries.
+        // The setters replace the current list with a new one holding the given entries.
         IEntityArrayList<IDepartment> IDepartment.ChildDepartments
         {
             get
@@ -154,7 +154,6 @@ namespace Rennoria.Entities
             }
         }
 
-        // The setter appends to the current list; Employees must be non-null before setting.
         IEntityArrayList<IEmployee> IDepartment.Employees
         {
             get
@@ -163,11 +162,11 @@ namespace Rennoria.Entities
             }
             set
             {
+                Employees = new EmployeeArrayList();
                 Employees.AddRange(value);
             }
         }
 
-        // The setter appends to the current list; Notices must be non-null before setting.
         IEntityArrayList<INotice> IDepartment.Notices
         {
             get
@@ -176,6 +175,7 @@ namespace Rennoria.Entities
             }
             set
             {
+                Notices = new NoticeArrayList();
                 Notices.AddRange(value);
             }
         }

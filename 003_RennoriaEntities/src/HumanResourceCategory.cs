@@ -330,17 +330,15 @@ namespace Rennoria.Entities
         Rennoria.Interfaces.IEntityArrayList<Rennoria.Interfaces.IHumanResourceCategory> Rennoria.Interfaces.IHumanResourceCategory.ChildCategories
         {
             get { return this.ChildCategories; }
-            // The setter hands the current list and the incoming value to Extension.AddRange. It
-            // never assigns the property itself, so the list instance stays the same one.
-            set { Extension.AddRange<HumanResourceCategory>(this.ChildCategories, value); }
+            // The setter puts a new list in place and fills it through Extension.AddRange.
+            set { this.ChildCategories = new HumanResourceCategoryArrayList(); Extension.AddRange<HumanResourceCategory>(this.ChildCategories, value); }
         }
 
         Rennoria.Interfaces.IEntityArrayList<Rennoria.Interfaces.IHumanResource> Rennoria.Interfaces.IHumanResourceCategory.HumanResources
         {
             get { return this.HumanResources; }
-            // Same as ChildCategories. The HumanResources list object is kept, and the given items
-            // are passed to Extension.AddRange.
-            set { Extension.AddRange<HumanResource>(this.HumanResources, value); }
+            // Same as ChildCategories.
+            set { this.HumanResources = new HumanResourceArrayList(); Extension.AddRange<HumanResource>(this.HumanResources, value); }
         }
 
         Rennoria.Interfaces.IUser Rennoria.Interfaces.IHumanResourceCategory.User

@@ -340,11 +340,10 @@ namespace Rennoria.Entities
 				// The same list, not a copy; changes through the interface reach this category.
 				return this.Products;
 			}
-            // Unlike the other setters, this one adds to the existing list instead of replacing
-            // it, so Products must already be non-null or a NullReferenceException follows.
+            // Like the other setters, this one replaces the list.
             set
             {
-				// Items are appended as Product; assigning twice adds the same products twice.
+				this.Products = new ProductArrayList();
 				this.Products.AddRange<Product>(value);
             }
         }

@@ -96,10 +96,8 @@ namespace Rennoria.Entities
         IEntityArrayList<IEmployee> IRole.Employees
         {
             get { return (IEntityArrayList<IEmployee>)Employees; }
-            // The interface setter appends the given items to the existing list rather than
-            // replacing it, so assigning twice accumulates entries; it requires Employees to
-            // already be non-null.
-            set { Extension.AddRange<Employee>(Employees, value); }
+            // The interface setter replaces the list with a new one holding the given items.
+            set { Employees = new EmployeeArrayList(); Extension.AddRange<Employee>(Employees, value); }
         }
 
         //public Rennoria.Entities.RightArrayList Rights //ID--RoleRight-->Right; ManyToManyQuery;
@@ -110,8 +108,8 @@ namespace Rennoria.Entities
             // The cast assumes RightArrayList implements IEntityArrayList<IRight>; a null list is
             // returned as null.
             get { return (IEntityArrayList<IRight>)Rights; }
-            // Like Employees, this appends to the current Rights list instead of replacing it.
-            set { Extension.AddRange<Right>(Rights, value); }
+            // Like Employees, this replaces the Rights list.
+            set { Rights = new RightArrayList(); Extension.AddRange<Right>(Rights, value); }
         }
 
         //public System.Int32 Level
