@@ -100,6 +100,10 @@ namespace Rennoria.Tests.Services
 
             Assert.Null(memos.GetEntity(id).Result.Content);
             Assert.Equal("body", memos.Load<string>(id, "Content").Result);
+
+            ServiceFactory.Default.EmployeeID = bob.ID;
+            Assert.Null(memos.Load<string>(id, "Content").Result);
+            ServiceFactory.Default.EmployeeID = alice.ID;
         }
 
         [Fact]
@@ -132,6 +136,10 @@ namespace Rennoria.Tests.Services
             Service(f => f.GetBusinessService()).Add(new Business { ID = deal, CustomerID = id, BizNo = "B-1", BizDate = DateTime.Today });
             Service(f => f.GetOrderService()).Add(new Order { CustomerID = id, BizNo = "B-2", BizDate = DateTime.Today, OrderNo = "SO-1", OrderDate = DateTime.Today });
             Assert.Equal(deal, Assert.Single(customers.LoadArray<IBusiness>(id, "Businesses").Results).ID);
+
+            ServiceFactory.Default.EmployeeID = bob.ID;
+            Assert.Empty(customers.LoadArray<IBusiness>(id, "Businesses").Results);
+            ServiceFactory.Default.EmployeeID = alice.ID;
         }
     }
 }
