@@ -170,6 +170,11 @@ namespace Rennoria.Entities
 				public __Columns(string aliasName)
 				{
 					this.aliasName = aliasName;
+					_ID = new PropertyItem("ID", "Rennoria.Entities.Address", aliasName);
+					_Country = new PropertyItem("Country", "Rennoria.Entities.Address", aliasName);
+					_Province = new PropertyItem("Province", "Rennoria.Entities.Address", aliasName);
+					_City = new PropertyItem("City", "Rennoria.Entities.Address", aliasName);
+					_AddressDetail = new PropertyItem("AddressDetail", "Rennoria.Entities.Address", aliasName);
 				}
 				/// <summary>
 				/// The name must match the Property name in the embedded configuration exactly.

@@ -247,9 +247,19 @@ namespace Rennoria.Entities
             protected string aliasName;
 			public __Columns(){}
 			public __Columns(string aliasName)
-            {
+			{
                 this.aliasName = aliasName;
-            }
+				_ID = new PropertyItem("ID", "Rennoria.Entities.Advertisement", aliasName);
+				_Position = new PropertyItem("Position", "Rennoria.Entities.Advertisement", aliasName);
+				_Type = new PropertyItem("Type", "Rennoria.Entities.Advertisement", aliasName);
+				_Enabled = new PropertyItem("Enabled", "Rennoria.Entities.Advertisement", aliasName);
+				_MediaUrl = new PropertyItem("MediaUrl", "Rennoria.Entities.Advertisement", aliasName);
+				_LinkUrl = new PropertyItem("LinkUrl", "Rennoria.Entities.Advertisement", aliasName);
+				_OutsideUrl = new PropertyItem("OutsideUrl", "Rennoria.Entities.Advertisement", aliasName);
+				_HtmlContent = new PropertyItem("HtmlContent", "Rennoria.Entities.Advertisement", aliasName);
+				_Description = new PropertyItem("Description", "Rennoria.Entities.Advertisement", aliasName);
+				_DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.Advertisement", aliasName);
+			}
             protected PropertyItem _ID = new PropertyItem("ID", "Rennoria.Entities.Advertisement");
             public PropertyItem ID
             {

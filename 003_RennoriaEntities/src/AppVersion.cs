@@ -198,6 +198,14 @@ namespace Rennoria.Entities
 			public __Columns(string aliasName)
 			{
 				this.aliasName = aliasName;
+				_ID = new PropertyItem("ID", "Rennoria.Entities.AppVersion", aliasName);
+				_Version = new PropertyItem("Version", "Rennoria.Entities.AppVersion", aliasName);
+				_UpdateDescription = new PropertyItem("UpdateDescription", "Rennoria.Entities.AppVersion", aliasName);
+				_ForceUpdate = new PropertyItem("ForceUpdate", "Rennoria.Entities.AppVersion", aliasName);
+				_Url = new PropertyItem("Url", "Rennoria.Entities.AppVersion", aliasName);
+				_Type = new PropertyItem("Type", "Rennoria.Entities.AppVersion", aliasName);
+				_UpdatedFiles = new PropertyItem("UpdatedFiles", "Rennoria.Entities.AppVersion", aliasName);
+				_DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.AppVersion", aliasName);
 			}
 		/// <summary>
 		/// <para>Added by BearCodeSmith</para>

@@ -243,6 +243,14 @@ namespace Rennoria.Entities
 			public __Columns(string aliasName)
 			{
 				this.aliasName = aliasName;
+				_ID = new PropertyItem("ID", "Rennoria.Entities.Attachment", aliasName);
+				_UserID = new PropertyItem("User", "Rennoria.Entities.Attachment", aliasName);
+				_Name = new PropertyItem("Name", "Rennoria.Entities.Attachment", aliasName);
+				_Title = new PropertyItem("Title", "Rennoria.Entities.Attachment", aliasName);
+				_Type = new PropertyItem("Type", "Rennoria.Entities.Attachment", aliasName);
+				_Url = new PropertyItem("Url", "Rennoria.Entities.Attachment", aliasName);
+				_Extension = new PropertyItem("Extension", "Rennoria.Entities.Attachment", aliasName);
+				_DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.Attachment", aliasName);
 			}
 		/// <summary>
 		/// <para>Added by BearCodeSmith</para>

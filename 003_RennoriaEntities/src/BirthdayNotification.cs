@@ -113,9 +113,10 @@ namespace Rennoria.Entities
             {
             }
 
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
                 this.aliasName = aliasName;
+                _HumanResourceID = new PropertyItem("HumanResource", "Rennoria.Entities.BirthdayNotification", aliasName);
             }
 
             public HumanResource.__Columns HumanResource

@@ -200,6 +200,13 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.BroadcastMessage", aliasName);
+                _Title = new PropertyItem("Title", "Rennoria.Entities.BroadcastMessage", aliasName);
+                _Memo = new PropertyItem("Memo", "Rennoria.Entities.BroadcastMessage", aliasName);
+                _Link = new PropertyItem("Link", "Rennoria.Entities.BroadcastMessage", aliasName);
+                _TargetLevelID = new PropertyItem("TargetLevelID", "Rennoria.Entities.BroadcastMessage", aliasName);
+                _DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.BroadcastMessage", aliasName);
+                _Enabled = new PropertyItem("Enabled", "Rennoria.Entities.BroadcastMessage", aliasName);
             }
                                                                                                 		
             protected PropertyItem _ID								

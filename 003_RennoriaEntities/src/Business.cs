@@ -467,6 +467,32 @@ namespace Rennoria.Entities
 			public __Columns(string aliasName)
 			{
 				this.aliasName = aliasName;
+				_ID = new PropertyItem("ID", "Rennoria.Entities.Business", aliasName);
+				_UserID = new PropertyItem("User", "Rennoria.Entities.Business", aliasName);
+				_CustomerID = new PropertyItem("Customer", "Rennoria.Entities.Business", aliasName);
+				_SalesmanID = new PropertyItem("Salesman", "Rennoria.Entities.Business", aliasName);
+				_Amount = new PropertyItem("Amount", "Rennoria.Entities.Business", aliasName);
+				_BizDate = new PropertyItem("BizDate", "Rennoria.Entities.Business", aliasName);
+				_BizNo = new PropertyItem("BizNo", "Rennoria.Entities.Business", aliasName);
+				_Creator = new PropertyItem("Creator", "Rennoria.Entities.Business", aliasName);
+				_DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.Business", aliasName);
+				_DateModified = new PropertyItem("DateModified", "Rennoria.Entities.Business", aliasName);
+				_EndDate = new PropertyItem("EndDate", "Rennoria.Entities.Business", aliasName);
+				_Important = new PropertyItem("Important", "Rennoria.Entities.Business", aliasName);
+				_Memo = new PropertyItem("Memo", "Rennoria.Entities.Business", aliasName);
+				_Modifier = new PropertyItem("Modifier", "Rennoria.Entities.Business", aliasName);
+				_Process = new PropertyItem("Process", "Rennoria.Entities.Business", aliasName);
+				_Result = new PropertyItem("Result", "Rennoria.Entities.Business", aliasName);
+				_ResultAnalyze = new PropertyItem("ResultAnalyze", "Rennoria.Entities.Business", aliasName);
+				_Source = new PropertyItem("Source", "Rennoria.Entities.Business", aliasName);
+				_Status = new PropertyItem("Status", "Rennoria.Entities.Business", aliasName);
+				_SuccessRate = new PropertyItem("SuccessRate", "Rennoria.Entities.Business", aliasName);
+				_TotalQuantity = new PropertyItem("TotalQuantity", "Rennoria.Entities.Business", aliasName);
+				_CustomField1 = new PropertyItem("CustomField1", "Rennoria.Entities.Business", aliasName);
+				_CustomField2 = new PropertyItem("CustomField2", "Rennoria.Entities.Business", aliasName);
+				_CustomField3 = new PropertyItem("CustomField3", "Rennoria.Entities.Business", aliasName);
+				_CustomField4 = new PropertyItem("CustomField4", "Rennoria.Entities.Business", aliasName);
+				_CustomField5 = new PropertyItem("CustomField5", "Rennoria.Entities.Business", aliasName);
 			}
 
 			public PropertyItem ID {

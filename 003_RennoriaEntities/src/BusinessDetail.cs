@@ -392,8 +392,18 @@ namespace Rennoria.Entities
 			}
 
 			public __Columns(string aliasName)
-			{ 
-				this.aliasName = aliasName; 
+			{
+				this.aliasName = aliasName;
+				_ID = new PropertyItem("ID", "Rennoria.Entities.BusinessDetail", aliasName);
+				_BusinessID = new PropertyItem("Business", "Rennoria.Entities.BusinessDetail", aliasName);
+				_ProductID = new PropertyItem("Product", "Rennoria.Entities.BusinessDetail", aliasName);
+				_Description = new PropertyItem("Description", "Rennoria.Entities.BusinessDetail", aliasName);
+				_Discount = new PropertyItem("Discount", "Rennoria.Entities.BusinessDetail", aliasName);
+				_Memo = new PropertyItem("Memo", "Rennoria.Entities.BusinessDetail", aliasName);
+				_Model = new PropertyItem("Model", "Rennoria.Entities.BusinessDetail", aliasName);
+				_Price = new PropertyItem("Price", "Rennoria.Entities.BusinessDetail", aliasName);
+				_Quantity = new PropertyItem("Quantity", "Rennoria.Entities.BusinessDetail", aliasName);
+				_Unit = new PropertyItem("Unit", "Rennoria.Entities.BusinessDetail", aliasName);
 			}
 
 			/// <summary>

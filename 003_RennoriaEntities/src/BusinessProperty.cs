@@ -167,8 +167,12 @@ namespace Rennoria.Entities
             /// </summary>
             /// <param name="aliasName">Alias name which will be used to replace the default entity type name or another alias name as aliased columns.</param>
             public __Columns(string aliasName)
-            {                
+            {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.BusinessProperty", aliasName);
+                _BusinessDetailID = new PropertyItem("BusinessDetailID", "Rennoria.Entities.BusinessProperty", aliasName);
+                _PropertyID = new PropertyItem("PropertyID", "Rennoria.Entities.BusinessProperty", aliasName);
+                _Value = new PropertyItem("Value", "Rennoria.Entities.BusinessProperty", aliasName);
             }
                         
             

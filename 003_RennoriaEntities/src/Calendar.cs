@@ -836,8 +836,36 @@ namespace Rennoria.Entities
             /// </summary>
             /// <param name="aliasName">Alias name which will be used to replace the default entity type name or another alias name as aliased columns.</param>
             public __Columns(string aliasName)
-            {                
+            {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.Calendar", aliasName);
+                _EmployeeID = new PropertyItem("Employee", "Rennoria.Entities.Calendar", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.Calendar", aliasName);
+                _Title = new PropertyItem("Title", "Rennoria.Entities.Calendar", aliasName);
+                _AheadMinutes = new PropertyItem("AheadMinutes", "Rennoria.Entities.Calendar", aliasName);
+                _DateEnd = new PropertyItem("DateEnd", "Rennoria.Entities.Calendar", aliasName);
+                _DateFinished = new PropertyItem("DateFinished", "Rennoria.Entities.Calendar", aliasName);
+                _DateModified = new PropertyItem("DateModified", "Rennoria.Entities.Calendar", aliasName);
+                _DateNotify = new PropertyItem("DateNotify", "Rennoria.Entities.Calendar", aliasName);
+                _DateReviewed = new PropertyItem("DateReviewed", "Rennoria.Entities.Calendar", aliasName);
+                _DateStart = new PropertyItem("DateStart", "Rennoria.Entities.Calendar", aliasName);
+                _Importance = new PropertyItem("Importance", "Rennoria.Entities.Calendar", aliasName);
+                _IsAllDay = new PropertyItem("IsAllDay", "Rennoria.Entities.Calendar", aliasName);
+                _IsFinished = new PropertyItem("IsFinished", "Rennoria.Entities.Calendar", aliasName);
+                _IsRepeated = new PropertyItem("IsRepeated", "Rennoria.Entities.Calendar", aliasName);
+                _Label = new PropertyItem("Label", "Rennoria.Entities.Calendar", aliasName);
+                _Memo = new PropertyItem("Memo", "Rennoria.Entities.Calendar", aliasName);
+                _RecurrentID = new PropertyItem("RecurrentID", "Rennoria.Entities.Calendar", aliasName);
+                _RecurrentIndex = new PropertyItem("RecurrentIndex", "Rennoria.Entities.Calendar", aliasName);
+                _RecurrentInfo = new PropertyItem("RecurrentInfo", "Rennoria.Entities.Calendar", aliasName);
+                _Review = new PropertyItem("Review", "Rennoria.Entities.Calendar", aliasName);
+                _Reviewer = new PropertyItem("Reviewer", "Rennoria.Entities.Calendar", aliasName);
+                _SoundPath = new PropertyItem("SoundPath", "Rennoria.Entities.Calendar", aliasName);
+                _Status = new PropertyItem("Status", "Rennoria.Entities.Calendar", aliasName);
+                _Summary = new PropertyItem("Summary", "Rennoria.Entities.Calendar", aliasName);
+                _TimeEnd = new PropertyItem("TimeEnd", "Rennoria.Entities.Calendar", aliasName);
+                _TimeStart = new PropertyItem("TimeStart", "Rennoria.Entities.Calendar", aliasName);
+                _Type = new PropertyItem("Type", "Rennoria.Entities.Calendar", aliasName);
             }
                         
             

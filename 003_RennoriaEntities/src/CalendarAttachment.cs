@@ -106,9 +106,10 @@ namespace Rennoria.Entities
             /// <summary>
             /// Stores the alias used to qualify these columns in generated queries.
             /// </summary>
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
                 this.aliasName = aliasName;
+                _CalendarID = new PropertyItem("Calendar", "Rennoria.Entities.CalendarAttachment", aliasName);
             }
 
             public Calendar.__Columns Calendar

@@ -383,8 +383,16 @@ namespace Rennoria.Entities
             /// </summary>
             /// <param name="aliasName">Alias name which will be used to replace the default entity type name or another alias name as aliased columns.</param>
             public __Columns(string aliasName)
-            {                
+            {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.CalendarDetail", aliasName);
+                _DepartmentID = new PropertyItem("Department", "Rennoria.Entities.CalendarDetail", aliasName);
+                _EmployeeID = new PropertyItem("Employee", "Rennoria.Entities.CalendarDetail", aliasName);
+                _CalendarID = new PropertyItem("Calendar", "Rennoria.Entities.CalendarDetail", aliasName);
+                _Title = new PropertyItem("Title", "Rennoria.Entities.CalendarDetail", aliasName);
+                _Date = new PropertyItem("Date", "Rennoria.Entities.CalendarDetail", aliasName);
+                _Important = new PropertyItem("Important", "Rennoria.Entities.CalendarDetail", aliasName);
+                _Memo = new PropertyItem("Memo", "Rennoria.Entities.CalendarDetail", aliasName);
             }
                         
             

@@ -71,6 +71,8 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _CalendarID = new PropertyItem("CalendarID", "Rennoria.Entities.CalendarEmployee", aliasName);
+                _EmployeeID = new PropertyItem("EmployeeID", "Rennoria.Entities.CalendarEmployee", aliasName);
             }
 
             public PropertyItem CalendarID

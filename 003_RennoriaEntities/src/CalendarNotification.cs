@@ -90,7 +90,7 @@ namespace Rennoria.Entities
             /// The alias is stored on the base column set, so every inherited column is prefixed
             /// with it in the query text.
             /// </summary>
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
                 this.aliasName = aliasName;
             }

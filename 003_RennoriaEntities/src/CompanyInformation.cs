@@ -224,6 +224,26 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _UserID = new PropertyItem("UserID", "Rennoria.Entities.CompanyInformation", aliasName);
+                _Address = new PropertyItem("Address", "Rennoria.Entities.CompanyInformation", aliasName);
+                _City = new PropertyItem("City", "Rennoria.Entities.CompanyInformation", aliasName);
+                _Contact = new PropertyItem("Contact", "Rennoria.Entities.CompanyInformation", aliasName);
+                _DateRegistered = new PropertyItem("DateRegistered", "Rennoria.Entities.CompanyInformation", aliasName);
+                _Email = new PropertyItem("Email", "Rennoria.Entities.CompanyInformation", aliasName);
+                _Fax = new PropertyItem("Fax", "Rennoria.Entities.CompanyInformation", aliasName);
+                _FullName = new PropertyItem("FullName", "Rennoria.Entities.CompanyInformation", aliasName);
+                _Industry = new PropertyItem("Industry", "Rennoria.Entities.CompanyInformation", aliasName);
+                _IsPublic = new PropertyItem("IsPublic", "Rennoria.Entities.CompanyInformation", aliasName);
+                _LegalPerson = new PropertyItem("LegalPerson", "Rennoria.Entities.CompanyInformation", aliasName);
+                _LicenseNo = new PropertyItem("LicenseNo", "Rennoria.Entities.CompanyInformation", aliasName);
+                _Phone = new PropertyItem("Phone", "Rennoria.Entities.CompanyInformation", aliasName);
+                _Province = new PropertyItem("Province", "Rennoria.Entities.CompanyInformation", aliasName);
+                _ShortName = new PropertyItem("ShortName", "Rennoria.Entities.CompanyInformation", aliasName);
+                _Summary = new PropertyItem("Summary", "Rennoria.Entities.CompanyInformation", aliasName);
+                _Type = new PropertyItem("Type", "Rennoria.Entities.CompanyInformation", aliasName);
+                _Website = new PropertyItem("Website", "Rennoria.Entities.CompanyInformation", aliasName);
+                _SN = new PropertyItem("SN", "Rennoria.Entities.CompanyInformation", aliasName);
+                _AvailableClientNumber = new PropertyItem("AvailableClientNumber", "Rennoria.Entities.CompanyInformation", aliasName);
             }
 
             public PropertyItem UserID { get { return _UserID; } }

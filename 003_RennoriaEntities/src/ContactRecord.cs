@@ -303,8 +303,22 @@ namespace Rennoria.Entities
 			}
 
 			public __Columns(string aliasName)
-			{ 
-				this.aliasName = aliasName; 
+			{
+				this.aliasName = aliasName;
+				_ID = new PropertyItem("ID", "Rennoria.Entities.ContactRecord", aliasName);
+				_BusinessID = new PropertyItem("Business", "Rennoria.Entities.ContactRecord", aliasName);
+				_CustomerID = new PropertyItem("CustomerID", "Rennoria.Entities.ContactRecord", aliasName);
+				_HumanResourceID = new PropertyItem("HumanResourceID", "Rennoria.Entities.ContactRecord", aliasName);
+				_Contact = new PropertyItem("Contact", "Rennoria.Entities.ContactRecord", aliasName);
+				_ContactDate = new PropertyItem("ContactDate", "Rennoria.Entities.ContactRecord", aliasName);
+				_Content = new PropertyItem("Content", "Rennoria.Entities.ContactRecord", aliasName);
+				_Feedback = new PropertyItem("Feedback", "Rennoria.Entities.ContactRecord", aliasName);
+				_IsRemindNext = new PropertyItem("IsRemindNext", "Rennoria.Entities.ContactRecord", aliasName);
+				_Nature = new PropertyItem("Nature", "Rennoria.Entities.ContactRecord", aliasName);
+				_NextContactContent = new PropertyItem("NextContactContent", "Rennoria.Entities.ContactRecord", aliasName);
+				_NextContactDay = new PropertyItem("NextContactDay", "Rennoria.Entities.ContactRecord", aliasName);
+				_NextContactTime = new PropertyItem("NextContactTime", "Rennoria.Entities.ContactRecord", aliasName);
+				_Type = new PropertyItem("Type", "Rennoria.Entities.ContactRecord", aliasName);
 			}
 
 			/// <summary>

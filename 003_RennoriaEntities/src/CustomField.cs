@@ -116,6 +116,10 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new NBear.Common.PropertyItem("ID", "Rennoria.Entities.CustomField", aliasName);
+                _TableName = new NBear.Common.PropertyItem("TableName", "Rennoria.Entities.CustomField", aliasName);
+                _UserID = new NBear.Common.PropertyItem("UserID", "Rennoria.Entities.CustomField", aliasName);
+                _Data = new NBear.Common.PropertyItem("Data", "Rennoria.Entities.CustomField", aliasName);
             }
 
             public NBear.Common.PropertyItem ID

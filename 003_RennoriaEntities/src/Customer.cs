@@ -124,6 +124,24 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.Customer", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.Customer", aliasName);
+                _AddressID = new PropertyItem("Address", "Rennoria.Entities.Customer", aliasName);
+                _ContactID = new PropertyItem("Contact", "Rennoria.Entities.Customer", aliasName);
+                _EmployeeID = new PropertyItem("Employee", "Rennoria.Entities.Customer", aliasName);
+                _Name = new PropertyItem("Name", "Rennoria.Entities.Customer", aliasName);
+                _CurveRemindDate = new PropertyItem("CurveRemindDate", "Rennoria.Entities.Customer", aliasName);
+                _DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.Customer", aliasName);
+                _BusinessScope = new PropertyItem("BusinessScope", "Rennoria.Entities.Customer", aliasName);
+                _FirstDate = new PropertyItem("FirstDate", "Rennoria.Entities.Customer", aliasName);
+                _Industry = new PropertyItem("Industry", "Rennoria.Entities.Customer", aliasName);
+                _Level = new PropertyItem("Level", "Rennoria.Entities.Customer", aliasName);
+                _Memo = new PropertyItem("Memo", "Rennoria.Entities.Customer", aliasName);
+                _NumOfTime = new PropertyItem("NumOfTime", "Rennoria.Entities.Customer", aliasName);
+                _Source = new PropertyItem("Source", "Rennoria.Entities.Customer", aliasName);
+                _Status = new PropertyItem("Status", "Rennoria.Entities.Customer", aliasName);
+                _Type = new PropertyItem("Type", "Rennoria.Entities.Customer", aliasName);
+                _Website = new PropertyItem("Website", "Rennoria.Entities.Customer", aliasName);
             }
 
             /// <summary>

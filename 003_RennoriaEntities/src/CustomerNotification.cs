@@ -107,9 +107,10 @@ namespace Rennoria.Entities
             {
             }
 
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
                 this.aliasName = aliasName;
+                _CustomerID = new NBear.Common.PropertyItem("Customer", "Rennoria.Entities.CustomerNotification", aliasName);
             }
 
             /// <summary>

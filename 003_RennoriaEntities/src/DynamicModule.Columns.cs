@@ -23,6 +23,21 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.DynamicModule", aliasName);
+                _Key = new PropertyItem("Key", "Rennoria.Entities.DynamicModule", aliasName);
+                _DisplayName = new PropertyItem("DisplayName", "Rennoria.Entities.DynamicModule", aliasName);
+                _Size = new PropertyItem("Size", "Rennoria.Entities.DynamicModule", aliasName);
+                _DownloadUrl = new PropertyItem("DownloadUrl", "Rennoria.Entities.DynamicModule", aliasName);
+                _Files = new PropertyItem("Files", "Rennoria.Entities.DynamicModule", aliasName);
+                _Version = new PropertyItem("Version", "Rennoria.Entities.DynamicModule", aliasName);
+                _EntryPoint = new PropertyItem("EntryPoint", "Rennoria.Entities.DynamicModule", aliasName);
+                _IsVip = new PropertyItem("IsVip", "Rennoria.Entities.DynamicModule", aliasName);
+                _LevelID = new PropertyItem("Level", "Rennoria.Entities.DynamicModule", aliasName);
+                _IsEnterprise = new PropertyItem("IsEnterprise", "Rennoria.Entities.DynamicModule", aliasName);
+                _Group = new PropertyItem("Group", "Rennoria.Entities.DynamicModule", aliasName);
+                _Configurations = new PropertyItem("Configurations", "Rennoria.Entities.DynamicModule", aliasName);
+                _Description = new PropertyItem("Description", "Rennoria.Entities.DynamicModule", aliasName);
+                _DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.DynamicModule", aliasName);
             }
 
 			#region Columns

@@ -148,6 +148,9 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _EmployeeID = new PropertyItem("Employee", "Rennoria.Entities.EmployeeAccount", aliasName);
+                _Account = new PropertyItem("Account", "Rennoria.Entities.EmployeeAccount", aliasName);
+                _DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.EmployeeAccount", aliasName);
             }
         }
     }

@@ -101,6 +101,8 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _EmployeeID = new PropertyItem("EmployeeID", "Rennoria.Entities.EmployeeDepartment", aliasName);
+                _DepartmentID = new PropertyItem("DepartmentID", "Rennoria.Entities.EmployeeDepartment", aliasName);
             }
         }
     }

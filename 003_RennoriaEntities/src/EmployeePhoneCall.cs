@@ -119,6 +119,8 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _EmployeeID = new PropertyItem("EmployeeID", "Rennoria.Entities.EmployeePhoneCall", aliasName);
+                _No = new PropertyItem("No", "Rennoria.Entities.EmployeePhoneCall", aliasName);
             }
         }
 

@@ -98,6 +98,8 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _EmployeeID = new PropertyItem("EmployeeID", "Rennoria.Entities.EmployeeRole", aliasName);
+                _RoleID = new PropertyItem("RoleID", "Rennoria.Entities.EmployeeRole", aliasName);
             }
         }
     }

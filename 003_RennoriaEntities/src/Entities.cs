@@ -163,6 +163,11 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.MailAddress", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.MailAddress", aliasName);
+                _EmployeeID = new PropertyItem("Employee", "Rennoria.Entities.MailAddress", aliasName);
+                _Email = new PropertyItem("Email", "Rennoria.Entities.MailAddress", aliasName);
+                _IsImported = new PropertyItem("IsImported", "Rennoria.Entities.MailAddress", aliasName);
             }
 
             /// <summary>
@@ -421,6 +426,12 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.MailTemplate", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.MailTemplate", aliasName);
+                _Subject = new PropertyItem("Subject", "Rennoria.Entities.MailTemplate", aliasName);
+                _Content = new PropertyItem("Content", "Rennoria.Entities.MailTemplate", aliasName);
+                _DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.MailTemplate", aliasName);
+                _DateModified = new PropertyItem("DateModified", "Rennoria.Entities.MailTemplate", aliasName);
             }
 
             static __Columns()
@@ -596,6 +607,8 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _EmployeeID = new PropertyItem("EmployeeID", "Rennoria.Entities.ManagedDepartment", aliasName);
+                _DepartmentID = new PropertyItem("DepartmentID", "Rennoria.Entities.ManagedDepartment", aliasName);
             }
 
             static __Columns()

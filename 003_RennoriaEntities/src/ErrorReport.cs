@@ -174,11 +174,18 @@ namespace Rennoria.Entities
             }
 
             /// <summary>
-            /// Only the alias is stored. The items still point at ErrorReport.
+            /// The alias is stored and given to each item.
             /// </summary>
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.ErrorReport", aliasName);
+                _No = new PropertyItem("No", "Rennoria.Entities.ErrorReport", aliasName);
+                _FormName = new PropertyItem("FormName", "Rennoria.Entities.ErrorReport", aliasName);
+                _Message = new PropertyItem("Message", "Rennoria.Entities.ErrorReport", aliasName);
+                _StackTrace = new PropertyItem("StackTrace", "Rennoria.Entities.ErrorReport", aliasName);
+                _ScreenShotUrl = new PropertyItem("ScreenShotUrl", "Rennoria.Entities.ErrorReport", aliasName);
+                _DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.ErrorReport", aliasName);
             }
         }
     }

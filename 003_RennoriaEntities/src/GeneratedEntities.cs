@@ -82,6 +82,12 @@ namespace Rennoria.Entities
                 // The alias is fixed at construction, and no member shown here changes it
                 // afterwards.
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.Contact", aliasName);
+                _Name = new PropertyItem("Name", "Rennoria.Entities.Contact", aliasName);
+                _Email = new PropertyItem("Email", "Rennoria.Entities.Contact", aliasName);
+                _Fax = new PropertyItem("Fax", "Rennoria.Entities.Contact", aliasName);
+                _Mobile = new PropertyItem("Mobile", "Rennoria.Entities.Contact", aliasName);
+                _Phone = new PropertyItem("Phone", "Rennoria.Entities.Contact", aliasName);
             }
 
 			protected PropertyItem _ID = new PropertyItem("ID", "Rennoria.Entities.Contact");
@@ -481,11 +487,15 @@ namespace Rennoria.Entities
             /// Creates a new __Columns object with aliasname
             /// </summary>
             /// <param name="aliasName">The aliasName of the __Columns object</param>
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
                 // This stores the alias in the base class field, and every getter below branches
                 // on that field. A null alias means the default, unaliased columns.
                 this.aliasName = aliasName;
+                _CustomerID = new PropertyItem("Customer", "Rennoria.Entities.Document", aliasName);
+                _Memo = new PropertyItem("Memo", "Rennoria.Entities.Document", aliasName);
+                _No = new PropertyItem("No", "Rennoria.Entities.Document", aliasName);
+                _Summary = new PropertyItem("Summary", "Rennoria.Entities.Document", aliasName);
             }
 
 			/// <summary>

@@ -108,6 +108,7 @@ namespace Rennoria.Entities
 		    public __Columns(string aliasName):base()
 		    {
 		        this.aliasName = aliasName;
+		        _HumanResourceID = new PropertyItem("HumanResource", "Rennoria.Entities.HumanResourceAttachment", aliasName);
 		    }			
 			/// <summary>
 			/// Each read returns a new column set under the fixed alias "j1" for joins to

@@ -294,6 +294,12 @@ namespace Rennoria.Entities
                 // Each aliased instance keeps its own alias. Separate aliases of the same table
                 // can therefore be used side by side in one query.
                 this.aliasName = aliasName;
+                _ID = new NBear.Common.PropertyItem(@"ID", @"Rennoria.Entities.HumanResourceCategory", aliasName);
+                _UserID = new NBear.Common.PropertyItem(@"User", @"Rennoria.Entities.HumanResourceCategory", aliasName);
+                _EmployeeID = new NBear.Common.PropertyItem(@"Employee", @"Rennoria.Entities.HumanResourceCategory", aliasName);
+                _ParentID = new NBear.Common.PropertyItem(@"Parent", @"Rennoria.Entities.HumanResourceCategory", aliasName);
+                _Name = new NBear.Common.PropertyItem(@"Name", @"Rennoria.Entities.HumanResourceCategory", aliasName);
+                _SortOrder = new NBear.Common.PropertyItem(@"SortOrder", @"Rennoria.Entities.HumanResourceCategory", aliasName);
             }
             
             /// <summary>

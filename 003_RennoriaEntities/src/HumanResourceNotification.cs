@@ -128,7 +128,11 @@ namespace Rennoria.Entities
 			/// <summary>
 			/// aliasName is inherited from the Notification column set.
 			/// </summary>
-			public __Columns(string aliasName) { this.aliasName = aliasName; }
+			public __Columns(string aliasName) : base(aliasName)
+			{
+				this.aliasName = aliasName;
+				_HumanResourceID = new PropertyItem("HumanResource", "Rennoria.Entities.HumanResourceNotification", aliasName);
+			}
 
 			static __Columns()
 			{

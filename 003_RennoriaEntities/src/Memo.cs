@@ -422,6 +422,18 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new NBear.Common.PropertyItem(@"ID", @"Rennoria.Entities.Memo", aliasName);
+                _UserID = new NBear.Common.PropertyItem(@"User", @"Rennoria.Entities.Memo", aliasName);
+                _EmployeeID = new NBear.Common.PropertyItem(@"Employee", @"Rennoria.Entities.Memo", aliasName);
+                _Title = new NBear.Common.PropertyItem(@"Title", @"Rennoria.Entities.Memo", aliasName);
+                _Content = new NBear.Common.PropertyItem(@"Content", @"Rennoria.Entities.Memo", aliasName);
+                _DateCreated = new NBear.Common.PropertyItem(@"DateCreated", @"Rennoria.Entities.Memo", aliasName);
+                _DateModified = new NBear.Common.PropertyItem(@"DateModified", @"Rennoria.Entities.Memo", aliasName);
+                _IsRemind = new NBear.Common.PropertyItem(@"IsRemind", @"Rennoria.Entities.Memo", aliasName);
+                _RemindDate = new NBear.Common.PropertyItem(@"RemindDate", @"Rennoria.Entities.Memo", aliasName);
+                _RemindTime = new NBear.Common.PropertyItem(@"RemindTime", @"Rennoria.Entities.Memo", aliasName);
+                _IsRepeated = new NBear.Common.PropertyItem(@"IsRepeated", @"Rennoria.Entities.Memo", aliasName);
+                _RecurrentInfo = new NBear.Common.PropertyItem(@"RecurrentInfo", @"Rennoria.Entities.Memo", aliasName);
             }
             
             /// <summary>

@@ -75,6 +75,8 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _MemoID = new PropertyItem("MemoID", "Rennoria.Entities.MemoAttachment", aliasName);
+                _AttachmentID = new PropertyItem("AttachmentID", "Rennoria.Entities.MemoAttachment", aliasName);
             }
 
             static __Columns()

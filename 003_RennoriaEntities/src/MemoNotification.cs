@@ -133,7 +133,7 @@ namespace Rennoria.Entities
             /// The alias is kept for use in self-joins or when one query refers to the same table
             /// twice. The parameterless constructor leaves aliasName unset.
             /// </summary>
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
                 this.aliasName = aliasName;
             }

@@ -173,6 +173,13 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.News", aliasName);
+                _Title = new PropertyItem("Title", "Rennoria.Entities.News", aliasName);
+                _Content = new PropertyItem("Content", "Rennoria.Entities.News", aliasName);
+                _DateEnd = new PropertyItem("DateEnd", "Rennoria.Entities.News", aliasName);
+                _DateStart = new PropertyItem("DateStart", "Rennoria.Entities.News", aliasName);
+                _IsEnabled = new PropertyItem("IsEnabled", "Rennoria.Entities.News", aliasName);
+                _Url = new PropertyItem("Url", "Rennoria.Entities.News", aliasName);
             }
 
             static __Columns()

@@ -128,9 +128,11 @@ namespace Rennoria.Entities
             /// Does not chain to the parameterless base constructor; aliasName is assigned directly
             /// and its field is declared in Memo.__Columns.
             /// </summary>
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
                 this.aliasName = aliasName;
+                _Weather = new PropertyItem("Weather", "Rennoria.Entities.Note", aliasName);
+                _CategoryID = new PropertyItem("Category", "Rennoria.Entities.Note", aliasName);
             }
 
 

@@ -76,6 +76,10 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.NoteCategory", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.NoteCategory", aliasName);
+                _EmployeeID = new PropertyItem("Employee", "Rennoria.Entities.NoteCategory", aliasName);
+                _Name = new PropertyItem("Name", "Rennoria.Entities.NoteCategory", aliasName);
             }
 
             public PropertyItem ID { get { return _ID; } }

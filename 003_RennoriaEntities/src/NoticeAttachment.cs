@@ -92,9 +92,10 @@ namespace Rennoria.Entities
             {
             }
 
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
                 this.aliasName = aliasName;
+                _NoticeID = new PropertyItem("Notice", "Rennoria.Entities.NoticeAttachment", aliasName);
             }
 
             /// <summary>

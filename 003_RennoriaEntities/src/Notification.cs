@@ -440,6 +440,20 @@ namespace Rennoria.Entities
                 // The alias is kept on the column set. The PropertyItem fields below are built
                 // with only a property name and an entity type name.
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.Notification", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.Notification", aliasName);
+                _EmployeeID = new PropertyItem("Employee", "Rennoria.Entities.Notification", aliasName);
+                _CalendarID = new PropertyItem("Calendar", "Rennoria.Entities.Notification", aliasName);
+                _Title = new PropertyItem("Title", "Rennoria.Entities.Notification", aliasName);
+                _Date = new PropertyItem("Date", "Rennoria.Entities.Notification", aliasName);
+                _Importance = new PropertyItem("Importance", "Rennoria.Entities.Notification", aliasName);
+                _IsLunar = new PropertyItem("IsLunar", "Rennoria.Entities.Notification", aliasName);
+                _Memo = new PropertyItem("Memo", "Rennoria.Entities.Notification", aliasName);
+                _RealDate = new PropertyItem("RealDate", "Rennoria.Entities.Notification", aliasName);
+                _SoundPath = new PropertyItem("SoundPath", "Rennoria.Entities.Notification", aliasName);
+                _Time = new PropertyItem("Time", "Rennoria.Entities.Notification", aliasName);
+                _RecurrenceIndex = new PropertyItem("RecurrenceIndex", "Rennoria.Entities.Notification", aliasName);
+                _AheadMinutes = new PropertyItem("AheadMinutes", "Rennoria.Entities.Notification", aliasName);
             }
                                                                                                 		
             protected PropertyItem _ID								

@@ -274,9 +274,19 @@ namespace Rennoria.Entities
             {
             }
 
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
                 this.aliasName = aliasName;
+                _OrderNo = new PropertyItem("OrderNo", "Rennoria.Entities.Order", aliasName);
+                _PaymentType = new PropertyItem("PaymentType", "Rennoria.Entities.Order", aliasName);
+                _ReceivedMoney = new PropertyItem("ReceivedMoney", "Rennoria.Entities.Order", aliasName);
+                _NotReceivedMoney = new PropertyItem("NotReceivedMoney", "Rennoria.Entities.Order", aliasName);
+                _AgreementID = new PropertyItem("Agreement", "Rennoria.Entities.Order", aliasName);
+                _MoneyStatus = new PropertyItem("MoneyStatus", "Rennoria.Entities.Order", aliasName);
+                _InvoiceStatus = new PropertyItem("InvoiceStatus", "Rennoria.Entities.Order", aliasName);
+                _InvoiceAmount = new PropertyItem("InvoiceAmount", "Rennoria.Entities.Order", aliasName);
+                _DeliveryDate = new PropertyItem("DeliveryDate", "Rennoria.Entities.Order", aliasName);
+                _OrderDate = new PropertyItem("OrderDate", "Rennoria.Entities.Order", aliasName);
             }
 
             public PropertyItem OrderNo

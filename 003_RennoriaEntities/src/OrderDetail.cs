@@ -67,7 +67,12 @@ namespace Rennoria.Entities
             /// With an alias, column names are qualified by it, so one table can appear twice in a
             /// query, e.g. __Alias("a").OrderID next to __Alias("b").OrderID.
             /// </summary>
-            public __Columns(string aliasName) { this.aliasName = aliasName; }
+            public __Columns(string aliasName) : base(aliasName)
+            {
+                this.aliasName = aliasName;
+                _OrderID = new PropertyItem("OrderID", "Rennoria.Entities.OrderDetail", aliasName);
+                _OrderProductPropertyID = new PropertyItem("OrderProductPropertyID", "Rennoria.Entities.OrderDetail", aliasName);
+            }
 
 			#endregion
 

@@ -55,7 +55,14 @@ namespace Rennoria.Entities
             /// With an alias, column names are qualified by it, so OrderProductProperty can appear
             /// twice in a query.
             /// </summary>
-            public __Columns(string aliasName){ this.aliasName = aliasName; }
+            public __Columns(string aliasName)
+            {
+                this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.OrderProductProperty", aliasName);
+                _OrderDetailID = new PropertyItem("OrderDetailID", "Rennoria.Entities.OrderProductProperty", aliasName);
+                _PropertyID = new PropertyItem("PropertyID", "Rennoria.Entities.OrderProductProperty", aliasName);
+                _Value = new PropertyItem("Value", "Rennoria.Entities.OrderProductProperty", aliasName);
+            }
 
 			#endregion
 

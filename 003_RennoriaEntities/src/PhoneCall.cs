@@ -55,6 +55,8 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.PhoneCall", aliasName);
+                _EmployeeID = new PropertyItem("Employee", "Rennoria.Entities.PhoneCall", aliasName);
             }
 
             public PropertyItem ID { get { return _ID; } }

@@ -161,7 +161,13 @@ namespace Rennoria.Entities
 			/// aliasName is inherited from the base column set and qualifies every column built
 			/// from this instance.
 			/// </summary>
-			public __Columns(string aliasName) { this.aliasName = aliasName; }
+			public __Columns(string aliasName) : base(aliasName)
+			{
+				this.aliasName = aliasName;
+				_ImageType = new PropertyItem("ImageType", "Rennoria.Entities.Picture", aliasName);
+				_HumanResourceID = new PropertyItem("HumanResourceID", "Rennoria.Entities.Picture", aliasName);
+				_ProductID = new PropertyItem("ProductID", "Rennoria.Entities.Picture", aliasName);
+			}
 
 			static __Columns()
 			{

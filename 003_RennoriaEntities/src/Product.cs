@@ -125,6 +125,15 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.Product", aliasName);
+                _CategoryID = new PropertyItem("Category", "Rennoria.Entities.Product", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.Product", aliasName);
+                _No = new PropertyItem("No", "Rennoria.Entities.Product", aliasName);
+                _Name = new PropertyItem("Name", "Rennoria.Entities.Product", aliasName);
+                _Model = new PropertyItem("Model", "Rennoria.Entities.Product", aliasName);
+                _Unit = new PropertyItem("Unit", "Rennoria.Entities.Product", aliasName);
+                _Price = new PropertyItem("Price", "Rennoria.Entities.Product", aliasName);
+                _Description = new PropertyItem("Description", "Rennoria.Entities.Product", aliasName);
             }
 
             public PropertyItem ID { get { return _ID; } }

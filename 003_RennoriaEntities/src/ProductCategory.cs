@@ -60,7 +60,16 @@ namespace Rennoria.Entities
             /// With an alias, a query can join ProductCategory to itself, e.g. a child with its
             /// parent under two aliases.
             /// </summary>
-            public __Columns(string aliasName){ this.aliasName = aliasName; }
+            public __Columns(string aliasName)
+            {
+                this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.ProductCategory", aliasName);
+                _ParentID = new PropertyItem("Parent", "Rennoria.Entities.ProductCategory", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.ProductCategory", aliasName);
+                _Name = new PropertyItem("Name", "Rennoria.Entities.ProductCategory", aliasName);
+                _Properties = new PropertyItem("Properties", "Rennoria.Entities.ProductCategory", aliasName);
+                _SortOrder = new PropertyItem("SortOrder", "Rennoria.Entities.ProductCategory", aliasName);
+            }
 
 			#endregion
 

@@ -70,6 +70,10 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.ProductProperty", aliasName);
+                _ProductID = new PropertyItem("ProductID", "Rennoria.Entities.ProductProperty", aliasName);
+                _PropertyID = new PropertyItem("PropertyID", "Rennoria.Entities.ProductProperty", aliasName);
+                _Value = new PropertyItem("Value", "Rennoria.Entities.ProductProperty", aliasName);
             }
 
             public PropertyItem ID { get { return _ID; } }

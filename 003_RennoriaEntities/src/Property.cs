@@ -68,6 +68,9 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.Property", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.Property", aliasName);
+                _Name = new PropertyItem("Name", "Rennoria.Entities.Property", aliasName);
             }
 
             public PropertyItem ID { get { return _ID; } }

@@ -177,6 +177,9 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.Role", aliasName);
+                _Name = new PropertyItem("Name", "Rennoria.Entities.Role", aliasName);
+                _Level = new PropertyItem("Level", "Rennoria.Entities.Role", aliasName);
             }
         }
 

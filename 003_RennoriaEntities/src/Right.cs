@@ -56,6 +56,8 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.Right", aliasName);
+                _Name = new PropertyItem("Name", "Rennoria.Entities.Right", aliasName);
             }
 
             public PropertyItem ID { get { return _ID; } }

@@ -123,6 +123,8 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _RightID = new PropertyItem("RightID", "Rennoria.Entities.RoleRight", aliasName);
+                _RoleID = new PropertyItem("RoleID", "Rennoria.Entities.RoleRight", aliasName);
             }
 
             static __Columns()

@@ -129,9 +129,10 @@ namespace Rennoria.Entities
             /// aliasName is declared in Memo.__Columns. This constructor only sets it and relies on
             /// the base default constructor for the rest.
             /// </summary>
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
                 this.aliasName = aliasName;
+                _Category = new PropertyItem("Category", "Rennoria.Entities.SaleKnowledge", aliasName);
             }
 
             static __Columns()

@@ -159,6 +159,10 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.SecurityQuestion", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.SecurityQuestion", aliasName);
+                _Question = new PropertyItem("Question", "Rennoria.Entities.SecurityQuestion", aliasName);
+                _Answer = new PropertyItem("Answer", "Rennoria.Entities.SecurityQuestion", aliasName);
             }
 
             static __Columns()

@@ -58,6 +58,16 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.ServiceRecord", aliasName);
+                _CustomerID = new PropertyItem("Customer", "Rennoria.Entities.ServiceRecord", aliasName);
+                _AcceptedBy = new PropertyItem("AcceptedBy", "Rennoria.Entities.ServiceRecord", aliasName);
+                _DateServed = new PropertyItem("DateServed", "Rennoria.Entities.ServiceRecord", aliasName);
+                _ProblemContent = new PropertyItem("ProblemContent", "Rennoria.Entities.ServiceRecord", aliasName);
+                _ProblemType = new PropertyItem("ProblemType", "Rennoria.Entities.ServiceRecord", aliasName);
+                _Result = new PropertyItem("Result", "Rennoria.Entities.ServiceRecord", aliasName);
+                _ServiceMethod = new PropertyItem("ServiceMethod", "Rennoria.Entities.ServiceRecord", aliasName);
+                _ServiceType = new PropertyItem("ServiceType", "Rennoria.Entities.ServiceRecord", aliasName);
+                _Solution = new PropertyItem("Solution", "Rennoria.Entities.ServiceRecord", aliasName);
             } 
             #endregion
 

@@ -304,6 +304,16 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.Settings", aliasName);
+                _RunWhenStart = new PropertyItem("RunWhenStart", "Rennoria.Entities.Settings", aliasName);
+                _OpenEventRoomWhenLogin = new PropertyItem("OpenEventRoomWhenLogin", "Rennoria.Entities.Settings", aliasName);
+                _OpenChatWhenLogin = new PropertyItem("OpenChatWhenLogin", "Rennoria.Entities.Settings", aliasName);
+                _IsInternetVersion = new PropertyItem("IsInternetVersion", "Rennoria.Entities.Settings", aliasName);
+                _MailSettings = new PropertyItem("MailSettings", "Rennoria.Entities.Settings", aliasName);
+                _EyeGuardSettings = new PropertyItem("EyeGuardSettings", "Rennoria.Entities.Settings", aliasName);
+                _NavigationSettings = new PropertyItem("NavigationSettings", "Rennoria.Entities.Settings", aliasName);
+                _ValidationCode = new PropertyItem("ValidationCode", "Rennoria.Entities.Settings", aliasName);
+                _OtherSettings = new PropertyItem("OtherSettings", "Rennoria.Entities.Settings", aliasName);
             }
         }
 

@@ -207,6 +207,14 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.SharedObject", aliasName);
+                _ItemID = new PropertyItem("ItemID", "Rennoria.Entities.SharedObject", aliasName);
+                _From = new PropertyItem("From", "Rennoria.Entities.SharedObject", aliasName);
+                _To = new PropertyItem("To", "Rennoria.Entities.SharedObject", aliasName);
+                _EntityName = new PropertyItem("EntityName", "Rennoria.Entities.SharedObject", aliasName);
+                _ExpiredDate = new PropertyItem("ExpiredDate", "Rennoria.Entities.SharedObject", aliasName);
+                _DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.SharedObject", aliasName);
+                _Memo = new PropertyItem("Memo", "Rennoria.Entities.SharedObject", aliasName);
             }
 
             static __Columns()

@@ -202,6 +202,11 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.SmsCategory", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.SmsCategory", aliasName);
+                _EmployeeID = new PropertyItem("Employee", "Rennoria.Entities.SmsCategory", aliasName);
+                _ParentID = new PropertyItem("Parent", "Rennoria.Entities.SmsCategory", aliasName);
+                _Name = new PropertyItem("Name", "Rennoria.Entities.SmsCategory", aliasName);
             }
 
             public PropertyItem ID

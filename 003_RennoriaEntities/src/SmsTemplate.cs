@@ -182,6 +182,11 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.SmsTemplate", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.SmsTemplate", aliasName);
+                _EmployeeID = new PropertyItem("Employee", "Rennoria.Entities.SmsTemplate", aliasName);
+                _CategoryID = new PropertyItem("Category", "Rennoria.Entities.SmsTemplate", aliasName);
+                _Content = new PropertyItem("Content", "Rennoria.Entities.SmsTemplate", aliasName);
             }
 
             public PropertyItem ID

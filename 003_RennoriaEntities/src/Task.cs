@@ -292,11 +292,19 @@ namespace Rennoria.Entities
             {
             }
 
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
-                // The inherited aliasName field is set here; the Task items are still created
-                // without the alias.
+                // The base set takes the alias for the inherited items; the Task items take it here.
                 this.aliasName = aliasName;
+                _ParentID = new PropertyItem("Parent", typeof(Rennoria.Entities.Task).FullName, aliasName);
+                _Action = new PropertyItem("Action", typeof(Rennoria.Entities.Task).FullName, aliasName);
+                _Criterion = new PropertyItem("Criterion", typeof(Rennoria.Entities.Task).FullName, aliasName);
+                _FinishRate = new PropertyItem("FinishRate", typeof(Rennoria.Entities.Task).FullName, aliasName);
+                _Goal = new PropertyItem("Goal", typeof(Rennoria.Entities.Task).FullName, aliasName);
+                _GoalEffect = new PropertyItem("GoalEffect", typeof(Rennoria.Entities.Task).FullName, aliasName);
+                _Resource = new PropertyItem("Resource", typeof(Rennoria.Entities.Task).FullName, aliasName);
+                _Wish = new PropertyItem("Wish", typeof(Rennoria.Entities.Task).FullName, aliasName);
+                _Priority = new PropertyItem("Priority", typeof(Rennoria.Entities.Task).FullName, aliasName);
             }
             #region IColumns Members
 

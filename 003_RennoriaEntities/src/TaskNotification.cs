@@ -90,9 +90,10 @@ namespace Rennoria.Entities
             /// <summary>
             /// Stores the alias in the inherited field; _TaskID itself is built without it.
             /// </summary>
-            public __Columns(string aliasName)
+            public __Columns(string aliasName) : base(aliasName)
             {
                 this.aliasName = aliasName;
+                _TaskID = new PropertyItem("Task", typeof(Rennoria.Entities.TaskNotification).FullName, aliasName);
             }
             #region IColumns Members
 

@@ -599,6 +599,17 @@ namespace Rennoria.Entities
 				// Every nested column set below reuses this alias for the related entity's
 				// columns.
 				this.aliasName = aliasName;
+				_ID = new PropertyItem("ID", "Rennoria.Entities.User", aliasName);
+				_MemberID = new PropertyItem("MemberID", "Rennoria.Entities.User", aliasName);
+				_UIN = new PropertyItem("UIN", "Rennoria.Entities.User", aliasName);
+				_Name = new PropertyItem("Name", "Rennoria.Entities.User", aliasName);
+				_AccountType = new PropertyItem("AccountType", "Rennoria.Entities.User", aliasName);
+				_DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.User", aliasName);
+				_Email = new PropertyItem("Email", "Rennoria.Entities.User", aliasName);
+				_Mobile = new PropertyItem("Mobile", "Rennoria.Entities.User", aliasName);
+				_Status = new PropertyItem("Status", "Rennoria.Entities.User", aliasName);
+				_ActivationKey = new PropertyItem("ActivationKey", "Rennoria.Entities.User", aliasName);
+				_Key = new PropertyItem("Key", "Rennoria.Entities.User", aliasName);
 			}
 			/// <summary>
 			/// Columns joined under aliasName on wrappedColumn, the joining entity's key to User.

@@ -98,6 +98,12 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _UserID = new PropertyItem("UserID", "Rennoria.Entities.UserPoints", aliasName);
+                _Score = new PropertyItem("Score", "Rennoria.Entities.UserPoints", aliasName);
+                _OnlineHours = new PropertyItem("OnlineHours", "Rennoria.Entities.UserPoints", aliasName);
+                _LastLogin = new PropertyItem("LastLogin", "Rennoria.Entities.UserPoints", aliasName);
+                _LastNoop = new PropertyItem("LastNoop", "Rennoria.Entities.UserPoints", aliasName);
+                _TodayAddedScore = new PropertyItem("TodayAddedScore", "Rennoria.Entities.UserPoints", aliasName);
             }
 
             public PropertyItem UserID { get { return _UserID; } }

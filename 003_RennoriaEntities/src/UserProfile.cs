@@ -303,9 +303,23 @@ namespace Rennoria.Entities
             protected string aliasName;
 			public __Columns(){}
 			public __Columns(string aliasName)
-            {
+			{
                 this.aliasName = aliasName;
-            }
+				_UserID = new PropertyItem("UserID", "Rennoria.Entities.UserProfile", aliasName);
+				_AddressID = new PropertyItem("Address", "Rennoria.Entities.UserProfile", aliasName);
+				_CardType = new PropertyItem("CardType", "Rennoria.Entities.UserProfile", aliasName);
+				_Gender = new PropertyItem("Gender", "Rennoria.Entities.UserProfile", aliasName);
+				_IDCard = new PropertyItem("IDCard", "Rennoria.Entities.UserProfile", aliasName);
+				_IsDispalySignature = new PropertyItem("IsDispalySignature", "Rennoria.Entities.UserProfile", aliasName);
+				_Memo = new PropertyItem("Memo", "Rennoria.Entities.UserProfile", aliasName);
+				_NickName = new PropertyItem("NickName", "Rennoria.Entities.UserProfile", aliasName);
+				_RealName = new PropertyItem("RealName", "Rennoria.Entities.UserProfile", aliasName);
+				_Signature = new PropertyItem("Signature", "Rennoria.Entities.UserProfile", aliasName);
+				_Website = new PropertyItem("Website", "Rennoria.Entities.UserProfile", aliasName);
+				_Industry = new PropertyItem("Industry", "Rennoria.Entities.UserProfile", aliasName);
+				_Habits = new PropertyItem("Habits", "Rennoria.Entities.UserProfile", aliasName);
+				_QQ = new PropertyItem("QQ", "Rennoria.Entities.UserProfile", aliasName);
+			}
 			/// <summary>
 			/// This returns a new, unaliased User column set on every access, not a cached one.
 			/// </summary>

@@ -27,6 +27,9 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.VipLevel", aliasName);
+                _Name = new PropertyItem("Name", "Rennoria.Entities.VipLevel", aliasName);
+                _CanRemoveAd = new PropertyItem("CanRemoveAd", "Rennoria.Entities.VipLevel", aliasName);
             }
 
 			#region Columns

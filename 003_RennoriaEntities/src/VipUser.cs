@@ -92,6 +92,11 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.VipUser", aliasName);
+                _UserID = new PropertyItem("UserID", "Rennoria.Entities.VipUser", aliasName);
+                _LevelID = new PropertyItem("Level", "Rennoria.Entities.VipUser", aliasName);
+                _DateCreated = new PropertyItem("DateCreated", "Rennoria.Entities.VipUser", aliasName);
+                _Expired = new PropertyItem("Expired", "Rennoria.Entities.VipUser", aliasName);
             }
 
             public PropertyItem ID { get { return _ID; } }

@@ -48,6 +48,16 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.VisitCurve", aliasName);
+                _UserID = new PropertyItem("User", "Rennoria.Entities.VisitCurve", aliasName);
+                _CustomerID = new PropertyItem("Customer", "Rennoria.Entities.VisitCurve", aliasName);
+                _HumanResourceID = new PropertyItem("HumanResource", "Rennoria.Entities.VisitCurve", aliasName);
+                _Second = new PropertyItem("Second", "Rennoria.Entities.VisitCurve", aliasName);
+                _Third = new PropertyItem("Third", "Rennoria.Entities.VisitCurve", aliasName);
+                _Fourth = new PropertyItem("Fourth", "Rennoria.Entities.VisitCurve", aliasName);
+                _Fifth = new PropertyItem("Fifth", "Rennoria.Entities.VisitCurve", aliasName);
+                _Last = new PropertyItem("Last", "Rennoria.Entities.VisitCurve", aliasName);
+                _Memo = new PropertyItem("Memo", "Rennoria.Entities.VisitCurve", aliasName);
             } 
             #endregion
         }

@@ -33,6 +33,11 @@ namespace Rennoria.Entities
             public __Columns(string aliasName)
             {
                 this.aliasName = aliasName;
+                _ID = new NBear.Common.PropertyItem("ID", "Rennoria.Entities.Department", aliasName);
+                _ParentID = new NBear.Common.PropertyItem("Parent", "Rennoria.Entities.Department", aliasName);
+                _Path = new NBear.Common.PropertyItem("Path", "Rennoria.Entities.Department", aliasName);
+                _Name = new NBear.Common.PropertyItem("Name", "Rennoria.Entities.Department", aliasName);
+                _SortOrder = new NBear.Common.PropertyItem("SortOrder", "Rennoria.Entities.Department", aliasName);
             }
 
             public NBear.Common.PropertyItem ID
