@@ -51,7 +51,7 @@ namespace Rennoria.Tests.Support
         {
             var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", name);
             for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); !File.Exists(path) && dir != null; dir = dir.Parent)
-                path = Path.Combine(dir.FullName, "003_RennoriaEntities", "Data", name);
+                path = Path.Combine(dir.FullName, "Rennoria.Entities", "Data", name);
             return path;
         }
 
