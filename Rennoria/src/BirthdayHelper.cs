@@ -28,7 +28,7 @@ internal static class BirthdayHelper
     /// Writes the birthday cache from the contacts; a contact whose BirtLunisolarCalendar is set
     /// ("1" or true) keeps the birthday by the lunar calendar.
     /// </summary>
-    internal static void bee()
+    internal static void WriteBirthdayCache()
     {
         IEntityArrayResult<IHumanResource> people = ServiceFactory.Default.GetHuamnResourceService().List();
         if (!people.Success)

@@ -224,7 +224,7 @@ internal partial class CalendarForm : FBaseM0, IToolbarForm
         LoadHolidays();
         if (!File.Exists(birthdays))
         {
-            BirthdayHelper.bee();
+            BirthdayHelper.WriteBirthdayCache();
         }
         ((IToolbarForm)this).RefreshData();
         SetHolidayDateTimeBold();

@@ -9,7 +9,7 @@ internal sealed partial class ChoiceDialog : FBase
     /// <summary>
     /// The value read and written by the choice accessors; false until set.
     /// </summary>
-    private bool m_isSSty;
+    private bool m_selectedChoice;
 
     private IContainer components;
     private LabelControl lbQuestion;
@@ -35,11 +35,11 @@ internal sealed partial class ChoiceDialog : FBase
 
     internal bool GetSelectedChoice()
     {
-        return m_isSSty;
+        return m_selectedChoice;
     }
 
     internal void SetSelectedChoice(bool s)
     {
-        m_isSSty = s;
+        m_selectedChoice = s;
     }
 }

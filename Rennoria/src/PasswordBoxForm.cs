@@ -20,7 +20,7 @@ using DevExpress.XtraGrid.Views.Base;
 /// </summary>
 internal sealed partial class PasswordBoxForm : ListBaseForm {
 
-    private List<PasswordInfo> _dta = new List<PasswordInfo>();
+    private List<PasswordInfo> _passwords = new List<PasswordInfo>();
     private string _filePath = null;
     private string _tempFile = null;
     private IContainer components;
@@ -82,7 +82,7 @@ internal sealed partial class PasswordBoxForm : ListBaseForm {
                 return;
             }
             if (editor.GetIsNew()) {
-                _dta.Add(editor.GetPasswordInfo());
+                _passwords.Add(editor.GetPasswordInfo());
             }
             SaveData();
         };
@@ -98,13 +98,13 @@ internal sealed partial class PasswordBoxForm : ListBaseForm {
     /// Reads the entries back from the password box file; no file yet means no entries.
     /// </summary>
     void LoadData() {
-        _dta = new List<PasswordInfo>();
+        _passwords = new List<PasswordInfo>();
         if (File.Exists(_filePath)) {
             using (FileStream stream = File.OpenRead(_filePath)) {
-                _dta = (List<PasswordInfo>)new BinaryFormatter().Deserialize(stream);
+                _passwords = (List<PasswordInfo>)new BinaryFormatter().Deserialize(stream);
             }
         }
-        bdsMaster.DataSource = _dta;
+        bdsMaster.DataSource = _passwords;
     }
 
     /// <summary>
@@ -113,7 +113,7 @@ internal sealed partial class PasswordBoxForm : ListBaseForm {
     /// </summary>
     void SaveData() {
         using (FileStream stream = File.Create(_tempFile)) {
-            new BinaryFormatter().Serialize(stream, _dta);
+            new BinaryFormatter().Serialize(stream, _passwords);
         }
         File.Copy(_tempFile, _filePath, true);
         File.Delete(_tempFile);

@@ -45,13 +45,13 @@ internal sealed partial class PasswordEditForm : frmBaseMMgar {
     /// <summary>
     /// 密码箱信息
     /// </summary>
-    private PasswordInfo _inf;
+    private PasswordInfo _passwordInfo;
 
 
     /// <summary>
     /// 创建密码箱系统信息
     /// </summary>
-    private Func<PasswordInfo> _preEnsureData = null;
+    private Func<PasswordInfo> _passwordFactory = null;
 
     /// <summary>
     /// 是否新建
@@ -70,19 +70,19 @@ internal sealed partial class PasswordEditForm : frmBaseMMgar {
     }
 
     internal PasswordInfo GetPasswordInfo() {
-        return _inf;
+        return _passwordInfo;
     }
 
     internal void SetPasswordInfo(PasswordInfo value) {
-        _inf = value;
+        _passwordInfo = value;
     }
 
     internal Func<PasswordInfo> GetPasswordFactory() {
-        return _preEnsureData;
+        return _passwordFactory;
     }
 
     internal void SetPasswordFactory(Func<PasswordInfo> value) {
-        _preEnsureData = value;
+        _passwordFactory = value;
     }
 
     /// <summary>
@@ -91,29 +91,29 @@ internal sealed partial class PasswordEditForm : frmBaseMMgar {
     protected override void DoBindingFilling() {
         IEditor editor = this;
         _isNew = editor.IsAdding;
-        _inf = _isNew ? (_preEnsureData != null ? _preEnsureData() : new PasswordInfo { ID = Guid.NewGuid(), DateCreated = DateTime.Now }) : editor.CurrentObject as PasswordInfo;
-        editor.CurrentObject = _inf;
-        textEdit1.Text = _inf.Title;
-        textEdit2.Text = _inf.WebSite;
-        textEdit3.Text = _inf.Name;
-        textEdit4.Text = _inf.Account;
-        textEdit5.Text = _inf.Password;
-        memoEdit1.Text = _inf.Memo;
-        imageComboBoxEdit1.SelectedIndex = _inf.Important;
-        checkEdit1.Checked = _inf.ShowPassword;
+        _passwordInfo = _isNew ? (_passwordFactory != null ? _passwordFactory() : new PasswordInfo { ID = Guid.NewGuid(), DateCreated = DateTime.Now }) : editor.CurrentObject as PasswordInfo;
+        editor.CurrentObject = _passwordInfo;
+        textEdit1.Text = _passwordInfo.Title;
+        textEdit2.Text = _passwordInfo.WebSite;
+        textEdit3.Text = _passwordInfo.Name;
+        textEdit4.Text = _passwordInfo.Account;
+        textEdit5.Text = _passwordInfo.Password;
+        memoEdit1.Text = _passwordInfo.Memo;
+        imageComboBoxEdit1.SelectedIndex = _passwordInfo.Important;
+        checkEdit1.Checked = _passwordInfo.ShowPassword;
     }
 
     protected override void DoObjectFilling() {
-        _inf.Title = textEdit1.Text.Trim();
-        _inf.WebSite = textEdit2.Text.Trim();
-        _inf.Name = textEdit3.Text.Trim();
-        _inf.Account = textEdit4.Text.Trim();
-        _inf.Password = textEdit5.Text;
-        _inf.Memo = memoEdit1.Text;
-        _inf.Important = Math.Max(0, imageComboBoxEdit1.SelectedIndex);
-        _inf.ShowPassword = checkEdit1.Checked;
+        _passwordInfo.Title = textEdit1.Text.Trim();
+        _passwordInfo.WebSite = textEdit2.Text.Trim();
+        _passwordInfo.Name = textEdit3.Text.Trim();
+        _passwordInfo.Account = textEdit4.Text.Trim();
+        _passwordInfo.Password = textEdit5.Text;
+        _passwordInfo.Memo = memoEdit1.Text;
+        _passwordInfo.Important = Math.Max(0, imageComboBoxEdit1.SelectedIndex);
+        _passwordInfo.ShowPassword = checkEdit1.Checked;
         if (!_isNew) {
-            _inf.DateModified = DateTime.Now;
+            _passwordInfo.DateModified = DateTime.Now;
         }
     }
 
@@ -121,7 +121,7 @@ internal sealed partial class PasswordEditForm : frmBaseMMgar {
     /// An entry needs its title; the list that opened the editor writes the file.
     /// </summary>
     protected override bool CommitEdit() {
-        if (string.IsNullOrEmpty(_inf.Title)) {
+        if (string.IsNullOrEmpty(_passwordInfo.Title)) {
             ShowMsg(Rennoria.Components.MsgType.Exclamation, "请输入标题。");
             return false;
         }

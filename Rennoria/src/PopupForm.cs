@@ -14,7 +14,7 @@ internal sealed partial class PopupForm : XtraForm {
     /// <summary>
     /// Action to run when the popup closes; it may be null.
     /// </summary>
-    private Action _myBlock;
+    private Action _closeAction;
     private bool _autoClose;
 
     /// <summary>
@@ -41,11 +41,11 @@ internal sealed partial class PopupForm : XtraForm {
     }
 
     internal Action GetCloseAction() {
-        return _myBlock;
+        return _closeAction;
     }
 
     internal void SetCloseAction(Action value) {
-        _myBlock = value;
+        _closeAction = value;
     }
 
     internal bool GetAutoClose() {

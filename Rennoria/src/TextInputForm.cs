@@ -18,7 +18,7 @@ internal sealed partial class TextInputForm : FBase
     /// <summary>
     /// Starts empty rather than null, so string use needs no null check before a value is assigned.
     /// </summary>
-    private string _mms = "";
+    private string _input = "";
 
     internal TextInputForm()
     {
@@ -46,12 +46,12 @@ internal sealed partial class TextInputForm : FBase
 
     internal string GetInput()
     {
-        return _mms;
+        return _input;
     }
 
     private void btnOK_Click(object sender, System.EventArgs e)
     {
-        _mms = txtInput.Text;
+        _input = txtInput.Text;
         txtInput.Text = "";
         DialogResult = System.Windows.Forms.DialogResult.OK;
     }

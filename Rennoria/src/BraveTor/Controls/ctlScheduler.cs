@@ -100,7 +100,7 @@ namespace BraveTor.Controls
         {
             // The list is reloaded right after generation so the scheduler shows the new birthdays
             // without a manual refresh.
-            BirthdayHelper.bee();
+            BirthdayHelper.WriteBirthdayCache();
             LoadBirthdays();
         }
 
