@@ -45,7 +45,7 @@ partial class CategoryGridForm
         this.gridView.InvalidValueException += new InvalidValueExceptionEventHandler(this.gridView1_InvalidValueException);
         this.gridControl.MouseUp += new MouseEventHandler(this.gridControl_MouseUp);
         this.simpleButton3.Click += new System.EventHandler(this.btnClose_Click);
-        this.FormClosing += new FormClosingEventHandler(this.frmURL_FormClosing);
+        this.FormClosing += new FormClosingEventHandler(this.CategoryGridForm_FormClosing);
         this.Controls.Add(this.gridControl);
         this.Controls.Add(this.simpleButton3);
         this.ClientSize = new System.Drawing.Size(600, 400);

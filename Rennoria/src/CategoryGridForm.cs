@@ -265,7 +265,7 @@ internal sealed partial class CategoryGridForm : FBaseM0, IToolbarForm
         ExecuteHeaderItem();
     }
 
-    private void frmURL_FormClosing(object sender, FormClosingEventArgs e)
+    private void CategoryGridForm_FormClosing(object sender, FormClosingEventArgs e)
     {
 
     }

@@ -29,7 +29,7 @@ partial class MemoForm
         this.tabControl.TabPages.AddRange(new XtraTabPage[] { this.contentPage, this.recurrencePage });
         this.Controls.AddRange(new Control[] { this.subjectLabel, this.subjectEdit, this.reminderGroup, this.tabControl });
         this.MoreButton.Click += new System.EventHandler(this.NBtnSave_Click);
-        this.Load += new System.EventHandler(this.fmCalenderNotify_Load);
+        this.Load += new System.EventHandler(this.MemoForm_Load);
         this.dateEdit.EditValueChanged += new System.EventHandler(this.dateEdit_EditValueChanged);
         this.Text = "备忘录";
     }

@@ -55,7 +55,7 @@ internal sealed partial class MemoForm : frmBaseMMgar
     }
 
 
-    private void fmCalenderNotify_Load(object sender, EventArgs e)
+    private void MemoForm_Load(object sender, EventArgs e)
     {
         bool b;
         // The IsAdding flag is read through the IEditor interface because that member is exposed

@@ -22,7 +22,7 @@ partial class NoteEditForm
         this.Controls.AddRange(new Control[] { this.groupControl2, this.groupControl1 });
         this.groupControl2.BringToFront();
         this.textEdit1.Validated += new System.EventHandler(this.TextBox_Validated);
-        this.Leave += new System.EventHandler(this.NotesManageForm_Leave);
+        this.Leave += new System.EventHandler(this.NoteEditForm_Leave);
         this.FormClosing += new FormClosingEventHandler(this.FrmEditor_FormClosing);
         this.ClientSize = new Size(615, 420);
         this.Text = "笔记";

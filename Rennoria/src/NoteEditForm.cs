@@ -91,7 +91,7 @@ internal sealed partial class NoteEditForm : frmBaseMMgar
         }
     }
 
-    void NotesManageForm_Leave(object sender, EventArgs e)
+    void NoteEditForm_Leave(object sender, EventArgs e)
     {           
     }
 

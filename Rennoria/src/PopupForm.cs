@@ -59,7 +59,7 @@ internal sealed partial class PopupForm : XtraForm {
     /// <summary>
     /// Closes this form every time the handler is raised, whatever the event arguments say.
     /// </summary>
-    private void mcAlert_FormLoading(object sender, FormClosingEventArgs e) {
+    private void alert_FormClosing(object sender, FormClosingEventArgs e) {
         this.Close();
     }
 

@@ -30,7 +30,7 @@ partial class SplashAdForm
         this.panelControl_Buttom.Controls.AddRange(new Control[] { this.cmdOK, this.cmdClose });
         this.cmdOK.Click += new System.EventHandler(this.cmdOK_Click);
         this.cmdClose.Click += new System.EventHandler(this.cmdClose_Click);
-        this.Shown += new System.EventHandler(this.QQ_Shown);
+        this.Shown += new System.EventHandler(this.SplashAdForm_Shown);
         this.Controls.Add(this.pnlClient);
         this.Controls.Add(this.panelControl_Buttom);
         this.Controls.Add(this.panelControl_Ad);

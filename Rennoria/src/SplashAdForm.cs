@@ -97,7 +97,7 @@ internal sealed partial class SplashAdForm : XtraForm
         }
     }
 
-    private void QQ_Shown(object sender, System.EventArgs e)
+    private void SplashAdForm_Shown(object sender, System.EventArgs e)
     {
         // Clearing the active control after the form is shown leaves no editor focused at first.
         this.ActiveControl = null;

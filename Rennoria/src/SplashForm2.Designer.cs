@@ -15,12 +15,12 @@ partial class SplashForm2
         this.panelControl1.Controls.Add(this.pictureBox1);
         this.Controls.Add(this.panelControl1);
         this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
-        this.label1.Click += new System.EventHandler(this.frmRemainFlick_Click);
-        this.pictureBox1.Click += new System.EventHandler(this.frmRemainFlick_Click);
-        this.FormClosing += new FormClosingEventHandler(this.frmRemainFlick_FormClosing);
-        this.LocationChanged += new System.EventHandler(this.frmRemainFlick_MoveEvent);
-        this.Move += new System.EventHandler(this.frmRemainFlick_Move);
-        this.Resize += new System.EventHandler(this.frmRemainFlick_Resize);
+        this.label1.Click += new System.EventHandler(this.SplashForm2_Click);
+        this.pictureBox1.Click += new System.EventHandler(this.SplashForm2_Click);
+        this.FormClosing += new FormClosingEventHandler(this.SplashForm2_FormClosing);
+        this.LocationChanged += new System.EventHandler(this.SplashForm2_MoveEvent);
+        this.Move += new System.EventHandler(this.SplashForm2_Move);
+        this.Resize += new System.EventHandler(this.SplashForm2_Resize);
         this.ClientSize = new Size(240, 60);
         this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
         this.ShowInTaskbar = false;

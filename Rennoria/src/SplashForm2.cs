@@ -40,17 +40,17 @@ internal partial class SplashForm2 : Form
     /// This handler and the Move handler below do the same thing, so either event marks the window
     /// as placed.
     /// </summary>
-    private void frmRemainFlick_MoveEvent(object sender, EventArgs e)
+    private void SplashForm2_MoveEvent(object sender, EventArgs e)
     {
         isLoad = true;
     }
 
-    private void frmRemainFlick_Resize(object sender, EventArgs e)
+    private void SplashForm2_Resize(object sender, EventArgs e)
     {
         isLoad = true;
     }
 
-    private void frmRemainFlick_Move(object sender, EventArgs e)
+    private void SplashForm2_Move(object sender, EventArgs e)
     {
         isLoad = true;
     }
@@ -79,7 +79,7 @@ internal partial class SplashForm2 : Form
         panelControl1.BackColor = panelControl1.BackColor == Color.Orange ? SystemColors.Control : Color.Orange;
     }
 
-    private void frmRemainFlick_Click(object sender, EventArgs e)
+    private void SplashForm2_Click(object sender, EventArgs e)
     {
         actionCloseFlicker?.Invoke();
         actionOpen?.Invoke();
@@ -88,7 +88,7 @@ internal partial class SplashForm2 : Form
     /// <summary>
     /// The main window keeps this one window, so closing only hides it.
     /// </summary>
-    private void frmRemainFlick_FormClosing(object sender, FormClosingEventArgs e)
+    private void SplashForm2_FormClosing(object sender, FormClosingEventArgs e)
     {
         if (e.CloseReason == CloseReason.UserClosing)
         {

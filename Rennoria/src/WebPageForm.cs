@@ -36,7 +36,7 @@ internal partial class WebPageForm : XtraForm
     /// <summary>
     /// Under Mono the browser control may show nothing.
     /// </summary>
-    private void frmWebInfo_Load(object sender, EventArgs e)
+    private void WebPageForm_Load(object sender, EventArgs e)
     {
         webBrowser1.Navigate(webURL);
     }
