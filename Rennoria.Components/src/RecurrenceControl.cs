@@ -75,7 +75,7 @@ namespace Rennoria.Components
         public string BindRecurrenceInfo
         {
             get { return _BindRecurrenceInfo; }
-            set { _BindRecurrenceInfo = value; CboInitiative(); }
+            set { _BindRecurrenceInfo = value; InitializePatternControls(); }
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace Rennoria.Components
         /// </summary>
         private void RecurrenceControl_Load(object sender, EventArgs e)
         {
-            CboInitiative();
+            InitializePatternControls();
         }
 
         public static string GetAppointmentRecurrenceInfo(RecurrenceInfo info)
@@ -146,7 +146,7 @@ namespace Rennoria.Components
         /// Each pattern control edits its own RecurrenceInfo: the bound one for its type, a new one
         /// from StartDate for the others.
         /// </summary>
-        private void CboInitiative()
+        private void InitializePatternControls()
         {
             DateTime start = _StartDate == DateTime.MinValue ? DateTime.Today : _StartDate;
             RecurrenceInfo bound = null;
@@ -192,7 +192,7 @@ namespace Rennoria.Components
         {
             if (dailyRecurrenceControl1.RecurrenceInfo == null)
             {
-                CboInitiative();
+                InitializePatternControls();
             }
             RecurrenceInfo info = PatternControls[Math.Max(0, rdRepeatType.SelectedIndex)].RecurrenceInfo;
             info.Type = s_Types[Math.Max(0, rdRepeatType.SelectedIndex)];

@@ -138,7 +138,7 @@ internal sealed partial class AppointmentEditForm : FBase
         this.IncrementBusy();
         this.InitializeComponent();
         this.__InterImplement();
-        this.initInternCotrol();
+        this.ShowAppointment();
 
         // In view mode the new and file buttons are hidden so the appointment cannot be changed.
         if (kind == CalendarSettings.view)
@@ -153,8 +153,8 @@ internal sealed partial class AppointmentEditForm : FBase
         }
         
         // The memo and subject templates are applied last, once the controls exist.
-        this.templete_Memo();
-        this.templete_Subject();
+        this.FillMeetingMemo();
+        this.FillMeetingSubject();
     }
     /// <summary>
     /// This overload takes no CalendarSettings, so kind keeps its default value and the view-mode
@@ -181,7 +181,7 @@ internal sealed partial class AppointmentEditForm : FBase
         this.m_GetFileBtn.Visible = false;
         this.m_NBtn.Visible = false;
         this.__InterImplement();
-        this.initInternCotrol();
+        this.ShowAppointment();
 
         if (this.kind == CalendarSettings.view)
         {
@@ -191,8 +191,8 @@ internal sealed partial class AppointmentEditForm : FBase
         {
             this.m_NBtn.Visible = true;
         }
-        this.templete_Memo();
-        this.templete_Subject();
+        this.FillMeetingMemo();
+        this.FillMeetingSubject();
     }
     /// <summary>
     /// The form is busy while lockCount is above zero; nothing shown here decrements the count.
@@ -270,7 +270,7 @@ internal sealed partial class AppointmentEditForm : FBase
     /// <summary>
     /// Shows the appointment being edited; in view mode nothing can be changed.
     /// </summary>
-    private void initInternCotrol()
+    private void ShowAppointment()
     {
         Appointment copy = controller.EditedAppointmentCopy;
         textEdit1.EditValue = copy.Subject;
@@ -304,7 +304,7 @@ internal sealed partial class AppointmentEditForm : FBase
     /// <summary>
     /// A new meeting starts with a memo outline.
     /// </summary>
-    private void templete_Memo()
+    private void FillMeetingMemo()
     {
         if (isMeeting && controller.IsNewAppointment && string.IsNullOrEmpty(memoEdit1.Text))
         {
@@ -312,7 +312,7 @@ internal sealed partial class AppointmentEditForm : FBase
         }
     }
 
-    private void templete_Subject()
+    private void FillMeetingSubject()
     {
         if (isMeeting && controller.IsNewAppointment && string.IsNullOrEmpty(textEdit1.Text))
         {

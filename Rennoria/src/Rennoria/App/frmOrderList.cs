@@ -190,7 +190,7 @@ namespace Rennoria.App
         {
             // The toolbar's create command and the form's own create path share one routine, so
             // both behave the same.
-            CreateStep2();
+            CreateOrder();
         }
 
         /// <summary>
@@ -208,8 +208,8 @@ namespace Rennoria.App
         /// </summary>
         void IToolbarForm.Edit()
         {
-            // The toolbar edit command and the Edit button both end up in EditStep2.
-            EditStep2();
+            // The toolbar edit command and the Edit button both end up in EditOrder.
+            EditOrder();
         }
         protected override bool? Editable
         {
@@ -222,7 +222,7 @@ namespace Rennoria.App
         void IToolbarForm.Delete()
         {
             // Toolbar delete runs the same routine as the form's own delete.
-            DeleteStep2();
+            DeleteOrder();
 
         }
         protected override bool? Removable
@@ -236,7 +236,7 @@ namespace Rennoria.App
         void IToolbarForm.Copy()
         {
             // Copy always works on the order grid view, never on the detail grid.
-            CopySure(grvOrder);
+            CopyOrders(grvOrder);
 
         }
         protected override bool? Refreshable
@@ -261,8 +261,8 @@ namespace Rennoria.App
         /// <param name="e"></param>
         private void ButtonsEdit_ItemClick(object sender, EventArgs e)
         {
-            // Shares EditStep2 with the toolbar edit command.
-            EditStep2();
+            // Shares EditOrder with the toolbar edit command.
+            EditOrder();
         }
 
         private void grvOrderDetail_DoubleClick(object sender, EventArgs e)
@@ -327,7 +327,7 @@ namespace Rennoria.App
             bdsOrderDetail.DataSource = dtbDetail;
         }
 
-        private void CreateStep2()
+        private void CreateOrder()
         {
             using (frmOrderEdit editor = new frmOrderEdit())
             {
@@ -341,7 +341,7 @@ namespace Rennoria.App
             }
         }
 
-        private void EditStep2()
+        private void EditOrder()
         {
             Guid? id = FocusedID(grvOrder);
             if (!id.HasValue)
@@ -360,7 +360,7 @@ namespace Rennoria.App
             }
         }
 
-        private void DeleteStep2()
+        private void DeleteOrder()
         {
             Guid? id = FocusedID(grvOrder);
             if (!id.HasValue || ShowMsg(MsgType.Question, "确定要删除当前订单吗？") != DialogResult.Yes)
@@ -383,7 +383,7 @@ namespace Rennoria.App
             LoadOrders();
         }
 
-        private void CopySure(GridView view)
+        private void CopyOrders(GridView view)
         {
             CopyGridview(view);
         }
@@ -393,7 +393,7 @@ namespace Rennoria.App
         /// </summary>
         private void EditOrderDetail()
         {
-            EditStep2();
+            EditOrder();
         }
 
         void IToolbarForm.Export(ExportFormat format)
