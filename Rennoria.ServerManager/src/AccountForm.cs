@@ -83,12 +83,12 @@ public sealed partial class AccountForm : Form
             MessageBox.Show(this, "请输入账户和密码。", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
-        string uin = cboUsername.Text.Trim(), password = txtPassword.Text, msg = null, dll = null;
+        string userName = cboUsername.Text.Trim(), password = txtPassword.Text, msg = null, dll = null;
         if (waitForm == null || waitForm.IsDisposed)
         {
             waitForm = new WaitForm();
         }
-        if (waitForm.ShowAndWait<bool>("正在登录……", () => AccountSignIn.SignIn(uin, password, out msg, out dll)))
+        if (waitForm.ShowAndWait<bool>("正在登录……", () => AccountSignIn.SignIn(userName, password, out msg, out dll)))
         {
             OnSave(msg, dll);
         }

@@ -60,26 +60,26 @@ namespace Rennoria.Services
 
                 if (name.Contains("/*"))
                 {
-                    var outerNameF = name.Substring(name.IndexOf("/*") + 2, name.IndexOf("*/") - name.IndexOf("/*") - 2);
-                    var innerNameF = name.Substring(name.IndexOf("*/_") + 3, name.IndexOf("]") - name.IndexOf("*/_") - 3);
+                    var aliasName = name.Substring(name.IndexOf("/*") + 2, name.IndexOf("*/") - name.IndexOf("/*") - 2);
+                    var entityTypeName = name.Substring(name.IndexOf("*/_") + 3, name.IndexOf("]") - name.IndexOf("*/_") - 3);
 
-                    var outerNameD = name.Split('.')[1].Replace("[", "").Replace("]", "");
+                    var columnName = name.Split('.')[1].Replace("[", "").Replace("]", "");
 
-                    var outerType = Type.GetType("Rennoria.Entities." + innerNameF + ", Rennoria.Entities");
-                    var columnsInstence = outerType.GetField("_", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+                    var entityType = Type.GetType("Rennoria.Entities." + entityTypeName + ", Rennoria.Entities");
+                    var columns = entityType.GetField("_", BindingFlags.Static | BindingFlags.Public).GetValue(null);
 
                     PropertyItem columnItem = null;
-                    if (outerNameD == "*")
+                    if (columnName == "*")
                     {
-                        columnItem = (columnsInstence as IColumns).AllAsItem();
+                        columnItem = (columns as IColumns).AllAsItem();
                     }
                     else
                     {
-                        columnItem = ConversionHelper.CloneAs<PropertyItem>(columnsInstence.GetType().GetProperty(outerNameD).GetValue(columnsInstence, null), true);
+                        columnItem = ConversionHelper.CloneAs<PropertyItem>(columns.GetType().GetProperty(columnName).GetValue(columns, null), true);
                     }
-                    if (innerNameF != outerNameF)
+                    if (entityTypeName != aliasName)
                     {
-                        columnItem.TableAliasName = outerNameF;
+                        columnItem.TableAliasName = aliasName;
                     }
                     else
                     {
@@ -89,16 +89,16 @@ namespace Rennoria.Services
                     newWhere.Add(columnItem as ExpressionClip);
                     try
                     {
-                        var joinName = outerNameF == innerNameF
-                            ? innerNameF : (outerNameF + "_" + innerNameF);
+                        var joinName = aliasName == entityTypeName
+                            ? entityTypeName : (aliasName + "_" + entityTypeName);
                         var exist = from e in fromClip.Joins.Keys where e == joinName select e;
 
                         if (exist.Any() == false)
                         {
-                            var entityConfig = ((Entity)Activator.CreateInstance(outerType)).GetEntityConfiguration();
+                            var entityConfig = ((Entity)Activator.CreateInstance(entityType)).GetEntityConfiguration();
 
-                            var condition = "[" + newEntityConfiguration.MappingName + "].[" + outerNameF + "ID] = [" + joinName + "].[ID]";
-                            from = from.Join(entityConfig, outerNameF, new WhereClip(condition, null, null, null));
+                            var condition = "[" + newEntityConfiguration.MappingName + "].[" + aliasName + "ID] = [" + joinName + "].[ID]";
+                            from = from.Join(entityConfig, aliasName, new WhereClip(condition, null, null, null));
                         }
                     }
                     catch

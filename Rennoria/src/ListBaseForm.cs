@@ -74,7 +74,7 @@ public partial class ListBaseForm : FBaseM0, IToolbarForm, INotifier, IReceiver
     /// <summary>
     /// The base form resolves no types and returns null, so callers must handle a null result.
     /// </summary>
-    protected virtual Type ResolveType(string fameName)
+    protected virtual Type ResolveType(string key)
     {
         return null;
     }

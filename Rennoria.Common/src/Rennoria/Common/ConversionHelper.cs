@@ -347,23 +347,23 @@ namespace Rennoria.Common
                 return;
             }
 
-            Hashtable tragetTypeProperties = null;
+            Hashtable cachedProperties = null;
             if (!convertersCaches.ContainsKey(targetType))
             {
                 var targetTypeProperties = targetType.GetProperties();
-                tragetTypeProperties = new Hashtable(targetTypeProperties.Length);
+                cachedProperties = new Hashtable(targetTypeProperties.Length);
                 foreach (var item in targetTypeProperties)
                 {
                     // Properties are matched on both name and exact property type, so an int Id
                     // never maps to a long Id.
-                    tragetTypeProperties[item.Name + item.PropertyType.FullName] = item;
+                    cachedProperties[item.Name + item.PropertyType.FullName] = item;
                 }
 
-                convertersCaches[targetType] = tragetTypeProperties;
+                convertersCaches[targetType] = cachedProperties;
             }
             else
             {
-                tragetTypeProperties = convertersCaches[targetType];
+                cachedProperties = convertersCaches[targetType];
             }
 
             // Values go into a new instance of the target type, and the reference passed in is
@@ -379,7 +379,7 @@ namespace Rennoria.Common
                     continue;
                 }
 
-                var targetProp = tragetTypeProperties[item.Name + item.PropertyType.FullName] as PropertyInfo;
+                var targetProp = cachedProperties[item.Name + item.PropertyType.FullName] as PropertyInfo;
                 if (targetProp == null)
                 {
                     continue;

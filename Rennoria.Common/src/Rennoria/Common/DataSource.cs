@@ -51,14 +51,14 @@ namespace Rennoria.Common
             // the same items on both passes or SetValue will go past the array end.
             var newItems = Array.CreateInstance(extType, src.Count());
             int i = 0;
-            object ii = null;
+            object item = null;
             EnumerableExtensions.ForEach(src, a =>
             {
                 // Each extended instance is created empty and then filled from the source item, so
                 // the base type T must have a public parameterless constructor.
-                ii = ConversionHelper.CreateInstace(extType);
-                ConversionHelper.ConvertTo<T>(a, ref ii);
-                newItems.SetValue(ii, i++);
+                item = ConversionHelper.CreateInstace(extType);
+                ConversionHelper.ConvertTo<T>(a, ref item);
+                newItems.SetValue(item, i++);
             });
 
             // The list type is closed over the runtime-built type, so callers only see it as a
