@@ -22,7 +22,7 @@ internal sealed partial class HumanResourceRelationEditor : FBaseMEditor
     private Guid _contactID;
  
     //HumanResourceRelation服务类
-    private IHumanResourceService<IHumanResource> _huamnResourceService =ServiceFactory.Default.GetHuamnResourceService();
+    private IHumanResourceService<IHumanResource> _humanResourceService =ServiceFactory.Default.GetHuamnResourceService();
     private IHumanResourceRelationService<IHumanResourceRelation> _humanResourceRelationService = ServiceFactory.Default.GetHumanResourceRelationService();
 
 
@@ -57,7 +57,7 @@ internal sealed partial class HumanResourceRelationEditor : FBaseMEditor
     {
         // These three assignments replace the instances already created by the field initializers,
         // so each construction obtains two of each.
-        _huamnResourceService = ServiceFactory.Default.GetHuamnResourceService();
+        _humanResourceService = ServiceFactory.Default.GetHuamnResourceService();
         _humanResourceRelationService = ServiceFactory.Default.GetHumanResourceRelationService();
         _otherSelectedHuamnResource = new System.Collections.Hashtable();
 
@@ -85,7 +85,7 @@ internal sealed partial class HumanResourceRelationEditor : FBaseMEditor
         IEntityArrayResult<IHumanResourceRelation> relations = _humanResourceRelationService.Search(HumanResourceRelation._.SourceID == _contactID);
         foreach (HumanResourceRelation relation in relations.Success ? relations.Results : new IHumanResourceRelation[0])
         {
-            IEntitySingleResult<IHumanResource> target = _huamnResourceService.GetEntity(relation.TargetID);
+            IEntitySingleResult<IHumanResource> target = _humanResourceService.GetEntity(relation.TargetID);
             if (target.Success && target.Result != null)
             {
                 _otherSelectedHuamnResource[relation.TargetID] = target.Result;
@@ -96,7 +96,7 @@ internal sealed partial class HumanResourceRelationEditor : FBaseMEditor
 
     private void FillList()
     {
-        IEntityArrayResult<IHumanResource> all = _huamnResourceService.List();
+        IEntityArrayResult<IHumanResource> all = _humanResourceService.List();
         string text = textEdit1.Text.Trim();
         checkedListBox1.Items.Clear();
         foreach (HumanResource humanResource in (all.Success ? all.Results : new IHumanResource[0]).Cast<HumanResource>())

@@ -72,7 +72,7 @@ namespace Rennoria.Common
                 Expression.Assign(Expression.Property(Expression.Convert(obj, pi.DeclaringType), pi), Expression.Convert(value, pi.PropertyType)), obj, value).Compile();
         }
 
-        internal static object CreateInstace(Type type)
+        internal static object CreateInstance(Type type)
         {
             return Activator.CreateInstance(type);
         }
@@ -108,7 +108,7 @@ namespace Rennoria.Common
                 fieldConverterCaches[key] = converter = new FieldConverter(src.GetType(), targetType);
             }
 
-            var target = CreateInstace(targetType);
+            var target = CreateInstance(targetType);
             converter.Copy(src, target);
             return target;
         }

@@ -368,7 +368,7 @@ namespace Rennoria.Common
 
             // Values go into a new instance of the target type, and the reference passed in is
             // replaced, so the original target object is left unchanged.
-            var newTarget = CreateInstace(targetType);
+            var newTarget = CreateInstance(targetType);
 
             var props = type.GetProperties();
 

@@ -56,7 +56,7 @@ namespace Rennoria.Common
             {
                 // Each extended instance is created empty and then filled from the source item, so
                 // the base type T must have a public parameterless constructor.
-                item = ConversionHelper.CreateInstace(extType);
+                item = ConversionHelper.CreateInstance(extType);
                 ConversionHelper.ConvertTo<T>(a, ref item);
                 newItems.SetValue(item, i++);
             });
