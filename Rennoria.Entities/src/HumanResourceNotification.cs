@@ -156,10 +156,10 @@ namespace Rennoria.Entities
 		}
 		set
 		{
-			// The cast through object lets the interface value be converted to the concrete type.
+			// The interface value is cast to the concrete type.
 			// A null value passes through. Any IHumanResource that is not a HumanResource throws
 			// InvalidCastException.
-			HumanResource = (HumanResource)(object)value;
+			HumanResource = (HumanResource)value;
 		}
 		}
 	}

@@ -713,7 +713,7 @@ namespace Rennoria.Services
                     var baseEntityResult = property as BaseEntity;
                     if (baseEntityResult != null)
                     {
-                        ((NBear.Common.Entity)(property as BaseEntity)).Detach();
+                        baseEntityResult.Detach();
                     }
                     return property;
                 }
@@ -1161,12 +1161,12 @@ namespace Rennoria.Services
 
         public ISingleResult<int> AddRawWithFields(object[] row)
         {
-            return this.Add((TInterface)(object)row.ToEntity<TEntity>(new string[0]));
+            return this.Add(row.ToEntity<TEntity>(new string[0]));
         }
 
         public ISingleResult<int> SaveRawWithFields(object[] row)
         {
-            return this.Save((TInterface)(object)row.ToEntity<TEntity>(new string[0]));
+            return this.Save(row.ToEntity<TEntity>(new string[0]));
         }
 
         public ISingleResult<IResult[]> BatchProcessRawWithFields(params Rennoria.Interfaces.Tuple<string,EntityOperation, object[]>[] objects)
@@ -1286,9 +1286,9 @@ namespace Rennoria.Services
                                 Time = DateTime.Now
                             };
                             this.gateway.Save<Notification>(notify, t);
-                            if (((TEntity)obj).IsModified())
+                            if (obj.IsModified())
                             {             
-                                this.gateway.Save<TEntity>((TEntity)obj, t);
+                                this.gateway.Save<TEntity>(obj, t);
                             }
                             this.AfterTransfer(obj, empl, to, t);
                         });
@@ -1362,9 +1362,9 @@ namespace Rennoria.Services
                             this.BeforeShare(obj, empl, to, t);
 
                             this.gateway.Save<Notification>(notify, t);
-                            if (((TEntity)obj).IsModified())
+                            if (obj.IsModified())
                             {
-                                this.gateway.Save<TEntity>((TEntity)obj, t);
+                                this.gateway.Save<TEntity>(obj, t);
                             }
 
                             var sobj = new SharedObject

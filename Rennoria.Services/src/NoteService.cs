@@ -38,9 +38,8 @@ namespace Rennoria.Services
         {
             get
             {
-                // The cast to Memo means every loaded note must be a Memo; its content is dropped
-                // so single loads stay light.
-                return s => ((Memo)s).Content = null;
+                // Each loaded note's content (inherited from Memo) is dropped so single loads stay light.
+                return s => s.Content = null;
             }
         }
 
@@ -60,7 +59,7 @@ namespace Rennoria.Services
             {
                 // Count-and-list results also drop memo content, so lists never carry the note
                 // bodies.
-                return s => ((Memo)s).Content = null;
+                return s => s.Content = null;
             }
         }
     }

@@ -140,7 +140,7 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
             // We need to notify the opened forms about the changes happened
             if (t is INotifier)
             {
-                INotifier notifier = (INotifier)(object)t;
+                INotifier notifier = (INotifier)t;
                 // Every change raised by this form is passed to each other MDI child that receives
                 // changes and responds to that entity type; the sender itself is skipped so it
                 // does not apply its own change twice.
@@ -148,9 +148,9 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
                 {
                     foreach (Form mdiChild in this.MdiChildren)
                     {
-                        if (mdiChild is IReceiver && (object)sender != mdiChild && ((IReceiver)(object)mdiChild).RespondTo(args.EntityTypeName))
+                        if (mdiChild is IReceiver && (object)sender != mdiChild && ((IReceiver)mdiChild).RespondTo(args.EntityTypeName))
                         {
-                            ((IReceiver)(object)mdiChild).ApplyChanges(args);
+                            ((IReceiver)mdiChild).ApplyChanges(args);
                         }
                     }
                 };
@@ -159,7 +159,7 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
             // We need to set a generic subscriber to every already opened form 
             if (t is IReceiver)
             {
-                IReceiver receiver = (IReceiver)(object)t;
+                IReceiver receiver = (IReceiver)t;
                 // A single subscriber is built lazily and shared by every open notifier, so the
                 // new receiver is hooked to each one exactly once.
                 EntityChanged specSubscriber = null;
@@ -184,7 +184,7 @@ internal sealed partial class MainForm2 : XtraForm, INotifiable
                             };
                         }
                         (child as INotifier).EntityChanged += specSubscriber;
-                        INotifier hooked = (INotifier)(object)child;
+                        INotifier hooked = (INotifier)child;
                         t.FormClosed += delegate { hooked.EntityChanged -= specSubscriber; };
                     }
                 }

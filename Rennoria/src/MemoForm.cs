@@ -140,7 +140,7 @@ internal sealed partial class MemoForm : frmBaseMMgar
                 memo.LoadProperty("MemoNotifications", null, 0);
             }
             MemoNotificationArrayList notifications = memo.MemoNotifications ?? new MemoNotificationArrayList();
-            foreach (MemoNotification old in new System.Collections.Generic.List<MemoNotification>((System.Collections.Generic.IEnumerable<MemoNotification>)notifications))
+            foreach (MemoNotification old in new System.Collections.Generic.List<MemoNotification>(notifications))
             {
                 notifications.Remove(old);
             }

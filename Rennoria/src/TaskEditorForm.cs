@@ -250,11 +250,11 @@ internal sealed partial class TaskEditorForm : frmBaseMMgar
                 task.LoadProperty("Attachments", null, 0);
                 if (task.RelatedEmployees != null)
                 {
-                    employees.AddRange((IEnumerable<Employee>)task.RelatedEmployees);
+                    employees.AddRange(task.RelatedEmployees);
                 }
                 if (task.Attachments != null)
                 {
-                    _calendarAttachments.AddRange((IEnumerable<CalendarAttachment>)task.Attachments);
+                    _calendarAttachments.AddRange(task.Attachments);
                 }
             }
         }
@@ -315,7 +315,7 @@ internal sealed partial class TaskEditorForm : frmBaseMMgar
 
         EmployeeArrayList related = task.RelatedEmployees ?? new EmployeeArrayList();
         List<Employee> chosen = (List<Employee>)bindingSource1.DataSource;
-        foreach (Employee employee in new List<Employee>((IEnumerable<Employee>)related))
+        foreach (Employee employee in new List<Employee>(related))
         {
             if (!chosen.Exists(x => x.ID == employee.ID))
             {
@@ -331,7 +331,7 @@ internal sealed partial class TaskEditorForm : frmBaseMMgar
         }
         task.RelatedEmployees = related;
         CalendarAttachmentArrayList attachments = task.Attachments ?? new CalendarAttachmentArrayList();
-        foreach (CalendarAttachment attachment in new List<CalendarAttachment>((IEnumerable<CalendarAttachment>)attachments))
+        foreach (CalendarAttachment attachment in new List<CalendarAttachment>(attachments))
         {
             if (!_calendarAttachments.Contains(attachment))
             {
