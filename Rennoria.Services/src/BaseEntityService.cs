@@ -812,8 +812,7 @@ namespace Rennoria.Services
                     }
                 }
 
-                var tuple = Rennoria.Interfaces.Tuple.Create<int, string[]>(rows, failedNames.ToArray());
-                return tuple;
+                return Rennoria.Interfaces.Tuple.Create<int, string[]>(rows, failedNames.ToArray());
             });
         }
 

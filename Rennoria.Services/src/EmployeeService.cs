@@ -23,8 +23,7 @@ namespace Rennoria.Services
         /// </summary>
         public override IEntityArrayResult<IEmployee> List()
         {
-            var ret=base.List();
-            return ret;
+            return base.List();
         }
     }
 }

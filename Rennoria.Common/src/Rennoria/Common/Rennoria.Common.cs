@@ -274,8 +274,7 @@ namespace Rennoria.Common
 
             if (_InstancePool.ContainsKey(type))
             {
-                var obj = _InstancePool[type];
-                return (T)obj;
+                return (T)_InstancePool[type];
             }
 
             var service = default(T);
