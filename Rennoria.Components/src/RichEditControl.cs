@@ -32,7 +32,7 @@ namespace Rennoria.Components
 
         [DllImport("comctl32.dll",
         ExactSpelling = true, CharSet = CharSet.Auto)]
-        private static extern bool InitCommonControlsEx(ref InitCommonControlsData lpInitCtrls);
+        private static extern bool InitCommonControlsEx(ref INITCOMMONCONTROLSEX lpInitCtrls);
 
         [DllImport("kernel32", SetLastError = true, CharSet = CharSet.Auto)]
         private static extern IntPtr LoadLibrary(string path);
@@ -40,10 +40,10 @@ namespace Rennoria.Components
         private static extern bool FreeLibrary(IntPtr hModule);
 
         [StructLayout(LayoutKind.Sequential)]
-        private struct InitCommonControlsData
+        private struct INITCOMMONCONTROLSEX
         {
-            public int dataSize;
-            public uint iccFlags;
+            public int dwSize;
+            public uint dwICC;
         }
 
         #endregion
@@ -65,12 +65,12 @@ namespace Rennoria.Components
             this.InitializeComponent();
             try
             {
-            InitCommonControlsData init = new InitCommonControlsData();
-            // The API needs dataSize set to the struct's own size, here 8 bytes (an int and a
+            INITCOMMONCONTROLSEX init = new INITCOMMONCONTROLSEX();
+            // The API needs dwSize set to the struct's own size, here 8 bytes (an int and a
             // uint).
-            init.dataSize = Marshal.SizeOf(init);
+            init.dwSize = Marshal.SizeOf(init);
             // Registers the web control classes before the WebBrowser is used.
-            init.iccFlags = 0x00000200; // ICC_WEB_CLASSES
+            init.dwICC = 0x00000200; // ICC_WEB_CLASSES
             InitCommonControlsEx(ref init);
 
             //重要：由于Winform下的WebBrowser控件有个BUG，如果不事先加载系统的库，那么在有Style的环境下根本无法调用到相应的JavaScript代码；
