@@ -1266,6 +1266,10 @@ namespace Rennoria.Services
                                     }
                                 }
                             }
+                            else if (!gateway.Exists<TEntity>(AppendPkCondition(k))) //他人的对象不能转交。
+                            {
+                                throw new ServerSideException(true, "他人的" + this.DisplayName + "不能转交");
+                            }
 
                             this.BeforeTransfer(obj, empl, to, t);
                             var t1 = (string)ConversionHelper.GetProperty(obj,"Title");

@@ -9,7 +9,7 @@ namespace Rennoria.Tests.Services
     public class TransferShareTests : ServiceTestBase
     {
         [Fact]
-        public void Transfer_HandsACustomerToAnotherEmployee_AndNotifiesThem()
+        public void Transfer_HandsACustomerToAnotherEmployee_AndNotifiesThem_ButNotOneOwnedByAnother()
         {
             var customers = Service(f => f.GetCustomerService());
             var id = Guid.NewGuid();
@@ -18,6 +18,7 @@ namespace Rennoria.Tests.Services
             Assert.True(customers.Transfer(typeof(Customer).FullName, new[] { id }, bob.ID).Success);
 
             Assert.Empty(customers.List().Results);
+            Assert.False(customers.Transfer(typeof(Customer).FullName, new[] { id }, alice.ID).Success);
             ServiceFactory.Default.EmployeeID = bob.ID;
             Assert.Equal("[Alice转交]Acme", customers.GetEntity(id).Result.Name);
             Assert.Contains(Service(f => f.GetNotificationService()).List().Results, n => n.Title == "客户转交");
