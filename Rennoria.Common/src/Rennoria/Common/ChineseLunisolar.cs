@@ -64,6 +64,7 @@ namespace Rennoria.Common
                 _imonth--;
             }
 
+            _month = ChineseMonthName[_imonth];
             _day = ChineseLunisolar.FormatLunarDay(cc.GetDayOfMonth(dt));
             _days = cc.GetDaysInMonth(_year, cc.GetMonth(dt));
         }
@@ -94,7 +95,10 @@ namespace Rennoria.Common
         /// <summary>
         /// 获取给定农历日期月份
         /// </summary>    
-        public string Month { get; }
+        public string Month
+        {
+            get { return _month; }
+        }
         
 
         /// <summary>
