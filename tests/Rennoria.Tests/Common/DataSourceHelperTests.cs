@@ -25,7 +25,7 @@ namespace Rennoria.Tests.Common
         }
 
         [Fact]
-        public void GenerateProperties_FlattensChildProperties_AndFiltersOnThem()
+        public void GenerateProperties_FlattensChildProperties_AndFiltersAndSortsOnThem()
         {
             var deals = new[]
             {
@@ -47,6 +47,11 @@ namespace Rennoria.Tests.Common
             Assert.Equal(new object[] { "a", "c" }, list.Cast<object>().Select(r => Read(r, "Title")));
             view.Filter = "Owner.Name == NULL";
             Assert.Equal(new object[] { "c" }, list.Cast<object>().Select(r => Read(r, "Title")));
+
+            view.Filter = null;
+            var amount = TypeDescriptor.GetProperties(list[0])["Amount"];
+            view.ApplySort(new ListSortDescriptionCollection(new[] { new ListSortDescription(amount, ListSortDirection.Descending) }));
+            Assert.Equal(new object[] { "c", "b", "a" }, list.Cast<object>().Select(r => Read(r, "Title")));
         }
     }
 }

@@ -403,14 +403,25 @@ namespace Rennoria.Common
 
             public void ApplySort(ListSortDescriptionCollection sorts)
             {
-                // Each description is applied to the view one after another, so the last one
-                // decides the final order.
+                // The view is reordered in place by stable sorts from the last description to the
+                // first, so the first decides the order and each later one orders its ties.
                 SetSortStringList(sorts);
 
-                foreach (ListSortDescription item in sorts)
+                var view = GetFilteredBindingList();
+                var items = view.ToList();
+                foreach (ListSortDescription item in sorts.Cast<ListSortDescription>().Reverse())
                 {
-                    ((IBindingList)GetFilteredBindingList()).ApplySort(item.PropertyDescriptor, item.SortDirection);
+                    items = (item.SortDirection == ListSortDirection.Ascending
+                        ? items.OrderBy(x => item.PropertyDescriptor.GetValue(x))
+                        : items.OrderByDescending(x => item.PropertyDescriptor.GetValue(x))).ToList();
                 }
+                view.RaiseListChangedEvents = false;
+                for (int i = 0; i < items.Count; i++)
+                {
+                    view[i] = items[i];
+                }
+                view.RaiseListChangedEvents = true;
+                view.ResetBindings();
             }
 
             private System.Func<TItemType, string, object, bool> EqualsFilter
