@@ -49,6 +49,7 @@ namespace Rennoria.Entities
             set
             {
                 this._HumanResource = value;
+                this._HumanResource_ID = value == null ? (Guid?)null : value.ID;
             }
         }  
         #endregion

@@ -114,7 +114,7 @@ namespace Rennoria.Entities
 
             public Calendar.__Columns Calendar
             {
-                get;
+                get { return new Calendar.__Columns(); }
             }
 
             public PropertyItem CalendarID

@@ -46,7 +46,18 @@ namespace Rennoria.Entities
         // in line with that. Without it, serializing would reach into the lazily loaded customer
         // graph.
         [XmlIgnore]
-        public Customer Customer { get; set; }
+        public Customer Customer
+        {
+            get
+            {
+                return this._Customer;
+            }
+            set
+            {
+                this._Customer = value;
+                this._Customer_ID = value == null ? (Guid?)null : value.ID;
+            }
+        }
 
         // This only defers to the base hash, so equality-based collections behave as they do for
         // Notification.

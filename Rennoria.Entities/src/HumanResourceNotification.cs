@@ -56,13 +56,12 @@ namespace Rennoria.Entities
 		}
 		}
 		#region Predefined Property
-		// The auto-property HumanResource below does not read or write this field.
+		// Backs the HumanResource property below.
 		protected HumanResource _HumanResource;
 		// Holds the raw HumanResourceID column. The configuration marks that column not-null, yet
 		// the type is nullable, so an unsaved or partly loaded object can still report null.
 		protected Nullable<Guid> _HumanResource_ID;
-			// Assigning the HumanResource property does not change this value, because the two are
-			// stored separately.
+			// Assigning the HumanResource property sets this value to its key.
 			public Nullable<Guid> HumanResourceID
 		{
 		get
@@ -80,7 +79,12 @@ namespace Rennoria.Entities
         [XmlIgnore]
         public HumanResource HumanResource
         {
-        	get;set;
+        	get { return _HumanResource; }
+        	set
+        	{
+        		_HumanResource = value;
+        		_HumanResource_ID = value == null ? (Guid?)null : value.ID;
+        	}
         }
 
         #endregion

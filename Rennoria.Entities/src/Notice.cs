@@ -22,7 +22,7 @@ namespace Rennoria.Entities
         protected DateTime? _DateModified;
         // The SQL default is 0, and the tinyint column limits stored values to the range 0 to 255.
         protected int _Type;
-        // RelatedDepartments below is an auto-property and does not read this field.
+        // Backs RelatedDepartments below.
         protected DepartmentArrayList _RelatedDepartments;
         protected NoticeAttachmentArrayList _Attachments;
         public static Notice.__Columns _;
@@ -103,9 +103,23 @@ namespace Rennoria.Entities
             }
         }
 
-        // This is lazily loaded through the NoticeDepartment relation. It can be null before it is
-        // loaded or assigned.
-        public DepartmentArrayList RelatedDepartments { get; set; }
+        // This is lazily loaded through the NoticeDepartment relation on first read, unless a list
+        // has been assigned.
+        public DepartmentArrayList RelatedDepartments
+        {
+            get
+            {
+                if (this._RelatedDepartments == null)
+                {
+                    LoadProperty("RelatedDepartments", null, 1);
+                }
+                return this._RelatedDepartments;
+            }
+            set
+            {
+                this._RelatedDepartments = value;
+            }
+        }
 
         // The mapping marks Attachments as serialization-ignored, and this attribute keeps XML
         // output in line with that.
@@ -133,8 +147,8 @@ namespace Rennoria.Entities
             }
         }
 
-        // This joins the Name values of the related departments by calling ConcatInfo. It reads
-        // RelatedDepartments, so it needs that list to be present.
+        // This joins the Name values of the related departments by calling ConcatInfo. Reading
+        // RelatedDepartments loads them if they have not been read or assigned.
         public string Depts
         {
             get { return RelatedDepartments.ConcatInfo(d => d.Name); }

@@ -43,7 +43,7 @@ namespace Rennoria.Entities
 		}
 			
         
-        // Not read by the User property, which is an auto-property with its own storage.
+        // Backs the User property.
         protected global::Rennoria.Entities.User _User;
         
         // Holds the raw foreign-key value, so it can be non-null while User has not been loaded.
@@ -57,8 +57,7 @@ namespace Rennoria.Entities
 		{
 			get
 			{
-				// Reflects the stored key only. Assigning User does not change this value in the
-				// code shown.
+				// Assigning User sets this value to its key.
 				return this._User_ID;
 			}
 			set
@@ -73,13 +72,15 @@ namespace Rennoria.Entities
 		[XmlIgnore]		
 		public global::Rennoria.Entities.User User
 		{
-			// Auto-property separate from _User and _User_ID. Setting it alone leaves UserID
-			// unchanged.
-			get;
-			set;																								
+			get { return this._User; }
+			set
+			{
+				this._User = value;
+				this._User_ID = value == null ? (System.Guid?)null : value.ID;
+			}
 		}						
 		
-        // Not read by the Employee property, which keeps its own storage.
+        // Backs the Employee property.
         protected global::Rennoria.Entities.Employee _Employee;
         
         // Raw EmployeeID column value. It is null when the notification is not tied to an
@@ -107,12 +108,15 @@ namespace Rennoria.Entities
 		[XmlIgnore]		
 		public global::Rennoria.Entities.Employee Employee
 		{
-			// Auto-property, so assigning an employee does not update EmployeeID in this class.
-			get;
-			set;																								
+			get { return this._Employee; }
+			set
+			{
+				this._Employee = value;
+				this._Employee_ID = value == null ? (System.Guid?)null : value.ID;
+			}
 		}						
 		
-        // Not read by the Calendar property, which keeps its own storage.
+        // Backs the Calendar property.
         protected global::Rennoria.Entities.Calendar _Calendar;
         
         // Raw CalendarID column value. It is null when the notification has no calendar.
@@ -139,10 +143,12 @@ namespace Rennoria.Entities
 		[XmlIgnore]		
 		public global::Rennoria.Entities.Calendar Calendar
 		{
-			// Auto-property independent of _Calendar_ID. CalendarID keeps its old value after a
-			// set.
-			get;
-			set;																								
+			get { return this._Calendar; }
+			set
+			{
+				this._Calendar = value;
+				this._Calendar_ID = value == null ? (System.Guid?)null : value.ID;
+			}
 		}						
 		
         protected string _Title;

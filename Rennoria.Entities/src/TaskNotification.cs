@@ -45,10 +45,13 @@ namespace Rennoria.Entities
         [XmlIgnore]
         public Task Task
         {
-            // The Task auto-property starts as null and does not use _Task, and reading it does
-            // not load the related row.
-            get;
-            set;
+            // Filled when the notification is read; assigning a task also sets TaskID.
+            get { return this._Task; }
+            set
+            {
+                this._Task = value;
+                this._Task_ID = value == null ? (Guid?)null : value.ID;
+            }
         }
 
         protected Task _Task;

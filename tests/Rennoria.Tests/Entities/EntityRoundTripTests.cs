@@ -63,10 +63,53 @@ namespace Rennoria.Tests.Entities
             Assert.Equal("Beta", found.Customer.Name);
             Assert.Equal("回访", gateway.Find<Notification>(notification.ID).Title);
 
+            // Assigning another customer also moves the key that is saved.
+            var other = new Customer { Name = "Gamma" };
+            gateway.Save(other);
+            found.Customer = other;
+            gateway.Save(found);
+            Assert.Equal(other.ID, gateway.Find<CustomerNotification>(notification.ID).CustomerID);
+
             // A derived entity whose columns are all inherited still has a row of its own.
             var reminder = new CalendarNotification { Title = "开会" };
             gateway.Save(reminder);
             Assert.Equal("开会", gateway.Find<CalendarNotification>(reminder.ID).Title);
+        }
+
+        [Fact]
+        public void NotificationRelationsReassignedAfterLoadingAreSavedUnderTheirNewKeys()
+        {
+            HumanResource first = new HumanResource { Name = "张三" }, second = new HumanResource { Name = "李四" };
+            Task task = new Task { Title = "拜访", DateStart = DateTime.Today, DateEnd = DateTime.Today }, otherTask = new Task { Title = "回访", DateStart = DateTime.Today, DateEnd = DateTime.Today };
+            Employee employee = new Employee { Name = "王五" }, otherEmployee = new Employee { Name = "赵六" };
+            foreach (var e in new Entity[] { first, second, task, otherTask, employee, otherEmployee }) gateway.Save(e);
+
+            Assert.Equal(second.ID, Reassign(new BirthdayNotification { Title = "生日", HumanResource = first }, n => n.HumanResource = second).HumanResourceID);
+            Assert.Equal(second.ID, Reassign(new HumanResourceNotification { Title = "联系", HumanResource = first }, n => n.HumanResource = second).HumanResourceID);
+            Assert.Equal(otherTask.ID, Reassign(new TaskNotification { Title = "任务", Task = task }, n => n.Task = otherTask).TaskID);
+            Assert.Equal(otherEmployee.ID, Reassign(new Notification { Title = "提醒", Employee = employee }, n => n.Employee = otherEmployee).EmployeeID);
+        }
+
+        T Reassign<T>(T notification, Action<T> reassign) where T : Notification
+        {
+            gateway.Save(notification);
+            var found = gateway.Find<T>(notification.ID);
+            reassign(found);
+            gateway.Save(found);
+            return gateway.Find<T>(notification.ID);
+        }
+
+        [Fact]
+        public void NoticeNamesItsDepartments_LoadingThemOnFirstRead()
+        {
+            var sales = new Department { Name = "销售部" };
+            gateway.Save(sales);
+            var notice = new Notice { Title = "放假" };
+            Assert.Equal("", notice.Depts);
+
+            notice.RelatedDepartments = new DepartmentArrayList { sales };
+            gateway.Save(notice);
+            Assert.Equal("销售部", Assert.Single(gateway.FindArray<Notice>(WhereClip.All, OrderByClip.Default)).Depts);
         }
 
         [Fact]
@@ -81,6 +124,11 @@ namespace Rennoria.Tests.Entities
             var found = gateway.FindArray<Customer>(where, new OrderByClip("Name"));
 
             Assert.Equal(new[] { "a", "d" }, found.Select(c => c.Name));
+
+            // The calendar columns reached from an attachment's column set query the calendar table.
+            var calendar = new Calendar { Title = "周会", DateStart = DateTime.Today, DateEnd = DateTime.Today };
+            gateway.Save(calendar);
+            Assert.Equal(calendar.ID, gateway.Find<Calendar>(CalendarAttachment._.Calendar.Title == "周会").ID);
         }
     }
 }
