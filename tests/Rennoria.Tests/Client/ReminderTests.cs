@@ -58,6 +58,8 @@ namespace Rennoria.Tests.Client
             Notification meeting = Add("周会", now.AddMinutes(-2));
             Notification call = Add("回电话", now.AddMinutes(-1));
             Add("明天的事", now.AddDays(1));
+            // A flashing window outlives its main window: one that an earlier test left open is not this one's.
+            foreach (SplashForm2 leftover in Application.OpenForms.OfType<SplashForm2>().ToArray()) leftover.Dispose();
             MainForm2 main = MainForm2.GetInstance();
             try
             {
