@@ -120,32 +120,72 @@ namespace Rennoria.Entities
 			[XmlIgnore()]
 			public EmployeeArrayList Employees
 			{
-				get;
-				set;
+				get
+				{
+					if (_Employees == null)
+					{
+						LoadProperty("Employees", null, 1);
+					}
+					return _Employees;
+				}
+				set
+				{
+					_Employees = value;
+				}
 			}
 			// Same lazy foreign-key rule as Employees: human resource records whose Address equals
 			// this ID. The list is kept out of XML output.
 			[XmlIgnore()]
 			public HumanResourceArrayList HumanResources
 			{
-				get;
-				set;
+				get
+				{
+					if (_HumanResources == null)
+					{
+						LoadProperty("HumanResources", null, 1);
+					}
+					return _HumanResources;
+				}
+				set
+				{
+					_HumanResources = value;
+				}
 			}
 			// Customers whose Address column equals this ID, loaded lazily and kept out of XML
 			// output.
 			[XmlIgnore()]
 			public CustomerArrayList Customers
 			{
-				get;
-				set;
+				get
+				{
+					if (_Customers == null)
+					{
+						LoadProperty("Customers", null, 1);
+					}
+					return _Customers;
+				}
+				set
+				{
+					_Customers = value;
+				}
 			}
 			// User profiles whose Address column equals this ID, loaded lazily and kept out of XML
 			// output.
 			[XmlIgnore()]
 			public UserProfileArrayList Profiles
 			{
-				get;
-				set;
+				get
+				{
+					if (_Profiles == null)
+					{
+						LoadProperty("Profiles", null, 1);
+					}
+					return _Profiles;
+				}
+				set
+				{
+					_Profiles = value;
+				}
 			}
 #endregion
 #region Override Methods

@@ -27,11 +27,9 @@ namespace Rennoria.Entities
 </EntityConfiguration>")]
     public class CalendarAttachment : Attachment , IAttachment, ICalendarAttachment
 	{
-        // Backing fields for the calendar link; the public Calendar property below is
-        // auto-implemented and does not read or write them.
+        // Backing fields for the calendar link, read and written by the Calendar property below.
         protected Calendar _Calendar = null;
-        // Holds the raw foreign key; CalendarID returns it, and it stays null until something
-        // assigns this field directly.
+        // Holds the raw foreign key; CalendarID returns it, and assigning Calendar sets it.
         protected Guid? _Calendar_ID = null;
         
         // Shared column descriptors for building queries without an alias; use __Alias for
@@ -42,7 +40,7 @@ namespace Rennoria.Entities
 		{
         }
         
-        // The stored key; assigning Calendar does not update it.
+        // The stored key; assigning Calendar updates it.
         public Guid? CalendarID
 		{
 			get{ return _Calendar_ID; }
@@ -54,8 +52,19 @@ namespace Rennoria.Entities
 		[XmlIgnore]
         public Calendar Calendar
         {
-            get;
-            set;
+            get
+            {
+                if (_Calendar == null)
+                {
+                    LoadProperty("Calendar", null, 1);
+                }
+                return _Calendar;
+            }
+            set
+            {
+                _Calendar = value;
+                _Calendar_ID = value == null ? (Guid?)null : value.ID;
+            }
         }
         
         //GetHashCode

@@ -651,6 +651,43 @@ namespace Rennoria.Entities {
 
             public __Columns(String aliasName) {
                 this.aliasName = aliasName;
+                _ID = new PropertyItem("ID", "Rennoria.Entities.Employee", aliasName);
+                _AddressID = new PropertyItem("Address", "Rennoria.Entities.Employee", aliasName);
+                _ContactID = new PropertyItem("Contact", "Rennoria.Entities.Employee", aliasName);
+                _ParentID = new PropertyItem("Parent", "Rennoria.Entities.Employee", aliasName);
+                _UrgentContactID = new PropertyItem("UrgentContact", "Rennoria.Entities.Employee", aliasName);
+                _Name = new PropertyItem("Name", "Rennoria.Entities.Employee", aliasName);
+                _Account = new PropertyItem("Account", "Rennoria.Entities.Employee", aliasName);
+                _BirthDate = new PropertyItem("BirthDate", "Rennoria.Entities.Employee", aliasName);
+                _Carrier = new PropertyItem("Carrier", "Rennoria.Entities.Employee", aliasName);
+                _CensusRegister = new PropertyItem("CensusRegister", "Rennoria.Entities.Employee", aliasName);
+                _Changes = new PropertyItem("Changes", "Rennoria.Entities.Employee", aliasName);
+                _DepartureTime = new PropertyItem("DepartureTime", "Rennoria.Entities.Employee", aliasName);
+                _EmployeeFiles = new PropertyItem("EmployeeFiles", "Rennoria.Entities.Employee", aliasName);
+                _Gender = new PropertyItem("Gender", "Rennoria.Entities.Employee", aliasName);
+                _ContractLabour = new PropertyItem("ContractLabour", "Rennoria.Entities.Employee", aliasName);
+                _DateJoined = new PropertyItem("DateJoined", "Rennoria.Entities.Employee", aliasName);
+                _IdCard = new PropertyItem("IdCard", "Rennoria.Entities.Employee", aliasName);
+                _Insurance = new PropertyItem("Insurance", "Rennoria.Entities.Employee", aliasName);
+                _IPAddress = new PropertyItem("IPAddress", "Rennoria.Entities.Employee", aliasName);
+                _IsEnabled = new PropertyItem("IsEnabled", "Rennoria.Entities.Employee", aliasName);
+                _MarriageStatus = new PropertyItem("MarriageStatus", "Rennoria.Entities.Employee", aliasName);
+                _Memo = new PropertyItem("Memo", "Rennoria.Entities.Employee", aliasName);
+                _Nationality = new PropertyItem("Nationality", "Rennoria.Entities.Employee", aliasName);
+                _NativePlace = new PropertyItem("NativePlace", "Rennoria.Entities.Employee", aliasName);
+                _OnBusiness = new PropertyItem("OnBusiness", "Rennoria.Entities.Employee", aliasName);
+                _Overtime = new PropertyItem("Overtime", "Rennoria.Entities.Employee", aliasName);
+                _Password = new PropertyItem("Password", "Rennoria.Entities.Employee", aliasName);
+                _PoliticsStatus = new PropertyItem("PoliticsStatus", "Rennoria.Entities.Employee", aliasName);
+                _Position = new PropertyItem("Position", "Rennoria.Entities.Employee", aliasName);
+                _Province = new PropertyItem("Province", "Rennoria.Entities.Employee", aliasName);
+                _Review = new PropertyItem("Review", "Rennoria.Entities.Employee", aliasName);
+                _Salary = new PropertyItem("Salary", "Rennoria.Entities.Employee", aliasName);
+                _SalaryCardNo = new PropertyItem("SalaryCardNo", "Rennoria.Entities.Employee", aliasName);
+                _SharePath = new PropertyItem("SharePath", "Rennoria.Entities.Employee", aliasName);
+                _SpecialSkill = new PropertyItem("SpecialSkill", "Rennoria.Entities.Employee", aliasName);
+                _Trainning = new PropertyItem("Trainning", "Rennoria.Entities.Employee", aliasName);
+                _ManagedType = new PropertyItem("ManagedType", "Rennoria.Entities.Employee", aliasName);
             }
 
             /// <summary>

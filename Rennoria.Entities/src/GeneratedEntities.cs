@@ -306,7 +306,18 @@ namespace Rennoria.Entities
 		{
 			// XmlIgnore keeps related lists out of XML serialisation. This matches
 			// isSerializationIgnore in the configuration and avoids walking the relation graph.
-			get; set;	
+			get
+			{
+				if (_Employees == null)
+				{
+					LoadProperty("Employees", null, 1);
+				}
+				return _Employees;
+			}
+			set
+			{
+				_Employees = value;
+			}
 		}
 
 		// Relation Property
@@ -314,7 +325,18 @@ namespace Rennoria.Entities
         [XmlIgnore()]
 		public CustomerArrayList Customers
 		{
-			get; set;	
+			get
+			{
+				if (_Customers == null)
+				{
+					LoadProperty("Customers", null, 1);
+				}
+				return _Customers;
+			}
+			set
+			{
+				_Customers = value;
+			}
 		}
 
 		// Relation Property
@@ -322,7 +344,18 @@ namespace Rennoria.Entities
         [XmlIgnore()]
 		public EmployeeArrayList EmployeeAsUrgent
 		{
-			get; set;	
+			get
+			{
+				if (_EmployeeAsUrgent == null)
+				{
+					LoadProperty("EmployeeAsUrgent", null, 1);
+				}
+				return _EmployeeAsUrgent;
+			}
+			set
+			{
+				_EmployeeAsUrgent = value;
+			}
 		}
 
 		// Relation Property
@@ -332,7 +365,14 @@ namespace Rennoria.Entities
 		{
 			// The property is get-only, matching the read-only flag in the configuration for this
 			// relation.
-			get;
+			get
+			{
+				if (_HumanResourceAsHomeContact == null)
+				{
+					LoadProperty("HumanResourceAsHomeContact", null, 1);
+				}
+				return _HumanResourceAsHomeContact;
+			}
 		}
 
 		// Relation Property
@@ -340,7 +380,14 @@ namespace Rennoria.Entities
         [XmlIgnore()]
 		public HumanResourceArrayList HumanResourceAsOfficeContact
 		{
-			get;
+			get
+			{
+				if (_HumanResourceAsOfficeContact == null)
+				{
+					LoadProperty("HumanResourceAsOfficeContact", null, 1);
+				}
+				return _HumanResourceAsOfficeContact;
+			}
 		}
 
 		// Relation Property
@@ -348,7 +395,14 @@ namespace Rennoria.Entities
         [XmlIgnore()]
 		public HumanResourceArrayList HumanResourceAsUrgentContact
 		{
-			get;
+			get
+			{
+				if (_HumanResourceAsUrgentContact == null)
+				{
+					LoadProperty("HumanResourceAsUrgentContact", null, 1);
+				}
+				return _HumanResourceAsUrgentContact;
+			}
 		}
 
         /// <summary>

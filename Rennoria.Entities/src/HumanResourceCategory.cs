@@ -108,7 +108,22 @@ namespace Rennoria.Entities
         /// Parent 关系, sqlType: uniqueidentifier, notNull: False, primaryKey: False, autoIdentity: False.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore()]
-        public HumanResourceCategory Parent {get; set;}
+        public HumanResourceCategory Parent
+        {
+            get
+            {
+                if (this._Parent == null)
+                {
+                    LoadProperty("Parent", null, 1);
+                }
+                return this._Parent;
+            }
+            set
+            {
+                this._Parent = value;
+                this._Parent_ID = value == null ? (System.Nullable<System.Guid>)null : value.ID;
+            }
+        }
         
         // Name is mapped to nvarchar(127) and declared not null. Inserting a null or a longer
         // value fails at the database.

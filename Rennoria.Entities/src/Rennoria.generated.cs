@@ -92,7 +92,21 @@ namespace Rennoria.Entities
         // Employees is not serialized to XML, matching isSerializationIgnore; Rights, below, is
         // serialized.
         [XmlIgnore]
-        public EmployeeArrayList Employees { get; set; }
+        public EmployeeArrayList Employees
+        {
+            get
+            {
+                if (_Employees == null)
+                {
+                    LoadProperty("Employees", null, 1);
+                }
+                return _Employees;
+            }
+            set
+            {
+                _Employees = value;
+            }
+        }
         IEntityArrayList<IEmployee> IRole.Employees
         {
             get { return (IEntityArrayList<IEmployee>)Employees; }
@@ -102,7 +116,21 @@ namespace Rennoria.Entities
 
         //public Rennoria.Entities.RightArrayList Rights //ID--RoleRight-->Right; ManyToManyQuery;
         protected RightArrayList _Rights;
-        public RightArrayList Rights { get; set; }
+        public RightArrayList Rights
+        {
+            get
+            {
+                if (_Rights == null)
+                {
+                    LoadProperty("Rights", null, 1);
+                }
+                return _Rights;
+            }
+            set
+            {
+                _Rights = value;
+            }
+        }
         IEntityArrayList<IRight> IRole.Rights
         {
             // The cast assumes RightArrayList implements IEntityArrayList<IRight>; a null list is

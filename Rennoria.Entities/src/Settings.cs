@@ -54,7 +54,21 @@ namespace Rennoria.Entities
         // XmlIgnore keeps the lazily loaded User out of XML serialization, matching
         // isSerializationIgnore in the mapping; serializing it would pull in the related row.
         [XmlIgnore]
-        public User User { get; set; }
+        public User User
+        {
+            get
+            {
+                if (_User == null)
+                {
+                    LoadProperty("User", null, 1);
+                }
+                return _User;
+            }
+            set
+            {
+                _User = value;
+            }
+        }
         // The cast throws InvalidCastException when an IUser that is not a Rennoria.Entities.User
         // is assigned through the interface; null passes through unchanged.
         IUser ISettings.User
@@ -68,7 +82,21 @@ namespace Rennoria.Entities
         // Excluded from XML for the same reason as User; both relations share the ID column, so
         // they can only point at rows whose key equals this one.
         [XmlIgnore]
-        public Employee Employee { get; set; }
+        public Employee Employee
+        {
+            get
+            {
+                if (_Employee == null)
+                {
+                    LoadProperty("Employee", null, 1);
+                }
+                return _Employee;
+            }
+            set
+            {
+                _Employee = value;
+            }
+        }
         // Through ISettings the employee is read-only; only the concrete property can be assigned.
         IEmployee ISettings.Employee { get { return Employee; } }
 

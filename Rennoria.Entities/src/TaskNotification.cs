@@ -91,7 +91,7 @@ namespace Rennoria.Entities
             }
 
             /// <summary>
-            /// Stores the alias in the inherited field; _TaskID itself is built without it.
+            /// Stores the alias in the inherited field and builds _TaskID with it.
             /// </summary>
             public __Columns(string aliasName) : base(aliasName)
             {

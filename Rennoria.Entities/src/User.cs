@@ -341,7 +341,14 @@ namespace Rennoria.Entities
 		{
 			// Has no setter, unlike the neighbouring lists, so code cannot assign it through this
 			// class.
-			get;
+			get
+			{
+				if (this._MailTemplates == null)
+				{
+					LoadProperty("MailTemplates", null, 1);
+				}
+				return this._MailTemplates;
+			}
 		}
 
 		/// <summary>

@@ -113,6 +113,62 @@ namespace Rennoria.Tests.Entities
         }
 
         [Fact]
+        public void RelatedListsOfRowsReadInAListLoadOnFirstRead()
+        {
+            Address address = new Address { City = "苏州" };
+            Contact contact = new Contact { Name = "总机" };
+            User user = new User { Name = "qian" };
+            Right right = new Right { Name = "查看" };
+            foreach (var e in new Entity[] { address, contact, user, right }) gateway.Save(e);
+            var employee = new Employee { Name = "钱七", AddressID = address.ID, ContactID = contact.ID };
+            gateway.Save(employee);
+            gateway.Save(new Role { Name = "销售", Employees = new EmployeeArrayList { employee }, Rights = new RightArrayList { right } });
+            gateway.Save(new MailTemplate { UserID = user.ID, Subject = "问候" });
+            gateway.Save(new Settings { ID = employee.ID });
+            var customer = new Customer { Name = "Delta", EmployeeID = employee.ID };
+            gateway.Save(customer);
+
+            var role = Assert.Single(gateway.FindArray<Role>(WhereClip.All, OrderByClip.Default));
+            Assert.Equal(employee.ID, Assert.Single(role.Employees.ToArray()).ID);
+            Assert.Equal(right.ID, Assert.Single(role.Rights.ToArray()).ID);
+            Assert.Equal(employee.ID, Assert.Single(Assert.Single(gateway.FindArray<Address>(WhereClip.All, OrderByClip.Default)).Employees.ToArray()).ID);
+            Assert.Equal(employee.ID, Assert.Single(Assert.Single(gateway.FindArray<Contact>(WhereClip.All, OrderByClip.Default)).Employees.ToArray()).ID);
+            Assert.Equal("问候", Assert.Single(Assert.Single(gateway.FindArray<User>(WhereClip.All, OrderByClip.Default)).MailTemplates.ToArray()).Subject);
+            // Read two levels down from the customer, the settings row has not loaded its own relations yet.
+            Assert.Equal("钱七", gateway.Find<Customer>(customer.ID).Employee.Settings.Employee.Name);
+        }
+
+        [Fact]
+        public void AssigningARelatedRowSetsItsKey_AndASelfJoinTellsItsAliasApart()
+        {
+            Calendar meeting = new Calendar { Title = "周会", DateStart = DateTime.Today, DateEnd = DateTime.Today }, review = new Calendar { Title = "复盘", DateStart = DateTime.Today, DateEnd = DateTime.Today };
+            HumanResourceCategory friends = new HumanResourceCategory { Name = "朋友" }, family = new HumanResourceCategory { Name = "家人" };
+            foreach (var e in new Entity[] { meeting, review, friends, family }) gateway.Save(e);
+
+            var attachment = new CalendarAttachment { Name = "a.doc", Calendar = meeting };
+            Assert.Equal(meeting.ID, attachment.CalendarID);
+            gateway.Save(attachment);
+            var found = gateway.Find<CalendarAttachment>(attachment.ID);
+            found.Calendar = review;
+            gateway.Save(found);
+            Assert.Equal(review.ID, gateway.Find<CalendarAttachment>(attachment.ID).CalendarID);
+
+            var child = new HumanResourceCategory { Name = "同学", Parent = friends };
+            gateway.Save(child);
+            child = gateway.Find<HumanResourceCategory>(child.ID);
+            child.Parent = family;
+            gateway.Save(child);
+            Assert.Equal("家人", gateway.Find<HumanResourceCategory>(child.ID).Parent.Name);
+
+            var boss = new Employee { Name = "老板" };
+            gateway.Save(boss);
+            gateway.Save(new Employee { Name = "职员", ParentID = boss.ID });
+            var parent = Employee.__Alias("p");
+            var staff = gateway.From<Employee>().Join(boss.GetEntityConfiguration(), "p", Employee._.ParentID == parent.ID).Where(parent.Name == "老板").ToArray<Employee>();
+            Assert.Equal("职员", Assert.Single(staff).Name);
+        }
+
+        [Fact]
         public void WhereClipCombinesAndOrInAndIsNull()
         {
             gateway.Save(new Customer { Name = "a", Level = 1 });
