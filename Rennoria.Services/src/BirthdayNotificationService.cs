@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// IBirthdayNotify服务的实现。
     /// </summary>
-    public class BirthdayNotificationService : BaseEntityService<IBirthdayNotification, BirthdayNotification>, IBirthdayNotificationService<IBirthdayNotification>
+    public partial class BirthdayNotificationService : BaseEntityService<IBirthdayNotification, BirthdayNotification>, IBirthdayNotificationService<IBirthdayNotification>
     {        
     }
 }

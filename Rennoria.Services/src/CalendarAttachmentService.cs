@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// ICalendarAttachment服务的实现。
     /// </summary>
-    public class CalendarAttachmentService : BaseEntityService<ICalendarAttachment, CalendarAttachment>, ICalendarAttachmentService<ICalendarAttachment>
+    public partial class CalendarAttachmentService : BaseEntityService<ICalendarAttachment, CalendarAttachment>, ICalendarAttachmentService<ICalendarAttachment>
     {
         /// <summary>
         /// Passes straight through to the base Add with no extra handling.

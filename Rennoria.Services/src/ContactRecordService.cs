@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// IContactRecord服务的实现。
     /// </summary>
-    public class ContactRecordService : BaseEntityService<IContactRecord, ContactRecord>, IContactRecordService<IContactRecord>
+    public partial class ContactRecordService : BaseEntityService<IContactRecord, ContactRecord>, IContactRecordService<IContactRecord>
     {
         /// <summary>
         /// WhereClip.All removes the per-user filter, so every contact record is visible to all

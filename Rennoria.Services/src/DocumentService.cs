@@ -14,7 +14,7 @@ namespace Rennoria.Services
     /// <summary>
     /// IDocument服务的实现。
     /// </summary>
-    public class DocumentService : BaseEntityService<IDocument, Document>, IDocumentService<IDocument>
+    public partial class DocumentService : BaseEntityService<IDocument, Document>, IDocumentService<IDocument>
     {
         /// <summary>
         /// Documents cannot be added through this service; any call throws NotSupportedException.

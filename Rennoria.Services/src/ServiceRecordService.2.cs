@@ -5,7 +5,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Rennoria service record job service
     /// </summary>
-    public class ServiceRecordService : Rennoria.Services.BaseEntityService<Rennoria.Interfaces.IServiceRecord, Rennoria.Entities.ServiceRecord>,
+    public partial class ServiceRecordService : Rennoria.Services.BaseEntityService<Rennoria.Interfaces.IServiceRecord, Rennoria.Entities.ServiceRecord>,
         Rennoria.Interfaces.IServiceRecordService<Rennoria.Interfaces.IServiceRecord>,
         Rennoria.Interfaces.IEntityService<Rennoria.Interfaces.IServiceRecord>,
         Rennoria.Interfaces.IRemovableService,

@@ -11,7 +11,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Service records are read and written without any per-user filter.
     /// </summary>
-    public class ServiceRecordService : BaseEntityService<IServiceRecord, ServiceRecord>,
+    public partial class ServiceRecordService : BaseEntityService<IServiceRecord, ServiceRecord>,
         IServiceRecordService<IServiceRecord>
     {
         protected override WhereClip UserCondition

@@ -3,7 +3,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Rennoria update service
     /// </summary>
-    public class UpdateService : Rennoria.Services.BaseEntityService<Rennoria.Interfaces.IAppVersion, Rennoria.Entities.AppVersion>,
+    public partial class UpdateService : Rennoria.Services.BaseEntityService<Rennoria.Interfaces.IAppVersion, Rennoria.Entities.AppVersion>,
         Rennoria.Interfaces.IUpdateService<Rennoria.Interfaces.IAppVersion>,
         Rennoria.Interfaces.IEntityService<Rennoria.Interfaces.IAppVersion>,
         Rennoria.Interfaces.IRemovableService,

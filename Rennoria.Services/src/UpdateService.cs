@@ -12,7 +12,7 @@ namespace Rennoria.Services
     /// <summary>
     /// IAppVersion服务的实现。
     /// </summary>
-    public class UpdateService : BaseEntityService<IAppVersion, AppVersion>, IUpdateService<IAppVersion>
+    public partial class UpdateService : BaseEntityService<IAppVersion, AppVersion>, IUpdateService<IAppVersion>
     {
 
     }

@@ -3,7 +3,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Rennoria user profile
     /// </summary>
-    public class UserProfileService : Rennoria.Services.BaseEntityService<Rennoria.Interfaces.IUserProfile, Rennoria.Entities.UserProfile>,
+    public partial class UserProfileService : Rennoria.Services.BaseEntityService<Rennoria.Interfaces.IUserProfile, Rennoria.Entities.UserProfile>,
         Rennoria.Interfaces.IUserProfileService<Rennoria.Interfaces.IUserProfile>,
         Rennoria.Interfaces.IEntityService<Rennoria.Interfaces.IUserProfile>,
         Rennoria.Interfaces.IRemovableService,

@@ -10,7 +10,7 @@ namespace Rennoria.Services
     /// <summary>
     /// User profiles use the inherited BaseEntityService behaviour without changes.
     /// </summary>
-    public class UserProfileService : BaseEntityService<IUserProfile, UserProfile>,
+    public partial class UserProfileService : BaseEntityService<IUserProfile, UserProfile>,
         IUserProfileService<IUserProfile>
     {
 

@@ -6,7 +6,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Rennoria user service
     /// </summary>
-    public class UserService : Rennoria.Services.BaseEntityService<Rennoria.Interfaces.IUser, Rennoria.Entities.User>,
+    public partial class UserService : Rennoria.Services.BaseEntityService<Rennoria.Interfaces.IUser, Rennoria.Entities.User>,
         Rennoria.Interfaces.IUserService<Rennoria.Interfaces.IUser>,
         Rennoria.Interfaces.IEntityService<Rennoria.Interfaces.IUser>,
         Rennoria.Interfaces.IRemovableService,

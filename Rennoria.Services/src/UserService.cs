@@ -10,7 +10,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Users are stored and queried only through BaseEntityService members.
     /// </summary>
-    public class UserService : BaseEntityService<IUser, User>,
+    public partial class UserService : BaseEntityService<IUser, User>,
         IUserService<IUser>
     {
         
