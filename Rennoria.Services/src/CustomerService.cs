@@ -19,7 +19,7 @@ namespace Rennoria.Services
     /// <summary>
     /// ICustomer服务的实现。
     /// </summary>
-    public class CustomerService : BaseEntityService<ICustomer, Customer>, ICustomerService<ICustomer>
+    public partial class CustomerService : BaseEntityService<ICustomer, Customer>, ICustomerService<ICustomer>
     {
         /// <summary>
         /// Post-processes the related collections loaded for a customer; which branch runs depends

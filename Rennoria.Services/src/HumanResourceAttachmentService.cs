@@ -14,7 +14,7 @@ namespace Rennoria.Services
     /// <summary>
     /// IHumanResourceAttatchment服务的实现。
     /// </summary>
-    public class HumanResourceAttachmentService : BaseEntityService<IHumanResourceAttachment, HumanResourceAttachment>, IHumanResourceAttachmentService<IHumanResourceAttachment>
+    public partial class HumanResourceAttachmentService : BaseEntityService<IHumanResourceAttachment, HumanResourceAttachment>, IHumanResourceAttachmentService<IHumanResourceAttachment>
     {
         /// <summary>
         /// Staff attachments cannot be added here; the call always throws.

@@ -16,7 +16,7 @@ namespace Rennoria.Services
     /// Relations between human resources are stored and queried only through the inherited
     /// BaseEntityService members; nothing is overridden here.
     /// </summary>
-    public class HumanResourceRelationService : BaseEntityService<IHumanResourceRelation, HumanResourceRelation>,
+    public partial class HumanResourceRelationService : BaseEntityService<IHumanResourceRelation, HumanResourceRelation>,
         IHumanResourceRelationService<IHumanResourceRelation>
     {
         

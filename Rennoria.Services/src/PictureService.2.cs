@@ -8,7 +8,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Rennoria picture service
     /// </summary>
-    public class PictureService : BaseEntityService<Rennoria.Interfaces.IPicture, Rennoria.Entities.Picture>,
+    public partial class PictureService : BaseEntityService<Rennoria.Interfaces.IPicture, Rennoria.Entities.Picture>,
         IPictureService<IPicture>,
         IEntityService<IPicture>,
         IRemovableService,

@@ -18,7 +18,7 @@ namespace Rennoria.Services
     /// Pictures cannot be added or saved through the public Add and Save; both throw. Reads return
     /// all pictures, and downloads go through AttachmentService.
     /// </summary>
-    public class PictureService : BaseEntityService<IPicture, Picture>,
+    public partial class PictureService : BaseEntityService<IPicture, Picture>,
         IPictureService<IPicture>
     {
         public override ISingleResult<int> Add(IPicture newEntity1)

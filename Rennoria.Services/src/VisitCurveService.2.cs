@@ -3,7 +3,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Rennoria visit curve service
     /// </summary>
-    public class VisitCurveService : Rennoria.Services.BaseEntityService<Rennoria.Interfaces.IVisitCurve, Rennoria.Entities.VisitCurve>,
+    public partial class VisitCurveService : Rennoria.Services.BaseEntityService<Rennoria.Interfaces.IVisitCurve, Rennoria.Entities.VisitCurve>,
         Rennoria.Interfaces.IVisitCurveService<Rennoria.Interfaces.IVisitCurve>,
         Rennoria.Interfaces.IEntityService<Rennoria.Interfaces.IVisitCurve>,
         Rennoria.Interfaces.IRemovableService,

@@ -11,7 +11,7 @@ namespace Rennoria.Services
     /// <summary>
     /// Visit data relies entirely on the inherited BaseEntityService behaviour.
     /// </summary>
-    public class VisitCurveService : BaseEntityService<IVisitCurve, VisitCurve>,
+    public partial class VisitCurveService : BaseEntityService<IVisitCurve, VisitCurve>,
         IVisitCurveService<IVisitCurve>
     {
         /// <summary>
